@@ -1,0 +1,5 @@
+using System.Security.Permissions;
+
+namespace brabevex.I2cApi.DotNet
+{
+} // namespace brabevex.I2cApi.DotNet

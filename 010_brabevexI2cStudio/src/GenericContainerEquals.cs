@@ -1,0 +1,6 @@
+namespace brabevex.I2cStudio
+{
+    class GenericContainerEquals
+    {
+    }
+}
