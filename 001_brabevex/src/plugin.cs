@@ -14,7 +14,27 @@ public sealed class PlugIn : PlugInInterface
     /// The plug-in claims exactly one 7-bit address, 0x50, with the 10-bit flag cleared. The
     /// range's lower and upper ends are the same address.
     /// </summary>
-    public override PlugInInterface.Device SupportedDevice
+    public override VersionNumber Version
+    {
+        get
+        {
+            VersionNumber version = new VersionNumber();
+            version.major = 1;
+            version.minor = 0;
+            version.build = 0;
+            return version;
+        }
+    }
+
+    /// <summary>
+    /// The plug-in decodes one device only, so the index is not needed.
+    /// </summary>
+    public override int UsedDevice
+    {
+        set {}
+    }
+
+    public override System.Collections.ArrayList SupportedDevices
     {
         get
         {
@@ -22,14 +42,14 @@ public sealed class PlugIn : PlugInInterface
                 new I2cAddress(0x50, false),
                 new I2cAddress(0x50, false ) );
 
-            List<I2cAddressRange> sup_addr = new List<I2cAddressRange>();
+            System.Collections.ArrayList sup_addr = new System.Collections.ArrayList();
             sup_addr.Add(range);
 
-            return new PlugInInterface.Device(
+            return new System.Collections.ArrayList { new PlugInInterface.Device(
                 "VESA",
                 "E-EDID",
                 "VESA E-EDID 1.3 (DDC)",
-                sup_addr );
+                sup_addr, PlugInInterface.DeviceType.DEVICE_TYPE_MEMORY_EEPROM ) };
         }
     }
 
@@ -492,15 +512,15 @@ public sealed class PlugIn : PlugInInterface
     private void InterpretDataTx(ParsedTraceData data)
     {
         // no data
-        if(data.Data.Length == 0){
+        if(data.data.Count == 0){
             return;
         }
 
         // A single byte is taken as the read address. Only offset 0x00 makes a following read
         // start at the beginning of the 128-byte block.
-        if(data.Data.Length == 1) {
+        if(data.data.Count == 1) {
             // point to address 0x00
-            if(data.Data[0] == 0x00) {
+            if(data.data[0] == 0x00) {
                 m_addr_pnt_valid = true;
             }
             else {
@@ -516,12 +536,12 @@ public sealed class PlugIn : PlugInInterface
             m_addr_pnt_valid = false;
 
             // not enough data for reading
-            if(data.Data.Length < 129) {
+            if(data.data.Count < 129) {
                 return;
             }
 
             // first byte is the offset
-            if(data.Data[0] != 0x00) {
+            if(data.data[0] != 0x00) {
                 return;
             }
 
@@ -530,7 +550,7 @@ public sealed class PlugIn : PlugInInterface
             // Skips the leading offset byte. Payload bytes 1..128 become block bytes 0..127, and
             // any extra bytes beyond 129 are ignored.
             for(int i = 0; i < 128; ++i) {
-                adata.Add( data.Data[i + 1] );
+                adata.Add( data.data[i + 1] );
             }
 
             m_vesa_data = new brabevex.I2cStudio.VesaData(adata);
@@ -546,7 +566,7 @@ public sealed class PlugIn : PlugInInterface
     private void InterpretDataRx(ParsedTraceData data)
     {
         // not enough data for reading
-        if(data.Data.Length < 128) {
+        if(data.data.Count < 128) {
             return;
         }
 
@@ -562,7 +582,7 @@ public sealed class PlugIn : PlugInInterface
         List<byte> adata = new List<byte>();
 
         for(int i = 0; i < 128; ++i) {
-            adata.Add( data.Data[i] );
+            adata.Add( data.data[i] );
         }
 
         m_vesa_data = new brabevex.I2cStudio.VesaData(adata);
@@ -571,27 +591,34 @@ public sealed class PlugIn : PlugInInterface
     }
 
     /// <summary>
-    /// Builds the text for one trace entry. The result buffer and the address-pointer flag are
+    /// Builds the text for one complete or combined transfer. The result buffer and the address-pointer flag are
     /// reset on every call, so no state carries over from an earlier entry. A read is decoded only
     /// if a pointer write came before it within the same entry.
     /// </summary>
-    public override String InterpretData(PlugInRawTraceData data, int index)
+    public override void InterpretData(System.Collections.ArrayList data, System.Windows.Forms.RichTextBox result)
     {
         m_result = new StringBuilder();
         m_addr_pnt_valid = false;
 
         // Transfers are handled in trace order. This order matters: a one-byte write must come
         // before a read for that read to be decoded.
-        foreach(ParsedTraceData pd in data[index]) {
+        foreach(ParsedTraceData pd in data) {
 
-            if(pd.Direction == ParsedTraceData.DataDirection.WRITE) {
+            if(pd.data_direction == ParsedTraceData.DataDirection.DIRECTION_TX) {
                 InterpretDataTx(pd);
             }
-            else if (pd.Direction == ParsedTraceData.DataDirection.READ) {
+            else if (pd.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX) {
                 InterpretDataRx(pd);
             }
         }
 
-        return m_result.ToString();
+        result.SelectedText = m_result.ToString();
+    }
+
+    /// <summary>
+    /// The EEPROM knows no SMBus commands.
+    /// </summary>
+    public override void InterpretData(SmbTracerMessage data, System.Windows.Forms.RichTextBox result)
+    {
     }
 }

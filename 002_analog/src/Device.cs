@@ -1,3 +1,4 @@
+namespace analog {
 /// <summary>
 /// Shared register decoders for the ADM1021A/ADM1023 family. A subclass must assign m_formatter
 /// before calling any of these helpers.
@@ -128,7 +129,7 @@ internal sealed class Adm1021a : Adm1021a_1023
 
 			return new brabevex.I2cApi.DotNet.PlugInInterface.Device(
 				"Analog Devices", "ADM 1021 A", "Temperature Monitor",
-				addressRanges, brabevex.I2cApi.DotNet.PlugInInterface.DeviceType.tempSensor);
+				addressRanges, brabevex.I2cApi.DotNet.PlugInInterface.DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
 		}
 	}
 
@@ -139,24 +140,24 @@ internal sealed class Adm1021a : Adm1021a_1023
 	public brabevex.I2cApi.DotNet.SmbMessageParser.Cmd2TypeMap SmbCommands()
 	{
 		brabevex.I2cApi.DotNet.SmbMessageParser.Cmd2TypeMap cmd2Type = new brabevex.I2cApi.DotNet.SmbMessageParser.Cmd2TypeMap();
-		cmd2Type.Add(0x00, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Local Temperature Value");
-		cmd2Type.Add(0x01, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Remote Temperature Value");
-		cmd2Type.Add(0x02, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Status");
-		cmd2Type.Add(0x03, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Configuration");
-		cmd2Type.Add(0x04, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Conversion Rate");
-		cmd2Type.Add(0x05, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Local Temperature High Limit");
-		cmd2Type.Add(0x06, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Local Temperature Low Limit");
-		cmd2Type.Add(0x07, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Remote Temperature High Limit");
-		cmd2Type.Add(0x08, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Remote Temperature Low Limit");
-		cmd2Type.Add(0x09, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Configuration");
-		cmd2Type.Add(0x0A, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Conversion Rate");
-		cmd2Type.Add(0x0B, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Local Temperature High Limit");
-		cmd2Type.Add(0x0C, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Local Temperature Low Limit");
-		cmd2Type.Add(0x0D, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Remote Temperature High Limit");
-		cmd2Type.Add(0x0E, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Remote Temperature Low Limit");
-		cmd2Type.Add(0x0F, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "One-Shot");
-		cmd2Type.Add(0xFE, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Manufacturer Device ID");
-		cmd2Type.Add(0xFF, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Die Revision Code");
+		cmd2Type.Add(0x00, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Local Temperature Value");
+		cmd2Type.Add(0x01, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Remote Temperature Value");
+		cmd2Type.Add(0x02, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Status");
+		cmd2Type.Add(0x03, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Configuration");
+		cmd2Type.Add(0x04, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Conversion Rate");
+		cmd2Type.Add(0x05, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Local Temperature High Limit");
+		cmd2Type.Add(0x06, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Local Temperature Low Limit");
+		cmd2Type.Add(0x07, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Remote Temperature High Limit");
+		cmd2Type.Add(0x08, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Remote Temperature Low Limit");
+		cmd2Type.Add(0x09, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Configuration");
+		cmd2Type.Add(0x0A, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Conversion Rate");
+		cmd2Type.Add(0x0B, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Local Temperature High Limit");
+		cmd2Type.Add(0x0C, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Local Temperature Low Limit");
+		cmd2Type.Add(0x0D, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Remote Temperature High Limit");
+		cmd2Type.Add(0x0E, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Remote Temperature Low Limit");
+		cmd2Type.Add(0x0F, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "One-Shot");
+		cmd2Type.Add(0xFE, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Manufacturer Device ID");
+		cmd2Type.Add(0xFF, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Die Revision Code");
 		return cmd2Type;
 	}
 
@@ -238,33 +239,33 @@ internal sealed class Adm1022
 
 			return new brabevex.I2cApi.DotNet.PlugInInterface.Device(
 				"Analog Devices", "ADM 1022", "Temperature Monitor and Fan Control",
-				addressRanges, brabevex.I2cApi.DotNet.PlugInInterface.DeviceType.other);
+				addressRanges, brabevex.I2cApi.DotNet.PlugInInterface.DeviceType.DEVICE_TYPE_MISC);
 		}
 	}
 
 	public brabevex.I2cApi.DotNet.SmbMessageParser.Cmd2TypeMap SmbCommands()
 	{
 		brabevex.I2cApi.DotNet.SmbMessageParser.Cmd2TypeMap cmd2Type = new brabevex.I2cApi.DotNet.SmbMessageParser.Cmd2TypeMap();
-		cmd2Type.Add(0x13, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Local Temperature Trip Point");
-		cmd2Type.Add(0x14, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Remote Temperature Trip Point");
-		cmd2Type.Add(0x17, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Default Local Temperature Trip Point");
-		cmd2Type.Add(0x18, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Default Remote Temperature Trip Point");
-		cmd2Type.Add(0x19, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Analog Output");
-		cmd2Type.Add(0x20, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "External Temperature Value Diode 2");
-		cmd2Type.Add(0x26, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "External Temperature Value Diode 1");
-		cmd2Type.Add(0x27, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Internal Temperature");
-		cmd2Type.Add(0x2B, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "External Temperature Diode 2 High Limit");
-		cmd2Type.Add(0x2C, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "External Temperature Diode 2 Low Limit");
-		cmd2Type.Add(0x37, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "External Temperature Diode 1 High Limit");
-		cmd2Type.Add(0x38, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "External Temperature Diode 1 Low Limit");
-		cmd2Type.Add(0x39, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Internal Temperature High Limit");
-		cmd2Type.Add(0x3A, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Internal Temperature Low Limit");
-		cmd2Type.Add(0x3E, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Company ID");
-		cmd2Type.Add(0x3F, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Revision");
-		cmd2Type.Add(0x40, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Configuration");
-		cmd2Type.Add(0x41, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Interrupt Status");
-		cmd2Type.Add(0x43, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Interrupt Mask");
-		cmd2Type.Add(0x4C, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.ReadByte, "Interrupt Status Mirror");
+		cmd2Type.Add(0x13, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Local Temperature Trip Point");
+		cmd2Type.Add(0x14, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Remote Temperature Trip Point");
+		cmd2Type.Add(0x17, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Default Local Temperature Trip Point");
+		cmd2Type.Add(0x18, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Default Remote Temperature Trip Point");
+		cmd2Type.Add(0x19, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Analog Output");
+		cmd2Type.Add(0x20, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "External Temperature Value Diode 2");
+		cmd2Type.Add(0x26, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "External Temperature Value Diode 1");
+		cmd2Type.Add(0x27, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Internal Temperature");
+		cmd2Type.Add(0x2B, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "External Temperature Diode 2 High Limit");
+		cmd2Type.Add(0x2C, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "External Temperature Diode 2 Low Limit");
+		cmd2Type.Add(0x37, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "External Temperature Diode 1 High Limit");
+		cmd2Type.Add(0x38, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "External Temperature Diode 1 Low Limit");
+		cmd2Type.Add(0x39, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Internal Temperature High Limit");
+		cmd2Type.Add(0x3A, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Internal Temperature Low Limit");
+		cmd2Type.Add(0x3E, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Company ID");
+		cmd2Type.Add(0x3F, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Revision");
+		cmd2Type.Add(0x40, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Configuration");
+		cmd2Type.Add(0x41, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Interrupt Status");
+		cmd2Type.Add(0x43, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Interrupt Mask");
+		cmd2Type.Add(0x4C, brabevex.I2cApi.DotNet.SmbMessageParser.MessageType.BYTE, "Interrupt Status Mirror");
 		return cmd2Type;
 	}
 	
@@ -349,7 +350,7 @@ internal sealed class Adm1022
 
 		// On a WriteByte each low bit is decoded individually. Any other message type shows the
 		// lower nibble as one reserved field.
-		if (msg.Type == brabevex.I2cApi.DotNet.SmbTracerMessage.MessageType.WriteByte)
+		if (msg.Type == brabevex.I2cApi.DotNet.SmbTracerMessage.MessageType.WRITE_BYTE)
 		{
 			m_formatter.OutputValueAsBits(msg, 3, 3, "Reserved");
 			m_formatter.OutputValueAsBits(msg, 2, 2, "Diode 2 Fault", possibleValues);
@@ -420,4 +421,5 @@ internal sealed class Adm1022
 			break;
 		}
 	}
+}
 }

@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
 
 internal sealed class Charger {
 	private Font m_std_font;
@@ -20,7 +20,7 @@ internal sealed class Charger {
 		a.Add(new I2cAddressRange(new I2cAddress(0x00, false), new I2cAddress(0x03, false)));
 		a.Add(new I2cAddressRange(new I2cAddress(0x08, false), new I2cAddress(0x77, false)));
 		a.Add(new I2cAddressRange(new I2cAddress(0x7c, false), new I2cAddress(0x7f, false)));
-		return new Device("SBS Forum", "Smart Battery Charger", "Smart Battery Charger - Revision 1.1", a, DeviceType.Charger);
+		return new Device("SBS Forum", "Smart Battery Charger", "Smart Battery Charger - Revision 1.1", a, DeviceType.DEVICE_TYPE_SMART_BATTERY);
 	}
 
 	/// <summary>
@@ -29,12 +29,12 @@ internal sealed class Charger {
 	/// </summary>
 	public Cmd2TypeMap SmbCommands() {
 		Cmd2TypeMap cmd_map = new Cmd2TypeMap();
-		cmd_map.Add(0x11, MessageType.Word);		// ChargerSpecInfo
-		cmd_map.Add(0x12, MessageType.Word);		// ChargerMode
-		cmd_map.Add(0x13, MessageType.Word);		// ChargerStatus
-		cmd_map.Add(0x14, MessageType.Word);		// ChargingCurrent
-		cmd_map.Add(0x15, MessageType.Word);		// ChargingVoltage
-		cmd_map.Add(0x16, MessageType.Word);		// AlarmWarning
+		cmd_map.Add(0x11, MessageType.WORD);		// ChargerSpecInfo
+		cmd_map.Add(0x12, MessageType.WORD);		// ChargerMode
+		cmd_map.Add(0x13, MessageType.WORD);		// ChargerStatus
+		cmd_map.Add(0x14, MessageType.WORD);		// ChargingCurrent
+		cmd_map.Add(0x15, MessageType.WORD);		// ChargingVoltage
+		cmd_map.Add(0x16, MessageType.WORD);		// AlarmWarning
 		return cmd_map;
 	}
 

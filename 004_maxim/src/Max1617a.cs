@@ -2,7 +2,7 @@ using System.Collections;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
 using SmbMessageParser = brabevex.I2cApi.DotNet.SmbMessageParser;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 
 	/// <summary>
 	/// Decoder for one sensor chip. Lists its bus addresses and command codes, and writes readable
@@ -33,7 +33,7 @@ using brabevex.I2cApi.DotNet.PlugInInterface;
 								"MAX 1617 A", 
 								"Remote/Local Temperature Sensor",
 								ranges,
-								DeviceType.SmbSensor);
+								DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
 			}
 		}
 
@@ -45,23 +45,23 @@ using brabevex.I2cApi.DotNet.PlugInInterface;
 		public SmbMessageParser.Cmd2TypeMap SmbCommands() {
 			// Command codes for MAX 1617 A
 			SmbMessageParser.Cmd2TypeMap		cmdmap = new SmbMessageParser.Cmd2TypeMap();
-			cmdmap.Add( 0x00, SmbMessageParser.MessageType.ReadByte, "Local Temperature");
-			cmdmap.Add( 0x01, SmbMessageParser.MessageType.ReadByte, "Remote Temperature");
-			cmdmap.Add( 0x02, SmbMessageParser.MessageType.ReadByte, "Status");
-			cmdmap.Add( 0x03, SmbMessageParser.MessageType.ReadByte, "Configuration");
-			cmdmap.Add( 0x04, SmbMessageParser.MessageType.ReadByte, "Conversion Rate");
-			cmdmap.Add( 0x05, SmbMessageParser.MessageType.ReadByte, "Local T_HIGH Limit");
-			cmdmap.Add( 0x06, SmbMessageParser.MessageType.ReadByte, "Local T_LOW Limit");
-			cmdmap.Add( 0x07, SmbMessageParser.MessageType.ReadByte, "Remote T_HIGH Limit");
-			cmdmap.Add( 0x08, SmbMessageParser.MessageType.ReadByte, "Remote T_LOW Limit");
-			cmdmap.Add( 0x09, SmbMessageParser.MessageType.ReadByte, "Configuration");
-			cmdmap.Add( 0x0A, SmbMessageParser.MessageType.ReadByte, "Conversion Rate");
-			cmdmap.Add( 0x0B, SmbMessageParser.MessageType.ReadByte, "Local T_HIGH Limit");
-			cmdmap.Add( 0x0C, SmbMessageParser.MessageType.ReadByte, "Local T_LOW Limit");
-			cmdmap.Add( 0x0D, SmbMessageParser.MessageType.ReadByte, "Remote T_HIGH Limit");
-			cmdmap.Add( 0x0E, SmbMessageParser.MessageType.ReadByte, "Remote T_LOW Limit");
-			cmdmap.Add( 0xFE, SmbMessageParser.MessageType.ReadByte, "Manufacturer ID Code");
-			cmdmap.Add( 0xFF, SmbMessageParser.MessageType.ReadByte, "Device ID Code");
+			cmdmap.Add( 0x00, SmbMessageParser.MessageType.BYTE, "Local Temperature");
+			cmdmap.Add( 0x01, SmbMessageParser.MessageType.BYTE, "Remote Temperature");
+			cmdmap.Add( 0x02, SmbMessageParser.MessageType.BYTE, "Status");
+			cmdmap.Add( 0x03, SmbMessageParser.MessageType.BYTE, "Configuration");
+			cmdmap.Add( 0x04, SmbMessageParser.MessageType.BYTE, "Conversion Rate");
+			cmdmap.Add( 0x05, SmbMessageParser.MessageType.BYTE, "Local T_HIGH Limit");
+			cmdmap.Add( 0x06, SmbMessageParser.MessageType.BYTE, "Local T_LOW Limit");
+			cmdmap.Add( 0x07, SmbMessageParser.MessageType.BYTE, "Remote T_HIGH Limit");
+			cmdmap.Add( 0x08, SmbMessageParser.MessageType.BYTE, "Remote T_LOW Limit");
+			cmdmap.Add( 0x09, SmbMessageParser.MessageType.BYTE, "Configuration");
+			cmdmap.Add( 0x0A, SmbMessageParser.MessageType.BYTE, "Conversion Rate");
+			cmdmap.Add( 0x0B, SmbMessageParser.MessageType.BYTE, "Local T_HIGH Limit");
+			cmdmap.Add( 0x0C, SmbMessageParser.MessageType.BYTE, "Local T_LOW Limit");
+			cmdmap.Add( 0x0D, SmbMessageParser.MessageType.BYTE, "Remote T_HIGH Limit");
+			cmdmap.Add( 0x0E, SmbMessageParser.MessageType.BYTE, "Remote T_LOW Limit");
+			cmdmap.Add( 0xFE, SmbMessageParser.MessageType.BYTE, "Manufacturer ID Code");
+			cmdmap.Add( 0xFF, SmbMessageParser.MessageType.BYTE, "Device ID Code");
 
 			return cmdmap;
 		}

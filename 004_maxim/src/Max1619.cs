@@ -2,7 +2,7 @@ using System.Collections;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
 using SmbMessageParser = brabevex.I2cApi.DotNet.SmbMessageParser;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 
 	/// <summary>
 	/// Decoder for one sensor chip. Compared with the MAX 1617 A, it has no local limit registers
@@ -26,7 +26,7 @@ using brabevex.I2cApi.DotNet.PlugInInterface;
 
 				Device dev = new Device("Maxim", "MAX 1619", 
 										"Remote/Local Temperature Sensor with Dual-Alarm Output",
-										ranges, DeviceType.SmbSensor);
+										ranges, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
 
 				return dev;
 			}
@@ -39,24 +39,24 @@ using brabevex.I2cApi.DotNet.PlugInInterface;
 		public SmbMessageParser.Cmd2TypeMap SmbCommands() {
 			// Command codes for MAX 1619
 			SmbMessageParser.Cmd2TypeMap			cmdmap = new SmbMessageParser.Cmd2TypeMap();
-			cmdmap.Add( 0x00, SmbMessageParser.MessageType.ReadByte, "Local Temperature");
-			cmdmap.Add( 0x01, SmbMessageParser.MessageType.ReadByte, "Remote Temperature");
-			cmdmap.Add( 0x02, SmbMessageParser.MessageType.ReadByte, "Status");
-			cmdmap.Add( 0x03, SmbMessageParser.MessageType.ReadByte, "Configuration");
-			cmdmap.Add( 0x04, SmbMessageParser.MessageType.ReadByte, "Conversion Rate");
-			cmdmap.Add( 0x07, SmbMessageParser.MessageType.ReadByte, "Remote T_HIGH Limit");
-			cmdmap.Add( 0x08, SmbMessageParser.MessageType.ReadByte, "Remote T_LOW Limit");
-			cmdmap.Add( 0x09, SmbMessageParser.MessageType.ReadByte, "Configuration");
-			cmdmap.Add( 0x0a, SmbMessageParser.MessageType.ReadByte, "Conversion Rate");
-			cmdmap.Add( 0x0d, SmbMessageParser.MessageType.ReadByte, "Remote T_HIGH Limit");
-			cmdmap.Add( 0x0e, SmbMessageParser.MessageType.ReadByte, "Remote T_LOW Limit");			
-			cmdmap.Add( 0x10, SmbMessageParser.MessageType.ReadByte, "Remote T_MAX");
-			cmdmap.Add( 0x11, SmbMessageParser.MessageType.ReadByte, "Remote T_HYST");
-			cmdmap.Add( 0x12, SmbMessageParser.MessageType.ReadByte, "Remote T_MAX");
-			cmdmap.Add( 0x13, SmbMessageParser.MessageType.ReadByte, "Remote T_HYST");
-			cmdmap.Add( 0xfd, SmbMessageParser.MessageType.ReadByte, "Address");
-			cmdmap.Add( 0xfe, SmbMessageParser.MessageType.ReadByte, "Manufacturer ID Code");
-			cmdmap.Add( 0xff, SmbMessageParser.MessageType.ReadByte, "Device ID Code");
+			cmdmap.Add( 0x00, SmbMessageParser.MessageType.BYTE, "Local Temperature");
+			cmdmap.Add( 0x01, SmbMessageParser.MessageType.BYTE, "Remote Temperature");
+			cmdmap.Add( 0x02, SmbMessageParser.MessageType.BYTE, "Status");
+			cmdmap.Add( 0x03, SmbMessageParser.MessageType.BYTE, "Configuration");
+			cmdmap.Add( 0x04, SmbMessageParser.MessageType.BYTE, "Conversion Rate");
+			cmdmap.Add( 0x07, SmbMessageParser.MessageType.BYTE, "Remote T_HIGH Limit");
+			cmdmap.Add( 0x08, SmbMessageParser.MessageType.BYTE, "Remote T_LOW Limit");
+			cmdmap.Add( 0x09, SmbMessageParser.MessageType.BYTE, "Configuration");
+			cmdmap.Add( 0x0a, SmbMessageParser.MessageType.BYTE, "Conversion Rate");
+			cmdmap.Add( 0x0d, SmbMessageParser.MessageType.BYTE, "Remote T_HIGH Limit");
+			cmdmap.Add( 0x0e, SmbMessageParser.MessageType.BYTE, "Remote T_LOW Limit");			
+			cmdmap.Add( 0x10, SmbMessageParser.MessageType.BYTE, "Remote T_MAX");
+			cmdmap.Add( 0x11, SmbMessageParser.MessageType.BYTE, "Remote T_HYST");
+			cmdmap.Add( 0x12, SmbMessageParser.MessageType.BYTE, "Remote T_MAX");
+			cmdmap.Add( 0x13, SmbMessageParser.MessageType.BYTE, "Remote T_HYST");
+			cmdmap.Add( 0xfd, SmbMessageParser.MessageType.BYTE, "Address");
+			cmdmap.Add( 0xfe, SmbMessageParser.MessageType.BYTE, "Manufacturer ID Code");
+			cmdmap.Add( 0xff, SmbMessageParser.MessageType.BYTE, "Device ID Code");
 
 			return cmdmap;
 		}

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
 using SmbMessageParser = brabevex.I2cApi.DotNet.SmbMessageParser;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 
 	/// <summary>
 	/// Decoder for a single sensor chip with a 16-bit temperature register read as a word and a
@@ -28,7 +28,7 @@ using brabevex.I2cApi.DotNet.PlugInInterface;
 																		"MAX 6633", 
 																		"12-Bit Plus Sign Temperature Sensor",
 																		ranges, 
-																		brabevex.I2cApi.DotNet.PlugInInterface.DeviceType.SmbSensor);
+																		brabevex.I2cApi.DotNet.PlugInInterface.DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
 			}
 		}
 
@@ -36,8 +36,8 @@ using brabevex.I2cApi.DotNet.PlugInInterface;
 		public SmbMessageParser.Cmd2TypeMap SmbCommands() {
 			// Command codes for MAX 6633
 			SmbMessageParser.Cmd2TypeMap		cmdmap = new SmbMessageParser.Cmd2TypeMap();
-			cmdmap.Add( 0x00, SmbMessageParser.MessageType.ReadWord, "Temperature");
-			cmdmap.Add( 0x01, SmbMessageParser.MessageType.ReadByte, "Configuration");
+			cmdmap.Add( 0x00, SmbMessageParser.MessageType.WORD, "Temperature");
+			cmdmap.Add( 0x01, SmbMessageParser.MessageType.BYTE, "Configuration");
 
 			return cmdmap;
 		}

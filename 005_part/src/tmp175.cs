@@ -27,7 +27,7 @@ internal sealed class Tmp175
                                           "TMP 75",                 // Device name
                                           "Digital Temperature Sensor",
                                           addresses,                // Addresses
-                                          PlugInInterface.DeviceType.DigitalTemperatureSensor);
+                                          PlugInInterface.DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
         }
     }
     // Combined device entry with different addresses
@@ -65,7 +65,7 @@ internal sealed class Tmp175
                                           "TMP 175",                // Device name
                                           "Digital Temperature Sensor",
                                           addresses,                // Addresses
-                                          PlugInInterface.DeviceType.DigitalTemperatureSensor);
+                                          PlugInInterface.DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
         }
     }
 
@@ -77,10 +77,10 @@ internal sealed class Tmp175
         SmbMessageParser.Cmd2TypeMap supported_cmds
             = new SmbMessageParser.Cmd2TypeMap();
 
-        supported_cmds.Add(0, SmbMessageParser.MessageType.Read,  "Temperature");
-        supported_cmds.Add(1, SmbMessageParser.MessageType.Write, "Configuration");
-        supported_cmds.Add(2, SmbMessageParser.MessageType.Read,  "Low Limit");
-        supported_cmds.Add(3, SmbMessageParser.MessageType.Read,  "High Limit");
+        supported_cmds.Add(0, SmbMessageParser.MessageType.WORD,  "Temperature");
+        supported_cmds.Add(1, SmbMessageParser.MessageType.BYTE, "Configuration");
+        supported_cmds.Add(2, SmbMessageParser.MessageType.WORD,  "Low Limit");
+        supported_cmds.Add(3, SmbMessageParser.MessageType.WORD,  "High Limit");
 
         return supported_cmds;
     }
@@ -120,7 +120,7 @@ internal sealed class Tmp175
 
         // Bit 7 is One-Shot on a write and Alert on a read. The Alert wording flips with the
         // Polarity bit, bit 2.
-        if (msg.Type == SmbTracerMessage.MessageType.Write)
+        if (msg.Type == SmbTracerMessage.MessageType.WRITE_BYTE)
               m_formatter.OutputValueAsBits(msg, 7, 7,     "One-Shot", "false", "true");
         else if ((msg.data_byte & 4) == 0)
               m_formatter.OutputValueAsBits(msg, 7, 7,     "Alert",   "T < T_Low", "T >= T_High");

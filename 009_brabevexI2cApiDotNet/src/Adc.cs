@@ -8,7 +8,7 @@ namespace brabevex.I2cApi.DotNet
 	/// Wraps the native ADC; its events are raised through synchronized helpers so that raising and
 	/// subscribing do not overlap.
 	/// </summary>
-	public sealed class Adc
+	public sealed partial class Adc
 	{
 #region Delegates
 		///

@@ -10,18 +10,11 @@ namespace brabevex.I2cApi.DotNet
 
 #region Construction & Destruction
 		/// <summary>
-		/// 16 bytes are allocated for the native vector and the three pointer slots at offsets 4, 8
-		/// and 12 are nulled, giving an empty vector. If the allocation returns null, m_data stays
-		/// null.
+		/// The bytes are held in managed storage (m_bytes); there is no native vector, so m_data
+		/// stays null.
 		/// </summary>
 		unsafe public ArrayListByte() {
-			std.vector* data = (std.vector*)Module.@new( 16u );
-			if (data != null) {
-				*(void**)((byte*)data + 4) = null;
-				*(void**)((byte*)data + 8) = null;
-				*(void**)((byte*)data + 12) = null;
-			}
-			m_data = data;
+			m_data = null;
 		}
 #endregion
 #region Member access
@@ -34,6 +27,13 @@ namespace brabevex.I2cApi.DotNet
 					data[i] = this[i];
 				}
 				return data;
+			}
+			// Replaces the contents by the given bytes.
+			set {
+				Clear();
+				for (int i = 0; i < value.Length; ++i) {
+					Add( value[i] );
+				}
 			}
 		}
 #endregion

@@ -15,7 +15,7 @@ namespace brabevex.I2cApi.DotNet
 		/// We also know its IP address and password.
 		/// </summary>
 		[Serializable]
-		public sealed class Scheduler: ICloneable, ISerializable
+		public sealed partial class Scheduler: ICloneable, ISerializable
 		{
 			public string				remote_address;
 			public ushort				remote_port;
@@ -66,20 +66,21 @@ namespace brabevex.I2cApi.DotNet
 			}
 		}
 
-		private ArrayList		m_schedulers;
+		private Schedulers		m_schedulers;
 
 		/// <summary>
 		/// Development constructor.
 		/// </summary>
 		public BoardRemote()
 		{
-			m_schedulers = new ArrayList();
+			m_schedulers = new Schedulers();
 			m_schedulers.Add(new Scheduler("127.0.0.1", Board.GetSchedulerIpPort(), ""));
 		}
 
-		public ArrayList SchedulerList
+		public Schedulers SchedulerList
 		{
 			get {return m_schedulers;}
+			set {SetSchedulerList(value);}
 		}
 
 		public void AreBoardsAvailable(ArrayList boards, ArrayList status)

@@ -11,6 +11,8 @@ namespace brabevex.I2cApi.DotNet
 		CONNII,
 		CONNII_MM,
 		CONNII_MM2,
-		DUMMY
+		DUMMY,
+		NEGATIVE_TESTER,
+		UNKNOWN
 	}
 }

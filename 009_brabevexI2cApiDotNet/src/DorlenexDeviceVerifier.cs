@@ -70,7 +70,7 @@ namespace brabevex.I2cApi.DotNet
                     else
                     {
                         // range of I2C addresses
-                        arrayList = ((I2cAddressRange)dev.i2c_addresses[x]).I2cAdddressesAsArray;
+                        arrayList = ((I2cAddressRange)dev.i2c_addresses[x]).I2cAddressesAsArray;
 
                         // A range is expanded into its individual addresses so that an address
                         // listed singly and also covered by a range is caught as a duplicate, as

@@ -123,21 +123,15 @@ namespace brabevex.I2cApi.DotNet
         }
 
 		/// <summary>
-		/// The 24 bytes copied from Module.bgs() are kept in m_ck and passed to every
-		/// DorlenexReader.Read call. Event raising starts enabled.
+		/// m_ck is passed to every DorlenexReader.Read call. It holds no key (the key is hidden
+		/// material), so only plain DORLENEX files load; an encrypted file fails with the reader's
+		/// own error. Event raising starts enabled.
 		/// </summary>
 		public DorlenexMap()
 		{
-			int i;
-
 			m_dirs = new ArrayList();
 			m_map = new Hashtable();
-			unsafe
-			{
-				m_ck = new byte[24];
-				for(i=0; i<24; i++)
-					m_ck[i] = Module.bgs()[i];
-			}
+			m_ck = null;
 			m_i2c_addr = null;
 			m_send_event = true;
 		}
@@ -725,9 +719,9 @@ namespace brabevex.I2cApi.DotNet
 		{
 			int    i;
 
-			// Only a backslash is treated as a separator. For example, "C:\\dev\\pcf.dorlenex" gives
-			// "pcf.dorlenex", and "a/b.dorlenex" is returned unchanged.
-			i = filename.LastIndexOf("\\");
+			// A backslash or the platform's own separator ends the path. For example,
+			// "C:\\dev\\pcf.dorlenex" gives "pcf.dorlenex".
+			i = filename.LastIndexOfAny(new char[] { '\\', System.IO.Path.DirectorySeparatorChar });
 
 			if(i == -1)
 				return filename;

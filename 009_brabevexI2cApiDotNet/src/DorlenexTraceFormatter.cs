@@ -980,6 +980,97 @@ namespace brabevex.I2cApi.DotNet
 			return result;
 		}
 		
+		/// <summary>
+		/// Data bytes as text, like register values: "0A 1F" in hex or " 10  31" in decimal.
+		/// </summary>
+		private string GetDataOfRawSubMsg_AsciiStyle(ParsedTraceData sub_msg)
+		{
+			StringBuilder data_str = new StringBuilder();
+			for (int i = 0; i < sub_msg.data.Count; i++)
+			{
+				data_str.Append(m_data_hex ? sub_msg.data[i].ToString("X2") : sub_msg.data[i].ToString().PadLeft(3, ' '));
+				if ((i + 1) < sub_msg.data.Count) data_str.Append(" ");
+			}
+			return data_str.ToString();
+		}
+
+		/// <summary>
+		/// Data bytes as escape sequences: "\x0A\x1F" in hex or "\010\031" in decimal.
+		/// </summary>
+		private string GetDataOfRawSubMsg_EscapeStyle(ParsedTraceData sub_msg)
+		{
+			StringBuilder data_str = new StringBuilder();
+			for (int i = 0; i < sub_msg.data.Count; i++)
+			{
+				data_str.Append(m_data_hex ? "\\x" + sub_msg.data[i].ToString("X2") : "\\" + sub_msg.data[i].ToString("D3"));
+			}
+			return data_str.ToString();
+		}
+
+		/// <summary>
+		/// Address columns of a raw submessage, formatted like those of register messages; empty
+		/// when the submessage has no address.
+		/// </summary>
+		private void GetI2cAddressOfRawSubMsg(ParsedTraceData sub_msg, RawSubMessage result)
+		{
+			result.i2c_addr = "";
+			result.i2c_addr_type = "";
+			result.i2c_addr_alias = "";
+			if (sub_msg.i2c_address == null ||
+				sub_msg.i2c_address_status == ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
+			{
+				return;
+			}
+			uint addr = sub_msg.i2c_address.Address;
+			if (!sub_msg.i2c_address.IsTenBitAddress)
+			{
+				if (m_i2c_addr_8bit)
+				{
+					addr *= 2;
+					result.i2c_addr_type = "8";
+				}
+				else
+				{
+					result.i2c_addr_type = "7";
+				}
+				result.i2c_addr = m_i2c_addr_hex ? "0x" + addr.ToString("X2") : addr.ToString("D3");
+			}
+			else
+			{
+				result.i2c_addr = m_i2c_addr_hex ? "0x" + addr.ToString("X3") : addr.ToString("D4");
+				result.i2c_addr_type = "10";
+			}
+			if (m_dorlenex_map.Contains(sub_msg.i2c_address))
+			{
+				result.i2c_addr_alias = m_dorlenex_map.GetAlias(sub_msg.i2c_address);
+			}
+		}
+
+		/// <summary>
+		/// Formats a decoded value: its name, value with unit, range status ("OK" or "RANGE") and
+		/// the names of the registers it was read from or written to.
+		/// </summary>
+		private ValueMessage GetValueMsgBackend(DorlenexTraceValueData msg)
+		{
+			ValueMessage result = new ValueMessage();
+			GetI2cAddressOfValueMsg(msg, result);
+			result.status = "OK";
+			result.direction = (msg.direction == DorlenexTraceValueData.Direction.DIRECTION_TX) ? "TX" : "RX";
+			result.name = msg.name;
+			result.value = (msg.unit == null || msg.unit == "") ? msg.value_string : msg.value_string + " " + msg.unit;
+			result.out_of_range = msg.value_out_of_range ? "RANGE" : "OK";
+			result.registers = new ArrayList();
+			for (int i = 0; i < msg.registers.Count; i++)
+			{
+				DorlenexTraceRegisterData reg = msg.registers[i] as DorlenexTraceRegisterData;
+				if (reg != null)
+				{
+					result.registers.Add(reg.reg_dorlenex != null ? reg.reg_dorlenex.name : "0x" + reg.reg.ToString("X2"));
+				}
+			}
+			return result;
+		}
+
 		private ArrayList GetValueMsgBackend(int index)
 		{
 			DorlenexTraceValueDataContainer item = m_msgs.GetItem(index);

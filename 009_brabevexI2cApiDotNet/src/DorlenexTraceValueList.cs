@@ -53,7 +53,14 @@ namespace brabevex.I2cApi.DotNet
         public string       value_complete;  // decoded combined value message
 		public bool         value_out_of_range; // value is out of range 
         public string       unit;            // unit
-		public ArrayList    registers;       // register struct: DorlenexRegister object
+		public ArrayList    registers;       // register and bit range of each source, as text
+
+		/// <summary>The decoded value: int, uint, char, string or byte[].</summary>
+		public object ValueRaw { get { return value_raw; } }
+
+		public string ValueComplete { get { return value_complete; } }
+
+		public bool ValueOutOfRange { get { return value_out_of_range; } }
         
 		/// <summary>
 		/// The address starts as a fresh I2cAddress rather than null, so the formatter always finds

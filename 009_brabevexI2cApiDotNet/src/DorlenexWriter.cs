@@ -126,9 +126,9 @@ namespace brabevex.I2cApi.DotNet
 				{
 					m_xml_writer.WriteStartElement("i2c_address_range");
 					WriteUInt32Attribute("start_address", addr2.First.Address);
-					WriteBoolAttribute("start_address_ten_bit", addr2.First.IsTenBitAddress);
+					WriteBoolAttribute("start_ten_bit", addr2.First.IsTenBitAddress);
 					WriteUInt32Attribute("stop_address", addr2.Last.Address);
-					WriteBoolAttribute("stop_address_ten_bit", addr2.Last.IsTenBitAddress);
+					WriteBoolAttribute("stop_ten_bit", addr2.Last.IsTenBitAddress);
 				}
 
 				m_xml_writer.WriteEndElement();
@@ -217,7 +217,7 @@ namespace brabevex.I2cApi.DotNet
 
 		private void WriteBusySignalling(DorlenexDevice device)
 		{
-			if(device.busy_signal == DorlenexDevice.Busy.NACK)
+			if(device.busy_signal == DorlenexDevice.BusySignal.NACK)
 			{
 				m_xml_writer.WriteStartElement("busy_signal");
 				m_xml_writer.WriteAttributeString("method", "nack");

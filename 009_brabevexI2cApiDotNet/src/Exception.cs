@@ -21,6 +21,20 @@ namespace brabevex.I2cApi.DotNet
 "Please read the API documentation regarding the usage of threads.") {}
 	}
 
+	/// The I2C address does not fit its width (7 bit: 0x00..0x7F, 10 bit: 0x000..0x3FF)
+	public class ExceptionI2cAddress : Exception {
+		/// Constructor
+		public ExceptionI2cAddress( ushort address, bool ten_bit_address ) : base
+			( "0x" + address.ToString( "X" ) + " is not a valid " + (ten_bit_address ? "10" : "7") + " bit I2C address." ) {}
+	}
+
+	/// SMBus allows 7 bit I2C addresses only
+	public class ExceptionSmbI2cAddress : Exception {
+		/// Constructor
+		public ExceptionSmbI2cAddress( I2cAddress addr ) : base
+			( addr.ToString() + " is not a valid SMBus address (SMBus allows 7 bit addresses only)." ) {}
+	}
+
 	/// I2cAddressRange is invalid
 	public class ExceptionI2cAddressRange : Exception {
 		/// Constructor
@@ -139,5 +153,162 @@ namespace brabevex.I2cApi.DotNet
 		/// </summary>
 		public ExceptionDorlenexLicense() : base(
 			"The hardware does not have a license for the DORLENEX support." ) {}
+	}
+
+	/// Communication with the board or its scheduler failed
+	public class ExceptionIo : Exception {
+		/// Constructor
+		public ExceptionIo( string description ) : base( description ) {}
+	}
+
+	/// The board's hardware did not answer as expected
+	public class ExceptionHardwareIo : ExceptionIo {
+		/// Constructor
+		public ExceptionHardwareIo( string description ) : base( description ) {}
+	}
+
+	/// A board could not be opened
+	public class ExceptionOpen : ExceptionIo {
+		/// Constructor
+		public ExceptionOpen( string description ) : base( description ) {}
+	}
+
+	/// The board is missing or used by another program
+	public class ExceptionDeviceOpen : ExceptionOpen {
+		/// Constructor
+		public ExceptionDeviceOpen( string description ) : base( description ) {}
+	}
+
+	/// The board's driver does not fit this API
+	public class ExceptionDriverVersion : ExceptionOpen {
+		/// Constructor
+		public ExceptionDriverVersion( string description ) : base( description ) {}
+	}
+
+	/// The board does not accept the licence data
+	public class ExceptionLicenseData : Exception {
+		/// Constructor
+		public ExceptionLicenseData() : base( "The board does not accept the licence data." ) {}
+	}
+
+	/// A fatal error inside the driver
+	public class ExceptionCodeFatal : Exception {
+		/// Constructor
+		public ExceptionCodeFatal( string description ) : base( description ) {}
+	}
+
+	/// The I2C bus has no supply voltage
+	public class ExceptionI2cVcc : Exception {
+		/// Constructor
+		public ExceptionI2cVcc() : base( "The I2C bus has no supply voltage (Vcc)." ) {}
+	}
+
+	/// The board does not offer this I2C Vcc supply
+	public class ExceptionI2cVccSupply : Exception {
+		/// Constructor
+		public ExceptionI2cVccSupply( ushort vcc ) : base( vcc.ToString() + " mV is not an I2C Vcc supply of this board." ) {}
+	}
+
+	/// The board does not offer this termination
+	public class ExceptionTermination : Exception {
+		/// Constructor
+		public ExceptionTermination( uint termination ) : base( termination.ToString() + " is not a termination of this board." ) {}
+	}
+
+	/// The board does not offer this level threshold
+	public class ExceptionLevelThreshold : Exception {
+		/// Constructor
+		public ExceptionLevelThreshold( byte threshold ) : base( threshold.ToString() + " % is not a level threshold of this board." ) {}
+	}
+
+	/// The ADC does not offer this sampling rate
+	public class ExceptionAdcSamplingRate : ExceptionAdc {
+		/// Constructor
+		public ExceptionAdcSamplingRate( uint rate ) : base( rate.ToString() + " Hz is not a sampling rate of the ADC." ) {}
+	}
+
+	/// The ADC is sampling or transmitting
+	public class ExceptionAdcBusy : ExceptionAdc {
+		/// Constructor
+		public ExceptionAdcBusy() : base( "The ADC is busy." ) {}
+	}
+
+	/// The addressed slave did not acknowledge its address
+	public class ExceptionMasterAddress : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterAddress( I2cAddress addr ) : base( "The slave " + addr.ToString() + " did not acknowledge its address." ) {}
+	}
+
+	/// The master could not receive all bytes
+	public class ExceptionMasterIncompleteRx : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterIncompleteRx( I2cAddress addr ) : base( "Not all bytes could be received from " + addr.ToString() + "." ) {}
+	}
+
+	/// The slave did not acknowledge all bytes sent
+	public class ExceptionMasterIncompleteTx : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterIncompleteTx( I2cAddress addr, uint bytes_transferred ) : base
+			( addr.ToString() + " acknowledged only " + bytes_transferred.ToString() + " bytes." ) {}
+	}
+
+	/// The transfer cannot be done as given
+	public class ExceptionMasterInvalidTransfer : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterInvalidTransfer( string description ) : base( description ) {}
+	}
+
+	/// The master does not offer this bitrate
+	public class ExceptionMasterInvalidBitrate : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterInvalidBitrate( uint bitrate ) : base( bitrate.ToString() + " bit/s is not a bitrate of the master." ) {}
+	}
+
+	/// The board's master does not support this
+	public class ExceptionMasterNotSupported : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterNotSupported( string description ) : base( description ) {}
+	}
+
+	/// The master is running already
+	public class ExceptionMasterRunning : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterRunning() : base( "The master is running already." ) {}
+	}
+
+	/// The transfer did not end in time
+	public class ExceptionMasterTimeout : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterTimeout() : base( "The master transfer timed out." ) {}
+	}
+
+	/// The board's watchdog ended the transfer
+	public class ExceptionMasterWatchdogTimeout : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterWatchdogTimeout() : base( "The board's watchdog ended the master transfer." ) {}
+	}
+
+	/// An I2C protocol error occurred on the bus
+	public class ExceptionMasterI2cProtocol : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterI2cProtocol() : base( "I2C protocol error." ) {}
+	}
+
+	/// The master lost the arbitration
+	public class ExceptionMasterArbitration : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterArbitration() : base( "The master lost the arbitration." ) {}
+	}
+
+	/// The PEC received does not match the data
+	public class ExceptionMasterSmbPecFailed : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterSmbPecFailed( I2cAddress addr ) : base( "The PEC received from " + addr.ToString() + " is wrong." ) {}
+	}
+
+	/// An SMBus block holds 1 to 32 bytes
+	public class ExceptionMasterSmbInvalidSize : ExceptionMaster {
+		/// Constructor
+		public ExceptionMasterSmbInvalidSize( int size ) : base( size.ToString() + " bytes: an SMBus block holds 1 to 32 bytes." ) {}
 	}
 }

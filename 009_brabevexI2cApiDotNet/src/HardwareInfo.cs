@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace brabevex.I2cApi.DotNet
 {
-	public sealed class HardwareInfo : ICloneable
+	public sealed partial class HardwareInfo : ICloneable
 	{
 #region Modifiable Tracer User Interface
 		/// IP Address (to be set by the application in order to complete network setup)
@@ -94,20 +94,20 @@ namespace brabevex.I2cApi.DotNet
 		public SoftwareLicenses software_licenses;
 #region I2C Hardware Configuration
 		/// I2C Pull-up Resistor Termination (or Series Termination resistor in SMB Hardware)
-		public ArrayList termination;
+		public uint[] termination;
 
 		/// I2C Hardware Low Level Threshold
-		public ArrayList low_level_threshold;
+		public byte[] low_level_threshold;
 
 		/// I2C Hardware High Level Threshold
-		public ArrayList high_level_threshold;
+		public byte[] high_level_threshold;
 
 		/// Vcc supply on the I2C connector
-		public ArrayList i2c_vcc_supply;
+		public ushort[] i2c_vcc_supply;
 #endregion
 #region ADC Hardware Features
 		/// List of Available Sampling Rates
-		public ArrayList adc_samplingrate;
+		public uint[] adc_samplingrate;
 
 		/// Supply Voltage that is supplied to the I2C bus slaves (e.g. 3300 for 3.3V), 0 if not attached
 		public ushort adc_vcc;
@@ -150,10 +150,10 @@ namespace brabevex.I2cApi.DotNet
 #endregion
 #region I2C Master Hardware Features
 		/// List of Available Sampling Rates for I2C Master
-		public ArrayList master_sampling_rate;
+		public uint[] master_sampling_rate;
 
 		/// List of Available Sampling Rates for I2C Master in high speed mode
-		public ArrayList master_sampling_rate_hs;
+		public uint[] master_sampling_rate_hs;
 
 		/// Master's Maximum Number of Bytes that Can be Received (e.g. to test receive buffer overflow detection in the driver,
 		/// 0 in case there is no limitation
@@ -171,13 +171,13 @@ namespace brabevex.I2cApi.DotNet
 			ld = new ArrayList();
 			service_contract = new ServiceContracts();
 			software_licenses = new SoftwareLicenses();
-			termination = new ArrayList();
-			low_level_threshold = new ArrayList();
-			high_level_threshold = new ArrayList();
-			i2c_vcc_supply = new ArrayList();
-			adc_samplingrate = new ArrayList();
-			master_sampling_rate = new ArrayList();
-			master_sampling_rate_hs = new ArrayList();
+			termination = new uint[0];
+			low_level_threshold = new byte[0];
+			high_level_threshold = new byte[0];
+			i2c_vcc_supply = new ushort[0];
+			adc_samplingrate = new uint[0];
+			master_sampling_rate = new uint[0];
+			master_sampling_rate_hs = new uint[0];
 		}
 
 		/// Clones all members of the class including collections and it's contents
@@ -222,12 +222,12 @@ namespace brabevex.I2cApi.DotNet
 
 			clone.demo_license = this.demo_license;
 
-			clone.termination = (ArrayList)this.termination.Clone();
-			clone.low_level_threshold = (ArrayList)this.low_level_threshold.Clone();
-			clone.high_level_threshold = (ArrayList)this.high_level_threshold.Clone();
-			clone.i2c_vcc_supply = (ArrayList)this.i2c_vcc_supply.Clone();
+			clone.termination = (uint[])this.termination.Clone();
+			clone.low_level_threshold = (byte[])this.low_level_threshold.Clone();
+			clone.high_level_threshold = (byte[])this.high_level_threshold.Clone();
+			clone.i2c_vcc_supply = (ushort[])this.i2c_vcc_supply.Clone();
 
-			clone.adc_samplingrate = (ArrayList)this.adc_samplingrate.Clone();
+			clone.adc_samplingrate = (uint[])this.adc_samplingrate.Clone();
 			clone.adc_vcc = this.adc_vcc;
 			clone.adc_sampling_depth = this.adc_sampling_depth;
 			clone.adc_max_pretrigger = this.adc_max_pretrigger;
@@ -242,9 +242,11 @@ namespace brabevex.I2cApi.DotNet
 			clone.adc_trigger_msg_cnt = this.adc_trigger_msg_cnt;
 			clone.adc_trigger_data = this.adc_trigger_data;
 
-			clone.master_sampling_rate = (ArrayList)this.master_sampling_rate.Clone();
-			clone.master_sampling_rate_hs = (ArrayList)this.master_sampling_rate_hs.Clone();
+			clone.master_sampling_rate = (uint[])this.master_sampling_rate.Clone();
+			clone.master_sampling_rate_hs = (uint[])this.master_sampling_rate_hs.Clone();
 			clone.master_max_rx = this.master_max_rx;
+			clone.pull_up_current_max = this.pull_up_current_max;
+			clone.required_service_contract_date = this.required_service_contract_date;
 
 			return clone;
 		}

@@ -2,6 +2,11 @@ namespace brabevex.I2cApi.DotNet {
 	public sealed partial class MasterMessageRx : MasterMessage {
 		private uint	m_number_bytes;
 
+		public MasterMessageRx (I2cAddress	i2c_address,
+					uint		number_bytes) : base (i2c_address) {
+			m_number_bytes = number_bytes;
+		}
+
 		/// <summary>
 		/// Only the address and the requested byte count go through the constructor; received bytes
 		/// are copied one by one after it.

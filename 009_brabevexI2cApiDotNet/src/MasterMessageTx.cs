@@ -2,6 +2,10 @@ namespace brabevex.I2cApi.DotNet {
 	public sealed partial class MasterMessageTx : MasterMessage {
 		private uint	m_bytes_transferred;
 
+		public MasterMessageTx (I2cAddress	i2c_address,
+					ArrayListByte	data) : base (i2c_address, data) {
+		}
+
 		/// <summary>
 		/// The constructor clones address and data, so the copy shares no list with this message.
 		/// </summary>

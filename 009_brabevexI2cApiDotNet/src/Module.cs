@@ -19,17 +19,14 @@ internal partial class Module
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static unsafe extern void* memmove(void* p0, void* p1, uint p2);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern void delete(void* p0);
+    // The native driver is not here: delete and @new run over the process heap (Marshal).
+    public static unsafe void delete(void* p0) { Marshal.FreeHGlobal((System.IntPtr)p0); }
 
     /// <summary>
     /// Returns raw storage with no constructor run. Callers construct into it with one of the
     /// *Construct imports and release it with delete after the matching destructor.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    public static unsafe extern void* @new(uint p0);
+    public static unsafe void* @new(uint p0) { return (void*)Marshal.AllocHGlobal((int)p0); }
 
     /// <summary>
     /// Both string-base imports are error raisers for the native string class. They are declared to

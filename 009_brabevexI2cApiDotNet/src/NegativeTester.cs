@@ -9,7 +9,7 @@ namespace brabevex.I2cApi.DotNet
 	/// Managed face of a native negative tester; completion is reported through OnCompletion,
 	/// raised from TriggerCompletion.
 	/// </summary>
-	public sealed class NegativeTester
+	public sealed partial class NegativeTester
 	{
 		unsafe private ConvertCompletion* m_convert_completion;
 		
@@ -82,7 +82,7 @@ namespace brabevex.I2cApi.DotNet
 			public bool ignore_stretching;
 		}
 		
-		public sealed class MessagesMaster
+		public sealed partial class MessagesMaster
 		{
 			public MessagesMaster()
 			{
@@ -124,7 +124,7 @@ namespace brabevex.I2cApi.DotNet
 		{
 		}
 		
-		public sealed class MessagesSlave
+		public sealed partial class MessagesSlave
 		{
 			public MessagesSlave()
 			{

@@ -16,11 +16,24 @@ namespace brabevex.I2cApi.DotNet {
 		public ulong					min_timestamp_diff;
 		public ulong					max_timestamp_diff;
 
+		/// <summary>
+		/// Data bytes that were acknowledged: on a read every received byte (the master's NACK ends
+		/// the read), on a write the bytes before the first NACK.
+		/// </summary>
+		public int NumberOfAckDataBytes {
+			get {
+				if (data_direction == DataDirection.DIRECTION_RX || nack_pos.Count == 0) return data.Count;
+				return (int)nack_pos[0];
+			}
+		}
+
 		public enum I2cAddressStatus {
 			I2C_ADDRESS_NOT_AVAILABLE	= 0,
 			I2C_ADDRESS_NO_CONFIRMATION	= 1,
 			I2C_ADDRESS_NACK		= 2,
-			I2C_ADDRESS_OK			= 3
+			I2C_ADDRESS_OK			= 3,
+			I2C_ADDRESS_INVALID		= 4,
+			I2C_ADDRESS_NACK_10BIT		= 5
 		}
 
 		public enum I2cAddressComplete {

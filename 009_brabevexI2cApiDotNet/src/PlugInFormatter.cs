@@ -28,6 +28,72 @@ namespace brabevex.I2cApi.DotNet
 			OutputValueAsBits(msg, bit_start, bit_stop, name, null);
 		}
 
+		/// Writes the command name and code in bold, e.g. "Temperature (0x00)".
+		public void OutputRegisterName(SmbTracerMessageCmd msg)
+		{
+			string name = (msg.command_name != null) ? msg.command_name : "Command";
+			OutputText(m_bold_font, name + " (0x" + msg.command.ToString("X2") + ")\n");
+		}
+
+		/// Writes a decoded value, followed by the PEC status of the message if it has a PEC.
+		public void OutputValue(string value, SmbTracerMessage msg)
+		{
+			string pec = "";
+			switch(msg.pec)
+			{
+				case SmbTracerMessage.Pec.PEC_OK:             pec = " (PEC OK)"; break;
+				case SmbTracerMessage.Pec.PEC_NACK:           pec = " (PEC NACK)"; break;
+				case SmbTracerMessage.Pec.PEC_CHECKSUM_ERROR: pec = " (PEC error)"; break;
+			}
+			OutputText(m_std_font, "  " + value + pec + "\n");
+		}
+
+		public void OutputValueAsBits(
+			SmbTracerMessageCmdByte msg, byte bit_start, byte bit_stop, string name, string[] values)
+		{
+			OutputBits(Byte2BitString(msg.data_byte, bit_start, bit_stop),
+				(msg.data_byte >> bit_start) & ((1 << (bit_stop - bit_start + 1)) - 1), bit_start, bit_stop, name, values);
+		}
+
+		public void OutputValueAsBits(
+			SmbTracerMessageCmdWord msg, byte bit_start, byte bit_stop, string name, string[] values)
+		{
+			OutputBits(Word2BitString(msg.data_word, bit_start, bit_stop),
+				(msg.data_word >> bit_start) & ((1 << (bit_stop - bit_start + 1)) - 1), bit_start, bit_stop, name, values);
+		}
+
+		/// One bit (or field) with a text for the value 0 and one for the value 1.
+		public void OutputValueAsBits(
+			SmbTracerMessageCmdByte msg, byte bit_start, byte bit_stop, string name, string value_0, string value_1)
+		{
+			OutputValueAsBits(msg, bit_start, bit_stop, name, new string[] {value_0, value_1});
+		}
+
+		public void OutputValueAsBits(
+			SmbTracerMessageCmdWord msg, byte bit_start, byte bit_stop, string name, string value_0, string value_1)
+		{
+			OutputValueAsBits(msg, bit_start, bit_stop, name, new string[] {value_0, value_1});
+		}
+
+		/// Writes e.g. "  Bit 6-5 Converter Resolution: 11 = 12 bits"; values[field] names the
+		/// field value, without values only the bits are written.
+		private void OutputBits(string bits, int field, byte bit_start, byte bit_stop, string name, string[] values)
+		{
+			string line = "  Bit " + ((bit_start == bit_stop) ? bit_start.ToString() : bit_stop + "-" + bit_start)
+				+ " " + name + ": " + bits;
+			if(values != null && field < values.Length && values[field] != null)
+				line += " = " + values[field];
+			OutputText(m_std_font, line + "\n");
+		}
+
+		private void OutputText(Font font, string text)
+		{
+			m_result.SelectionStart = m_result.TextLength;
+			m_result.SelectionLength = 0;
+			m_result.SelectionFont = font;
+			m_result.SelectedText = text;
+		}
+
 		private string Byte2BitString(byte data, byte bit_start, byte bit_stop)
 		{
 			string str            = "";

@@ -213,6 +213,61 @@ namespace brabevex.I2cApi.DotNet
     private Font m_font;
 
     /// <summary>
+    /// Initializes a new instance of the <see cref="PlugInManager"/> class and loads every plug-in
+    /// found in the given directories; the first one is the plug-in directory.
+    /// </summary>
+    /// <param name="parsed_msgs">The parsed messages the plug-ins interpret.</param>
+    /// <param name="hwinfo">Informations about the hardware, handed to every plug-in.</param>
+    /// <param name="plugin_directories">Directories with the plug-in DLLs.</param>
+    public PlugInManager(ParsedTracerMessageList parsed_msgs, HardwareInfo hwinfo, params String[] plugin_directories)
+    {
+      this.m_parsed_msgs = parsed_msgs;
+      this.m_hwinfo = hwinfo;
+      this.m_devices = new ArrayList();
+      this.m_mapping = new Hashtable();
+      this.m_plugin_directory = (plugin_directories.Length > 0) ? plugin_directories[0] : "";
+      foreach (String directory in plugin_directories)
+      {
+        if (!System.IO.Directory.Exists(directory)) { continue; }
+        foreach (String filename in System.IO.Directory.GetFiles(directory, "*.dll"))
+        {
+          PlugInInterface plugin;
+          try
+          {
+            plugin = LoadAssembly(filename);
+          }
+          catch (System.Exception)
+          {
+            // not a plug-in
+            continue;
+          }
+          for (int i = 0; i < plugin.SupportedDevices.Count; ++i)
+          {
+            this.m_devices.Add(new Device((PlugInInterface.Device) plugin.SupportedDevices[i], filename, i));
+          }
+        }
+      }
+    }
+
+    /// <summary>
+    /// Creates a new instance of the plug-in class (a PlugInInterface with a default constructor) of a DLL.
+    /// </summary>
+    /// <param name="filename">Filename of the plug-in.</param>
+    /// <returns>The plug-in.</returns>
+    private static PlugInInterface LoadAssembly(String filename)
+    {
+      System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(filename);
+      foreach (Type type in assembly.GetExportedTypes())
+      {
+        if (type.IsSubclassOf(typeof(PlugInInterface)) && !type.IsAbstract)
+        {
+          return (PlugInInterface) Activator.CreateInstance(type);
+        }
+      }
+      throw new ExceptionPlugInManagerRegister();
+    }
+
+    /// <summary>
     /// Gets the plugin directory.
     /// </summary>
     /// <value>Plugin directory path.</value>
@@ -458,6 +513,43 @@ namespace brabevex.I2cApi.DotNet
       }
 
       return null;
+    }
+
+    /// <summary>
+    /// Interprets a message with the plug-in registered for its address: the SMBus command if
+    /// the plug-in knows one, else the complete or combined transfer.
+    /// </summary>
+    /// <returns>The interpretation as RTF text, or null if no plug-in is registered for the address.</returns>
+    public String InterpretData(int index)
+    {
+      ParsedTraceData trace_data = this.m_parsed_msgs[index] as ParsedTraceData;
+      if (trace_data == null) { return null; }
+      if (trace_data.i2c_address_status == ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_INVALID ||
+          trace_data.i2c_address_status == ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NACK_10BIT) { return null; }
+
+      PlugIn plugin = (PlugIn) this.m_mapping[trace_data.i2c_address];
+      if (plugin == null) { return null; }
+
+      if (this.m_rtf_box == null)
+      {
+        this.m_font = new Font("Lucida Console", 9);
+        this.m_rtf_box = new RichTextBox();
+        this.m_rtf_box.Font = this.m_font;
+      }
+      this.m_rtf_box.Clear();
+
+      SmbTracerMessage smb_msg = this.InterpretSmbData(index);
+      if (smb_msg != null)
+      {
+        plugin.m_plugin.InterpretData(smb_msg, this.m_rtf_box);
+      }
+      else
+      {
+        TracerMessageList msgs = this.m_parsed_msgs.GetTracerMessageList();
+        int combined_index = msgs.CombinedStartReferences.GetLowerBound(msgs.StartReferences[index]);
+        plugin.m_plugin.InterpretData(this.m_parsed_msgs.GetCompleteMessage(combined_index), this.m_rtf_box);
+      }
+      return this.m_rtf_box.Rtf;
     }
   }
 }

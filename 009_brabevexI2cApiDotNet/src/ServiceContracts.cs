@@ -20,9 +20,26 @@ namespace brabevex.I2cApi.DotNet
 			clone.flasher = flasher;
 			clone.dorlenex = dorlenex;
 			clone.labview = labview;
+			clone.m_dates = (DateTime[])m_dates.Clone();
 
 			return clone;
 		}
+
+		/// True when there is no service contract (no date)
+		public static bool IsNotAvailable( DateTime date ) { return date == DateTime.MinValue; }
+
+		// End dates of the contracts: tracer, master, master_hs, adc, negative_tester, flasher, dorlenex, labview
+		private DateTime[] m_dates = new DateTime[8];
+
+		/// <summary>End date of the tracer service contract (DateTime.MinValue: none)</summary>
+		public DateTime Tracer { get { return m_dates[0]; } set { m_dates[0] = value; } }
+		public DateTime Master { get { return m_dates[1]; } set { m_dates[1] = value; } }
+		public DateTime MasterHs { get { return m_dates[2]; } set { m_dates[2] = value; } }
+		public DateTime Adc { get { return m_dates[3]; } set { m_dates[3] = value; } }
+		public DateTime NegativeTester { get { return m_dates[4]; } set { m_dates[4] = value; } }
+		public DateTime Flasher { get { return m_dates[5]; } set { m_dates[5] = value; } }
+		public DateTime Dorlenex { get { return m_dates[6]; } set { m_dates[6] = value; } }
+		public DateTime Labview { get { return m_dates[7]; } set { m_dates[7] = value; } }
 		
 		/// <summary>Tracer</summary>
 		public byte tracer;

@@ -1,10 +1,10 @@
 using brabevex.I2cApi.Cpp;
 
 namespace brabevex.I2cApi.DotNet {
-	public sealed class SmbArpMaster {
+	public sealed partial class SmbArpMaster {
 		unsafe CSmbArpMaster	*m_arp;
 
-		public sealed class Udid {
+		public sealed partial class Udid {
 			internal unsafe CSmbArpMaster.CUdid	*m_udid;
 
 			/// <summary>

@@ -58,6 +58,34 @@ namespace brabevex.I2cApi.DotNet {
 				return;
 			}
 
+			SmbMasterMessageWrite32	cmd_write_32	= msg as SmbMasterMessageWrite32;
+
+			if (cmd_write_32 != null) {
+				TransferData (cmd_write_32);
+				return;
+			}
+
+			SmbMasterMessageRead32	cmd_read_32	= msg as SmbMasterMessageRead32;
+
+			if (cmd_read_32 != null) {
+				TransferData (cmd_read_32);
+				return;
+			}
+
+			SmbMasterMessageWrite64	cmd_write_64	= msg as SmbMasterMessageWrite64;
+
+			if (cmd_write_64 != null) {
+				TransferData (cmd_write_64);
+				return;
+			}
+
+			SmbMasterMessageRead64	cmd_read_64	= msg as SmbMasterMessageRead64;
+
+			if (cmd_read_64 != null) {
+				TransferData (cmd_read_64);
+				return;
+			}
+
 			SmbMasterMessageCmdProcessCall	cmd_process_call	= msg as SmbMasterMessageCmdProcessCall;
 
 			if (cmd_process_call != null) {

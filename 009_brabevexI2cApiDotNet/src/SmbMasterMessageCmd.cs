@@ -6,6 +6,13 @@ namespace brabevex.I2cApi.DotNet {
 		private byte	m_cmd;
 		private bool	m_with_pec;
 
+		protected SmbMasterMessageCmd (I2cAddress	i2c_address,
+					       byte		cmd,
+					       bool		with_pec) : base (i2c_address) {
+			m_cmd = cmd;
+			m_with_pec = with_pec;
+		}
+
 		public byte Command {
 			get {
 				return m_cmd;

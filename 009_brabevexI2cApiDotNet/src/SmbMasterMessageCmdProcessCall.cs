@@ -6,6 +6,15 @@ namespace brabevex.I2cApi.DotNet {
 		private ushort	m_data_tx;
 		private ushort	m_data_rx;
 
+		public SmbMasterMessageCmdProcessCall (I2cAddress	i2c_address,
+						       byte		cmd,
+						       ushort		data_tx,
+						       bool		with_pec) : base (i2c_address, cmd, with_pec) {
+			m_data_tx = data_tx;
+		}
+
+		public SmbMasterMessageCmdProcessCall () : this (new I2cAddress (), 0, 0, false) {}
+
 		/// <summary>
 		/// Copies both words, so a clone keeps a reply already received.
 		/// </summary>

@@ -5,6 +5,13 @@ namespace brabevex.I2cApi.DotNet {
 		/// </summary>
 		private bool	m_tx_direction;
 
+		public SmbMasterMessageQuickCommand (I2cAddress	i2c_address,
+						     bool	tx_direction) : base (i2c_address) {
+			m_tx_direction = tx_direction;
+		}
+
+		public SmbMasterMessageQuickCommand () : this (new I2cAddress (), false) {}
+
 		public override object Clone () {
 			SmbMasterMessageQuickCommand	cmd	= new SmbMasterMessageQuickCommand ();
 

@@ -6,6 +6,13 @@ namespace brabevex.I2cApi.DotNet {
 		private byte	m_data;
 		private bool	m_with_pec;
 
+		public SmbMasterMessageReceiveByte (I2cAddress	i2c_address,
+						    bool	with_pec) : base (i2c_address) {
+			m_with_pec = with_pec;
+		}
+
+		public SmbMasterMessageReceiveByte () : this (new I2cAddress (), false) {}
+
 		/// <summary>
 		/// Copies through the properties, so the address is checked again on the copy.
 		/// </summary>

@@ -3,6 +3,15 @@ namespace brabevex.I2cApi.DotNet {
 		private byte	m_data;
 		private bool	m_with_pec;
 
+		public SmbMasterMessageSendByte (I2cAddress	i2c_address,
+						 byte		data,
+						 bool		with_pec) : base (i2c_address) {
+			m_data = data;
+			m_with_pec = with_pec;
+		}
+
+		public SmbMasterMessageSendByte () : this (new I2cAddress (), 0, false) {}
+
 		/// <summary>
 		/// Copies through the properties, so the address is checked again on the copy.
 		/// </summary>

@@ -12,6 +12,11 @@ namespace brabevex.I2cApi.DotNet {
 	};
 ////////////////////////////////
 	public sealed class SmbTracerMessageQuickCommand : SmbTracerMessage {
+		/// <summary>
+		/// True for a quick command written by the master (R/W bit 0), false for a read.
+		/// </summary>
+		public bool tx_direction;
+
             /// <summary>
             /// Clone copies only the fields listed here; a field added to a message type must also
             /// be copied in its Clone.
@@ -139,6 +144,12 @@ namespace brabevex.I2cApi.DotNet {
 	}
 
 	public sealed class SmbTracerMessageProcessCall : SmbTracerMessageCmd {
+		/// <summary>
+		/// Word sent by the master and word returned by the slave.
+		/// </summary>
+		public ushort data_word;
+		public ushort result_word;
+
             public override System.Object Clone() {
 		SmbTracerMessageProcessCall res = new SmbTracerMessageProcessCall();
 		res.command = command;
@@ -209,6 +220,12 @@ namespace brabevex.I2cApi.DotNet {
 	}
 
 	public sealed class SmbTracerMessageBlockWriteRead : SmbTracerMessageCmd {
+		/// <summary>
+		/// Block sent by the master and block returned by the slave.
+		/// </summary>
+		public ArrayListByte data;
+		public ArrayListByte data_result;
+
 		public SmbTracerMessageBlockWriteRead()
 		{
 		  // Both lists start out non-null because Clone calls Clone on each of them.

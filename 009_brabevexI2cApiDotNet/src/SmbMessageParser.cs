@@ -106,6 +106,19 @@ namespace brabevex.I2cApi.DotNet
       }
 
       /// <summary>
+      /// Gets the message type of a command.
+      /// </summary>
+      /// <param name="command">The command code.</param>
+      /// <param name="type">The type of the command, if it is registered.</param>
+      /// <returns>TRUE if the command is registered.</returns>
+      public bool TryGetType(byte command, out MessageType type)
+      {
+        object dummy = this.m_mapping[command];
+        type = (dummy == null) ? MessageType.BYTE : (MessageType) dummy;
+        return dummy != null;
+      }
+
+      /// <summary>
       /// Gets the amount of registered commands.
       /// </summary>
       /// <value>The amount of commands.</value>
@@ -849,6 +862,105 @@ namespace brabevex.I2cApi.DotNet
 	    }
 
       return msg;
+    }
+
+    /// <summary>
+    /// Interprets a complete transfer or a combined transfer as a Layer III command.
+    /// The command code selects the message type from the command map; a transfer without a
+    /// registered command is a quick command, a send byte or a receive byte.
+    /// </summary>
+    /// <param name="msgs">Sequence of raw messages (ParsedTraceData) from start to stop.</param>
+    /// <returns>Layer III command, or null if the transfer is no valid SMBus command.</returns>
+    public SmbTracerMessage Interpret(ArrayList msgs)
+    {
+      SmbTracerMessage msg = this.InterpretQuickCommand(msgs);
+      if (msg != null) { return msg; }
+
+      if (msgs.Count == 1 && msgs[0] is ParsedTraceData &&
+          ((ParsedTraceData) msgs[0]).data_direction == ParsedTraceData.DataDirection.DIRECTION_RX)
+      {
+        return this.InterpretReceiveByte(msgs);
+      }
+
+      int command = this.GetCommand(msgs);
+      MessageType type;
+      if (command >= 0 && this.m_cmd2type.TryGetType((byte) command, out type))
+      {
+        switch (type)
+        {
+          case MessageType.BYTE:
+            msg = (msgs.Count == 2) ? this.InterpretReadByte(msgs) : this.InterpretWriteByte(msgs);
+            break;
+          case MessageType.WORD:
+            msg = (msgs.Count == 2) ? this.InterpretReadWord(msgs) : this.InterpretWriteWord(msgs);
+            break;
+          case MessageType.PROCESS_CALL:
+            msg = this.InterpretProcessCall(msgs);
+            break;
+          case MessageType.BLOCK:
+            msg = (msgs.Count == 2) ? this.InterpretBlockRead(msgs) : this.InterpretBlockWrite(msgs);
+            break;
+          case MessageType.BLOCK_PROCESS_CALL:
+            msg = this.InterpretBlockWriteRead(msgs);
+            break;
+        }
+        if (msg != null) { return msg; }
+      }
+
+      // A single written byte (plus PEC) that is no complete command is a send byte.
+      return this.InterpretSendByte(msgs);
+    }
+
+    /// <summary>
+    /// Checks the PEC (last data byte) of a standard transfer.
+    /// </summary>
+    private bool IsPecOk(ParsedTraceData msg)
+    {
+      return IsPecOk(null, msg);
+    }
+
+    /// <summary>
+    /// Checks the PEC (last data byte of the last message) of a combined transfer: CRC-8
+    /// (x^8 + x^2 + x + 1) over every address byte and data byte before it.
+    /// </summary>
+    private bool IsPecOk(ParsedTraceData first, ParsedTraceData last)
+    {
+      return CheckPec(first, last);
+    }
+
+    /// <summary>
+    /// PEC check shared with the DORLENEX SMBus register parser.
+    /// </summary>
+    internal static bool CheckPec(ParsedTraceData first, ParsedTraceData last)
+    {
+      byte crc = 0;
+      if (first != null)
+      {
+        crc = Crc8(crc, AddressByte(first));
+        for (int i = 0; i < first.data.Count; ++i) { crc = Crc8(crc, first.data[i]); }
+      }
+      crc = Crc8(crc, AddressByte(last));
+      for (int i = 0; i < last.data.Count - 1; ++i) { crc = Crc8(crc, last.data[i]); }
+      return last.data.Count > 0 && crc == last.data[last.data.Count - 1];
+    }
+
+    /// <summary>
+    /// The address byte as sent on the bus: address and R/W bit.
+    /// </summary>
+    private static byte AddressByte(ParsedTraceData msg)
+    {
+      int rw = (msg.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX) ? 1 : 0;
+      return (byte) (((msg.i2c_address.Address << 1) | rw) & 0xFF);
+    }
+
+    private static byte Crc8(byte crc, byte data)
+    {
+      crc ^= data;
+      for (int bit = 0; bit < 8; ++bit)
+      {
+        crc = (byte) (((crc & 0x80) != 0) ? ((crc << 1) ^ 0x07) : (crc << 1));
+      }
+      return crc;
     }
   }
 }

@@ -26,5 +26,9 @@ namespace brabevex.I2cApi.DotNet
 
 		/// <summary>Intelligent Resistor Decoding (DORLENEX)</summary>
 		public bool dorlenex;
+
+		public bool Labview { get { return labview; } set { labview = value; } }
+		public bool Flasher { get { return flasher; } set { flasher = value; } }
+		public bool Dorlenex { get { return dorlenex; } set { dorlenex = value; } }
 	}
 }

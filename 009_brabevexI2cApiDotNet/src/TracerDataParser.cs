@@ -277,5 +277,153 @@ namespace brabevex.I2cApi.DotNet
 
 			return parsed_data;
 		}
+
+		/// <summary>
+		/// Finds the first transfer of the combined message that holds the current transfer: a
+		/// transfer that follows a repeated start belongs to the message of its predecessor.
+		/// </summary>
+		private void FindCombinedStartIndex()
+		{
+			int combined = m_msgs.CombinedStartReferences.GetLowerBound(m_pos_start);
+			m_pos_combined_start = m_msgs.CombinedStartReferences.Count > 0
+				? m_msgs.CombinedStartReferences[combined] : m_pos_start;
+			if(m_pos_combined_start > m_pos_start)
+				m_pos_combined_start = m_pos_start;
+			m_combined_index = m_msgs.StartReferences.GetLowerBound(m_pos_combined_start);
+		}
+
+		private void ParseStart(ParsedTraceData parsed_data)
+		{
+			parsed_data.start_cond = m_msgs[m_pos_start].type == TracerMessageType.MSG_FRAME_START;
+		}
+
+		private void ParseStop(ParsedTraceData parsed_data)
+		{
+			parsed_data.stop_cond = m_msgs[m_pos_stop].type == TracerMessageType.MSG_FRAME_STOP;
+		}
+
+		/// <summary>
+		/// The first frame after the start is the address frame; its bit 0 is the R/W bit. A
+		/// high-speed master code (00001xxx) has no direction.
+		/// </summary>
+		private void ParseDirection(ParsedTraceData parsed_data)
+		{
+			parsed_data.data_direction = ParsedTraceData.DataDirection.DIRECTION_UNKNOWN;
+			if(!parsed_data.start_cond || m_pos_start + 1 > m_pos_stop)
+				return;
+
+			TracerMessage msg = m_msgs[m_pos_start + 1];
+			if(msg.type != TracerMessageType.MSG_FRAME_DATA || (msg.data.data & 0xF8) == 0x08)
+				return;
+
+			parsed_data.data_direction = ((msg.data.data & 0x01) == 0)
+				? ParsedTraceData.DataDirection.DIRECTION_TX
+				: ParsedTraceData.DataDirection.DIRECTION_RX;
+		}
+
+		/// <summary>
+		/// 7-bit addresses come from the address frame, 10-bit addresses (prefix 11110xx) from
+		/// ParseAddress10BitTx; the reserved addresses 11111xx are invalid.
+		/// </summary>
+		private void ParseAddress(ParsedTraceData parsed_data)
+		{
+			parsed_data.i2c_address = new I2cAddress(0, false);
+			parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE;
+			parsed_data.i2c_address_complete = ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING;
+			if(parsed_data.data_direction == ParsedTraceData.DataDirection.DIRECTION_UNKNOWN)
+				return;
+
+			TracerMessage msg = m_msgs[m_pos_start + 1];
+			byte address_data = msg.data.data;
+			if((address_data & 0xF8) == 0xF0)
+			{
+				ParseAddress10BitTx(parsed_data.i2c_address,
+					ref parsed_data.i2c_address_status, ref parsed_data.i2c_address_complete);
+				return;
+			}
+
+			parsed_data.i2c_address.SetAddress((ushort)(address_data >> 1), false);
+			parsed_data.i2c_address_complete = ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE;
+			if((address_data & 0xF8) == 0xF8)
+				parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_INVALID;
+			else if(msg.data.confirmation == TracerMessageDataConfirmation.DATA_CONFIRMATION_ACK)
+				parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK;
+			else if(msg.data.confirmation == TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK)
+				parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NACK;
+			else
+				parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NO_CONFIRMATION;
+		}
+
+		private void ParseStartTimestamps(ParsedTraceDataBase parsed_data)
+		{
+			parsed_data.start_timestamp = m_msgs[m_pos_start].timestamp;
+		}
+
+		private void ParseStopTimestamps(ParsedTraceDataBase parsed_data)
+		{
+			parsed_data.stop_timestamp = m_msgs[m_pos_stop].timestamp;
+		}
+
+		/// <summary>
+		/// Shortest and longest time between two frames of the transfer; 0 if it has only one.
+		/// </summary>
+		private void ParseMinMaxTimestampDiffs(ParsedTraceData parsed_data)
+		{
+			parsed_data.min_timestamp_diff = 0;
+			parsed_data.max_timestamp_diff = 0;
+			for(int i = m_pos_start + 1; i <= m_pos_stop; i++)
+			{
+				ulong diff = m_msgs[i].timestamp - m_msgs[i - 1].timestamp;
+				if(i == m_pos_start + 1 || diff < parsed_data.min_timestamp_diff)
+					parsed_data.min_timestamp_diff = diff;
+				if(diff > parsed_data.max_timestamp_diff)
+					parsed_data.max_timestamp_diff = diff;
+			}
+		}
+
+		/// <summary>
+		/// Collects the data frames from the first data byte on. A NACK is recorded by its
+		/// position in data; on a read the master's NACK of the last byte ends the read and is
+		/// no error.
+		/// </summary>
+		private void ParseData(ParsedTraceData parsed_data)
+		{
+			parsed_data.data = new ArrayListByte();
+			parsed_data.nack_pos = new System.Collections.ArrayList();
+			for(int i = parsed_data.first_data_byte_index; i <= m_pos_stop; i++)
+			{
+				TracerMessage msg = m_msgs[i];
+				if(msg.type != TracerMessageType.MSG_FRAME_DATA)
+					continue;
+				if(msg.data.confirmation == TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK)
+					parsed_data.nack_pos.Add(parsed_data.data.Count);
+				parsed_data.data.Add(msg.data.data);
+			}
+			int last = parsed_data.data.Count - 1;
+			if(parsed_data.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX &&
+				parsed_data.nack_pos.Count > 0 && (int)parsed_data.nack_pos[parsed_data.nack_pos.Count - 1] == last)
+			{
+				parsed_data.nack_pos.RemoveAt(parsed_data.nack_pos.Count - 1);
+			}
+		}
+
+		/// <summary>
+		/// A combined message that begins with a high-speed master code (00001xxx) runs in high
+		/// speed after the master code; the master code itself is sent in full speed.
+		/// </summary>
+		private void ParseSpeed(ParsedTraceData parsed_data)
+		{
+			if(!parsed_data.start_cond)
+			{
+				parsed_data.speed = ParsedTraceData.BusSpeed.UNKNOWN_SPEED;
+				return;
+			}
+			parsed_data.speed = ParsedTraceData.BusSpeed.FULL_SPEED;
+			if(m_pos_combined_start == m_pos_start || m_pos_combined_start + 1 > m_msgs.LastElementIndex)
+				return;
+			TracerMessage msg = m_msgs[m_pos_combined_start + 1];
+			if(msg.type == TracerMessageType.MSG_FRAME_DATA && (msg.data.data & 0xF8) == 0x08)
+				parsed_data.speed = ParsedTraceData.BusSpeed.HIGH_SPEED;
+		}
 	}
 }

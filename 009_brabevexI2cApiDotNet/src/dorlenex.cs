@@ -18,7 +18,7 @@ internal sealed class DorlenexResolver : System.Xml.XmlUrlResolver {
 	}
 }
 
-public abstract class DorlenexTraceRegisterDataBase {
+public abstract class DorlenexTraceRegisterDataBase : System.Exception {
 	public I2cAddress i2c_address;
 	//
 	protected DorlenexTraceRegisterDataBase(I2cAddress i2c_addr) {

@@ -23,7 +23,7 @@ namespace brabevex.I2cApi.DotNet
 	/// The exceptions defined in this package are thrown back by all interfaces defined in this directory.
 	/// They could be converted into an ExceptionI2cApi exception using AsI2cApiException().
 	/// </remark>
-	public sealed class DorlenexMaster
+	public sealed partial class DorlenexMaster
 	{
 		/// <summary>
 		/// Constructor which allows to use the DorlenexMasterTx and DorlenexMasterRx classes
@@ -43,7 +43,7 @@ namespace brabevex.I2cApi.DotNet
 			}
 			else
 			{
-				Board.HardwareInfo hw = m_board.HardwareInfoOfOpenBoard;
+				HardwareInfo hw = m_board.HardwareInfoOfOpenBoard;
 				if (hw.software_licenses.dorlenex == false)
 					throw new ExceptionDorlenexLicense();
 		
@@ -97,7 +97,7 @@ namespace brabevex.I2cApi.DotNet
 			if (m_board == null)
 				throw new ExceptionDorlenexLicense();
 
-			Board.HardwareInfo hw = m_board.HardwareInfoOfOpenBoard;
+			HardwareInfo hw = m_board.HardwareInfoOfOpenBoard;
 			if (hw.software_licenses.dorlenex == false)
 				throw new ExceptionDorlenexLicense();
 		
@@ -232,7 +232,7 @@ namespace brabevex.I2cApi.DotNet
 		/// <summary>
 		/// 
 		/// </summary>
-		public sealed class ValueGroups : ArrayList
+		public sealed partial class ValueGroups : ArrayList
 		{
 			/// <summary>
 			/// From the base class cast to the appropiate reference type.
@@ -270,6 +270,7 @@ namespace brabevex.I2cApi.DotNet
 					public Value(DorlenexDevice.Value val, DorlenexDevice dorlenex_device)
 					{
 						m_value = val;
+						m_device = dorlenex_device;
 						m_type  = dorlenex_device.types[val.type_name] as DorlenexDevice.Type;
 
 						if (m_type is DorlenexDevice.TypeString)
@@ -334,7 +335,13 @@ namespace brabevex.I2cApi.DotNet
 						get { return m_value; }
 					}
 
+					internal DorlenexDevice Device
+					{
+						get { return m_device; }
+					}
+
 					private DorlenexDevice.Value m_value;
+					private DorlenexDevice m_device;
 					private DorlenexDevice.Type m_type;
 					private DorlenexDevice.TypeAscii m_type_ascii;
 				}
@@ -351,7 +358,7 @@ namespace brabevex.I2cApi.DotNet
 	/// <summary>
 	/// Common class for the DorlenexMasterMessageTx and DorlenexMasterMessageRx class.
 	/// </summary>
-	public abstract class DorlenexMasterMessage
+	public abstract partial class DorlenexMasterMessage
 	{
 		/// <summary>
 		/// Constructor.

@@ -392,8 +392,8 @@ namespace brabevex.I2cApi.DotNet
             {
                 switch (result.reg_dorlenex.format)
                 {
-                    case DorlenexDevice.RegFormat.FORMAT_UINT8:
-                    case DorlenexDevice.RegFormat.FORMAT_INT8:
+                    case DorlenexDevice.Register.Format.BYTE:
+                    case DorlenexDevice.Register.Format.SEND_RECV_BYTE:
                     {
                         if ((current_msg_data_pos[0] >= msg.NumberOfAckDataBytes))
                         {
@@ -403,7 +403,7 @@ namespace brabevex.I2cApi.DotNet
                         current_msg_data_pos[0] = (current_msg_data_pos[0] + 1);
                         break;
                     }
-                    case DorlenexDevice.RegFormat.FORMAT_UINT16:
+                    case DorlenexDevice.Register.Format.WORD:
                     {
                         // For a 16-bit value at position 3 with 4 acknowledged bytes, 3 + 1 >= 4,
                         // so the second byte was not acknowledged.
@@ -418,7 +418,7 @@ namespace brabevex.I2cApi.DotNet
                         }
                         break;
                     }
-                    case DorlenexDevice.RegFormat.FORMAT_UINT32:
+                    case DorlenexDevice.Register.Format.DWORD:
                     {
                         if (((current_msg_data_pos[0] + 3) >= msg.NumberOfAckDataBytes))
                         {

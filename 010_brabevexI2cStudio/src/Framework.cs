@@ -2334,7 +2334,7 @@ namespace brabevex.I2cStudio
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.m_dock_panel.Skin = dockPanelSkin1;
+            this.m_dock_panel.Theme = new WeifenLuo.WinFormsUI.Docking.DockPanelSkinTheme(dockPanelSkin1);
             this.m_dock_panel.TabIndex = 1;
             this.m_dock_panel.ContentAdded += new System.EventHandler<WeifenLuo.WinFormsUI.Docking.DockContentEventArgs>(this.m_dock_panel_ContentAdded);
             this.m_dock_panel.ContentRemoved += new System.EventHandler<WeifenLuo.WinFormsUI.Docking.DockContentEventArgs>(this.m_dock_panel_ContentRemoved);

@@ -11,11 +11,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using XPTable.Editors;
-using XPTable.Events;
-using XPTable.Models;
-using XPTable.Renderers;
-using XPTable.Sorting;
 using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 using brabevex.I2cStudio;
 
 namespace brabevex

@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
 
 namespace analog {
    /// <summary>
@@ -41,7 +41,7 @@ namespace analog {
             return new Device( "Analog Devices",
                                "ADM 1023",
                                "High Accuracy Temperature Monitor",
-                               addresses, DeviceType.HWM );
+                               addresses, DeviceType.DEVICE_TYPE_MONITOR_MISC );
          }
       }
 
@@ -52,29 +52,29 @@ namespace analog {
       public Cmd2TypeMap SmbCommands() {
          Cmd2TypeMap map = new Cmd2TypeMap();
 
-         map.Add( 0x00, MessageType.SmbRead, "Local Temperature Value" );
-         map.Add( 0x01, MessageType.SmbRead, "Remote Temperature Value High Byte" );
-         map.Add( 0x02, MessageType.SmbRead, "Status" );
-         map.Add( 0x03, MessageType.SmbRead, "Configuration" );
-         map.Add( 0x04, MessageType.SmbRead, "Conversion Rate" );
-         map.Add( 0x05, MessageType.SmbRead, "Local Temperature High Limit" );
-         map.Add( 0x06, MessageType.SmbRead, "Local Temperature Low Limit" );
-         map.Add( 0x07, MessageType.SmbRead, "Remote Temperature High Limit High Byte" );
-         map.Add( 0x08, MessageType.SmbRead, "Remote Temperature Low Limit High Byte" );
-         map.Add( 0x09, MessageType.SmbRead, "Configuration" );
-         map.Add( 0x0a, MessageType.SmbRead, "Conversion Rate" );
-         map.Add( 0x0b, MessageType.SmbRead, "Local Temperature High Limit" );
-         map.Add( 0x0c, MessageType.SmbRead, "Local Temperature Low Limit" );
-         map.Add( 0x0d, MessageType.SmbRead, "Remote Temperature High Limit High Byte" );
-         map.Add( 0x0e, MessageType.SmbRead, "Remote Temperature Low Limit Higb Byte" );
-         map.Add( 0x0F, MessageType.SmbRead, "One-Shot" );
-         map.Add( 0x10, MessageType.SmbRead, "Remote Temperature Value Low Byte" );
-         map.Add( 0x11, MessageType.SmbRead, "Remote Temperature Offset High Byte" );
-         map.Add( 0x12, MessageType.SmbRead, "Remote Temperature Offset Low Byte" );
-         map.Add( 0x13, MessageType.SmbRead, "Remote Temperature High Limit Low Byte" );
-         map.Add( 0x14, MessageType.SmbRead, "Remote Temperature Low Limit Low Byte" );
-         map.Add( 0xFE, MessageType.SmbRead, "Manufacturer Device ID" );
-         map.Add( 0xFF, MessageType.SmbRead, "Die Revision Code" );
+         map.Add( 0x00, MessageType.BYTE, "Local Temperature Value" );
+         map.Add( 0x01, MessageType.BYTE, "Remote Temperature Value High Byte" );
+         map.Add( 0x02, MessageType.BYTE, "Status" );
+         map.Add( 0x03, MessageType.BYTE, "Configuration" );
+         map.Add( 0x04, MessageType.BYTE, "Conversion Rate" );
+         map.Add( 0x05, MessageType.BYTE, "Local Temperature High Limit" );
+         map.Add( 0x06, MessageType.BYTE, "Local Temperature Low Limit" );
+         map.Add( 0x07, MessageType.BYTE, "Remote Temperature High Limit High Byte" );
+         map.Add( 0x08, MessageType.BYTE, "Remote Temperature Low Limit High Byte" );
+         map.Add( 0x09, MessageType.BYTE, "Configuration" );
+         map.Add( 0x0a, MessageType.BYTE, "Conversion Rate" );
+         map.Add( 0x0b, MessageType.BYTE, "Local Temperature High Limit" );
+         map.Add( 0x0c, MessageType.BYTE, "Local Temperature Low Limit" );
+         map.Add( 0x0d, MessageType.BYTE, "Remote Temperature High Limit High Byte" );
+         map.Add( 0x0e, MessageType.BYTE, "Remote Temperature Low Limit Higb Byte" );
+         map.Add( 0x0F, MessageType.BYTE, "One-Shot" );
+         map.Add( 0x10, MessageType.BYTE, "Remote Temperature Value Low Byte" );
+         map.Add( 0x11, MessageType.BYTE, "Remote Temperature Offset High Byte" );
+         map.Add( 0x12, MessageType.BYTE, "Remote Temperature Offset Low Byte" );
+         map.Add( 0x13, MessageType.BYTE, "Remote Temperature High Limit Low Byte" );
+         map.Add( 0x14, MessageType.BYTE, "Remote Temperature Low Limit Low Byte" );
+         map.Add( 0xFE, MessageType.BYTE, "Manufacturer Device ID" );
+         map.Add( 0xFF, MessageType.BYTE, "Die Revision Code" );
 
          return map;
       }

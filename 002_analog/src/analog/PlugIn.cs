@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
 
 namespace analog {
    public sealed class PlugIn : PlugInInterface {

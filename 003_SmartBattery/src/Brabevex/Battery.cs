@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
-using brabevex.I2cApi.DotNet.PlugInInterface;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
 using brabevex.I2cApi.DotNet;
 using System.Windows.Forms;
 using System.Drawing;
@@ -37,7 +37,7 @@ namespace Brabevex
                         "Smart Battery Data", // product
                         "Smart Battery Data - Revision 1.1", // revision
                         iAdresses,
-                        DeviceType.Battery);
+                        DeviceType.DEVICE_TYPE_SMART_BATTERY);
       }
 
     /// <summary>
@@ -49,39 +49,39 @@ namespace Brabevex
     public Cmd2TypeMap SmbCommands()
       {
       Cmd2TypeMap cmdMap = new Cmd2TypeMap();
-      cmdMap.Add(0x00, MessageType.ReadWord);
-      cmdMap.Add(0x01, MessageType.ReadWord);
-      cmdMap.Add(0x02, MessageType.ReadWord);
-      cmdMap.Add(0x03, MessageType.ReadWord);
-      cmdMap.Add(0x04, MessageType.ReadWord);
-      cmdMap.Add(0x05, MessageType.ReadWord);
-      cmdMap.Add(0x06, MessageType.ReadWord);
-      cmdMap.Add(0x07, MessageType.ReadWord);
-      cmdMap.Add(0x08, MessageType.ReadWord);
-      cmdMap.Add(0x09, MessageType.ReadWord);
-      cmdMap.Add(0x0a, MessageType.ReadWord);
-      cmdMap.Add(0x0b, MessageType.ReadWord);
-      cmdMap.Add(0x0c, MessageType.ReadWord);
-      cmdMap.Add(0x0d, MessageType.ReadWord);
-      cmdMap.Add(0x0e, MessageType.ReadWord);
-      cmdMap.Add(0x0f, MessageType.ReadWord);
-      cmdMap.Add(0x10, MessageType.ReadWord);
-      cmdMap.Add(0x11, MessageType.ReadWord);
-      cmdMap.Add(0x12, MessageType.ReadWord);
-      cmdMap.Add(0x13, MessageType.ReadWord);
-      cmdMap.Add(0x14, MessageType.ReadWord);
-      cmdMap.Add(0x15, MessageType.ReadWord);
-      cmdMap.Add(0x16, MessageType.ReadWord);
-      cmdMap.Add(0x17, MessageType.ReadWord);
-      cmdMap.Add(0x18, MessageType.ReadWord);
-      cmdMap.Add(0x19, MessageType.ReadWord);
-      cmdMap.Add(0x1a, MessageType.ReadWord);
-      cmdMap.Add(0x1b, MessageType.ReadWord);
-      cmdMap.Add(0x1c, MessageType.ReadWord);
-      cmdMap.Add(0x20, MessageType.ReadBlock);
-      cmdMap.Add(0x21, MessageType.ReadBlock);
-      cmdMap.Add(0x22, MessageType.ReadBlock);
-      cmdMap.Add(0x23, MessageType.ReadBlock);
+      cmdMap.Add(0x00, MessageType.WORD);
+      cmdMap.Add(0x01, MessageType.WORD);
+      cmdMap.Add(0x02, MessageType.WORD);
+      cmdMap.Add(0x03, MessageType.WORD);
+      cmdMap.Add(0x04, MessageType.WORD);
+      cmdMap.Add(0x05, MessageType.WORD);
+      cmdMap.Add(0x06, MessageType.WORD);
+      cmdMap.Add(0x07, MessageType.WORD);
+      cmdMap.Add(0x08, MessageType.WORD);
+      cmdMap.Add(0x09, MessageType.WORD);
+      cmdMap.Add(0x0a, MessageType.WORD);
+      cmdMap.Add(0x0b, MessageType.WORD);
+      cmdMap.Add(0x0c, MessageType.WORD);
+      cmdMap.Add(0x0d, MessageType.WORD);
+      cmdMap.Add(0x0e, MessageType.WORD);
+      cmdMap.Add(0x0f, MessageType.WORD);
+      cmdMap.Add(0x10, MessageType.WORD);
+      cmdMap.Add(0x11, MessageType.WORD);
+      cmdMap.Add(0x12, MessageType.WORD);
+      cmdMap.Add(0x13, MessageType.WORD);
+      cmdMap.Add(0x14, MessageType.WORD);
+      cmdMap.Add(0x15, MessageType.WORD);
+      cmdMap.Add(0x16, MessageType.WORD);
+      cmdMap.Add(0x17, MessageType.WORD);
+      cmdMap.Add(0x18, MessageType.WORD);
+      cmdMap.Add(0x19, MessageType.WORD);
+      cmdMap.Add(0x1a, MessageType.WORD);
+      cmdMap.Add(0x1b, MessageType.WORD);
+      cmdMap.Add(0x1c, MessageType.WORD);
+      cmdMap.Add(0x20, MessageType.BLOCK);
+      cmdMap.Add(0x21, MessageType.BLOCK);
+      cmdMap.Add(0x22, MessageType.BLOCK);
+      cmdMap.Add(0x23, MessageType.BLOCK);
 
       return cmdMap;
       }
@@ -133,7 +133,7 @@ namespace Brabevex
       // matters: setting the font after the text would restyle nothing already written.
       result.SelectionFont = m_bold_font;
 
-      if(msg.Type == SmbTracerMessageCmd.MessageType.ReadWord)
+      if(msg.Type == SmbTracerMessageCmd.MessageType.READ_WORD)
         {
         result.SelectedText = "Reading \"Manufacturer Access\" (0x00)\n";
         }
@@ -150,7 +150,7 @@ namespace Brabevex
       {
       result.SelectionFont = m_bold_font;
 
-      if(msg.Type == SmbTracerMessageCmd.MessageType.ReadWord)
+      if(msg.Type == SmbTracerMessageCmd.MessageType.READ_WORD)
         {
         result.SelectedText = "Reading \"Remaining Capacity Alarm\" (0x01)\n";
         }
@@ -179,7 +179,7 @@ namespace Brabevex
       {
       result.SelectionFont = m_bold_font;
 
-      if(msg.Type == SmbTracerMessageCmd.MessageType.ReadWord)
+      if(msg.Type == SmbTracerMessageCmd.MessageType.READ_WORD)
         {
         result.SelectedText = "Reading \"Remaining Time Alarm\" (0x02)\n";
         }
@@ -209,7 +209,7 @@ namespace Brabevex
       {
       result.SelectionFont = m_bold_font;
 
-      if(msg.Type == SmbTracerMessageCmd.MessageType.ReadWord)
+      if(msg.Type == SmbTracerMessageCmd.MessageType.READ_WORD)
         {
         result.SelectedText = "Reading \"Battery Mode\" (0x03)\n";
         }
@@ -297,7 +297,7 @@ namespace Brabevex
 
       // Both the write case and the read case end with "\n\n", so the block keeps its trailing
       // blank line on either path.
-      if(msg.Type == SmbTracerMessageCmd.MessageType.WriteWord)
+      if(msg.Type == SmbTracerMessageCmd.MessageType.WRITE_WORD)
         {
         result.SelectionFont = m_bold_font;
         result.SelectedText = "   7-0:  ";
@@ -354,7 +354,7 @@ namespace Brabevex
       {
       result.SelectionFont = m_bold_font;
 
-      if(msg.Type == SmbTracerMessageCmd.MessageType.ReadWord)
+      if(msg.Type == SmbTracerMessageCmd.MessageType.READ_WORD)
         {
         result.SelectedText = "Reading \"At Rate\" (0x04)\n";
         }

@@ -2,8 +2,8 @@ using System.Collections;
 using System;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
 using System.Drawing; // for Font type
 
 
@@ -43,7 +43,7 @@ namespace SmartBattery
             "Smart Battery System Manager",
             "Smart Battery System Manager" +
             " - Revision 1.0 (Release Candidate b)",
-            addr_ranges, DeviceType.i2cintSbManager);
+            addr_ranges, DeviceType.DEVICE_TYPE_SMART_BATTERY);
       }
 
 
@@ -62,13 +62,13 @@ namespace SmartBattery
          // All three commands map to the write-word type. The decoders still branch on read versus
          // write, so the actual direction comes from msg.Type and not from this map.
          map.Add(1,
-            MessageType.i2cintTransferByteWrWord);
+            MessageType.WORD);
 
          map.Add(2,
-            MessageType.i2cintTransferByteWrWord);
+            MessageType.WORD);
 
          map.Add(4,
-            MessageType.i2cintTransferByteWrWord);
+            MessageType.WORD);
 
          return map;
       }
@@ -154,12 +154,12 @@ namespace SmartBattery
          // just the quoted name.
          switch (msg.Type)
          {
-            case SmbTracerMessage.MessageType.i2cintTransferByteRdByte:
-            case SmbTracerMessage.MessageType.i2cintTransferByteRdWord:
+            case SmbTracerMessage.MessageType.READ_BYTE:
+            case SmbTracerMessage.MessageType.READ_WORD:
                result.SelectedText = "Reading ";
                break;
-            case SmbTracerMessage.MessageType.i2cintTransferByteWrByte:
-            case SmbTracerMessage.MessageType.i2cintTransferByteWrWord:
+            case SmbTracerMessage.MessageType.WRITE_BYTE:
+            case SmbTracerMessage.MessageType.WRITE_WORD:
                result.SelectedText = "Writing ";
                break;
          }
@@ -219,7 +219,7 @@ namespace SmartBattery
 
          // On a write, bits 11-0 have no meaning here and are only echoed as raw bits. Only a read
          // decodes them.
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteWrWord)
+         if (msg.Type == SmbTracerMessage.MessageType.WRITE_WORD)
          {
 	         result.SelectedText =
 		         "reserved (" + Word2BitString (msg.data_word, 8, 11) + ")\n";
@@ -288,7 +288,7 @@ namespace SmartBattery
          result.SelectedText = "   7-4:  Charge: ";
          result.SelectionFont = m_std_font;
 
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteWrWord)
+         if (msg.Type == SmbTracerMessage.MessageType.WRITE_WORD)
          {
 	         result.SelectedText =
 		         "reserved (" + Word2BitString (msg.data_word, 4, 7) + ")\n";
@@ -346,7 +346,7 @@ namespace SmartBattery
          result.SelectedText = "   3-0:  Present: ";
          result.SelectionFont = m_std_font;
 
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteWrWord)
+         if (msg.Type == SmbTracerMessage.MessageType.WRITE_WORD)
          {
 	         result.SelectedText =
 		         "reserved (" + Word2BitString (msg.data_word, 0, 3) + ")\n";
@@ -431,7 +431,7 @@ namespace SmartBattery
 
          // The wording changes with direction. A read reports status, while any non-read type is
          // worded as a command to initiate.
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteRdWord)
+         if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
             OutputBit (msg, 6, 9,
                "Calibrate",
@@ -448,7 +448,7 @@ namespace SmartBattery
                result);
          }
 
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteRdWord)
+         if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
             // On a read, Charger POR is reserved. On a write it triggers a reset.
             OutputBit (
@@ -470,7 +470,7 @@ namespace SmartBattery
             "charging: inhibit", result);
 
          // Bits 3-0 only carry status on reads. For writes they print as reserved.
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteRdWord)
+         if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
             OutputBit (msg, 3, 9,
                "Calibrate Request",
@@ -484,7 +484,7 @@ namespace SmartBattery
                result);
          }
 
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteRdWord)
+         if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
             OutputBit (msg, 2, 9,
                "Calibrate Request Support",
@@ -499,7 +499,7 @@ namespace SmartBattery
 			      result);
          }
 
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteRdWord)
+         if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
             OutputBit (msg, 1, 9,
                "Power Not Good", "AC power: ok", "AC power: too low",
@@ -512,7 +512,7 @@ namespace SmartBattery
                result);
          }
 
-         if (msg.Type == SmbTracerMessage.MessageType.i2cintTransferByteRdWord)
+         if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
             // The text here maps a 0 bit to "AC: present" and a 1 bit to "AC: not present".
             OutputBit (msg, 0, 9,

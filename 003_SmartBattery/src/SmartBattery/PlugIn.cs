@@ -1,8 +1,9 @@
 using System.Collections;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
+using Brabevex;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
 
 
 namespace SmartBattery

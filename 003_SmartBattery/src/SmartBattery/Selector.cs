@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.SmbMessageParser;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.SmbMessageParser;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 
 namespace SmartBattery {
     /// <summary>
@@ -31,7 +31,7 @@ namespace SmartBattery {
 			a.Add(new I2cAddressRange(new I2cAddress(0x00,false),new I2cAddress(0x03,false)));
 			a.Add(new I2cAddressRange(new I2cAddress(0x08,false),new I2cAddress(0x77,false)));
 			a.Add(new I2cAddressRange(new I2cAddress(0x7c,false),new I2cAddress(0x7f,false)));
-			return new Device("SBS Forum", "Smart Battery Selector", "Smart Battery Selector - Revision 1.1", a, DeviceType.RepeaterSegmentSelector );
+			return new Device("SBS Forum", "Smart Battery Selector", "Smart Battery Selector - Revision 1.1", a, DeviceType.DEVICE_TYPE_SMART_BATTERY );
 
 		}
 
@@ -42,9 +42,9 @@ namespace SmartBattery {
 		public Cmd2TypeMap SmbCommands() {
 			
 			Cmd2TypeMap commands = new Cmd2TypeMap();
-			commands.Add(0x01, MessageType.Word); // Selector State
-			commands.Add(0x02, MessageType.Word); // Selector Presets
-			commands.Add(0x04, MessageType.Word); // Selector Info
+			commands.Add(0x01, MessageType.WORD); // Selector State
+			commands.Add(0x02, MessageType.WORD); // Selector Presets
+			commands.Add(0x04, MessageType.WORD); // Selector Info
 			return commands;
 
 		}
@@ -73,12 +73,10 @@ namespace SmartBattery {
         private void OutputRegisterName(SmbTracerMessageCmd msg, string name, RichTextBox result) {
             result.SelectionFont = m_bold_font;
             switch (msg.Type) {
-                case SmbTracerMessage.MessageType.ReadWord:
-                case SmbTracerMessage.MessageType.ReadWordWithPEC:
+                case SmbTracerMessage.MessageType.READ_WORD:
                     result.SelectedText = "Reading ";
                     break;
-                case SmbTracerMessage.MessageType.WriteWord:
-                case SmbTracerMessage.MessageType.WriteWordWithPEC:
+                case SmbTracerMessage.MessageType.WRITE_WORD:
                     result.SelectedText = "Writing ";
                     break;
             }
@@ -118,7 +116,7 @@ namespace SmartBattery {
                 // All ones means "leave unchanged" on a write. The check tests plain ReadWord
                 // only, so a ReadWordWithPEC also lands in the "not changed" branch.
                 case 0x0f:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "reserved";
                     } else {
                         result.SelectedText = "not changed";
@@ -152,7 +150,7 @@ namespace SmartBattery {
                     result.SelectedText = "system commnuicates with and is powered by: battery C\n                      charger: disabled/unknown";
                     break;
                 case 0x07:
-                    if(msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if(msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                        result.SelectedText = "system commnuicates with and is powered by: battery D\n                      charger: enabled";
                     } else {
                         result.SelectedText = "reserved";
@@ -162,28 +160,28 @@ namespace SmartBattery {
                     result.SelectedText = "system commnuicates with and is powered by: battery D\n                      charger: disabled/unknown";
                     break;
                  case 0x0b:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "system commnuicates with and is powered by: battery C\n                      charger: enabled";
                     } else {
                         result.SelectedText = "reserved";
                     }
                     break;
                  case 0x0d:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "system commnuicates with and is powered by: battery B\n                      charger: enabled";
                     } else {
                         result.SelectedText = "reserved";
                     }
                     break;
                  case 0x0e:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "system commnuicates with and is powered by: battery A\n                      charger: enabled";
                     } else {
                         result.SelectedText = "reserved";
                      }
                     break;
                  case 0x0f:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "system is powered by: AC power\n                      charger: enabled";
                     } else {
                         result.SelectedText = "not changed";
@@ -214,7 +212,7 @@ namespace SmartBattery {
                     result.SelectedText = "battery connected to charger: battery C\n                    AC: not present";
                     break;
                 case 0x07:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "battery connected to charger: battery D\n                    AC: present";
                     } else {
                         result.SelectedText = "reserved";
@@ -224,28 +222,28 @@ namespace SmartBattery {
                     result.SelectedText = "battery connected to charger: battery D\n                    AC: not present";
                     break;
                 case 0x0b:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "battery connected to charger: battery C\n                    AC: present";
                     } else {
                         result.SelectedText = "reserved";
                     }
                     break;
                 case 0x0d:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "battery connected to charger: battery B\n                    AC: present";
                     } else {
                         result.SelectedText = "reserved";
                     }
                     break;
                 case 0x0e:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "battery connected to charger: battery A\n                    AC: present";
                     } else {
                         result.SelectedText = "reserved";
                     }
                     break;
                 case 0x0f:
-                    if (msg.Type == SmbTracerMessage.MessageType.ReadWord) {
+                    if (msg.Type == SmbTracerMessage.MessageType.READ_WORD) {
                         result.SelectedText = "battery connected to charger: unknown/none\n                    AC: present";
                     } else {
                         result.SelectedText = "not changed";
@@ -262,7 +260,7 @@ namespace SmartBattery {
             result.SelectionFont = m_std_font;
             // Only a plain WriteWord treats these bits as reserved. Every other type, including
             // WriteWordWithPEC, is decoded as presence flags.
-            if (msg.Type == SmbTracerMessage.MessageType.WriteWord) {
+            if (msg.Type == SmbTracerMessage.MessageType.WRITE_WORD) {
                 result.SelectedText = "reserved (" + Word2BitString(msg.data_word, 0, 3) + ")\n";
             }else{
                 // Bit 3 is battery D, down to bit 0 for battery A. The lines are printed from D to

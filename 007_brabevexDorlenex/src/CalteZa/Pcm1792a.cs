@@ -665,7 +665,7 @@ namespace brabevex.Dorlenex.CalteZa
         private UInt32 __GetValueUInt(Int32 idx, String id)
         {
             this.m_dorlenex_master.TransferData(this.m_msgs_rx[idx]);
-            return this.m_msgs_rx[idx].DataAsUInt[id];
+            return this.m_msgs_rx[idx].get_DataAsUInt(id);
         }
 
         /// <summary>
@@ -675,7 +675,7 @@ namespace brabevex.Dorlenex.CalteZa
         /// </summary>
         private void __SetValueUInt(Int32 idx, String id, UInt32 value)
         {
-            this.m_msgs_tx[idx].DataAsUInt[id] = value;
+            this.m_msgs_tx[idx].set_DataAsUInt(id, value);
             this.__TransferDataTx(idx);
         }
 

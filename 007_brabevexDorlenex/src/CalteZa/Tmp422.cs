@@ -649,21 +649,21 @@ namespace brabevex.Dorlenex.CalteZa
         private uint __GetValueUInt(int idx, string id)
         {
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-            return m_msgs_rx[idx].DataAsUInt[id];
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
         private void __SetValueUInt(int idx, string id, uint value)
         {
-            m_msgs_tx[idx].DataAsUInt[id] = value;
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
         private int __GetValueInt(int idx, string id)
         {
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-            return m_msgs_rx[idx].DataAsInt[id];
+            return m_msgs_rx[idx].get_DataAsInt(id);
         }
         private void __SetValueInt(int idx, string id, int value)
         {
-            m_msgs_tx[idx].DataAsInt[id] = value;
+            m_msgs_tx[idx].set_DataAsInt(id, value);
             __TransferDataTx(idx);
         }
 

@@ -444,14 +444,14 @@ namespace brabevex.Dorlenex.CalteZa
             // register value rather than the staged transmit data. With AutoFlush off, a read
             // right after a set can return the old value until Flush is called.
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-            return m_msgs_rx[idx].DataAsUInt[id];
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
 
         private void __SetValueUInt(int idx, String id, UInt32 value)
         {
             // Only this one field of the staged register image is changed. The other fields keep
             // whatever was last set, or their defaults, and the whole register is written.
-            m_msgs_tx[idx].DataAsUInt[id] = value;
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
 

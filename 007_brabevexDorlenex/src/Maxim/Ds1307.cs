@@ -171,7 +171,7 @@ namespace brabevex.Dorlenex.Maxim
       // Each get is a separate bus read, so reading the time field by field can mix values from
       // before and after a rollover.
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-      return m_msgs_rx[idx].DataAsUInt[id];
+      return m_msgs_rx[idx].get_DataAsUInt(id);
     }
 
     
@@ -192,7 +192,7 @@ namespace brabevex.Dorlenex.Maxim
     {
       // Only this field changes in the buffer. The rest of the group keeps what was last set here,
       // or the defaults.
-      m_msgs_tx[idx].DataAsUInt[id] = value;
+      m_msgs_tx[idx].set_DataAsUInt(id, value);
       __TransferDataTx(idx);
     }
 

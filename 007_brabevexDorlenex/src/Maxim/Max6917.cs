@@ -552,7 +552,7 @@ namespace brabevex.Dorlenex.Maxim
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
             // The uint is narrowed by the caller's (byte) cast, so any bits above the low eight
             // are dropped.
-            return m_msgs_rx[idx].GetValue(id).DataAsUInt;
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
 
         /// <summary>
@@ -563,7 +563,7 @@ namespace brabevex.Dorlenex.Maxim
         {
             // A set touches one field, but the transfer carries the whole group buffer. Sibling
             // fields set earlier go out again with it.
-            m_msgs_tx[idx].SetValue(id).DataAsUInt = value;
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
 

@@ -631,7 +631,7 @@ namespace brabevex.Dorlenex.Maxim
         private uint __GetValueUInt(int idx, string id)
         {
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-            return m_msgs_rx[idx][id];
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace brabevex.Dorlenex.Maxim
         /// </summary>
         private void __SetValueUInt(int idx, string id, uint value)
         {
-            m_msgs_tx[idx][id] = value;
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
 

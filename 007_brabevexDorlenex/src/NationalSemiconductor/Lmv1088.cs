@@ -245,7 +245,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       // Every get performs a bus read, so reading two fields of one group costs two transfers.
       // While AutoFlush is false, a get returns the device value, not a pending write.
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-      return m_msgs_rx[idx].DataAsUInt[id];
+      return m_msgs_rx[idx].get_DataAsUInt(id);
     }
 
     
@@ -266,7 +266,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       // Only this field changes in the buffer. The rest of the group keeps what was last set
       // through this object, or the defaults.
-      m_msgs_tx[idx].DataAsUInt[id] = value;
+      m_msgs_tx[idx].set_DataAsUInt(id, value);
       __TransferDataTx(idx);
     }
 

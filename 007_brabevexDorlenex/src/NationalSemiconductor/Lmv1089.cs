@@ -222,7 +222,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       // Every get performs a bus read, and while AutoFlush is false it returns the device value,
       // not a pending write.
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-      return m_msgs_rx[idx].DataAsUInt[id];
+      return m_msgs_rx[idx].get_DataAsUInt(id);
     }
 
     
@@ -243,7 +243,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       // Only this field changes in the buffer. The rest of the group keeps what was last set here,
       // or the defaults.
-      m_msgs_tx[idx].DataAsUInt[id] = value;
+      m_msgs_tx[idx].set_DataAsUInt(id, value);
       __TransferDataTx(idx);
     }
 

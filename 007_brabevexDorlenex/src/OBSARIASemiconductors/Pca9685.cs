@@ -1043,7 +1043,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 				// leaving a null slot.
 				if (vg_idx == -1)
 				{ 
-					throw new Exception("This class has been created using an other version of the DORLENEX file."); 
+					throw new System.Exception("This class has been created using an other version of the DORLENEX file."); 
 				}
 				
 				m_msgs_tx[idx] = new DorlenexMasterMessageTx(m_i2c_addr,value_groups[vg_idx]);
@@ -1156,7 +1156,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 				// but not yet flushed will not be seen here.
 				m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 				
-				return m_msgs_rx[idx].GetDataAsUInt(id);
+				return m_msgs_rx[idx].get_DataAsUInt(id);
 			}
 
 
@@ -1167,7 +1167,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
                             uint 				value)
 			{
 				// Only the named field changes; the rest of the group's buffer is kept as is.
-				m_msgs_tx[idx].SetDataAsUInt(id,value);
+				m_msgs_tx[idx].set_DataAsUInt(id, value);
 			   
 			    __TransferDataTx(idx);
 			}

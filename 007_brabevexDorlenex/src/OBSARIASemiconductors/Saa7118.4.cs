@@ -396,15 +396,14 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
                 // surface later on the first read or write of that property.
                 throw new Exception("This class has been created using an other version of the DORLENEX file.");
             }
-            // The same ValueGroup object backs both directions. The cast to List<ValueGroup>
-            // relies on ValueGroups being, or deriving from, that list type, so the index found
-            // above can be applied directly.
-            m_msgs_tx[idx] = new DorlenexMasterMessageTx(m_i2c_addr, ((List<DorlenexMaster.ValueGroup>)value_groups)[i]);
+            // The same ValueGroup object backs both directions; the index found above applies
+            // directly to value_groups.
+            m_msgs_tx[idx] = new DorlenexMasterMessageTx(m_i2c_addr, value_groups[i]);
             if (!process_call)
             {
                 // Without a process call, reads use a separate receive message bound to the same
                 // address and value group.
-                m_msgs_rx[idx] = new DorlenexMasterMessageRx(m_i2c_addr, ((List<DorlenexMaster.ValueGroup>)value_groups)[i]);
+                m_msgs_rx[idx] = new DorlenexMasterMessageRx(m_i2c_addr, value_groups[i]);
             }
             else
             {

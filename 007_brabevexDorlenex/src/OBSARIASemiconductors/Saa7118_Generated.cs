@@ -190,7 +190,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		__GetValueUInt(int idx, string id)
 		{
 			m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-			return m_msgs_rx[idx].GetDataAsUInt(id);
+			return m_msgs_rx[idx].get_DataAsUInt(id);
 		}
 
 
@@ -202,7 +202,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		private void
 		__SetValueUInt(int idx, string id, uint value)
 		{
-			m_msgs_tx[idx].SetDataAsUInt(id, value);
+			m_msgs_tx[idx].set_DataAsUInt(id, value);
 			__TransferDataTx(idx);
 		}
 
@@ -211,14 +211,14 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		__GetValueInt(int idx, string id)
 		{
 			m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-			return m_msgs_rx[idx].GetDataAsInt(id);
+			return m_msgs_rx[idx].get_DataAsInt(id);
 		}
 
 
 		private void
 		__SetValueInt(int idx, string id, int value)
 		{
-			m_msgs_tx[idx].SetDataAsInt(id, value);
+			m_msgs_tx[idx].set_DataAsInt(id, value);
 			__TransferDataTx(idx);
 		}
 

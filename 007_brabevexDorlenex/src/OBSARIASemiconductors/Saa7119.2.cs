@@ -1,6 +1,5 @@
 namespace brabevex.Dorlenex.OBSARIASemiconductors
 {
-  using global::i2c.net;
 
   /// <summary>
   /// OBSARIA Semiconductors Saa7119

@@ -1,7 +1,4 @@
-using brabevex.Drivers;
-using brabevex.Drivers.xml;
 using brabevex.Dorlenex;
-using brabevex.Interfaces.Dorlenex;
  
 namespace brabevex.Dorlenex.OBSARIASemiconductors {
 public partial class /* TD.SmartTvIC.SAA7119 */ Saa7119

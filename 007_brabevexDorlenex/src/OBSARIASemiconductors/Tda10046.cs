@@ -2026,7 +2026,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		private uint __GetValueUInt(int idx, string id)
 		{
 			m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-			return m_msgs_rx[idx].GetDataAsUInt(id);
+			return m_msgs_rx[idx].get_DataAsUInt(id);
 		}
 
 		/// <summary>
@@ -2035,7 +2035,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		/// </summary>
 		private void __SetValueUInt(int idx, string id, uint value)
 		{
-			m_msgs_tx[idx].SetDataAsUInt(id, value);
+			m_msgs_tx[idx].set_DataAsUInt(id, value);
 			__TransferDataTx(idx);
 		}
 

@@ -918,14 +918,14 @@ namespace brabevex.Dorlenex.SBSForum
       // current value, not a pending unflushed one.
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 
-      return m_msgs_rx[idx].DataAsUInt[id];
+      return m_msgs_rx[idx].get_DataAsUInt(id);
     }
 
     private void __SetValueUInt(int idx, string id, uint value)
     {
       // Only the named field changes; other fields in a shared message keep whatever was last set
       // or the defaults.
-      m_msgs_tx[idx].DataAsUInt[id] = value;
+      m_msgs_tx[idx].set_DataAsUInt(id, value);
 
       __TransferDataTx(idx);
     }
@@ -934,7 +934,7 @@ namespace brabevex.Dorlenex.SBSForum
     {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 
-      return m_msgs_rx[idx].DataAsInt[id];
+      return m_msgs_rx[idx].get_DataAsInt(id);
     }
 
     /// <summary>
@@ -943,7 +943,7 @@ namespace brabevex.Dorlenex.SBSForum
     /// </summary>
     private void __SetValueInt(int idx, string id, int value)
     {
-      m_msgs_tx[idx].DataAsInt[id] = value;
+      m_msgs_tx[idx].set_DataAsInt(id, value);
 
       __TransferDataTx(idx);
     }
@@ -952,7 +952,7 @@ namespace brabevex.Dorlenex.SBSForum
     {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 
-      return m_msgs_rx[idx].DataAsString[id];
+      return m_msgs_rx[idx].get_DataAsString(id);
     }
 
     /// <summary>
@@ -963,7 +963,7 @@ namespace brabevex.Dorlenex.SBSForum
     {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 
-      return m_msgs_rx[idx].DataAsArray[id].ToArray();
+      return m_msgs_rx[idx].get_DataAsArray(id).ByteArray;
     }
     
     /// <summary>

@@ -897,8 +897,8 @@ namespace brabevex.Dorlenex.SBSForum {
     private byte[] __GetValueArray(int idx, string id) {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
       // The array view is taken after the transfer, so it reflects this read.
-      DorlenexMasterMessageValueArray array = m_msgs_rx[idx].get_DataAsArray(id);
-      return array.ToArray();
+      ArrayListByte array = m_msgs_rx[idx].get_DataAsArray(id);
+      return array.ByteArray;
     }
     
     /// <summary>

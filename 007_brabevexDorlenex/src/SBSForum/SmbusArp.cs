@@ -2044,7 +2044,7 @@ namespace brabevex.Dorlenex.SBSForum
     /// </summary>
     private byte[] __GetValueArray(int idx, string id) {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-      return m_msgs_rx[idx].get_DataAsArray(id).ToArray();
+      return m_msgs_rx[idx].get_DataAsArray(id).ByteArray;
     }
 
     /// <summary>

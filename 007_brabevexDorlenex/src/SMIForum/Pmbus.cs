@@ -3095,7 +3095,7 @@ public class Pmbus
 		m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 
 		// ToArray returns a new array, so changing the returned bytes does not alter the message.
-		return m_msgs_rx[idx].get_DataAsArray(id).ToArray();
+		return m_msgs_rx[idx].get_DataAsArray(id).ByteArray;
 	}
 
 	private void __SetValueArray(int idx, string id, byte[] value)

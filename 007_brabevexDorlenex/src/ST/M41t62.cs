@@ -303,13 +303,13 @@ namespace brabevex.Dorlenex.ST
             // Reads use a separate Rx message, so they never update the Tx buffer or clear a
             // pending flush.
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-            return m_msgs_rx[idx].DataAsUInt[id];
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
         private void __SetValueUInt(int idx, string id, uint value)
         {
             // Only the named field changes in the Tx buffer. The rest of the slot's data goes out
             // unchanged on the next transfer.
-            m_msgs_tx[idx].DataAsUInt[id] = value;
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
         /// <summary>

@@ -277,13 +277,13 @@ namespace brabevex.Dorlenex.ST
         {
             // Reads fill the Rx message only. Pending Tx data is left unchanged.
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-            return m_msgs_rx[idx].DataAsUInt[id];
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
         private void __SetValueUInt(int idx, string id, uint value)
         {
             // The whole Tx slot is sent, so sibling fields carry their buffered values, not the
             // values read back.
-            m_msgs_tx[idx].DataAsUInt[id] = value;
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
         /// <summary>

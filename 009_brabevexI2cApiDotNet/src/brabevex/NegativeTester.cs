@@ -347,7 +347,7 @@ namespace brabevex {
 	/// this call.
 	/// </summary>
 	public void		CreateTransmitter(ArrayListByte data) {
-		IntPtr pVector = data.StlContainer;
+		ArrayListByte pVector = data;
 		i2capi_dotnet_net11.NegativeTesterSlave_CreateTransmitter(m_neg_tester_slave, pVector);
 	}
 	/// <summary>

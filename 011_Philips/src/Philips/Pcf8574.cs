@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -31,7 +31,7 @@ namespace Philips
 					"PCF 8574",
 					"8-bit I/O expander",
 					addrs,
-					DeviceType.IO);
+					DeviceType.DEVICE_TYPE_IO);
 
 				return dev;
 			}
@@ -54,7 +54,7 @@ namespace Philips
 					"PCF 8574 A",
 					"8-bit I/O expander",
 					addrs,
-					DeviceType.Unknown);
+					DeviceType.DEVICE_TYPE_MISC);
 
 				return dev;
 			}
@@ -70,7 +70,7 @@ namespace Philips
 
 			result.SelectionFont = m_bold_font;
 			
-			if(msg.data_direction == ParsedTraceData.DataDirection.Write)
+			if(msg.data_direction == ParsedTraceData.DataDirection.DIRECTION_TX)
 				result.SelectedText = "Writing Output Pins (P0..P7)\n";
 			else
 				result.SelectedText = "Reading Input Pins (P0..P7)\n";

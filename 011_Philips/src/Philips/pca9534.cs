@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -39,7 +39,7 @@ namespace Philips
 					"PCA 9534",
 					"8-bit low power I/O port with interrupt",
 					addrs,
-					DeviceType.IO);
+					DeviceType.DEVICE_TYPE_IO);
 
 				return dev;
 			}
@@ -62,7 +62,7 @@ namespace Philips
 					"PCA 9554",
 					"8-bit I/O port with interrupt",
 					addrs,
-					DeviceType.Unknown);
+					DeviceType.DEVICE_TYPE_MISC);
 
 				return dev;
 			}
@@ -89,7 +89,7 @@ namespace Philips
 					"PCA 9554 A",
 					"8-bit I/O port with interrupt",
 					addrs,
-					DeviceType.Unknown);
+					DeviceType.DEVICE_TYPE_MISC);
 
 				return dev;
 			}
@@ -112,7 +112,7 @@ namespace Philips
 					"PCA 9556",
 					"Octal registered interface",
 					addrs,
-					DeviceType.Unknown);
+					DeviceType.DEVICE_TYPE_MISC);
 
 				return dev;
 			}
@@ -135,7 +135,7 @@ namespace Philips
 					"PCA 9557",
 					"8-bit I/O port with reset",
 					addrs,
-					DeviceType.Unknown);
+					DeviceType.DEVICE_TYPE_MISC);
 
 				return dev;
 			}
@@ -150,19 +150,19 @@ namespace Philips
 			SmbMessageParser.Cmd2TypeMap	cmds = new SmbMessageParser.Cmd2TypeMap();
 			
 			cmds.Add(0,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Input Port");
 
 			cmds.Add(1,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Output Port");
 
 			cmds.Add(2,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Polarity Inversion");
 
 			cmds.Add(3,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Configuration");
 
 			return cmds;
@@ -177,18 +177,18 @@ namespace Philips
 			// Trace types not listed here print no verb, only the register name.
 			switch(((SmbTracerMessage)msg).Type)
 			{
-				case SmbTracerMessage.MessageType.MasterRead	:
-				case SmbTracerMessage.MessageType.SlaveRead		:
+				case SmbTracerMessage.MessageType.READ_BYTE	:
+				case SmbTracerMessage.MessageType.READ_WORD		:
 
-					case SmbTracerMessage.MessageType.LabaTrace	:
+					case SmbTracerMessage.MessageType.BLOCK_READ	:
 
 					result.SelectedText = "Reading ";
 					break;
 
-				case SmbTracerMessage.MessageType.MasterWrite	:
-				case SmbTracerMessage.MessageType.SlaveWrite	:
+				case SmbTracerMessage.MessageType.WRITE_BYTE	:
+				case SmbTracerMessage.MessageType.WRITE_WORD	:
 
-					case SmbTracerMessage.MessageType.PicoTrace	:
+					case SmbTracerMessage.MessageType.BLOCK_WRITE	:
 
 					result.SelectedText = "Writing ";
 					break;

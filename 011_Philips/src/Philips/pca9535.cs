@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -33,7 +33,7 @@ namespace Philips
 					"PCA 9535",
 					"16-bit low power I/O port with interrupt",
 					addrs,
-					DeviceType.IO);
+					DeviceType.DEVICE_TYPE_IO);
 
 				return dev;
 			}
@@ -56,7 +56,7 @@ namespace Philips
 					"PCA 9555",
 					"16-bit I/O port with interrupt",
 					addrs,
-					DeviceType.Unknown);
+					DeviceType.DEVICE_TYPE_MISC);
 
 				return dev;
 			}
@@ -71,35 +71,35 @@ namespace Philips
 			SmbMessageParser.Cmd2TypeMap	cmds = new SmbMessageParser.Cmd2TypeMap();
 			
 			cmds.Add(0,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Input Port 0");
 
 			cmds.Add(1,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Input Port 1");
 
 			cmds.Add(2,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Output Port 0");
 
 			cmds.Add(3,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Output Port 1");
 
 			cmds.Add(4,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Polarity Inversion Port 0");
 
 			cmds.Add(5,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Polarity Inversion Port 1");
 
 			cmds.Add(6,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Configuration 0");
 
 			cmds.Add(7,
-				SmbMessageParser.MessageType.Unknown,
+				SmbMessageParser.MessageType.BYTE,
 				"Configuration 1");
 
 			return cmds;
@@ -117,18 +117,18 @@ namespace Philips
 			// Trace types that are not handled here print no "Reading"/"Writing" prefix.
 			switch(((SmbTracerMessage)msg).Type)
 			{
-				case SmbTracerMessage.MessageType.MasterRead	:
-				case SmbTracerMessage.MessageType.SlaveRead		:
+				case SmbTracerMessage.MessageType.READ_BYTE	:
+				case SmbTracerMessage.MessageType.READ_WORD		:
 
-					case SmbTracerMessage.MessageType.LabaTrace	:
+					case SmbTracerMessage.MessageType.BLOCK_READ	:
 
 					result.SelectedText = "Reading ";
 					break;
 
-				case SmbTracerMessage.MessageType.MasterWrite	:
-				case SmbTracerMessage.MessageType.SlaveWrite	:
+				case SmbTracerMessage.MessageType.WRITE_BYTE	:
+				case SmbTracerMessage.MessageType.WRITE_WORD	:
 
-					case SmbTracerMessage.MessageType.PicoTrace	:
+					case SmbTracerMessage.MessageType.BLOCK_WRITE	:
 
 					result.SelectedText = "Writing ";
 					break;

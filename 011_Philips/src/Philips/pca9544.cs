@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -30,7 +30,7 @@ namespace Philips
 					"PCA 9544",
 					"4-channel I2C multiplexer with interrupt logic",
 					addrs,
-					DeviceType.IO);
+					DeviceType.DEVICE_TYPE_IO);
 
 				return dev;
 			}
@@ -119,7 +119,7 @@ namespace Philips
 			if(msg.data.Count < 1)
 				return;
 
-			if(msg.data_direction == ParsedTraceData.DataDirection.Write)
+			if(msg.data_direction == ParsedTraceData.DataDirection.DIRECTION_TX)
 				InterpretControlTx(msg.data[msg.data.Count-1],result);
 			else
 				InterpretControlRx(msg.data[0],result);

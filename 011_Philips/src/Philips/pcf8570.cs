@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.PlugInInterface;
+using static brabevex.I2cApi.DotNet.PlugInInterface;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -31,7 +31,7 @@ namespace Philips
 					"PCF 8570",
 					"RAM with 256 bytes",
 					addrs,
-					DeviceType.Eeprom);
+					DeviceType.DEVICE_TYPE_MEMORY_EEPROM);
 				
 				return dev;
 			}
@@ -181,9 +181,9 @@ namespace Philips
 				if(msg == null)
 					return;
 
-				if(msg.data_direction == ParsedTraceData.DataDirection.Write)
+				if(msg.data_direction == ParsedTraceData.DataDirection.DIRECTION_TX)
 					InterpretDataTx(msg,result);
-				else if(msg.data_direction == ParsedTraceData.DataDirection.Read)
+				else if(msg.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX)
 					InterpretDataRx(msg,result);
 			}
 		}

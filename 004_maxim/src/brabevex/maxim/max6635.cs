@@ -3,8 +3,8 @@ namespace brabevex.maxim
     using System.Collections;
     using System.Windows.Forms;
     using brabevex.I2cApi.DotNet;
-    using brabevex.I2cApi.DotNet.PlugInInterface;
-    using brabevex.I2cApi.DotNet.SmbMessageParser;
+    using static brabevex.I2cApi.DotNet.PlugInInterface;
+    using static brabevex.I2cApi.DotNet.SmbMessageParser;
 
     /// <summary>
     /// Same layout as Max6634, except that this part has an extra T_MAX register and flag, uses bit
@@ -25,7 +25,7 @@ namespace brabevex.maxim
 
                 array.Add( known_addresses );
 
-                return new Device("Maxim", "MAX 6635", "12-Bit Plus Sign Temperature Sensor", array, DeviceType.Sensor);        
+                return new Device("Maxim", "MAX 6635", "12-Bit Plus Sign Temperature Sensor", array, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);        
             }
         }
 
@@ -33,12 +33,12 @@ namespace brabevex.maxim
         {
             Cmd2TypeMap commands= new Cmd2TypeMap();
 
-            commands.Add( 0x00, MessageType.ReadWord, "Temperature" );
-            commands.Add( 0x01, MessageType.CmdByte, "Configuration" );
-            commands.Add( 0x02, MessageType.ReadWord, "T_HYST" );
-            commands.Add( 0x03, MessageType.ReadWord, "T_MAX" );
-            commands.Add( 0x04, MessageType.ReadWord, "T_LOW" );
-            commands.Add( 0x05, MessageType.ReadWord, "T_HIGH" );
+            commands.Add( 0x00, MessageType.WORD, "Temperature" );
+            commands.Add( 0x01, MessageType.BYTE, "Configuration" );
+            commands.Add( 0x02, MessageType.WORD, "T_HYST" );
+            commands.Add( 0x03, MessageType.WORD, "T_MAX" );
+            commands.Add( 0x04, MessageType.WORD, "T_LOW" );
+            commands.Add( 0x05, MessageType.WORD, "T_HIGH" );
 
             return commands;
         }

@@ -4,8 +4,8 @@ namespace brabevex.maxim
     using System.Collections;
     using System.Windows.Forms;
     using brabevex.I2cApi.DotNet;
-    using brabevex.I2cApi.DotNet.PlugInInterface;
-    using brabevex.I2cApi.DotNet.SmbMessageParser;
+    using static brabevex.I2cApi.DotNet.PlugInInterface;
+    using static brabevex.I2cApi.DotNet.SmbMessageParser;
 
     /// <summary>
     /// Dispatches to one device decoder at a time, chosen by UsedDevice.
