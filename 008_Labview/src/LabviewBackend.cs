@@ -5,6 +5,7 @@ using System.Linq;
 using System.Collections.Generic;
 
 using brabevex.I2cApi.DotNet;
+using Torvovan.I2C.Labview;
 
 
 
@@ -95,7 +96,7 @@ internal sealed class LabviewBackend
         serial_numbers   = new ushort[board_list.Count];
         for (int i = 0; i < board_list.Count; ++i)
         {
-            board_types[i] = board_list[i].board_type;
+            board_types[i] = (BoardType)board_list[i].board_type;
             serial_numbers[i]   = board_list[i].serial_number;
         }
 
@@ -147,7 +148,7 @@ internal sealed class LabviewBackend
                     
         ConfigureLptPort(m_board, lpt_port);
         
-        hardware_info.board_type = board_type;
+        hardware_info.board_type = (brabevex.I2cApi.DotNet.BoardType)board_type;
         hardware_info.serial_number   = serial_number;
         m_board.Open(hardware_info);
         // A board without the LabVIEW licence is closed again before the exception, so it is never

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Torvovan.I2C.Labview;
 
 public enum BoardType { TRACII_400, TRACII_XL, TRACII_XL2, CONNII, CONNII_MM, CONNII_MM2, DUMMY }
 
@@ -252,9 +253,6 @@ public class Labview
                     {
                         TaskFindBoards t = (TaskFindBoards) m_task;
                         m_labview.FindBoards(t.network_address, t.network_port, t.password, t.lpt_port, ref t.board_types, ref t.serial_numbers);
-                        // Setting end stops the loop after this request is answered. The finally
-                        // block then closes the backend and later requests are rejected.
-                        end = true;
                     }
                     if (m_task is TaskOpen)
                     {

@@ -107,8 +107,9 @@ namespace brabevex.I2cApi.DotNet
 		/// The negative tester of the board
 		public NegativeTester NegativeTester { get { return m_negative_tester_managed; } }
 
-		/// Licence codes are checked by the board; the stand-in board accepts none.
-		public void StoreLicenseData( string license_code, bool last ) { throw new ExceptionLicenseData(); }
+		/// Writes a licence code to the board (last: the final code of a batch). The stand-in board
+		/// stores what is written and grants no licence by it.
+		unsafe public void StoreLicenseData( byte[] license_code, bool last ) { m_board->Sim.StoredLicenseData.Add( (byte[])license_code.Clone() ); }
 
 		/// Waits until the board has data or the timeout has passed
 		public void WaitForData( TimeSpan timeout ) { Thread.Sleep( timeout ); }

@@ -95,6 +95,15 @@ namespace brabevex.I2cApi.DotNet
 				if (m_dtd_specified == false)
 					throw new ExceptionDorlenexReader("The file \"" + m_filename + "\" does not use the DORLENEX format.");
 			}
+			catch (XmlException ex)
+			{
+				// reported here, while the reader still knows the line
+				throw CreateStandardException(ex.Message);
+			}
+			catch (System.Xml.Schema.XmlSchemaException ex)
+			{
+				throw CreateStandardException(ex.Message);
+			}
 			finally
 			{
 				if (m_xml_reader != null)

@@ -55,7 +55,7 @@ namespace brabevex.I2cApi.DotNet
 			{
 				throw new ExceptionDorlenexReader(ex.Message);
 			}
-			catch (Exception ex)
+			catch (System.Exception ex)
 			{
 				throw CreateStandardException(ex.Message);
 			}
@@ -98,7 +98,7 @@ namespace brabevex.I2cApi.DotNet
 			{
 				throw new ExceptionDorlenexReader(ex.Message);
 			}
-			catch (Exception ex)
+			catch (System.Exception ex)
 			{
 				throw CreateStandardException(ex.Message);
 			}

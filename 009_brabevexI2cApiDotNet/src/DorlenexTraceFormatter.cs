@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Text;
 using System.Security.Permissions;
 using System.Runtime.InteropServices; 
@@ -150,7 +151,7 @@ namespace brabevex.I2cApi.DotNet
 			public string name;
 			public string value;
 			public string out_of_range;
-			public ArrayList registers;
+			public List<string> registers;
 		}
 
 		//
@@ -167,7 +168,39 @@ namespace brabevex.I2cApi.DotNet
 			public string error_description;
 		}
 
+		/// <summary>
+		/// Base class of the plug-in interpretation of a message.
+		/// </summary>
+		/// <seealso cref="DorlenexTraceFormatter.PlugInMessage"/>
+		/// <seealso cref="DorlenexTraceFormatter.PlugInMessageError"/>
+		public abstract class PlugInMessageBase
+		{
+			public string i2c_addr;
+			public string i2c_addr_type;
+			public string i2c_addr_alias;
+			public string status;
+		}
+
+		/// <summary>
+		/// Text of the plug-in registered for the address.
+		/// </summary>
+		public sealed class PlugInMessage : PlugInMessageBase
+		{
+			public string value;
+		}
+
+		/// <summary>
+		/// No interpretation, e.g. "Unknown IC" when no plug-in is registered for the address.
+		/// </summary>
+		public sealed class PlugInMessageError : PlugInMessageBase
+		{
+			public string error_description;
+		}
+
 		// Creates the formatter with a message cache of the given size.
+		public DorlenexTraceFormatter( DorlenexTraceValueList msgs, int cache_size )
+			: this( msgs, msgs.HardwareInfo, msgs.DorlenexMap, cache_size ) {}
+
 		public DorlenexTraceFormatter( DorlenexTraceValueList msgs
 			                    , HardwareInfo      hwinfo
 			                    , DorlenexMap            dorlenex_map
@@ -326,7 +359,7 @@ namespace brabevex.I2cApi.DotNet
 		/// <returns> subcomponents of a raw message</returns>
 		/// <param name="index">index of the message in the combined message list</param>
 		/// <example><code>
-		///  ArrayList sub_messages = format.GetRawMsg(0);
+		///  List<RawSubMessageBase> sub_messages = format.GetRawMsg(0);
 		///  for (int i=0; i &lt; sub_messages.Count; i++)
 		///  {
 		///   if (sub_messages[i] is RawSubMessage)
@@ -343,7 +376,7 @@ namespace brabevex.I2cApi.DotNet
 		///   }
 		///  }
 		/// </code></example>
-		public ArrayList GetRawMsg(int index)
+		public List<RawSubMessageBase> GetRawMsg(int index)
 		{
 			Message msg = GetMessageFromCache(index);
 			if (msg.m_raw_msg == null)
@@ -371,7 +404,7 @@ namespace brabevex.I2cApi.DotNet
 		/// <returns> subcomponents of a register message</returns>
 		/// <param name="index">index of the message in the combined message list</param>
 		/// <example><code>
-		///  ArrayList registers = format.GetRegisterMsg(0);
+		///  List<RegisterMessageBase> registers = format.GetRegisterMsg(0);
 		///  for (int i=0; i &lt; registers.Count; i++)
 		///  {
 		///   if (registers[i] is RegisterMessage)
@@ -390,7 +423,7 @@ namespace brabevex.I2cApi.DotNet
 		///   }
 		///  }
 		/// </code></example>
-		public ArrayList GetRegisterMsg(int index)
+		public List<RegisterMessageBase> GetRegisterMsg(int index)
 		{
 			Message msg = GetMessageFromCache(index);
 			if (msg.m_register_msg == null)
@@ -414,7 +447,7 @@ namespace brabevex.I2cApi.DotNet
 		/// <returns>formatted values as arraylist</returns>
 		/// <param name="index">index of the message in the combined message list</param>
 		/// <example><code>
-		///  ArrayList values = format.GetValueMsg(0);
+		///  List<ValueMessageBase> values = format.GetValueMsg(0);
 		///  for (int i=0; i &lt; values.Count; i++)
 		///  {
 		///   if (values[i] is ValueMessage)
@@ -433,7 +466,7 @@ namespace brabevex.I2cApi.DotNet
 		///   }
 		///  }
 		/// </code></example>
-		public ArrayList GetValueMsg(int index)
+		public List<ValueMessageBase> GetValueMsg(int index)
 		{
 			Message msg = GetMessageFromCache(index);
 			if(msg.m_value_msg == null) 
@@ -669,10 +702,10 @@ namespace brabevex.I2cApi.DotNet
 			return msg;
 		}
 		
-		private ArrayList GetRawMsgBackend(int index)
+		private List<RawSubMessageBase> GetRawMsgBackend(int index)
 		{
 			DorlenexTraceValueDataContainer item = m_msgs.GetItem(index); 
-			ArrayList msg = new ArrayList();
+			List<RawSubMessageBase> msg = new List<RawSubMessageBase>();
 	
 			for (int i = 0; i < item.parsed_raw_msgs.Count; i++) 
 			{
@@ -815,11 +848,11 @@ namespace brabevex.I2cApi.DotNet
 		}
 	  }
 		
-		private ArrayList GetRegisterMsgBackend(int index)
+		private List<RegisterMessageBase> GetRegisterMsgBackend(int index)
 		{	
 			DorlenexTraceValueDataContainer item = m_msgs.GetItem(index); 
 			
-			ArrayList msg = new ArrayList();
+			List<RegisterMessageBase> msg = new List<RegisterMessageBase>();
 			
 			for (int i = 0; i < item.parsed_registers.Count; i++) 
 			{	
@@ -1048,7 +1081,7 @@ namespace brabevex.I2cApi.DotNet
 
 		/// <summary>
 		/// Formats a decoded value: its name, value with unit, range status ("OK" or "RANGE") and
-		/// the names of the registers it was read from or written to.
+		/// the registers (with bit ranges) it was read from or written to.
 		/// </summary>
 		private ValueMessage GetValueMsgBackend(DorlenexTraceValueData msg)
 		{
@@ -1059,22 +1092,18 @@ namespace brabevex.I2cApi.DotNet
 			result.name = msg.name;
 			result.value = (msg.unit == null || msg.unit == "") ? msg.value_string : msg.value_string + " " + msg.unit;
 			result.out_of_range = msg.value_out_of_range ? "RANGE" : "OK";
-			result.registers = new ArrayList();
-			for (int i = 0; i < msg.registers.Count; i++)
+			result.registers = new List<string>();
+			foreach (object reg in msg.registers)
 			{
-				DorlenexTraceRegisterData reg = msg.registers[i] as DorlenexTraceRegisterData;
-				if (reg != null)
-				{
-					result.registers.Add(reg.reg_dorlenex != null ? reg.reg_dorlenex.name : "0x" + reg.reg.ToString("X2"));
-				}
+				result.registers.Add(reg.ToString());
 			}
 			return result;
 		}
 
-		private ArrayList GetValueMsgBackend(int index)
+		private List<ValueMessageBase> GetValueMsgBackend(int index)
 		{
 			DorlenexTraceValueDataContainer item = m_msgs.GetItem(index);
-			ArrayList msg = new ArrayList();
+			List<ValueMessageBase> msg = new List<ValueMessageBase>();
 			
 			for (int i = 0; i < item.parsed_values.Count; i++) 
 			{ 		      			
@@ -1157,9 +1186,9 @@ namespace brabevex.I2cApi.DotNet
 		{
 			public string       m_msg_time; 
 			public string       m_to_prev_msg_time;   
-			public ArrayList    m_raw_msg;
-			public ArrayList    m_register_msg;
-			public ArrayList    m_value_msg;
+			public List<RawSubMessageBase>   m_raw_msg;
+			public List<RegisterMessageBase> m_register_msg;
+			public List<ValueMessageBase>    m_value_msg;
 		}
 	}
 }

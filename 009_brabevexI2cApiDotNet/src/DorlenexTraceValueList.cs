@@ -185,6 +185,7 @@ namespace brabevex.I2cApi.DotNet
 		{
 			m_msgs              = msgs;
 			m_dorlenex_map           = dorlenex_map;
+			m_hwinfo                 = hwinfo;
 			m_parser            = new DorlenexTraceValueParser(m_msgs, m_dorlenex_map, hwinfo);
 			m_cache             = new Cache();
 			m_cache.Limit       = cache_size;
@@ -316,6 +317,11 @@ namespace brabevex.I2cApi.DotNet
 		
 		ParsedTracerMessageList m_msgs;
 		DorlenexMap                  m_dorlenex_map;
+		HardwareInfo                 m_hwinfo;
+
+		public DorlenexMap DorlenexMap { get { return m_dorlenex_map; } }
+
+		public HardwareInfo HardwareInfo { get { return m_hwinfo; } }
 		DorlenexTraceValueParser     m_parser;
 		Cache                   m_cache;
 		DorlenexTraceValueDataContainer m_last_msg;

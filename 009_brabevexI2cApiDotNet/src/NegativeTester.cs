@@ -80,6 +80,10 @@ namespace brabevex.I2cApi.DotNet
 			public uint time;
 			public EStopTrigger stop_trigger;
 			public bool ignore_stretching;
+			/// <summary>
+			/// False leaves SDA released (high) at this level, whatever sda says.
+			/// </summary>
+			public bool drive_sda = true;
 		}
 		
 		public sealed partial class MessagesMaster

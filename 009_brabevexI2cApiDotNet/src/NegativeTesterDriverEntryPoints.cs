@@ -9,7 +9,7 @@ namespace brabevex.I2cApi.DotNet
 	/// NegativeTesterSlave call. The native driver is not here: each handle is the GCHandle of
 	/// the driver stand-in's master or slave (stubs/I2cDriver).
 	/// </summary>
-	internal static class i2capi_dotnet_net11
+	internal static partial class i2capi_dotnet_net11
 	{
 		static SimulatedNegativeTesterMaster M( IntPtr self ) { return (SimulatedNegativeTesterMaster)GCHandle.FromIntPtr( self ).Target; }
 		static SimulatedNegativeTesterSlave S( IntPtr self ) { return (SimulatedNegativeTesterSlave)GCHandle.FromIntPtr( self ).Target; }

@@ -25,7 +25,9 @@ namespace brabevex.I2cApi.DotNet
 			/// A byte sent was not acknowledged
 			ERROR,
 			/// Stopped before the end
-			ABORTED
+			ABORTED,
+			/// Another master won the bus
+			ARBITRATION_LOST
 		}
 
 		public sealed class CompletionEventArgs : EventArgs
@@ -51,7 +53,7 @@ namespace brabevex.I2cApi.DotNet
 			foreach (LevelsMaster l in msgs.levels) {
 				CNegativeTester.SLevelsMaster s = new CNegativeTester.SLevelsMaster();
 				s.scl = l.scl ? (byte)1 : (byte)0;
-				s.sda = l.sda ? (byte)1 : (byte)0;
+				s.sda = (l.sda || !l.drive_sda) ? (byte)1 : (byte)0;
 				s.testpin1 = l.testpin1 ? (byte)1 : (byte)0;
 				s.testpin2 = l.testpin2 ? (byte)1 : (byte)0;
 				s.ignore_stretching = l.ignore_stretching ? (byte)1 : (byte)0;

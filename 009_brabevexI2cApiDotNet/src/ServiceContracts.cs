@@ -28,6 +28,9 @@ namespace brabevex.I2cApi.DotNet
 		/// True when there is no service contract (no date)
 		public static bool IsNotAvailable( DateTime date ) { return date == DateTime.MinValue; }
 
+		/// True when the service contract has no end (the largest date)
+		public static bool IsUnlimited( DateTime date ) { return date == DateTime.MaxValue; }
+
 		// End dates of the contracts: tracer, master, master_hs, adc, negative_tester, flasher, dorlenex, labview
 		private DateTime[] m_dates = new DateTime[8];
 

@@ -310,7 +310,7 @@ namespace brabevex.I2cStudio
 			// and only the capability checks below can reject it.
 			switch (hwinfo.BoardType)
 			{
-				case BoardType.Dummy:
+				case BoardType.DUMMY:
 					if (show_dummy == false)
 					{	// Only Show Dummy if explicitly wanted. Only used for Backup case.
 						return false;
@@ -321,35 +321,35 @@ namespace brabevex.I2cStudio
 					}
 					break;
 
-				case BoardType.Connii:
+				case BoardType.CONNII:
 					if (m_supports_connii == false)
 					{
 						return false;
 					}
 					break;
 
-				case BoardType.ConniiMM:
+				case BoardType.CONNII_MM:
 					if (m_supports_connii_mm == false)
 					{
 						return false;
 					}
 					break;
 
-				case BoardType.ConniiMM2:
+				case BoardType.CONNII_MM2:
 					if (m_supports_connii_mm2 == false)
 					{
 						return false;
 					}
 					break;
 
-				case BoardType.TraciiXL:
+				case BoardType.TRACII_XL:
 					if (m_supports_tracii_xl == false)
 					{
 						return false;
 					}
 					break;
 
-				case BoardType.TraciiXL2:
+				case BoardType.TRACII_XL2:
 					if (m_supports_tracii_xl2 == false)
 					{
 						return false;

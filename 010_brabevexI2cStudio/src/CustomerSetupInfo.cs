@@ -505,7 +505,7 @@ namespace brabevex.I2cStudio
                             board_count++;
 
                             // board type + serial number
-                            sb.AppendFormat("   {0}", HardwareInfo.GetBoardTypeAsString(hw.BoardType));
+                            sb.AppendFormat("   {0}", brabevex.I2cApi.DotNet.HardwareInfo.GetBoardTypeAsString(hw.BoardType));
                             sb.AppendLine();
                             sb.AppendFormat("      Serial Number: 0x{0:X8}", hw.SerialNumber);
                             sb.AppendLine();

@@ -1455,7 +1455,7 @@ namespace brabevex.I2cStudio
                 case GlobalMenuItemStatus.TopMenuItems.ACCESS:
                     switch (e.MenuItemAsOptionsMenu)
                     {
-                        case GlobalMenuItemStatus.OptionsMenuItems.SCHEDULER_SETTINGS:
+                        case GlobalMenuItemStatus.OptionsMenuItems.REMOTE_SCHEDULERS:
                             SchedulerSettingsDialog scheduler_settings_dialog = new SchedulerSettingsDialog();
                             scheduler_settings_dialog.SchedulerList = m_scheduler_list;
                             if (scheduler_settings_dialog.ShowDialog() == DialogResult.OK)
@@ -1849,7 +1849,7 @@ namespace brabevex.I2cStudio
             }
 
             // Now Delete The File
-            if ((wea.CloseStatus == WorkspaceCloseEventArgs.CloseAction.DELETE_FILE_AND_WORKSPACE) &&
+            if ((wea.CloseStatus == WorkspaceCloseEventArgs.CloseAction.DELETE_DISK) &&
                 File.Exists(wea.CurrentConfigEntry.Filename))
             {
                 try
@@ -2178,7 +2178,7 @@ namespace brabevex.I2cStudio
             {
                 close_action = WorkspaceCloseEventArgs.CloseAction.NONE;
             }
-            if (fenster.WriteConfigurationNecessary && (close_action != WorkspaceCloseEventArgs.CloseAction.DELETE_FILE_AND_WORKSPACE))
+            if (fenster.WriteConfigurationNecessary && (close_action != WorkspaceCloseEventArgs.CloseAction.DELETE_DISK))
             {
                 List<string> changes = new List<string>();
                 changes.Add(fenster.WorkspaceStatus.Name);
@@ -2210,7 +2210,7 @@ namespace brabevex.I2cStudio
             }
 
             // Remove if the reference in the workspace shall be deleted, with or without the file.
-            if ((close_action == WorkspaceCloseEventArgs.CloseAction.DELETE_FILE_AND_WORKSPACE) ||
+            if ((close_action == WorkspaceCloseEventArgs.CloseAction.DELETE_DISK) ||
                 (close_action == WorkspaceCloseEventArgs.CloseAction.DELETE_WORKSPACE))
             {
                 remove_from_workspace = true;

@@ -512,8 +512,8 @@ namespace brabevex.I2cStudio {
             // 60,000 ns. Any other loop count leaves it null, and only the bitrate decides the
             // rate.
             long? expected_execution_time_ns = null;
-            if (neg_msgs.LoopCnt == 1) {
-                expected_execution_time_ns = neg_msgs.Levels.Sum(p => (long)(brabevex.I2cApi.DotNet.NegativeTester.ConvertTicksToNanoseconds(p.Time)));
+            if (neg_msgs.loop_cnt == 1) {
+                expected_execution_time_ns = neg_msgs.levels.Cast<NegativeTester.LevelsMaster>().Sum(p => (long)(brabevex.I2cApi.DotNet.NegativeTester.ConvertTicksToNanoseconds(p.time)));
             }
 
             try {
@@ -650,17 +650,17 @@ namespace brabevex.I2cStudio {
 
         public void FreeStuckedI2cBus() {
             // Acts only when the tracer reports a stuck bus.
-            if (Tracer.I2cBusState != Board.I2cBusStates.STUCK) return;
+            if (Tracer.I2cBusState != Board.I2cBusStates.I2C_BUS_STATE_SDA_LOW) return;
 
-            // Eight stop conditions at 10,000 bit/s with clock stretching ignored, then DriveSda
+            // Eight stop conditions at 10,000 bit/s with clock stretching ignored, then drive_sda
             // is cleared on every level of the sequence.
             NegativeTesterMaster nm = new NegativeTesterMaster();
             nm.IgnoreStretching = true;
             nm.Bitrate = 10000;
             for(int i = 0; i < 8; i++) nm.SendStop();
             NegativeTester.MessagesMaster neg_master_msgs = nm.GetMessages();
-            foreach (NegativeTester.LevelsMaster l in neg_master_msgs.Levels)
-                l.DriveSda = false;
+            foreach (NegativeTester.LevelsMaster l in neg_master_msgs.levels)
+                l.drive_sda = false;
 
             // Gives up after 2 seconds; the bus state is not checked again afterwards.
             DateTime timeout = DateTime.Now.AddSeconds(2);

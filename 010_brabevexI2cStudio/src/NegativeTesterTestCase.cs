@@ -1110,7 +1110,7 @@ namespace brabevex.I2cStudio
         protected BusSignal[] GetSignals(CellValueSignals current_value)
         {
             BusSignal[] ret = null;
-            List<brabevex.I2cApi.DotNet.NegativeTester.LevelsMaster> new_levels = m_neg_master.GetMessages().Levels;
+            List<brabevex.I2cApi.DotNet.NegativeTester.LevelsMaster> new_levels = m_neg_master.GetMessages().levels;
             int num_signals = new_levels.Count - 1;
             if (num_signals >= 0)
             {
@@ -1118,9 +1118,9 @@ namespace brabevex.I2cStudio
                 ret = new BusSignal[num_signals + 1];
                 for (int l = 0; l <= num_signals; l++)
                 {
-                    bool scl = new_levels[l].Scl;
-                    bool sda = new_levels[l].Sda;
-                    ulong time = new_levels[l].Time;
+                    bool scl = new_levels[l].scl;
+                    bool sda = new_levels[l].sda;
+                    ulong time = new_levels[l].time;
                     time *= (ulong)TICK_SIGNAL;
                     ret[count++] = new BusSignal(sda, scl, time);
                 }
@@ -1157,11 +1157,11 @@ namespace brabevex.I2cStudio
             if (EnableDataCheckReceivedData && (expected_data.Length != 0))
             {
                 int data_ptr = 0;
-                for (int i = 0; i < System.Math.Min(msg.Data.Length, expected_length); i++)
+                for (int i = 0; i < System.Math.Min(msg.data.Count, expected_length); i++)
                 {
-                    if (expected_data[data_ptr] != msg.Data[i])
+                    if (expected_data[data_ptr] != msg.data[i])
                     {
-                        error_message = string.Format("Message {0}: Received data does not match expected data at position {1}: {2:X2}!={3:X2}", message_index, i, msg.Data[i], expected_data[data_ptr]);
+                        error_message = string.Format("Message {0}: Received data does not match expected data at position {1}: {2:X2}!={3:X2}", message_index, i, msg.data[i], expected_data[data_ptr]);
                         return false;
                     }
                     data_ptr++;
@@ -1184,11 +1184,11 @@ namespace brabevex.I2cStudio
             error_message = "";
             //compare transmitted data
             int data_ptr = 0;
-            for (int i = 0; i < msg.Data.Length; i++)
+            for (int i = 0; i < msg.data.Count; i++)
             {
-                if (transmitter_data[data_ptr] != msg.Data[i])
+                if (transmitter_data[data_ptr] != msg.data[i])
                 {
-                    error_message = string.Format("Message {0}: Received data does not match expected data at position {1}: {2:X2}!={3:X2}", message_index, i, msg.Data[i], transmitter_data[data_ptr]);
+                    error_message = string.Format("Message {0}: Received data does not match expected data at position {1}: {2:X2}!={3:X2}", message_index, i, msg.data[i], transmitter_data[data_ptr]);
                     return false;
                 }
                 data_ptr++;

@@ -422,7 +422,7 @@ namespace brabevex.I2cStudio
 
             if (err != null)
             {
-                return String.Format("Error: {0}", err.Error);
+                return String.Format("Error: {0}", err.error_type);
             }
 
             I2cApi.DotNet.ParsedTraceData td;
@@ -431,37 +431,37 @@ namespace brabevex.I2cStudio
 
             // Entries that are not error records are assumed to be ParsedTraceData here, so td is
             // used without a null check.
-            if (td.StartCond == false)
+            if (td.start_cond == false)
             {
                 return "START condition missing";
             }
 
-            if (td.AddressStatus != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
+            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
             {
-                return String.Format("I2C Address: {0}", td.AddressStatus);
+                return String.Format("I2C Address: {0}", td.i2c_address_status);
             }
 
-            if (td.AddressComplete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
+            if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
             {
-                return String.Format("I2C Address: {0}", td.AddressComplete);
+                return String.Format("I2C Address: {0}", td.i2c_address_complete);
             }
 
-            if (td.Direction != I2cApi.DotNet.ParsedTraceData.DataDirection.Transmit)
+            if (td.data_direction != I2cApi.DotNet.ParsedTraceData.DataDirection.Transmit)
             {
-                return String.Format("Direction: {0}", td.Direction);
+                return String.Format("Direction: {0}", td.data_direction);
             }
 
-            if (td.Speed != I2cApi.DotNet.ParsedTraceData.BusSpeed.HighSpeed)
+            if (td.speed != I2cApi.DotNet.ParsedTraceData.BusSpeed.HighSpeed)
             {
                 return "High-speed master code missing";
             }
 
-            if (td.StopCond == true)
+            if (td.stop_cond == true)
             {
                 return "STOP condition found";
             }
 
-            if (td.Data.Length > 0)
+            if (td.data.Count > 0)
             {
                 return "Data found";
             }
@@ -489,7 +489,7 @@ namespace brabevex.I2cStudio
 
                 if (err != null)
                 {
-                    return String.Format("Error: {0}", err.Error);
+                    return String.Format("Error: {0}", err.error_type);
                 }
 
                 td = (I2cApi.DotNet.ParsedTraceData)parsed_msgs[0];
@@ -505,23 +505,23 @@ namespace brabevex.I2cStudio
 
                 if (err != null)
                 {
-                    return String.Format("Error: {0}", err.Error);
+                    return String.Format("Error: {0}", err.error_type);
                 }
 
                 td = (I2cApi.DotNet.ParsedTraceData)parsed_msgs[1];
             }
 
-            if (td.StartCond == false)
+            if (td.start_cond == false)
             {
                 return "START condition missing";
             }
 
-            if (td.AddressStatus != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
+            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
             {
                 return "I2C Address is available";
             }
 
-            if (td.Data.Length > 0)
+            if (td.data.Count > 0)
             {
                 return "Data is available";
             }
@@ -570,29 +570,29 @@ namespace brabevex.I2cStudio
 
             if (err != null)
             {
-                return String.Format("Error: {0}", err.Error);
+                return String.Format("Error: {0}", err.error_type);
             }
 
             td = (I2cApi.DotNet.ParsedTraceData)parsed_msgs[start_index];
 
-            if (td.StartCond == false)
+            if (td.start_cond == false)
             {
                 return "START condition missing";
             }
 
             if (length >= 0)
             {
-                if (td.AddressStatus != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.Ok)
+                if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.Ok)
                 {
-                    return String.Format("I2C Address: {0}", td.AddressStatus);
+                    return String.Format("I2C Address: {0}", td.i2c_address_status);
                 }
 
-                if (td.AddressComplete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.SevenBit)
+                if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.SevenBit)
                 {
-                    return String.Format("I2C Address: {0}", td.AddressComplete);
+                    return String.Format("I2C Address: {0}", td.i2c_address_complete);
                 }
 
-                if (td.Address != i2c_address)
+                if (td.i2c_address != i2c_address)
                 {
                     return "Wrong I2C address";
                 }
@@ -601,48 +601,48 @@ namespace brabevex.I2cStudio
             {
                 if (i2c_address.IsTenBitAddress == false)
                 {
-                    if (td.AddressComplete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
+                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
                     {
-                        return String.Format("I2C Address: {0}", td.AddressComplete);
+                        return String.Format("I2C Address: {0}", td.i2c_address_complete);
                     }
                 }
                 else if (length == -1)
                 {
-                    if (td.AddressComplete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.TenBit1Start)
+                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.TenBit1Start)
                     {
-                        return String.Format("I2C Address: {0}", td.AddressComplete);
+                        return String.Format("I2C Address: {0}", td.i2c_address_complete);
                     }
                 }
                 else
                 {
-                    if (td.AddressComplete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
+                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
                     {
-                        return String.Format("I2C Address: {0}", td.AddressComplete);
+                        return String.Format("I2C Address: {0}", td.i2c_address_complete);
                     }
                 }
             }
 
             // SEND DATA
-            if (td.NackPos.Length > 0)
+            if (td.nack_pos.Count > 0)
             {
-                return String.Format("Data NACK at position: {0}", td.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", td.nack_pos[0]);
             }
 
             // The received data must hold at least length bytes and no more than data has. Only
             // the first length bytes are compared, and a negative length compares none.
-            if (td.Data.Length < length)
+            if (td.data.Count < length)
             {
                 return "Data is not equal";
             }
 
-            if (td.Data.Length > data.Count())
+            if (td.data.Count > data.Count())
             {
                 return "Data is not equal";
             }
 
             for (int i = 0; i < length; i++)
             {
-                if (data[i] != td.Data[i])
+                if (data[i] != td.data[i])
                 {
                     return "Data is not equal";
                 }
@@ -653,7 +653,7 @@ namespace brabevex.I2cStudio
 
             // The middle entry must be an error record whose type is NoError. Any other entry, or
             // a missing record, fails the check.
-            if (err == null || err.Error != I2cApi.DotNet.ParsedTraceDataError.ErrorType.NoError)
+            if (err == null || err.error_type != I2cApi.DotNet.ParsedTraceDataError.ErrorType.NoError)
             {
                 return "No I2C protocol error found.";
             }
@@ -662,29 +662,29 @@ namespace brabevex.I2cStudio
 
             if (err != null)
             {
-                return String.Format("Error: {0}", err.Error);
+                return String.Format("Error: {0}", err.error_type);
             }
 
             td = (I2cApi.DotNet.ParsedTraceData)parsed_msgs[start_index + 2];
 
             // The last entry must carry only the STOP condition, with no START, no address and no
             // data.
-            if (td.StartCond == true)
+            if (td.start_cond == true)
             {
                 return "START condition found";
             }
 
-            if (td.StopCond == false)
+            if (td.stop_cond == false)
             {
                 return "STOP condition missing";
             }
 
-            if (td.AddressStatus != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
+            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
             {
                 return "I2C Address found";
             }
 
-            if (td.Data.Length > 0)
+            if (td.data.Count > 0)
             {
                 return "Data found";
             }
@@ -885,7 +885,7 @@ namespace brabevex.I2cStudio
                         // Levels holds every level produced since the last Clear(), not just those
                         // of this condition. start_level marks the first level that is not yet
                         // assigned.
-                        List<I2cApi.DotNet.NegativeTester.LevelsMaster> list_ltx_lverror = m_neg_master.GetMessages().Levels;
+                        List<I2cApi.DotNet.NegativeTester.LevelsMaster> list_ltx_lverror = m_neg_master.GetMessages().levels;
 
                         // If the condition added 3 levels and start_level was 10 with 13 levels in
                         // total, last is 2. Signals gets 3 entries and start_level ends at 13.
@@ -894,9 +894,9 @@ namespace brabevex.I2cStudio
 
                         for (int j = 0; j <= last; j++)
                         {
-                            bool scl = list_ltx_lverror[start_level].Scl;
-                            bool sda = list_ltx_lverror[start_level].Sda;
-                            ulong time = list_ltx_lverror[start_level].Time;
+                            bool scl = list_ltx_lverror[start_level].scl;
+                            bool sda = list_ltx_lverror[start_level].sda;
+                            ulong time = list_ltx_lverror[start_level].time;
                             // Scales the raw level time by a fixed factor of 40 before it is
                             // stored in the BusSignal.
                             time *= 40;

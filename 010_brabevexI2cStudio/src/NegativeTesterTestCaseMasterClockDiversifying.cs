@@ -545,30 +545,30 @@ namespace brabevex.I2cStudio
             ParsedTraceDataError msg_error = parsed_msg as ParsedTraceDataError;
             if (msg_error != null)
             {
-                return string.Format("Error: {0}", msg_error.Error);
+                return string.Format("Error: {0}", msg_error.error_type);
             }
 
             ParsedTraceData msg = parsed_msg as ParsedTraceData;
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Available)
-                return string.Format("I2C Address: {0}", msg.AddressStatus);
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Available)
+                return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Complete)
-                return string.Format("I2C Address: {0}", msg.AddressComplete);
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
+                return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
-            if (msg.Direction != ParsedTraceData.DataDirection.Write)
-                return string.Format("Direction: {0}", msg.Direction);
+            if (msg.data_direction != ParsedTraceData.DataDirection.Write)
+                return string.Format("Direction: {0}", msg.data_direction);
 
-            if (msg.Speed != ParsedTraceData.BusSpeed.High)
+            if (msg.speed != ParsedTraceData.BusSpeed.High)
                 return "High-speed master code missing";
 
-            if (msg.StopCond == true)
+            if (msg.stop_cond == true)
                 return "STOP condition found";
 
-            if (msg.Data.Length != 0)
+            if (msg.data.Count != 0)
                 return "Data found";
 
             return null;
@@ -599,7 +599,7 @@ namespace brabevex.I2cStudio
                 msg_error = parsed_msgs[0] as ParsedTraceDataError;
                 if (msg_error != null)
                 {
-                    return string.Format("Error: {0}", msg_error.Error);
+                    return string.Format("Error: {0}", msg_error.error_type);
                 }
 
                 msg = (ParsedTraceData)parsed_msgs[0];
@@ -621,34 +621,34 @@ namespace brabevex.I2cStudio
                 msg_error = parsed_msgs[1] as ParsedTraceDataError;
                 if (msg_error != null)
                 {
-                    return string.Format("Error: {0}", msg_error.Error);
+                    return string.Format("Error: {0}", msg_error.error_type);
                 }
 
                 msg = (ParsedTraceData)parsed_msgs[1];
             }
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Normal)
-                return string.Format("I2C Address: {0}", msg.AddressStatus);
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Normal)
+                return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
-                return string.Format("I2C Address: {0}", msg.AddressComplete);
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
+                return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
-            if (msg.Address != i2c_address)
+            if (msg.i2c_address != i2c_address)
                 return "Wrong I2C address";
             
-            if (msg.NackPos.Length > 0)
-                return string.Format("Data NACK at position: {0}", msg.NackPos[0]);
+            if (msg.nack_pos.Count > 0)
+                return string.Format("Data NACK at position: {0}", msg.nack_pos[0]);
 
-            if (msg.StopCond == false)
+            if (msg.stop_cond == false)
                 return "STOP condition missing";
 
             // With no expected bytes, the data is not compared.
             if (checkData.Length > 0)
             {
-                if (!checkData.SequenceEqual(msg.Data))
+                if (!checkData.SequenceEqual(msg.data))
                 {
                     return "Data is not equal";
                 }
@@ -677,7 +677,7 @@ namespace brabevex.I2cStudio
                 msg_error = parsed_msgs[0] as ParsedTraceDataError;
                 if (msg_error != null)
                 {
-                    return string.Format("Error: {0}", msg_error.Error);
+                    return string.Format("Error: {0}", msg_error.error_type);
                 }
 
                 msg = (ParsedTraceData)parsed_msgs[0];
@@ -698,35 +698,35 @@ namespace brabevex.I2cStudio
                 msg_error = parsed_msgs[1] as ParsedTraceDataError;
                 if (msg_error != null)
                 {
-                    return string.Format("Error: {0}", msg_error.Error);
+                    return string.Format("Error: {0}", msg_error.error_type);
                 }
 
                 msg = (ParsedTraceData)parsed_msgs[1];
             }
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Normal)
-                return string.Format("I2C Address: {0}", msg.AddressStatus);
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Normal)
+                return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
-                return string.Format("I2C Address: {0}", msg.AddressComplete);
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
+                return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
-            if (msg.Address != i2c_address)
+            if (msg.i2c_address != i2c_address)
                 return "Wrong I2C address";
 
-            if (msg.NackPos.Length > 0)
-                return string.Format("Data NACK at position: {0}", msg.NackPos[0]);
+            if (msg.nack_pos.Count > 0)
+                return string.Format("Data NACK at position: {0}", msg.nack_pos[0]);
 
             // The write part must end without STOP, because the read follows after a repeated
             // start.
-            if (msg.StopCond == true)
+            if (msg.stop_cond == true)
                 return "STOP condition available";
 
             // Unlike rx_data, tx_data is always compared, so an empty tx_data requires the write
             // part to carry no data.
-            if (!tx_data.SequenceEqual(msg.Data))
+            if (!tx_data.SequenceEqual(msg.data))
                 return "Transmitted data is not equal";
 
             if (!i2c_high_speed)
@@ -734,7 +734,7 @@ namespace brabevex.I2cStudio
                 msg_error = parsed_msgs[1] as ParsedTraceDataError;
                 if (msg_error != null)
                 {
-                    return string.Format("Error: {0}", msg_error.Error);
+                    return string.Format("Error: {0}", msg_error.error_type);
                 }
 
                 msg = (ParsedTraceData)parsed_msgs[1];
@@ -744,33 +744,33 @@ namespace brabevex.I2cStudio
                 msg_error = parsed_msgs[2] as ParsedTraceDataError;
                 if (msg_error != null)
                 {
-                    return string.Format("Error: {0}", msg_error.Error);
+                    return string.Format("Error: {0}", msg_error.error_type);
                 }
 
                 msg = (ParsedTraceData)parsed_msgs[2];
             }
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Normal)
-                return string.Format("I2C Address: {0}", msg.AddressStatus);
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Normal)
+                return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
-                return string.Format("I2C Address: {0}", msg.AddressComplete);
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
+                return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
-            if (msg.Address != i2c_address)
+            if (msg.i2c_address != i2c_address)
                 return "Wrong I2C address";
 
-            if (msg.NackPos.Length > 0)
-                return string.Format("Data NACK at position: {0}", msg.NackPos[0]);
+            if (msg.nack_pos.Count > 0)
+                return string.Format("Data NACK at position: {0}", msg.nack_pos[0]);
 
-            if (msg.StopCond == false)
+            if (msg.stop_cond == false)
                 return "STOP condition missing";
 
             if (rx_data.Length > 0)
             {
-                if (!rx_data.SequenceEqual(msg.Data))
+                if (!rx_data.SequenceEqual(msg.data))
                 {
                     return "Received data does not match expected data";
                 }

@@ -504,7 +504,7 @@ namespace brabevex.I2cStudio
                 // is rounded to 0.1 in thousands, then multiplied by 9 * 1000. Example: timebase
                 // 100,000,000 and diff 9,000 give 11,111.1, then 11.1, then 99,900 Hz. A diff of 0
                 // or less skips the division, and the value is only rounded and scaled.
-                speed = ((ParsedTraceData)execute.ParsedTraceMessages[0]).MinTimestampDiff;
+                speed = ((ParsedTraceData)execute.ParsedTraceMessages[0]).min_timestamp_diff;
                 if (speed > 0)
                 {
                     speed = (double)m_tracer.HardwareInfoOfOpenBoard.TimestampTimebase / speed;
@@ -689,42 +689,42 @@ namespace brabevex.I2cStudio
             ParsedTraceDataError errormsg = parsed_msg as ParsedTraceDataError;
             if (errormsg != null)
             {
-                return String.Format("Error: {0}", errormsg.Error);
+                return String.Format("Error: {0}", errormsg.error_type);
             }
 
             ParsedTraceData msg = parsed_msg as ParsedTraceData;
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
             {
                 return "START condition missing";
             }
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.HighSpeedMasterCode)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.HighSpeedMasterCode)
             {
-                return String.Format("I2C Address: {0}", msg.AddressStatus);
+                return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Nack)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Nack)
             {
-                return String.Format("I2C Address: {0}", msg.AddressComplete);
+                return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
 
-            if (msg.Direction != ParsedTraceData.DataDirection.Tx)
+            if (msg.data_direction != ParsedTraceData.DataDirection.Tx)
             {
-                return String.Format("Direction: {0}", msg.Direction);
+                return String.Format("Direction: {0}", msg.data_direction);
             }
 
-            if (msg.Speed != ParsedTraceData.BusSpeed.High)
+            if (msg.speed != ParsedTraceData.BusSpeed.High)
             {
                 return "High-speed master code missing";
             }
 
-            if (msg.StopCond == true)
+            if (msg.stop_cond == true)
             {
                 return "STOP condition found";
             }
 
-            if (msg.Data.Length != 0)
+            if (msg.data.Count != 0)
             {
                 return "Data found";
             }
@@ -748,7 +748,7 @@ namespace brabevex.I2cStudio
                 errormsg = parsed_msgs[0] as ParsedTraceDataError;
                 if (errormsg != null)
                 {
-                    return String.Format("Error: {0}", errormsg.Error);
+                    return String.Format("Error: {0}", errormsg.error_type);
                 }
                 // Any item that is not an error is cast to ParsedTraceData; another type throws
                 // InvalidCastException.
@@ -768,45 +768,45 @@ namespace brabevex.I2cStudio
                 errormsg = parsed_msgs[1] as ParsedTraceDataError;
                 if (errormsg != null)
                 {
-                    return String.Format("Error: {0}", errormsg.Error);
+                    return String.Format("Error: {0}", errormsg.error_type);
                 }
                 msg = (ParsedTraceData)parsed_msgs[1];
             }
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
             {
                 return "START condition missing";
             }
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Valid)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Valid)
             {
-                return String.Format("I2C Address: {0}", msg.AddressStatus);
+                return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Master)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Master)
             {
-                return String.Format("I2C Address: {0}", msg.AddressComplete);
+                return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
 
-            if (msg.Address != i2c_address)
+            if (msg.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
 
-            if (msg.NackPos.Length != 0)
+            if (msg.nack_pos.Count != 0)
             {
                 // Only the first NACK position is reported.
-                return String.Format("Data NACK at position: {0}", msg.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", msg.nack_pos[0]);
             }
 
-            if (msg.StopCond != true)
+            if (msg.stop_cond != true)
             {
                 return "STOP condition missing";
             }
             
             // An empty expected array skips the comparison; otherwise the traced bytes must match
             // in length and content.
-            if (data.Length > 0 && data.SequenceEqual(msg.Data) != true)
+            if (data.Length > 0 && data.SequenceEqual(msg.data) != true)
             {
                 return "Data is not equal";
             }
@@ -833,7 +833,7 @@ namespace brabevex.I2cStudio
                 errormsg = parsed_msgs[0] as ParsedTraceDataError;
                 if (errormsg != null)
                 {
-                    return String.Format("Error: {0}", errormsg.Error);
+                    return String.Format("Error: {0}", errormsg.error_type);
                 }
                 msg = (ParsedTraceData)parsed_msgs[0];
             }
@@ -851,44 +851,44 @@ namespace brabevex.I2cStudio
                 errormsg = parsed_msgs[1] as ParsedTraceDataError;
                 if (errormsg != null)
                 {
-                    return String.Format("Error: {0}", errormsg.Error);
+                    return String.Format("Error: {0}", errormsg.error_type);
                 }
                 msg = (ParsedTraceData)parsed_msgs[1];
             }
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
             {
                 return "START condition missing";
             }
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Valid)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Valid)
             {
-                return String.Format("I2C Address: {0}", msg.AddressStatus);
+                return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Master)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Master)
             {
-                return String.Format("I2C Address: {0}", msg.AddressComplete);
+                return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
 
-            if (msg.Address != i2c_address)
+            if (msg.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
 
-            if (msg.NackPos.Length != 0)
+            if (msg.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", msg.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", msg.nack_pos[0]);
             }
 
-            if (msg.StopCond == true)
+            if (msg.stop_cond == true)
             {
                 return "STOP condition available";
             }
             
             // There is no empty-array exception here: with no pointer bytes, the write part must
             // carry no data.
-            if (msg.Data.SequenceEqual(tx_data) == false)
+            if (msg.data.SequenceEqual(tx_data) == false)
             {
                 return "Transmitted data is not equal";
             }
@@ -900,7 +900,7 @@ namespace brabevex.I2cStudio
                 errormsg = parsed_msgs[1] as ParsedTraceDataError;
                 if (errormsg != null)
                 {
-                    return String.Format("Error: {0}", errormsg.Error);
+                    return String.Format("Error: {0}", errormsg.error_type);
                 }
                 msg = (ParsedTraceData)parsed_msgs[1];
             }
@@ -909,43 +909,43 @@ namespace brabevex.I2cStudio
                 errormsg = parsed_msgs[2] as ParsedTraceDataError;
                 if (errormsg != null)
                 {
-                    return String.Format("Error: {0}", errormsg.Error);
+                    return String.Format("Error: {0}", errormsg.error_type);
                 }
                 msg = (ParsedTraceData)parsed_msgs[2];
             }
 
-            if (msg.StartCond == false)
+            if (msg.start_cond == false)
             {
                 return "START condition missing";
             }
 
-            if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Valid)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Valid)
             {
-                return String.Format("I2C Address: {0}", msg.AddressStatus);
+                return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Master)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Master)
             {
-                return String.Format("I2C Address: {0}", msg.AddressComplete);
+                return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
 
-            if (msg.Address != i2c_address)
+            if (msg.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
 
-            if (msg.NackPos.Length != 0)
+            if (msg.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", msg.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", msg.nack_pos[0]);
             }
             
-            if (msg.StopCond != true)
+            if (msg.stop_cond != true)
             {
                 return "STOP condition missing";
             }
 
             // As in CheckTraceData, an empty expected array skips the received-data comparison.
-            if (rx_data.Length > 0 && msg.Data.SequenceEqual(rx_data) == false)
+            if (rx_data.Length > 0 && msg.data.SequenceEqual(rx_data) == false)
             {
                 return "Received data does not match expected data";
             }

@@ -633,32 +633,32 @@ namespace brabevex.I2cStudio
             error_message = parsed_msgs[0] as ParsedTraceDataError;
             if (error_message != null)
             {
-                return String.Format("Error: {0}", error_message.Error);
+                return String.Format("Error: {0}", error_message.error_type);
             }
 
             trace_data = (ParsedTraceData)(parsed_msgs[0]);
-            if (!trace_data.StartCond)
+            if (!trace_data.start_cond)
             {
                 return "START condition missing";
             }
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.AddressComplete)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.AddressComplete)
             {
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus.ToString());
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status.ToString());
             }
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.Read_Write)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Read_Write)
             {
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete.ToString());
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete.ToString());
             }
-            if (trace_data.Address != i2c_address)
+            if (trace_data.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
             // Only the first NACK position is reported, even if several were traced.
-            if (trace_data.NackPos.Length != 0)
+            if (trace_data.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", trace_data.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", trace_data.nack_pos[0]);
             }
-            if (!trace_data.StopCond)
+            if (!trace_data.stop_cond)
             {
                 return "STOP condition missing";
             }
@@ -666,7 +666,7 @@ namespace brabevex.I2cStudio
             // NACK checked.
             if (concat_data.Length != 0)
             {
-                if (!Enumerable.SequenceEqual(trace_data.Data, concat_data))
+                if (!Enumerable.SequenceEqual(trace_data.data, concat_data))
                 {
                     return "Data is not equal";
                 }
@@ -709,37 +709,37 @@ namespace brabevex.I2cStudio
             error_message = parsed_msgs[0] as ParsedTraceDataError;
             if (error_message != null)
             {
-                return String.Format("Error: {0}", error_message.Error);
+                return String.Format("Error: {0}", error_message.error_type);
             }
 
             trace_data = (ParsedTraceData)(parsed_msgs[0]);
-            if (!trace_data.StartCond)
+            if (!trace_data.start_cond)
             {
                 return "START condition missing";
             }
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.AddressComplete)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.AddressComplete)
             {
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus.ToString());
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status.ToString());
             }
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.Read_Write)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Read_Write)
             {
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete.ToString());
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete.ToString());
             }
-            if (trace_data.Address != i2c_address)
+            if (trace_data.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
-            if (trace_data.NackPos.Length != 0)
+            if (trace_data.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", trace_data.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", trace_data.nack_pos[0]);
             }
             // The first message must end without STOP. The pointer write and the read have to be
             // joined by a repeated START to count as a combined transfer.
-            if (trace_data.StopCond)
+            if (trace_data.stop_cond)
             {
                 return String.Format("STOP condition available");
             }
-            if (!Enumerable.SequenceEqual(trace_data.Data, tx_data))
+            if (!Enumerable.SequenceEqual(trace_data.data, tx_data))
             {
                 return String.Format("Transmitted data is not equal");
             }
@@ -749,37 +749,37 @@ namespace brabevex.I2cStudio
             error_message = parsed_msgs[1] as ParsedTraceDataError;
             if (error_message != null)
             {
-                return String.Format("Error: {0}", error_message.Error);
+                return String.Format("Error: {0}", error_message.error_type);
             }
 
             trace_data = (ParsedTraceData)parsed_msgs[1];
-            if (!trace_data.StartCond)
+            if (!trace_data.start_cond)
             {
                 return "START condition missing";
             }
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.AddressComplete)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.AddressComplete)
             {
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus.ToString());
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status.ToString());
             }
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.Read_Write)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Read_Write)
             {
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete.ToString());
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete.ToString());
             }
-            if (trace_data.Address != i2c_address)
+            if (trace_data.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
-            if (trace_data.NackPos.Length != 0)
+            if (trace_data.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", trace_data.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", trace_data.nack_pos[0]);
             }
-            if (!trace_data.StopCond)
+            if (!trace_data.stop_cond)
             {
                 return "STOP condition missing";
             }
             if (rx_data.Length != 0)
             {
-                if (!Enumerable.SequenceEqual(trace_data.Data, rx_data))
+                if (!Enumerable.SequenceEqual(trace_data.data, rx_data))
                 {
                     return "Received data does not match expected data";
                 }
@@ -899,7 +899,7 @@ namespace brabevex.I2cStudio
             {
                 // The rate is measured from the first parsed message only, even when a combined
                 // read produced two messages.
-                real_bitrate = ((ParsedTraceData)execute.ParsedTraceMessages[0]).MinTimestampDiff;
+                real_bitrate = ((ParsedTraceData)execute.ParsedTraceMessages[0]).min_timestamp_diff;
                 // A zero or negative minimum difference skips the division and leaves that value
                 // in place, so it still passes through the rounding and scaling below.
                 if (real_bitrate > 0)

@@ -486,38 +486,38 @@ namespace brabevex.I2cStudio
             ParsedTraceDataError error_msg = parsed_msg as ParsedTraceDataError;
             if (error_msg != null)
             {
-                return_value = String.Format("Error: {0}", error_msg.Error);
+                return_value = String.Format("Error: {0}", error_msg.error_type);
             }
             else
             {
                 ParsedTraceData msg = parsed_msg as ParsedTraceData;
                 // The master code message must be a plain write START at high speed, with no
                 // address, STOP or data. Any deviation is returned as the failure text.
-                if (msg.StartCond == false)
+                if (msg.start_cond == false)
                 {
                     return_value = "START condition missing";
                 }
-                else if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.NoAddress)
+                else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
                 {
-                    return_value = String.Format("I2C Address: {0}", msg.AddressStatus);
+                    return_value = String.Format("I2C Address: {0}", msg.i2c_address_status);
                 }
-                else if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.None)
+                else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.None)
                 {
-                    return_value = String.Format("I2C Address: {0}", msg.AddressComplete);
+                    return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                 }
-                else if (msg.Direction != ParsedTraceData.DataDirection.Write)
+                else if (msg.data_direction != ParsedTraceData.DataDirection.Write)
                 {
-                    return_value = String.Format("Direction: {0}", msg.Direction);
+                    return_value = String.Format("Direction: {0}", msg.data_direction);
                 }
-                else if (msg.Speed != ParsedTraceData.BusSpeed.HighSpeed)
+                else if (msg.speed != ParsedTraceData.BusSpeed.HighSpeed)
                 {
                     return_value = "High-speed master code missing";
                 }
-                else if (msg.StopCond == true)
+                else if (msg.stop_cond == true)
                 {
                     return_value = "STOP condition found";
                 }
-                else if (msg.Data.Length != 0)
+                else if (msg.data.Count != 0)
                 {
                     return_value = "Data found";
                 }
@@ -541,20 +541,20 @@ namespace brabevex.I2cStudio
                 ParsedTraceDataError error_msg = parsed_msgs[0] as ParsedTraceDataError;
                 if (error_msg != null)
                 {
-                    return_value = String.Format("Error: {0}", error_msg.Error);
+                    return_value = String.Format("Error: {0}", error_msg.error_type);
                 }
                 else
                 {
                     ParsedTraceData msg = (ParsedTraceData)parsed_msgs[0];
-                    if (msg.StartCond == false)
+                    if (msg.start_cond == false)
                     {
                         return_value = "START condition missing";
                     }
-                    else if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.NoAddress)
+                    else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
                     {
                         return_value = "I2C Address is available";
                     }
-                    else if (msg.Data.Length != 0)
+                    else if (msg.data.Count != 0)
                     {
                         return_value = "Data is available";
                     }
@@ -569,20 +569,20 @@ namespace brabevex.I2cStudio
                 ParsedTraceDataError error_msg = parsed_msgs[1] as ParsedTraceDataError;
                 if (error_msg != null)
                 {
-                    return_value = String.Format("Error: {0}", error_msg.Error);
+                    return_value = String.Format("Error: {0}", error_msg.error_type);
                 }
                 else
                 {
                     ParsedTraceData msg = (ParsedTraceData)parsed_msgs[1];
-                    if (msg.StartCond == false)
+                    if (msg.start_cond == false)
                     {
                         return_value = "START condition missing";
                     }
-                    else if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.NoAddress)
+                    else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
                     {
                         return_value = "I2C Address is available";
                     }
-                    else if (msg.Data.Length != 0)
+                    else if (msg.data.Count != 0)
                     {
                         return_value = "Data is available";
                     }
@@ -628,26 +628,26 @@ namespace brabevex.I2cStudio
             ParsedTraceDataError error_msg = parsed_msgs[index] as ParsedTraceDataError;
             if (error_msg != null)
             {
-                return_value = String.Format("Error: {0}", error_msg.Error);
+                return_value = String.Format("Error: {0}", error_msg.error_type);
             }
             else
             {
                 ParsedTraceData msg = (ParsedTraceData)parsed_msgs[index];
-                if (msg.StartCond == false)
+                if (msg.start_cond == false)
                 {
                     return_value = "START condition missing";
                 }
                 else if (length >= 0)
                 {
-                    if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.WithAddress)
+                    if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.WithAddress)
                     {
-                        return_value = String.Format("I2C Address: {0}", msg.AddressStatus);
+                        return_value = String.Format("I2C Address: {0}", msg.i2c_address_status);
                     }
-                    else if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.IsCompleteOnFirstByte)
+                    else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.IsCompleteOnFirstByte)
                     {
-                        return_value = String.Format("I2C Address: {0}", msg.AddressComplete);
+                        return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                     }
-                    else if (msg.Address != i2c_address)
+                    else if (msg.i2c_address != i2c_address)
                     {
                         return_value = "Wrong I2C address";
                     }
@@ -656,9 +656,9 @@ namespace brabevex.I2cStudio
                 {
                     if (i2c_address.IsTenBitAddress == false)
                     {
-                        if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.None)
+                        if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.None)
                         {
-                            return_value = String.Format("I2C Address: {0}", msg.AddressComplete);
+                            return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                         }
                     }
                     else
@@ -667,28 +667,28 @@ namespace brabevex.I2cStudio
                         // the second was cut. The trace must show only the first byte.
                         if (length == -1)
                         {
-                            if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.FirstByteOnly)
+                            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.FirstByteOnly)
                             {
-                                return_value = String.Format("I2C Address: {0}", msg.AddressComplete);
+                                return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                             }
                         }
-                        else if (msg.AddressComplete != ParsedTraceData.I2cAddressComplete.None)
+                        else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.None)
                         {
-                            return_value = String.Format("I2C Address: {0}", msg.AddressComplete);
+                            return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                         }
                     }
                 }
                 if (return_value == null)
                 {
-                    if (msg.NackPos.Length != 0)
+                    if (msg.nack_pos.Count != 0)
                     {
-                        return_value = String.Format("Data NACK at position: {0}", msg.NackPos[0]);
+                        return_value = String.Format("Data NACK at position: {0}", msg.nack_pos[0]);
                     }
-                    else if (msg.Data.Length < length)
+                    else if (msg.data.Count < length)
                     {
                         return_value = "Data is not equal";
                     }
-                    else if (msg.Data.Count() > data.Count())
+                    else if (msg.data.Count() > data.Count())
                     {
                         return_value = "Data is not equal";
                     }
@@ -696,7 +696,7 @@ namespace brabevex.I2cStudio
                     {
                         for (Int32 i = 0; i < length; i++)
                         {
-                            if (data[i] != msg.Data[i])
+                            if (data[i] != msg.data[i])
                             {
                                 return_value = "Data is not equal";
                                 break;
@@ -710,7 +710,7 @@ namespace brabevex.I2cStudio
                 error_msg = parsed_msgs[1 + index] as ParsedTraceDataError;
                 // The STOP inside a byte must be reported as a NonValidP protocol error. A missing
                 // or different error fails the test.
-                if ((error_msg == null) || (error_msg.Error != ParsedTraceDataError.ErrorType.NonValidP))
+                if ((error_msg == null) || (error_msg.error_type != ParsedTraceDataError.ErrorType.NonValidP))
                 {
                     return_value = "No I2C protocol error found.";
                 }
@@ -719,26 +719,26 @@ namespace brabevex.I2cStudio
                     error_msg = parsed_msgs[2 + index] as ParsedTraceDataError;
                     if (error_msg != null)
                     {
-                        return_value = String.Format("Error: {0}", error_msg.Error);
+                        return_value = String.Format("Error: {0}", error_msg.error_type);
                     }
                     else
                     {
                         ParsedTraceData msg = (ParsedTraceData)parsed_msgs[2 + index];
                         // After the error the tracer must show a bare STOP, with no START, address
                         // or data.
-                        if (msg.StartCond == true)
+                        if (msg.start_cond == true)
                         {
                             return_value = "START condition found";
                         }
-                        else if (msg.StopCond == false)
+                        else if (msg.stop_cond == false)
                         {
                             return_value = "STOP condition missing";
                         }
-                        else if (msg.AddressStatus != ParsedTraceData.I2cAddressStatus.NoAddress)
+                        else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
                         {
                             return_value = "I2C Address found";
                         }
-                        else if (msg.Data.Length != 0)
+                        else if (msg.data.Count != 0)
                         {
                             return_value = "Data found";
                         }

@@ -620,36 +620,36 @@ namespace brabevex.I2cStudio
 
             if (error != null)
             {
-                return String.Format("Error: {0}", error.Error);
+                return String.Format("Error: {0}", error.error_type);
             }
 
             ParsedTraceData data = parsed_msg as ParsedTraceData;
 
-            if (data.StartCond == false)
+            if (data.start_cond == false)
             {
                 return "START condition missing";
             }
-            if (data.AddressStatus != ParsedTraceData.I2cAddressStatus.HighSpeedMasterCode)
+            if (data.i2c_address_status != ParsedTraceData.I2cAddressStatus.HighSpeedMasterCode)
             {
-                return String.Format("I2C Address: {0}", data.AddressStatus);
+                return String.Format("I2C Address: {0}", data.i2c_address_status);
             }
-            if (data.AddressComplete != ParsedTraceData.I2cAddressComplete.Incomplete)
+            if (data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Incomplete)
             {
-                return String.Format("I2C Address: {0}", data.AddressComplete);
+                return String.Format("I2C Address: {0}", data.i2c_address_complete);
             }
-            if (data.Direction != ParsedTraceData.DataDirection.Write)
+            if (data.data_direction != ParsedTraceData.DataDirection.Write)
             {
-                return String.Format("Direction: {0}", data.Direction);
+                return String.Format("Direction: {0}", data.data_direction);
             }
-            if (data.Speed != ParsedTraceData.BusSpeed.High)
+            if (data.speed != ParsedTraceData.BusSpeed.High)
             {
                 return "High-speed master code missing";
             }
-            if (data.StopCond == true)
+            if (data.stop_cond == true)
             {
                 return "STOP condition found";
             }
-            if (data.Data.Length > 0)
+            if (data.data.Count > 0)
             {
                 return "Data found";
             }
@@ -680,7 +680,7 @@ namespace brabevex.I2cStudio
                 error = parsed_msgs[0] as ParsedTraceDataError;
                 if (error != null)
                 {
-                    return String.Format("Error: {0}", error.Error);
+                    return String.Format("Error: {0}", error.error_type);
                 }
                 
                 parsed_msg = (ParsedTraceData)(parsed_msgs[0]);
@@ -702,39 +702,39 @@ namespace brabevex.I2cStudio
                 error = parsed_msgs[1] as ParsedTraceDataError;
                 if (error != null)
                 {
-                    return String.Format("Error: {0}", error.Error);
+                    return String.Format("Error: {0}", error.error_type);
                 }
                 
                 parsed_msg = (ParsedTraceData)(parsed_msgs[1]);
             }
 
-            if (parsed_msg.StartCond == false)
+            if (parsed_msg.start_cond == false)
             {
                 return "START condition missing";
             }
-            if (parsed_msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Ok)
+            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ok)
             {
-                return String.Format("I2C Address: {0}", parsed_msg.AddressStatus);
+                return String.Format("I2C Address: {0}", parsed_msg.i2c_address_status);
             }
-            if (parsed_msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
             {
-                return String.Format("I2C Address: {0}", parsed_msg.AddressComplete);
+                return String.Format("I2C Address: {0}", parsed_msg.i2c_address_complete);
             }
-            if (parsed_msg.Address != i2c_address)
+            if (parsed_msg.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
-            if (parsed_msg.NackPos.Length != 0)
+            if (parsed_msg.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", parsed_msg.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", parsed_msg.nack_pos[0]);
             }
-            if (parsed_msg.StopCond == false)
+            if (parsed_msg.stop_cond == false)
             {
                 return "STOP condition missing";
             }
             // Data is compared only when something is expected; an empty pointer plus empty data
             // accepts any traced bytes.
-            if (expected_data.Length > 0 && Enumerable.SequenceEqual(parsed_msg.Data, expected_data) == false)
+            if (expected_data.Length > 0 && Enumerable.SequenceEqual(parsed_msg.data, expected_data) == false)
             {
                 return "Data is not equal";
             }
@@ -763,7 +763,7 @@ namespace brabevex.I2cStudio
                 error = parsed_msgs[0] as ParsedTraceDataError;
                 if (error != null)
                 {
-                    return String.Format("Error: {0}", error.Error);
+                    return String.Format("Error: {0}", error.error_type);
                 }
                 
                 parsed_msg = (ParsedTraceData)(parsed_msgs[0]);
@@ -785,39 +785,39 @@ namespace brabevex.I2cStudio
                 error = parsed_msgs[1] as ParsedTraceDataError;
                 if (error != null)
                 {
-                    return String.Format("Error: {0}", error.Error);
+                    return String.Format("Error: {0}", error.error_type);
                 }
 
                 parsed_msg = (ParsedTraceData)(parsed_msgs[1]);
             }
 
-            if (parsed_msg.StartCond == false)
+            if (parsed_msg.start_cond == false)
             {
                 return "START condition missing";
             }
-            if (parsed_msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Ok)
+            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ok)
             {
-                return String.Format("I2C Address: {0}", parsed_msg.AddressStatus);
+                return String.Format("I2C Address: {0}", parsed_msg.i2c_address_status);
             }
-            if (parsed_msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
             {
-                return String.Format("I2C Address: {0}", parsed_msg.AddressComplete);
+                return String.Format("I2C Address: {0}", parsed_msg.i2c_address_complete);
             }
-            if (parsed_msg.Address != i2c_address)
+            if (parsed_msg.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
-            if (parsed_msg.NackPos.Length != 0)
+            if (parsed_msg.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", parsed_msg.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", parsed_msg.nack_pos[0]);
             }
             // The write part must end in a repeated START, so a STOP here fails the test.
-            if (parsed_msg.StopCond == true)
+            if (parsed_msg.stop_cond == true)
             {
                 return "STOP condition available";
             }
             // Exact match, so an empty tx_data requires the first message to carry no data at all.
-            if (Enumerable.SequenceEqual(parsed_msg.Data, tx_data) == false)
+            if (Enumerable.SequenceEqual(parsed_msg.data, tx_data) == false)
             {
                 return "Transmitted data is not equal";
             }
@@ -827,7 +827,7 @@ namespace brabevex.I2cStudio
                 error = parsed_msgs[1] as ParsedTraceDataError;
                 if (error != null)
                 {
-                    return String.Format("Error: {0}", error.Error);
+                    return String.Format("Error: {0}", error.error_type);
                 }
 
                 parsed_msg = (ParsedTraceData)(parsed_msgs[1]);
@@ -837,37 +837,37 @@ namespace brabevex.I2cStudio
                 error = parsed_msgs[2] as ParsedTraceDataError;
                 if (error != null)
                 {
-                    return String.Format("Error: {0}", error.Error);
+                    return String.Format("Error: {0}", error.error_type);
                 }
 
                 parsed_msg = (ParsedTraceData)(parsed_msgs[2]);
             }
 
-            if (parsed_msg.StartCond == false)
+            if (parsed_msg.start_cond == false)
             {
                 return "START condition missing";
             }
-            if (parsed_msg.AddressStatus != ParsedTraceData.I2cAddressStatus.Ok)
+            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ok)
             {
-                return String.Format("I2C Address: {0}", parsed_msg.AddressStatus);
+                return String.Format("I2C Address: {0}", parsed_msg.i2c_address_status);
             }
-            if (parsed_msg.AddressComplete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
             {
-                return String.Format("I2C Address: {0}", parsed_msg.AddressComplete);
+                return String.Format("I2C Address: {0}", parsed_msg.i2c_address_complete);
             }
-            if (parsed_msg.Address != i2c_address)
+            if (parsed_msg.i2c_address != i2c_address)
             {
                 return "Wrong I2C address";
             }
-            if (parsed_msg.NackPos.Length != 0)
+            if (parsed_msg.nack_pos.Count != 0)
             {
-                return String.Format("Data NACK at position: {0}", parsed_msg.NackPos[0]);
+                return String.Format("Data NACK at position: {0}", parsed_msg.nack_pos[0]);
             }
-            if (parsed_msg.StopCond == false)
+            if (parsed_msg.stop_cond == false)
             {
                 return "STOP condition missing";
             }
-            if (rx_data.Length > 0 && Enumerable.SequenceEqual(parsed_msg.Data, rx_data) == false)
+            if (rx_data.Length > 0 && Enumerable.SequenceEqual(parsed_msg.data, rx_data) == false)
             {
                 return "Received data does not match expected data";
             }
@@ -1051,7 +1051,7 @@ namespace brabevex.I2cStudio
             // the row.
             if (this.Configuration.EnableTimeConfiguration == false && execute.ParsedTraceMessages.Count > 0)
             {
-                kHz = ((ParsedTraceData)execute.ParsedTraceMessages[0]).MinTimestampDiff;
+                kHz = ((ParsedTraceData)execute.ParsedTraceMessages[0]).min_timestamp_diff;
                 if (kHz > 0)
                 {
                     // Worked example: a timebase of 1,000,000 and a smallest timestamp gap of 90

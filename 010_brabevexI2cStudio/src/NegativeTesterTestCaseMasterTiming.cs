@@ -418,28 +418,28 @@ namespace brabevex.I2cStudio
         {
             ParsedTraceDataError error_msg = parsed_msg as ParsedTraceDataError;
             if (error_msg != null)
-                return String.Format("Error: {0}", error_msg.Error);
+                return String.Format("Error: {0}", error_msg.error_type);
 
             ParsedTraceData trace_data = parsed_msg as ParsedTraceData;
 
-            if (trace_data.StartCond == false)
+            if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.MasterCode)
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus);
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.MasterCode)
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete);
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.MasterCode)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.MasterCode)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
 
-            if (trace_data.Direction != ParsedTraceData.DataDirection.Tx)
-                return String.Format("Direction: {0}", trace_data.Direction);
+            if (trace_data.data_direction != ParsedTraceData.DataDirection.Tx)
+                return String.Format("Direction: {0}", trace_data.data_direction);
 
-            if (trace_data.Speed != ParsedTraceData.BusSpeed.HighSpeed)
+            if (trace_data.speed != ParsedTraceData.BusSpeed.HighSpeed)
                 return "High-speed master code missing";
 
-            if (trace_data.StopCond != false)
+            if (trace_data.stop_cond != false)
                 return "STOP condition found";
 
-            if (trace_data.Data.Length != 0)
+            if (trace_data.data.Count != 0)
                 return "Data found";
 
             return null;
@@ -467,7 +467,7 @@ namespace brabevex.I2cStudio
 
                 error_msg = parsed_msgs[0] as ParsedTraceDataError;
                 if (error_msg != null)
-                    return String.Format("Error: {0}", error_msg.Error);
+                    return String.Format("Error: {0}", error_msg.error_type);
 
                 trace_data = (ParsedTraceData)parsed_msgs[0];
             }
@@ -482,29 +482,29 @@ namespace brabevex.I2cStudio
 
                 error_msg = parsed_msgs[1] as ParsedTraceDataError;
                 if (error_msg != null)
-                    return String.Format("Error: {0}", error_msg.Error);
+                    return String.Format("Error: {0}", error_msg.error_type);
 
                 trace_data = (ParsedTraceData)parsed_msgs[1];
             }
 
-            if (trace_data.StartCond == false)
+            if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.Ack)
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus);
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.Valid)
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete);
-            if (trace_data.Address != i2c_address)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ack)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Valid)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
+            if (trace_data.i2c_address != i2c_address)
                 return "Wrong I2C address";
 
-            if (trace_data.NackPos.Length > 0)
-                return String.Format("Data NACK at position: {0}", trace_data.NackPos[0]);
+            if (trace_data.nack_pos.Count > 0)
+                return String.Format("Data NACK at position: {0}", trace_data.nack_pos[0]);
 
-            if (trace_data.StopCond != true)
+            if (trace_data.stop_cond != true)
                 return "STOP condition missing";
 
             if(combined.Length > 0)
-                if (trace_data.Data.SequenceEqual(combined) == false)
+                if (trace_data.data.SequenceEqual(combined) == false)
                     return "Data is not equal";
 
             return null;
@@ -527,7 +527,7 @@ namespace brabevex.I2cStudio
 
                 error_msg = parsed_msgs[0] as ParsedTraceDataError;
                 if (error_msg != null)
-                    return String.Format("Error: {0}", error_msg.Error);
+                    return String.Format("Error: {0}", error_msg.error_type);
 
                 trace_data = (ParsedTraceData)parsed_msgs[0];
             }
@@ -542,38 +542,38 @@ namespace brabevex.I2cStudio
 
                 error_msg = parsed_msgs[1] as ParsedTraceDataError;
                 if (error_msg != null)
-                    return String.Format("Error: {0}", error_msg.Error);
+                    return String.Format("Error: {0}", error_msg.error_type);
 
                 trace_data = (ParsedTraceData)parsed_msgs[1];
             }
 
-            if (trace_data.StartCond == false)
+            if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.Ack)
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus);
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.Valid)
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete);
-            if (trace_data.Address != i2c_address)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ack)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Valid)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
+            if (trace_data.i2c_address != i2c_address)
                 return "Wrong I2C address";
 
-            if (trace_data.NackPos.Length > 0)
-                return String.Format("Data NACK at position: {0}", trace_data.NackPos[0]);
+            if (trace_data.nack_pos.Count > 0)
+                return String.Format("Data NACK at position: {0}", trace_data.nack_pos[0]);
 
             // A STOP here would mean the read was not joined to the write by a repeated START.
-            if (trace_data.StopCond == true)
+            if (trace_data.stop_cond == true)
                 return "STOP condition available";
 
             // Unlike the read data, the written bytes are always compared, even when they are
             // empty.
-            if(trace_data.Data.SequenceEqual(tx_data) == false)
+            if(trace_data.data.SequenceEqual(tx_data) == false)
                 return "Transmitted data is not equal";
 
             if (i2c_high_speed == false)
             {
                 error_msg = parsed_msgs[1] as ParsedTraceDataError;
                 if (error_msg != null)
-                    return String.Format("Error: {0}", error_msg.Error);
+                    return String.Format("Error: {0}", error_msg.error_type);
 
                 trace_data = (ParsedTraceData)parsed_msgs[1];
             }
@@ -581,28 +581,28 @@ namespace brabevex.I2cStudio
             {
                 error_msg = parsed_msgs[2] as ParsedTraceDataError;
                 if (error_msg != null)
-                    return String.Format("Error: {0}", error_msg.Error);
+                    return String.Format("Error: {0}", error_msg.error_type);
 
                 trace_data = (ParsedTraceData)parsed_msgs[2];
             }
 
-            if (trace_data.StartCond == false)
+            if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.AddressStatus != ParsedTraceData.I2cAddressStatus.Ack)
-                return String.Format("I2C Address: {0}", trace_data.AddressStatus);
-            if (trace_data.AddressComplete != ParsedTraceData.I2cAddressComplete.Valid)
-                return String.Format("I2C Address: {0}", trace_data.AddressComplete);
-            if (trace_data.Address != i2c_address)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ack)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Valid)
+                return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
+            if (trace_data.i2c_address != i2c_address)
                 return "Wrong I2C address";
 
-            if (trace_data.NackPos.Length > 0)
-                return String.Format("Data NACK at position: {0}", trace_data.NackPos[0]);
+            if (trace_data.nack_pos.Count > 0)
+                return String.Format("Data NACK at position: {0}", trace_data.nack_pos[0]);
 
-            if (trace_data.StopCond != true)
+            if (trace_data.stop_cond != true)
                 return "STOP condition missing";
 
-            if (rx_data.Length != 0 && trace_data.Data.SequenceEqual(rx_data) == false)
+            if (rx_data.Length != 0 && trace_data.data.SequenceEqual(rx_data) == false)
                 return "Received data does not match expected data";
 
             return null;
@@ -704,7 +704,7 @@ namespace brabevex.I2cStudio
                 // example, a rate of 11,111.1 Hz rounds to 11.1 kHz, and times 9 and 1000 this
                 // gives 99,900 Hz. The factor 9 matches the nine SCL periods of one byte plus its
                 // acknowledge.
-                average_bitrate = ((ParsedTraceData)execute.ParsedTraceMessages[0]).MinTimestampDiff;
+                average_bitrate = ((ParsedTraceData)execute.ParsedTraceMessages[0]).min_timestamp_diff;
                 if (average_bitrate > 0)
                     average_bitrate = m_tracer.HardwareInfoOfOpenBoard.TimestampTimebase / average_bitrate;
                 average_bitrate = Math.Round(average_bitrate / 1000.0, 1);

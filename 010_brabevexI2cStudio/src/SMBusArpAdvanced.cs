@@ -313,7 +313,7 @@ namespace brabevex.I2cStudio
 
 				foreach (SmbArpMaster.Udid val in m_device_list)
 				{
-					if ((val.AddressType == SmbArpMaster.Udid.AddrType.FIXED_SMBUS_AND_PEC) || (val.AddressType == SmbArpMaster.Udid.AddrType.FIXED_SMBUS))
+					if (val.AddressType == SmbArpMaster.Udid.AddrType.ADDR_TYPE_FIXED)
 					{
 						reply_list.Add(val);
 					}
@@ -333,7 +333,7 @@ namespace brabevex.I2cStudio
 
 			// Directed reset: only a dynamic entry is removed. A fixed-address device stays
 			// listed.
-			if ((udid.AddressType == SmbArpMaster.Udid.AddrType.DYNAMIC_PEC) || (udid.AddressType == SmbArpMaster.Udid.AddrType.DYNAMIC))
+			if ((udid.AddressType == SmbArpMaster.Udid.AddrType.ADDR_TYPE_DYNAMIC_PERSISTENT) || (udid.AddressType == SmbArpMaster.Udid.AddrType.ADDR_TYPE_DYNAMIC_VOLATILE))
 			{
 				int index = GetDeviceListIndex(udid);
 

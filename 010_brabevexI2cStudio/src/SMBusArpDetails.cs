@@ -135,19 +135,19 @@ namespace brabevex.I2cStudio
             // UDID Daten
             switch (udid.AddressType)
             {
-                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.Fixed:
+                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.ADDR_TYPE_FIXED:
                     this.m_tb_dev_capab_txt.Text = this.SMBUS_ARP_UDID_ADDR_FIXED;
                     break;
 
-                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.DynamicPersistent:
+                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.ADDR_TYPE_DYNAMIC_PERSISTENT:
                     this.m_tb_dev_capab_txt.Text = this.SMBUS_ARP_UDID_ADDR_DYN_PER;
                     break;
 
-                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.DynamicVolatile:
+                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.ADDR_TYPE_DYNAMIC_VOLATILE:
                     this.m_tb_dev_capab_txt.Text = this.SMBUS_ARP_UDID_ADDR_DYN_VOL;
                     break;
 
-                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.Random:
+                case brabevex.I2cApi.DotNet.SmbArpMaster.Udid.AddrType.ADDR_TYPE_RANDOM:
                     this.m_tb_dev_capab_txt.Text = this.SMBUS_ARP_UDID_ADDR_RANDOM;
                     break;
 
@@ -237,10 +237,10 @@ namespace brabevex.I2cStudio
             this.m_grp_info_dorlenex.Enabled = true;
 
             // An empty map field shows as "N/A", so a blank box never stands for a missing value.
-            this.m_tb_dev_manufacturer_txt.Text = dorlenex_device.Manufacturer.Length > 0 ? dorlenex_device.Manufacturer : SMBUS_ARP_NOT_AVAILABLE;
-            this.m_tb_dev_name_txt.Text = dorlenex_device.Name.Length > 0 ? dorlenex_device.Name : SMBUS_ARP_NOT_AVAILABLE;
-            this.m_tb_dev_type_txt.Text = dorlenex_device.DeviceType.Length > 0 ? dorlenex_device.DeviceType : SMBUS_ARP_NOT_AVAILABLE;
-            this.m_tb_dev_descr_txt.Text = dorlenex_device.Description.Length > 0 ? dorlenex_device.Description : SMBUS_ARP_NOT_AVAILABLE;
+            this.m_tb_dev_manufacturer_txt.Text = dorlenex_device.manufacturer.Length > 0 ? dorlenex_device.manufacturer : SMBUS_ARP_NOT_AVAILABLE;
+            this.m_tb_dev_name_txt.Text = dorlenex_device.name.Length > 0 ? dorlenex_device.name : SMBUS_ARP_NOT_AVAILABLE;
+            this.m_tb_dev_type_txt.Text = dorlenex_device.device_type.Length > 0 ? dorlenex_device.device_type : SMBUS_ARP_NOT_AVAILABLE;
+            this.m_tb_dev_descr_txt.Text = dorlenex_device.description.Length > 0 ? dorlenex_device.description : SMBUS_ARP_NOT_AVAILABLE;
         }
         
         protected override void Dispose(bool disposing)

@@ -567,26 +567,11 @@ namespace brabevex.I2cStudio
         string strBoardType = type_of_board.Substring(0, type_of_board.IndexOf(" "));
         strBoardType.Trim();
 
-        if (strBoardType == BoardType.RISC.ToString())
-          return BoardType.RISC;
-
-        if (strBoardType == BoardType.PMA.ToString())
-          return BoardType.PMA;
-
-        if (strBoardType == BoardType.DSENS.ToString())
-          return BoardType.DSENS;
-
-        if (strBoardType == BoardType.MBCPU2.ToString())
-          return BoardType.MBCPU2;
-
-        if (strBoardType == BoardType.INTERFACE_DEVICE.ToString())
-          return BoardType.INTERFACE_DEVICE;
-
-        if (strBoardType == BoardType.PMB.ToString())
-          return BoardType.PMB;
-
-        if (strBoardType == BoardType.CPUB.ToString())
-          return BoardType.CPUB;
+        foreach (BoardType board_type in Enum.GetValues(typeof(BoardType)))
+        {
+          if (strBoardType == board_type.ToString())
+            return board_type;
+        }
 
         return null;
       }
@@ -698,7 +683,7 @@ namespace brabevex.I2cStudio
 					// find workspace file
 					for (i = 0; i < allFilesFound.Count; i++)
 					{
-						if (Framework.CompareFileType(allFilesFound[i], "i2cw"))
+						if (GetExtensionOfFile(allFilesFound[i]) == "i2cw")
 						{
 							with_workspace = false;
 							filesToOpen.Add((string)allFilesFound[i].Clone());
@@ -711,27 +696,27 @@ namespace brabevex.I2cStudio
 					{
 						for (i = 0; i < allFilesFound.Count; i++)
 						{
-							if (Framework.CompareFileType(allFilesFound[i], "i2cm"))
+							if (GetExtensionOfFile(allFilesFound[i]) == "i2cm")
 							{
 								filesToOpen.Add((string)allFilesFound[i].Clone());
 							}
-							if (Framework.CompareFileType(allFilesFound[i], "i2cn"))
+							if (GetExtensionOfFile(allFilesFound[i]) == "i2cn")
 							{
 								filesToOpen.Add((string)allFilesFound[i].Clone());
 							}
-							if (Framework.CompareFileType(allFilesFound[i], "i2cc"))
+							if (GetExtensionOfFile(allFilesFound[i]) == "i2cc")
 							{
 								filesToOpen.Add((string)allFilesFound[i].Clone());
 							}
-							if (Framework.CompareFileType(allFilesFound[i], "cs"))
+							if (GetExtensionOfFile(allFilesFound[i]) == "cs")
 							{
 								filesToOpen.Add((string)allFilesFound[i].Clone());
 							}
-							if (Framework.CompareFileType(allFilesFound[i], "i2ct"))
+							if (GetExtensionOfFile(allFilesFound[i]) == "i2ct")
 							{
 								filesToOpen.Add((string)allFilesFound[i].Clone());
 							}
-							if (Framework.CompareFileType(allFilesFound[i], "i2cl"))
+							if (GetExtensionOfFile(allFilesFound[i]) == "i2cl")
 							{
 								filesToOpen.Add((string)allFilesFound[i].Clone());
 							}
@@ -759,7 +744,7 @@ namespace brabevex.I2cStudio
         if ((System.IO.File.GetAttributes (filename) & System.IO.FileAttributes.ReadOnly) == System.IO.FileAttributes.ReadOnly)
         {
           if (show)
-            Framework.MessageBoxShow ("File '" + filename + "' could not be saved because the 'Read Only' attribute is set.", "Save Document", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("File '" + filename + "' could not be saved because the 'Read Only' attribute is set.", "Save Document", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
           return false;
         }
@@ -1199,7 +1184,7 @@ namespace brabevex.I2cStudio
       }
       catch (Exception e)
       {
-        Framework.ExceptionHandler(e, "Error Loading File", "ToolMethods", "StreamFileIntoMemory", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
         return null;
       }
 
@@ -1233,7 +1218,7 @@ namespace brabevex.I2cStudio
       }
       catch (Exception e)
       {
-        Framework.ExceptionHandler(e, "Error Getting Memory Stream", "ToolMethods", "StreamFileIntoMemory", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
         return null;
       }
       finally
@@ -1267,9 +1252,7 @@ namespace brabevex.I2cStudio
       if ((ms == null) ||
           (file_name == ""))
       {
-        Framework.ExceptionHandler(new Exception("Filename not given or empty contents for writing."), "Store data",
-                                   "ToolMethods",
-                                   "StreamMemoryIntoFile(...)", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(new Exception("Filename not given or empty contents for writing."), ExceptionHandling.OutputMode.LOG);
         return false;
       }
       else
@@ -1318,7 +1301,7 @@ namespace brabevex.I2cStudio
         }
         catch (Exception e)
         {
-          Framework.ExceptionHandler (e, "Store data failed", "ToolMethods", "StreamMemoryIntoFile(...)", Framework.EExceptionPriority.LOW);
+          ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
           return false;
         }
         finally
@@ -1472,7 +1455,7 @@ namespace brabevex.I2cStudio
       }
       catch (Exception e)
       {
-        Framework.ExceptionHandler (e, null, "ToolMethods", "static public MemoryStream SoapSerialization(object data)", Framework.EExceptionPriority.NORMAL);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
 
         return null;
       }
@@ -1503,7 +1486,7 @@ namespace brabevex.I2cStudio
       }
       catch (Exception e)
       {
-        Framework.ExceptionHandler (e, null, "ToolMethods", "SoapDeSerialization()", Framework.EExceptionPriority.NORMAL);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
 
         return null;
       }
@@ -1541,8 +1524,7 @@ namespace brabevex.I2cStudio
         }
         catch (Exception e)
         {
-          Framework.ExceptionHandler (e, null, "ToolMethods", "static private int FindSequence(string search, MemoryStream stream)",
-                                      Framework.EExceptionPriority.LOW);
+          ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
         }
         finally
         {
@@ -1819,7 +1801,7 @@ namespace brabevex.I2cStudio
       }
       catch (SerializationException e)
       {
-        Framework.ExceptionHandler(e, "Value Name: " + value_name,  "ToolMethods", "GetStringValue", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
       }
 
       return default_value;
@@ -1854,7 +1836,7 @@ namespace brabevex.I2cStudio
         information += "Field \"" + value_name + "\" not found.\r\n";
         information += "Using default value: " + default_value.ToString();
 
-        Framework.ExceptionHandler(e, information, "ToolMethods", "GetObjectValue", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
       }
 
       return default_value;
@@ -1889,7 +1871,7 @@ namespace brabevex.I2cStudio
         information += "Field \"" + value_name + "\" not found.\r\n";
         information += "Using default value: " + default_value.ToString();
 
-        Framework.ExceptionHandler(e, information, "ToolMethods", "GetUshortValue", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
       }
 
       return default_value;
@@ -1924,7 +1906,7 @@ namespace brabevex.I2cStudio
         information += "Field \"" + value_name + "\" not found.\r\n";
         information += "Using default value: " + default_value.ToString();
 
-        Framework.ExceptionHandler(e, information, "ToolMethods", "GetUshortValue", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
       }
 
       return default_value;
@@ -1955,7 +1937,7 @@ namespace brabevex.I2cStudio
         string information = "DEBUG Information:\r\n";
         information += "Field \"" + value_name + "\" not found.";
 
-        Framework.ExceptionHandler(e, information, "ToolMethods", "GetUshortValue", Framework.EExceptionPriority.LOW);
+        ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
       }
 
       return new ArrayList();

@@ -77,6 +77,9 @@ namespace brabevex.I2cApi.Cpp
 		/// Sets a licence flag. For tests only, to try what stands behind a check; nothing in the
 		/// program, its settings or its build calls this.
 		public void SetLicense( string name, bool value ) { m_licenses[name] = value; }
+
+		/// The licence codes written to the board, as written: the stand-in grants nothing by them.
+		public readonly List<byte[]> StoredLicenseData = new List<byte[]>();
 #endregion
 #region Bus
 		ushort m_slave_address = SimulatedAdapter.SlaveAddress;

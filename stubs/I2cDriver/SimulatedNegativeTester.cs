@@ -1,8 +1,9 @@
 // Stand-in for the negative tester part of the adapter's native driver: the master builds the
 // SCL/SDA level sequence of START, bits, bytes and STOP from its timing; the simulated board runs a
 // level sequence by reading it as an I2C bus would (START/STOP edges, a bit at each SCL rise) and
-// feeding the bytes to its slave. The negative tester slave waits for a master that addresses it:
-// the simulated board has no other master, so it waits until stopped.
+// feeding the bytes to its slave (high-speed mode: the same at the high-speed times). The negative
+// tester slave waits for a master that addresses it: the simulated board has no other master, so
+// it waits until stopped.
 using System;
 using System.Collections.Generic;
 
@@ -14,17 +15,42 @@ namespace brabevex.I2cApi.Cpp
 		/// Ticks per second of the level times
 		public const uint Timebase = 25000000;
 
-		public uint Bitrate = 100000;
-		public uint TimeLowBeforeHigh, TimeLowAfterHigh, TimeHigh, TimeBuf, TimeHdSta, TimeSuSto;
-		public bool IgnoreStretching, StopAtArbitrationLost, Testpin1, Testpin2;
+		public SimulatedNegativeTesterMaster() { Bitrate = 100000; BitrateHighSpeed = 1000000; }
+
+		uint m_bitrate, m_bitrate_hs;
+		/// Setting a bitrate sets the level times of its mode to those of the bitrate
+		public uint Bitrate { get { return m_bitrate; } set {
+				m_bitrate = value;
+				TimeLowBeforeHigh = TimeLowAfterHigh = Quarter( value );
+				TimeHigh = TimeBuf = TimeHdSta = TimeSuSta = TimeSuSto = 2 * Quarter( value );
+			}
+		}
+		public uint BitrateHighSpeed { get { return m_bitrate_hs; } set {
+				m_bitrate_hs = value;
+				TimeHsLowBeforeHigh = TimeHsLowAfterHigh = Quarter( value );
+				TimeHsHigh = TimeHsHdSta = TimeHsSuSta = TimeHsSuSto = 2 * Quarter( value );
+			}
+		}
+		public uint TimeLowBeforeHigh, TimeLowAfterHigh, TimeHigh, TimeBuf, TimeHdSta, TimeSuSta, TimeSuSto, TimeSp;
+		public uint TimeHsLowBeforeHigh, TimeHsLowAfterHigh, TimeHsHigh, TimeHsHdSta, TimeHsSuSta, TimeHsSuSto;
+		public bool IgnoreStretching, StopAtArbitrationLost, Testpin1, Testpin2, CreateSpikes;
+		/// The high-speed master code (00001xxx)
+		public byte HighSpeedToken = 0x08;
+		/// While set, the Send and Receive calls use the high-speed times
+		public bool HighSpeed;
 		public ushort LoopCount = 1;
 		public int NackBehaviour;
 		public readonly List<CNegativeTester.SLevelsMaster> Levels = new List<CNegativeTester.SLevelsMaster>();
 
 		public void Clear() { Levels.Clear(); }
 
-		uint Quarter { get { return Timebase / Bitrate / 4; } }
-		static uint Or( uint time, uint otherwise ) { return time != 0 ? time : otherwise; }
+		static uint Quarter( uint bitrate ) { return Math.Max( 1u, Timebase / Math.Max( 1u, bitrate ) / 4 ); }
+		uint LowBeforeHigh { get { return HighSpeed ? TimeHsLowBeforeHigh : TimeLowBeforeHigh; } }
+		uint LowAfterHigh { get { return HighSpeed ? TimeHsLowAfterHigh : TimeLowAfterHigh; } }
+		uint High { get { return HighSpeed ? TimeHsHigh : TimeHigh; } }
+		uint HdSta { get { return HighSpeed ? TimeHsHdSta : TimeHdSta; } }
+		uint SuSta { get { return HighSpeed ? TimeHsSuSta : TimeSuSta; } }
+		uint SuSto { get { return HighSpeed ? TimeHsSuSto : TimeSuSto; } }
 
 		void Add( bool scl, bool sda, uint time ) {
 			CNegativeTester.SLevelsMaster l = new CNegativeTester.SLevelsMaster();
@@ -39,21 +65,33 @@ namespace brabevex.I2cApi.Cpp
 		}
 
 		public void SendStart() {
-			Add( true, true, Or( TimeBuf, 2 * Quarter ) );
-			Add( true, false, Or( TimeHdSta, 2 * Quarter ) );
-			Add( false, false, Or( TimeLowAfterHigh, Quarter ) );
+			Add( true, true, TimeBuf );
+			Add( true, false, HdSta );
+			Add( false, false, LowAfterHigh );
+		}
+
+		/// A START that follows a bit: SDA is released while SCL is low, then the START
+		public void SendRepeatedStart() {
+			Add( false, true, LowBeforeHigh );
+			Add( true, true, SuSta );
+			Add( true, false, HdSta );
+			Add( false, false, LowAfterHigh );
 		}
 
 		public void SendStop() {
-			Add( false, false, Or( TimeLowBeforeHigh, Quarter ) );
-			Add( true, false, Or( TimeSuSto, 2 * Quarter ) );
-			Add( true, true, Or( TimeBuf, 2 * Quarter ) );
+			Add( false, false, LowBeforeHigh );
+			Add( true, false, SuSto );
+			Add( true, true, TimeBuf );
 		}
 
+		/// A bit; with CreateSpikes a spike of TimeSp on SDA while SCL is low comes first
 		public void SendBit( bool data ) {
-			Add( false, data, Or( TimeLowBeforeHigh, Quarter ) );
-			Add( true, data, Or( TimeHigh, 2 * Quarter ) );
-			Add( false, data, Or( TimeLowAfterHigh, Quarter ) );
+			if (CreateSpikes && TimeSp != 0) {
+				Add( false, !data, TimeSp );
+			}
+			Add( false, data, LowBeforeHigh );
+			Add( true, data, High );
+			Add( false, data, LowAfterHigh );
 		}
 
 		public void SendByte( byte data ) {
@@ -122,6 +160,8 @@ namespace brabevex.I2cApi.Cpp
 						++bits;
 					} else {
 						bool ack;
+						// No device acknowledges a high-speed master code (00001xxx): no error
+						bool master_code = first && (data & 0xF8) == 0x08;
 						if (first) {
 							read = (data & 1) != 0;
 							ack = Write( (byte)data );
@@ -133,7 +173,7 @@ namespace brabevex.I2cApi.Cpp
 						}
 						first = false;
 						bits = 0; data = 0;
-						if (!ack && nack_stop) {
+						if (!ack && nack_stop && !master_code) {
 							Stop();
 							return false;
 						}

@@ -11,7 +11,7 @@ public class PlugInTests
 	/// 010_brabevexI2cStudio/bin/<Configuration>/plugins, the folder beside the studio's bin/<Configuration>/net48
 	static string PlugInFolder()
 	{
-		DirectoryInfo bin = new DirectoryInfo( Path.GetDirectoryName( typeof( PlugInTests ).Assembly.Location ) );
+		DirectoryInfo bin = new DirectoryInfo( System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) );
 		string root = bin.Parent.Parent.Parent.Parent.FullName;
 		return Path.Combine( root, "010_brabevexI2cStudio", "bin", bin.Parent.Name, "plugins" );
 	}

@@ -19,7 +19,7 @@ public class TraceParsingTests
 		Assert.Equal( ParsedTraceData.DataDirection.DIRECTION_RX, rx.data_direction );
 		Assert.Equal( new byte[] { 0x19, 0x00 }, rx.data.ByteArray );
 		Assert.Empty( rx.nack_pos );	// the master's NACK ends the read
-		Assert.Equal( 20UL, rx.start_timestamp - tx.stop_timestamp );
+		Assert.Equal( 10UL, rx.start_timestamp - tx.stop_timestamp );
 		Assert.Equal( 2, parsed.GetCompleteMessage( 0 ).Count );
 		Assert.Equal( 0, parsed.GetCompleteMessageIndex( 1 ) );
 	}

@@ -1,6 +1,4 @@
 using System;
-using Torvovan.I2C.Api.Controller;
-using Torvovan.I2C.Api.Data;
 using System.Runtime.Serialization;
 
 namespace Torvovan.I2C.Labview

@@ -1,0 +1,17 @@
+using System;
+
+namespace brabevex.I2cApi.DotNet
+{
+	/// The board object of the local scheduler and the service contract date this API version
+	/// requires, as the studio's registration dialog uses them.
+	public sealed partial class Board
+	{
+		/// A board object on the local scheduler (127.0.0.1, its IP port, no password)
+		public Board() : this( "127.0.0.1", GetSchedulerIpPort(), "" ) {}
+
+		/// Date up to which a board's service contract must run for this version; the stand-in
+		/// driver requires none, as the hardware info of its boards reports
+		/// (HardwareInfo.RequiredServiceContract).
+		public DateTime RequiredServiceContract { get { return DateTime.MinValue; } }
+	}
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Windows.Forms;
+using brabevex.I2cApi.DotNet;
+
+// Windows and dialogs that the framework creates but that are not built yet: each class here
+// holds only what Framework.cs calls, and its constructor throws, so that the main window builds
+// and starts while the real window is made. Each class leaves this file when its real file joins
+// the build (see the project file for which issue builds which).
+namespace brabevex.I2cStudio
+{
+	static class NotYetBuilt
+	{
+		public static NotImplementedException Error(string name)
+		{
+			return new NotImplementedException(string.Format("{0} is not built yet.", name));
+		}
+	}
+
+	public abstract class NotYetBuiltFunctionWindow : FunctionWindow
+	{
+		protected NotYetBuiltFunctionWindow(string name)
+		{
+			throw NotYetBuilt.Error(name);
+		}
+
+		public override LocalMenuItemStatus MenuStatus { get; set; }
+		public override StatusbarStatus StatusBarStatus { get; set; }
+		public override WorkspaceStatus WorkspaceStatus { get; set; }
+	}
+
+	public class TracerFunctionWindow : NotYetBuiltFunctionWindow
+	{
+		public TracerFunctionWindow() : base("The tracer window") { }
+		public static TracerFunctionWindow CreateFromTraceData(string path) { return new TracerFunctionWindow(); }
+	}
+
+	public class MasterFunctionWindow : NotYetBuiltFunctionWindow
+	{
+		public MasterFunctionWindow() : base("The master window") { }
+	}
+
+	public class NegativeTesterFunctionWindow : NotYetBuiltFunctionWindow
+	{
+		public NegativeTesterFunctionWindow() : base("The negative tester window") { }
+	}
+
+	public class ScriptFunctionWindow : NotYetBuiltFunctionWindow
+	{
+		public ScriptFunctionWindow() : base("The script window") { }
+		public void ReadDefaultCSharpFile() { }
+	}
+
+	public class WebUpdateFunctionWindow : WebBrowserFunctionWindow
+	{
+		public WebUpdateFunctionWindow() { throw NotYetBuilt.Error("The update check"); }
+		public void Reload() { }
+	}
+
+	public abstract class NotYetBuiltDialog : Form
+	{
+		protected NotYetBuiltDialog(string name)
+		{
+			throw NotYetBuilt.Error(name);
+		}
+
+		public BoardRemote.Schedulers SchedulerList { get; set; }
+	}
+
+	public class SlaveDialog : NotYetBuiltDialog
+	{
+		public SlaveDialog() : base("The I2C memory slave") { }
+		public bool SlaveEnableState { get { return false; } }
+	}
+
+	public class VesaDdc : NotYetBuiltDialog
+	{
+		public VesaDdc() : base("The VESA DDC tool") { }
+	}
+
+	public class JedecSpd : NotYetBuiltDialog
+	{
+		public JedecSpd() : base("The JEDEC SPD tool") { }
+	}
+
+	public class SMBusArp : NotYetBuiltDialog
+	{
+		public SMBusArp() : base("The SMBus ARP tool") { }
+	}
+
+	public class AboutBox : NotYetBuiltDialog
+	{
+		public AboutBox() : base("The about box") { }
+	}
+
+	public class LicenseDialog : NotYetBuiltDialog
+	{
+		public LicenseDialog() : base("The registration dialog") { }
+	}
+
+	public class SchedulerSettingsDialog : NotYetBuiltDialog
+	{
+		public SchedulerSettingsDialog() : base("The scheduler settings") { }
+	}
+
+	public class DorlenexCompilerDialog : NotYetBuiltDialog
+	{
+		public DorlenexCompilerDialog() : base("The DORLENEX compiler") { }
+	}
+
+	public class DorlenexComposerDialog : NotYetBuiltDialog
+	{
+		public DorlenexComposerDialog() : base("The DORLENEX composer") { }
+	}
+}
