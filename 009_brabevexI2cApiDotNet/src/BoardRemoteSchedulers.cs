@@ -25,6 +25,12 @@ namespace brabevex.I2cApi.DotNet
 				}
 				return clone;
 			}
+
+			/// Index of the scheduler with this remote address, -1 if there is none
+			public int FindIndexByRemoteAddress(string remote_address)
+			{
+				return FindIndex(scheduler => scheduler.RemoteAddress == remote_address);
+			}
 		}
 
 		public sealed partial class Scheduler

@@ -68,6 +68,7 @@ namespace brabevex.I2cApi.DotNet
 				testpin2 = (levels->testpin2 != 0);
 				time = (uint)levels->time;
 				ignore_stretching = (levels->ignore_stretching != 0);
+				enable_high_speed_current_source = (levels->current_source != 0);
 				// Cast without range check; a native value outside 0..2 becomes an unnamed
 				// EStopTrigger.
 				stop_trigger = (EStopTrigger)levels->stop_trigger;
@@ -84,6 +85,7 @@ namespace brabevex.I2cApi.DotNet
 			/// False leaves SDA released (high) at this level, whatever sda says.
 			/// </summary>
 			public bool drive_sda = true;
+			public bool enable_high_speed_current_source;
 		}
 		
 		public sealed partial class MessagesMaster

@@ -32,6 +32,7 @@ namespace brabevex.I2cApi.DotNet
 		public static void NegativeTesterMaster_CreateSpikes_set( IntPtr self, bool value ) { Hs( self ).CreateSpikes = value; }
 		public static bool NegativeTesterMaster_CreateSpikes_get( IntPtr self ) { return Hs( self ).CreateSpikes; }
 		public static void NegativeTesterMaster_HighSpeed_set( IntPtr self, bool value ) { Hs( self ).HighSpeed = value; }
+		public static void NegativeTesterMaster_CurrentSource_set( IntPtr self, bool value ) { Hs( self ).CurrentSource = value; }
 		public static void NegativeTesterMaster_SendRepeatedStart( IntPtr self ) { Hs( self ).SendRepeatedStart(); }
 	}
 
@@ -119,17 +120,25 @@ namespace brabevex.I2cApi.DotNet
 			}
 		}
 
+		private void CurrentSource( bool enable, Action step ) {
+			i2capi_dotnet_net11.NegativeTesterMaster_CurrentSource_set( m_neg_tester_master, enable );
+			try {
+				step();
+			} finally {
+				i2capi_dotnet_net11.NegativeTesterMaster_CurrentSource_set( m_neg_tester_master, false );
+			}
+		}
+
 		public void SendRepeatedStartHighSpeed() { HighSpeed( SendRepeatedStart ); }
 		public void SendStopHighSpeed() { HighSpeed( SendStop ); }
 		/// <summary>
-		/// enable_current_source: the master's current source speeds up the rising SCL edge (no
-		/// effect on the levels).
+		/// enable_current_source: the master's current source drives the rising SCL edge.
 		/// </summary>
-		public void SendBitHighSpeed( bool data, bool enable_current_source ) { HighSpeed( () => SendBit( data ) ); }
+		public void SendBitHighSpeed( bool data, bool enable_current_source ) { HighSpeed( () => CurrentSource( enable_current_source, () => SendBit( data ) ) ); }
 		public void SendByteHighSpeed( byte data ) { HighSpeed( () => SendByte( data ) ); }
 		public void SendAckBitHighSpeed() { HighSpeed( SendAckBit ); }
 		public void SendNackBitHighSpeed() { HighSpeed( SendNackBit ); }
-		public void ReceiveBitHighSpeed( bool enable_current_source ) { HighSpeed( ReceiveBit ); }
+		public void ReceiveBitHighSpeed( bool enable_current_source ) { HighSpeed( () => CurrentSource( enable_current_source, ReceiveBit ) ); }
 		public void ReceiveByteHighSpeed() { HighSpeed( ReceiveByte ); }
 		public void ReceiveAckBitHighSpeed( bool ignore_nack ) { HighSpeed( () => ReceiveAckBit( ignore_nack ) ); }
 

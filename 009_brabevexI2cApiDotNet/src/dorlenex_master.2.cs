@@ -53,8 +53,9 @@ namespace brabevex.I2cApi.DotNet
 
 		/// <summary>
 		/// Fills every value with the default the DORLENEX file gives: integers and characters are
-		/// taken from the power-on values (por) of their registers (0 where none is given),
-		/// strings and arrays start empty.
+		/// taken from the power-on values (por) of their registers (0 where none is given), with
+		/// the register bytes in bus order (SMBus: low byte first, I2C: high byte first); strings
+		/// and arrays start empty.
 		/// </summary>
 		public void SetDefaultData()
 		{
@@ -75,8 +76,13 @@ namespace brabevex.I2cApi.DotNet
 						DorlenexDevice.Register reg = entry.Value as DorlenexDevice.Register;
 						DorlenexTraceRegisterData reg_data = new DorlenexTraceRegisterData();
 						reg_data.reg_dorlenex = reg;
-						for (int b = 0; b < 4; b++)
-							reg_data.data.Add(reg.por_available ? (byte)(reg.por >> (8 * b)) : (byte)0);
+						int width = (reg.format == DorlenexDevice.Register.Format.WORD) ? 2 :
+							((reg.format == DorlenexDevice.Register.Format.BYTE || reg.format == DorlenexDevice.Register.Format.SEND_RECV_BYTE) ? 1 : 4);
+						for (int b = 0; b < width; b++)
+						{
+							int shift = (val.Device.bus_type == DorlenexDevice.BusType.SMB) ? 8 * b : 8 * (width - 1 - b);
+							reg_data.data.Add(reg.por_available ? (byte)(reg.por >> shift) : (byte)0);
+						}
 						regs.Add(reg_data);
 					}
 					ulong raw;

@@ -198,11 +198,11 @@ namespace brabevex.I2cStudio
             // example, 4096 samples give 4376. The SDA buffer is expected to have the same length.
             // The height of 531 fits two 265-high panels at y=1 and y=265, which share a border
             // row.
-            WriteHeader(data.DataScl.Length + 280, 531);
+            WriteHeader(data.data_scl.Count + 280, 531);
             ExportChannelDescription("SDA", hwinfo.AdcVcc, 1, 1, "sda_description");
             ExportChannelDescription("SCL", hwinfo.AdcVcc, 1, 265, "scl_description");
-            ExportChannel(data.DataSda, 280, 1, "sda");
-            ExportChannel(data.DataScl, 280, 265, "scl");
+            ExportChannel(data.data_sda.ByteArray, 280, 1, "sda");
+            ExportChannel(data.data_scl.ByteArray, 280, 265, "scl");
             WriteFooter();
         }
     }

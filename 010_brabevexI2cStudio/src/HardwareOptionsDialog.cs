@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using brabevex.I2cApi.DotNet;
-using XPTable.Models;
 
 
 namespace brabevex.I2cStudio

@@ -162,8 +162,8 @@ namespace brabevex.I2cStudio {
                     device_name = device.Name;
             }
 
-            foreach (DorlenexMaster.ValueGroup group in groups) {
-                foreach (DorlenexMaster.Value value in group) {
+            foreach (DorlenexMaster.ValueGroups.ValueGroup group in groups) {
+                foreach (DorlenexMaster.ValueGroups.ValueGroup.Value value in group) {
                     string name = value.Id;
                     DorlenexValuePath dorlenex_path = new DorlenexValuePath( manufacturer, device_name, name );
 

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using brabevex.Common.Storage;
 using brabevex.I2cStudio.Properties;
-using brabevex.I2cStudio.RS2150;
 
 namespace brabevex.I2cStudio
 {

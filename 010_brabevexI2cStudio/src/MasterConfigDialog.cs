@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.Board;
+using BusTypes = brabevex.I2cApi.DotNet.Board.BusTypes;
 
 namespace brabevex.I2cStudio
 {

@@ -749,7 +749,7 @@ namespace brabevex.I2cStudio
                 return null;
             }
 
-            DorlenexMaster.ValueGroup value_group = null;
+            DorlenexMaster.ValueGroups.ValueGroup value_group = null;
 
             if (SelectedGroup.Count == 0)
             {
@@ -784,7 +784,7 @@ namespace brabevex.I2cStudio
             //
             for (int i = 0; i < value_group.Count; ++i)
             {
-                DorlenexMaster.Value value = value_group[i];
+                DorlenexMaster.ValueGroups.ValueGroup.Value value = value_group[i];
                 DorlenexValuePath value_path = ParentFolder.DorlenexInfo.GetValuePathByValue(value); // same as selected path, this is useful for further work!
 
                 // Only values the description lets a command write (GET_SET or SET) are taken from

@@ -5,7 +5,7 @@ using System.Drawing.Design;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.Board;
+using BusTypes = brabevex.I2cApi.DotNet.Board.BusTypes;
 
 namespace brabevex.I2cStudio
 {

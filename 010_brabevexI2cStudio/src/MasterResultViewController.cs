@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.MyExtensions;
 
 namespace brabevex.I2cStudio
 {
@@ -375,9 +374,9 @@ namespace brabevex.I2cStudio
             // The loop column only ever grows. When the count text plus 4 pixels no longer fits,
             // the column is widened and the header is rebuilt on the next timer tick.
             int loop_width = m_master_result_column.GetStringWidth(api_command.LoopCount.ToString());
-            if (loop_width + 4 > m_master_result_column.GetColumnWidth(MasterResultColumns.ColumnType.LOOP))
+            if (loop_width + 4 > m_master_result_column.GetColumnWidth(MasterResultColumn.ColumnType.LOOP))
             {
-                m_master_result_column.SetColumnWidth(MasterResultColumns.ColumnType.LOOP, loop_width + 4);
+                m_master_result_column.SetColumnWidth(MasterResultColumn.ColumnType.LOOP, loop_width + 4);
                 m_adv_lister_update = true;
             }
 
@@ -430,27 +429,27 @@ namespace brabevex.I2cStudio
         {
             // Hidden columns have width 0 in the header, so returning without advancing X keeps
             // the following columns in place. The same holds in the other column Draw methods.
-            if (!m_column_states[(int)MasterResultColumns.ColumnType.COMMAND_NAME])
+            if (!m_column_states[(int)MasterResultColumn.ColumnType.COMMAND_NAME])
                 return;
 
-            int column = (int)MasterResultColumns.ColumnType.COMMAND_NAME;
+            int column = (int)MasterResultColumn.ColumnType.COMMAND_NAME;
             row.DrawTextBlock(column, column, command_name, m_font, m_solid_brush, StringAlignment.Near, m_image_size.Height, 0, draw_point.Y);
             draw_point.X += row.Columns[column];
         }
 
         private void DrawMessageLoop(AdvListerRow row, string loop, ref PointF draw_point)
         {
-            if (!m_column_states[(int)MasterResultColumns.ColumnType.LOOP])
+            if (!m_column_states[(int)MasterResultColumn.ColumnType.LOOP])
                 return;
 
-            int column = (int)MasterResultColumns.ColumnType.LOOP;
+            int column = (int)MasterResultColumn.ColumnType.LOOP;
             row.DrawTextBlock(column, column, loop, m_font, m_solid_brush, StringAlignment.Near, m_image_size.Height, 0, draw_point.Y);
             // the last column no need to increment x position
         }
 
         private void DrawMessageType(AdvListerRow row, string type, ref PointF draw_point)
         {
-            if (!m_column_states[(int)MasterResultColumns.ColumnType.MESSAGE_TYPE])
+            if (!m_column_states[(int)MasterResultColumn.ColumnType.MESSAGE_TYPE])
                 return;
 
             Image image = null;
@@ -483,7 +482,7 @@ namespace brabevex.I2cStudio
                 row.DrawImage(image, draw_point.X, draw_point.Y);
             }
 
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.MESSAGE_TYPE];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.MESSAGE_TYPE];
         }
 
         /// <summary>
@@ -512,10 +511,10 @@ namespace brabevex.I2cStudio
             }
             
             // no need to change draw pos here. draw complete command                        
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.ADDRESS];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.FLAGS];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.DATA];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.VALUES];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.ADDRESS];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.FLAGS];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.DATA];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.VALUES];
         }
 
         /// <summary>
@@ -629,8 +628,8 @@ namespace brabevex.I2cStudio
             {
                 DrawTransmissionResults(row, list_entries, ref draw_pos, draw_last_line);
             }
-            draw_pos.X += row.Columns[(int)MasterResultColumns.ColumnType.DATA];
-            draw_pos.X += row.Columns[(int)MasterResultColumns.ColumnType.VALUES];
+            draw_pos.X += row.Columns[(int)MasterResultColumn.ColumnType.DATA];
+            draw_pos.X += row.Columns[(int)MasterResultColumn.ColumnType.VALUES];
         }
 
         /// <summary>
@@ -719,11 +718,11 @@ namespace brabevex.I2cStudio
 
         private void DrawMessageAddress(AdvListerRow row, I2cAddress i2c_address, ref PointF draw_point)
         {
-            if (!m_column_states[(int)MasterResultColumns.ColumnType.ADDRESS])
+            if (!m_column_states[(int)MasterResultColumn.ColumnType.ADDRESS])
                 return;
 
             Image image = null;
-            int column = (int)MasterResultColumns.ColumnType.ADDRESS;
+            int column = (int)MasterResultColumn.ColumnType.ADDRESS;
             if (row.Columns[column] <= 0)
                 return;
 
@@ -761,11 +760,11 @@ namespace brabevex.I2cStudio
 
         private void DrawMessageFlags(AdvListerRow row, object master_message, ref PointF draw_point)
         {
-            if (!m_column_states[(int)MasterResultColumns.ColumnType.FLAGS])
+            if (!m_column_states[(int)MasterResultColumn.ColumnType.FLAGS])
                 return;
 
             Image image = null;
-            int column = (int)MasterResultColumns.ColumnType.FLAGS;
+            int column = (int)MasterResultColumn.ColumnType.FLAGS;
             if (row.Columns[column] <= 0)
                 return;
             
@@ -829,11 +828,11 @@ namespace brabevex.I2cStudio
 
         private void DrawMessageStatus(AdvListerRow row, MasterResultListItem result_list_item, ref PointF draw_point)
         {
-            if (!m_column_states[(int)MasterResultColumns.ColumnType.STATUS])
+            if (!m_column_states[(int)MasterResultColumn.ColumnType.STATUS])
                 return;
 
             Image image = null;
-            int column = (int)MasterResultColumns.ColumnType.STATUS;
+            int column = (int)MasterResultColumn.ColumnType.STATUS;
             if (row.Columns[column] <= 0)
                 return;
 
@@ -854,7 +853,7 @@ namespace brabevex.I2cStudio
             else if (result_list_item is MasterResultListItemTestpinWait)
                 icon_type = ((MasterResultListItemTestpinWait)result_list_item).StatusIcon;
 
-            if (m_column_states[(int)MasterResultColumns.ColumnType.STATUS])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.STATUS])
             {
                 if (icon_type != EIconType.NONE)
                 {
@@ -899,10 +898,10 @@ namespace brabevex.I2cStudio
             draw_pos = new PointF(draw_point.X + m_pen.Width, row.NextLinePosition.Y + 3 * m_pen.Width);
 
             // no need to change draw pos here. draw complete command                        
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.ADDRESS];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.FLAGS];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.DATA];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.VALUES];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.ADDRESS];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.FLAGS];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.DATA];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.VALUES];
         }
 
         private void DrawSmbSubMessageData(AdvListerRow row, ApiCommandSmb api_command, ref PointF draw_point)
@@ -1035,8 +1034,8 @@ namespace brabevex.I2cStudio
 
             GeneratorErrorEntry(api_command, ref list_entries);
             DrawTransmissionResults(row, list_entries, ref draw_point, false);
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.DATA];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.VALUES];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.DATA];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.VALUES];
         }
 
         private void DrawTestpinInMessage(AdvListerRow row, ApiCommandPause api_command, ref PointF draw_point)
@@ -1090,8 +1089,8 @@ namespace brabevex.I2cStudio
         private void DrawTestpinOutMessage(AdvListerRow row, ApiCommandPause api_command, ref PointF draw_point)
         {
             MasterResultListItemOutputTestpins result_list_item = (MasterResultListItemOutputTestpins)m_command_items[(int)row.Index].ResultListItem;
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.ADDRESS];
-            draw_point.X += row.Columns[(int)MasterResultColumns.ColumnType.FLAGS];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.ADDRESS];
+            draw_point.X += row.Columns[(int)MasterResultColumn.ColumnType.FLAGS];
 
             PointF draw_pos = draw_point;
 
@@ -1137,8 +1136,8 @@ namespace brabevex.I2cStudio
             if (list_entries.Count == 0)
                 return;
             
-            int column_data = (int)MasterResultColumns.ColumnType.DATA;
-            int column_value = (int)MasterResultColumns.ColumnType.VALUES;
+            int column_data = (int)MasterResultColumn.ColumnType.DATA;
+            int column_value = (int)MasterResultColumn.ColumnType.VALUES;
 
             bool data_on = m_column_states[column_data];
             bool value_on = m_column_states[column_value];
@@ -1223,11 +1222,11 @@ namespace brabevex.I2cStudio
                 if (draw_line)
                 {
                     if (data_on && string.Empty != list_entries[i].Data)
-                        row.DrawLine(column_data, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumns.ColumnType.DATA], last.Y, true);
+                        row.DrawLine(column_data, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.DATA], last.Y, true);
                     // GetHexString never returns an empty string, so hex values always get their
                     // value-column separator.
                     if (data_on || string.Empty != list_entries[i].Value)
-                        row.DrawLine(column_value, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumns.ColumnType.VALUES], last.Y, true);
+                        row.DrawLine(column_value, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.VALUES], last.Y, true);
                 }
             }
 
@@ -1235,10 +1234,10 @@ namespace brabevex.I2cStudio
             // message.
             if (draw_last_line)
             {
-                int column_address = (int)MasterResultColumns.ColumnType.ADDRESS;
-                row.DrawLine(column_address, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumns.ColumnType.ADDRESS], last.Y, true);
-                int column_flags = (int)MasterResultColumns.ColumnType.FLAGS;
-                row.DrawLine(column_flags, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumns.ColumnType.FLAGS], last.Y, true);
+                int column_address = (int)MasterResultColumn.ColumnType.ADDRESS;
+                row.DrawLine(column_address, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.ADDRESS], last.Y, true);
+                int column_flags = (int)MasterResultColumn.ColumnType.FLAGS;
+                row.DrawLine(column_flags, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.FLAGS], last.Y, true);
             }
             
             draw_point = row.NextLinePosition;
@@ -1730,9 +1729,9 @@ namespace brabevex.I2cStudio
             m_columns.Clear();            
             
             // message type column
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.MESSAGE_TYPE);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.MESSAGE_TYPE);
 
-            if (m_column_states[(int)MasterResultColumns.ColumnType.MESSAGE_TYPE])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.MESSAGE_TYPE])
             {
                 // Adds 4 pixels of margin around the header text.
                 width = master_result_column.GetStringWidth(header) + 4;
@@ -1742,11 +1741,11 @@ namespace brabevex.I2cStudio
                 width = 0;
             }
 
-            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumns.ColumnType.MESSAGE_TYPE]);
+            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumn.ColumnType.MESSAGE_TYPE]);
             m_columns.Add(column);
 
             // command definition name //
-            if (m_column_states[(int)MasterResultColumns.ColumnType.COMMAND_NAME])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.COMMAND_NAME])
             {
                 relative_width = 20;
             }
@@ -1755,15 +1754,15 @@ namespace brabevex.I2cStudio
                 relative_width = 0;
             }
 
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.COMMAND_NAME);
-            width = m_master_result_column.GetColumnWidth(MasterResultColumns.ColumnType.COMMAND_NAME);
-            column = AdvListerColumn.CreateColumnPercentWithAbsoluteMinimum(header, relative_width, width, m_column_states[(int)MasterResultColumns.ColumnType.COMMAND_NAME]);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.COMMAND_NAME);
+            width = m_master_result_column.GetColumnWidth(MasterResultColumn.ColumnType.COMMAND_NAME);
+            column = AdvListerColumn.CreateColumnPercentWithAbsoluteMinimum(header, relative_width, width, m_column_states[(int)MasterResultColumn.ColumnType.COMMAND_NAME]);
             m_columns.Add(column);
 
             // result column
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.STATUS);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.STATUS);
 
-            if (m_column_states[(int)MasterResultColumns.ColumnType.STATUS])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.STATUS])
             {
                 width = m_master_result_column.GetStringWidth(header);
             }
@@ -1771,38 +1770,38 @@ namespace brabevex.I2cStudio
             {
                 width = 0;
             }
-            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumns.ColumnType.STATUS]);
+            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumn.ColumnType.STATUS]);
             m_columns.Add(column);
 
             // address
-            if (m_column_states[(int)MasterResultColumns.ColumnType.ADDRESS])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.ADDRESS])
             {
-                width = m_master_result_column.GetColumnWidth(MasterResultColumns.ColumnType.ADDRESS) + m_image_size.Width + 6;
+                width = m_master_result_column.GetColumnWidth(MasterResultColumn.ColumnType.ADDRESS) + m_image_size.Width + 6;
             }
             else
             {
                 width = 0;
             }
 
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.ADDRESS);
-            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumns.ColumnType.ADDRESS]);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.ADDRESS);
+            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumn.ColumnType.ADDRESS]);
             m_columns.Add(column);
             
-            if (m_column_states[(int)MasterResultColumns.ColumnType.FLAGS])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.FLAGS])
             {
-                width = m_master_result_column.GetColumnWidth(MasterResultColumns.ColumnType.FLAGS);
+                width = m_master_result_column.GetColumnWidth(MasterResultColumn.ColumnType.FLAGS);
             }
             else
             {
                 width = 0;
             }
 
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.FLAGS);
-            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumns.ColumnType.FLAGS]);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.FLAGS);
+            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumn.ColumnType.FLAGS]);
             m_columns.Add(column);
             
             // result value
-            if (m_column_states[(int)MasterResultColumns.ColumnType.DATA])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.DATA])
             {
                 relative_width = RESULT_UPDATE_CNT;
             }
@@ -1811,13 +1810,13 @@ namespace brabevex.I2cStudio
                 relative_width = 0;
             }
 
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.DATA);
-            width = m_master_result_column.GetColumnWidth(MasterResultColumns.ColumnType.DATA);
-            column = AdvListerColumn.CreateColumnPercentWithAbsoluteMinimum(header, relative_width, width, m_column_states[(int)MasterResultColumns.ColumnType.DATA]);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.DATA);
+            width = m_master_result_column.GetColumnWidth(MasterResultColumn.ColumnType.DATA);
+            column = AdvListerColumn.CreateColumnPercentWithAbsoluteMinimum(header, relative_width, width, m_column_states[(int)MasterResultColumn.ColumnType.DATA]);
             m_columns.Add(column);
             
             // result value
-            if (m_column_states[(int)MasterResultColumns.ColumnType.VALUES])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.VALUES])
             {
                 relative_width = 30;
             }
@@ -1826,23 +1825,23 @@ namespace brabevex.I2cStudio
                 relative_width = 0;
             }
 
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.VALUES);
-            column = AdvListerColumn.CreateColumnPercent(header, relative_width, m_column_states[(int)MasterResultColumns.ColumnType.VALUES]);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.VALUES);
+            column = AdvListerColumn.CreateColumnPercent(header, relative_width, m_column_states[(int)MasterResultColumn.ColumnType.VALUES]);
             m_columns.Add(column);
             
             // loop
-            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumns.ColumnType.LOOP);
+            header = MasterResultColumns.GetDefaultColumnName(MasterResultColumn.ColumnType.LOOP);
 
-            if (m_column_states[(int)MasterResultColumns.ColumnType.LOOP])
+            if (m_column_states[(int)MasterResultColumn.ColumnType.LOOP])
             {
-                width = m_master_result_column.GetColumnWidth(MasterResultColumns.ColumnType.LOOP) + 4;
+                width = m_master_result_column.GetColumnWidth(MasterResultColumn.ColumnType.LOOP) + 4;
             }
             else
             {
                 width = 0;
             }
 
-            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumns.ColumnType.LOOP]);
+            column = AdvListerColumn.CreateColumnAbsolute(header, width, m_column_states[(int)MasterResultColumn.ColumnType.LOOP]);
             m_columns.Add(column);
 
             // store position

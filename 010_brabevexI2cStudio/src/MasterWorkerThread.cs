@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using brabevex.I2cApi.DotNet;
-using Exception = System.Exception;
 
 namespace brabevex.I2cStudio {
     /// <summary>

@@ -491,7 +491,7 @@ namespace brabevex.I2cStudio
 
         m_uc_config_all_bitrate.Testcase = m_testcase;
         m_uc_config_all_bitrate.UpdateTestcaseFromForm();
-        int clock = m_uc_config_all_bitrate.Testcase.Configuration.Clock;
+        uint clock = m_uc_config_all_bitrate.Testcase.Configuration.Clock;
 
         if (m_testcase.GetType() == typeof( NegativeTesterTestCaseMasterBits ))
         {

@@ -214,7 +214,7 @@ namespace brabevex.I2cStudio
             m_test_controls = new NegativeTesterConfigControl[9];
 
             m_test_controls[i] = negativeTesterConfigControlMasterBits;
-            m_test_controls[i++].Testcase = new NegativeTesterTestCaseMasterTiming();
+            m_test_controls[i++].Testcase = new NegativeTesterTestCaseMasterBits();
             m_test_controls[i] = negativeTesterConfigControlMasterData;
             m_test_controls[i++].Testcase = new NegativeTesterTestCaseMasterData();
             m_test_controls[i] = negativeTesterConfigControlMasterStop;

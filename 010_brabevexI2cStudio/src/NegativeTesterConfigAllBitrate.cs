@@ -14,7 +14,7 @@ namespace brabevex.I2cStudio
 
             // Handlers are only enabled after InitializeComponent, so the designer's initial
             // values never raise ConfigChanged or SelectionChanged.
-            b_configure_selection_enabled = true;
+            m_initialized = true;
         }
 
         public override NegativeTesterTestCase Testcase
@@ -42,7 +42,7 @@ namespace brabevex.I2cStudio
             {
                 // While this flag is false every handler returns early, so the controls set below
                 // do not echo back as user edits.
-                b_configure_selection_enabled = false;
+                m_initialized = false;
 
                 if (m_test_case.Configuration != null)
                 {
@@ -69,7 +69,7 @@ namespace brabevex.I2cStudio
                     UpdateForm();
                 }
 
-                b_configure_selection_enabled = true;
+                m_initialized = true;
             }
             catch
             {
@@ -81,7 +81,7 @@ namespace brabevex.I2cStudio
         {
             if (m_test_case != null && m_test_case.Configuration != null)
             {
-                b_configure_selection_enabled = false;
+                m_initialized = false;
 
                 // The designer minimums (1 and 400,000) keep these values positive, so the uint
                 // casts never see a negative.
@@ -100,7 +100,7 @@ namespace brabevex.I2cStudio
                 
                 m_uc_config_all_timing.UpdateTestcaseFromForm();
 
-                b_configure_selection_enabled = true;
+                m_initialized = true;
             }
 
             return m_test_case;
@@ -108,7 +108,7 @@ namespace brabevex.I2cStudio
   
         private void m_chk_high_speed_enabled_CheckedChanged(object sender, EventArgs e)
         {
-            if (!b_configure_selection_enabled)
+            if (!m_initialized)
                 return;
 
             OnConfigChanged();
@@ -118,7 +118,7 @@ namespace brabevex.I2cStudio
 
         private void m_chk_config_timing_enabled_CheckedChanged(object sender, EventArgs e)
         {
-            if (!b_configure_selection_enabled)
+            if (!m_initialized)
                 return;
 
             OnConfigChanged();
@@ -154,7 +154,7 @@ namespace brabevex.I2cStudio
 
         private void m_configChanged(object sender, EventArgs e)
         {
-            if (b_configure_selection_enabled == false)
+            if (m_initialized == false)
                 return;
 
             OnConfigChanged();
@@ -162,7 +162,7 @@ namespace brabevex.I2cStudio
 
         void m_control_ConfigChanged(object sender, EventArgs e)
         {
-            if (b_configure_selection_enabled == false)
+            if (m_initialized == false)
                 return;
 
             OnConfigChanged();
@@ -170,7 +170,7 @@ namespace brabevex.I2cStudio
 
         void m_current_control_SelectionChanged(object sender, EventArgs e)
         {
-            if (b_configure_selection_enabled == false)
+            if (m_initialized == false)
                 return;
 
             OnSelectionChanged();

@@ -64,7 +64,7 @@ namespace brabevex.I2cStudio
 		public NegativeTesterConfigAllMessage()
 		{
 			InitializeComponent();
-			m_do_configuration = true;
+			m_initialized = true;
 			m_testcase_type = ControlMessageType.MASTER;
 			m_uc_message_address.AddressInputChanged += m_current_control_ConfigChanged;
 		}
@@ -84,7 +84,7 @@ namespace brabevex.I2cStudio
 
 
 				// disable command update
-				m_do_configuration = false;
+				m_initialized = false;
 
 				switch (m_testcase_type)
 				{
@@ -157,7 +157,7 @@ namespace brabevex.I2cStudio
 				UpdateForm();
 
 				// re-enable command update
-				m_do_configuration = true;
+				m_initialized = true;
 			}
 			catch {}
 		}
@@ -173,7 +173,7 @@ namespace brabevex.I2cStudio
 			if ((m_test_case != null) && (m_test_case.Configuration != null))
 			{
 				// disable configurationupdate
-				m_do_configuration = false;
+				m_initialized = false;
 
 				switch (m_testcase_type)
 				{
@@ -233,7 +233,7 @@ namespace brabevex.I2cStudio
 				m_test_case.EnableDataCheckReceivedData = m_chk_enable_data_received.Checked;
 
 				// re-enable configuration update
-				m_do_configuration = true;
+				m_initialized = true;
 			}
 			return m_test_case;
 		}
@@ -288,7 +288,7 @@ namespace brabevex.I2cStudio
 		private void m_current_control_ConfigChanged(object sender, EventArgs e)
 		{
 			// check for recursive configuration update
-			if (m_do_configuration == false)
+			if (m_initialized == false)
 			{
 				return;
 			}
@@ -302,7 +302,7 @@ namespace brabevex.I2cStudio
 		private void m_chk_transmit_CheckedChanged(object sender, EventArgs e)
 		{
 			// check for recursive configuration update
-			if (m_do_configuration == false)
+			if (m_initialized == false)
 			{
 				return;
 			}
@@ -314,7 +314,7 @@ namespace brabevex.I2cStudio
 		private void m_chk_receive_CheckedChanged(object sender, EventArgs e)
 		{
 			// check for recursive configuration update
-			if (m_do_configuration == false)
+			if (m_initialized == false)
 			{
 				return;
 			}
@@ -354,7 +354,7 @@ namespace brabevex.I2cStudio
 			if (m_test_case != null)
 			{
 				// disable command update
-				m_do_configuration = false;
+				m_initialized = false;
 
 				// enable/disable transmitter fields
 				bool master_power_enabled = true;
@@ -390,7 +390,7 @@ namespace brabevex.I2cStudio
 				m_hic_master_rx_expected_data.Enabled = slave_power_enabled;
 
 				// re-enable command update
-				m_do_configuration = true;
+				m_initialized = true;
 			}
 		}
 

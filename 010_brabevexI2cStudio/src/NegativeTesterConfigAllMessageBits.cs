@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using i2c_api_dotnet;
+using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio
 {
@@ -41,7 +41,7 @@ namespace brabevex.I2cStudio
         {
             // Handlers stay muted during InitializeComponent so designer-time property sets do not
             // fire ConfigChanged into a control with no test case.
-            this.m_form_loading = false;
+            this.m_initialized = false;
 
             InitializeComponent();
             InitControls();
@@ -49,9 +49,9 @@ namespace brabevex.I2cStudio
             this.m_current_byte = 0;
             this.m_current_bit = -1;
 
-            // The flag is inverted against its name: true means events are handled, false means
-            // the form is being filled and handlers must ignore changes.
-            this.m_form_loading = true;
+            // True means events are handled, false means the form is being filled and handlers
+            // must ignore changes.
+            this.m_initialized = true;
 
             /* Init */
             this.m_transmitter_data = new MatrixCell();
@@ -67,7 +67,7 @@ namespace brabevex.I2cStudio
                 {
                     // Handlers are muted while the working copy is loaded; an exception anywhere
                     // in here is swallowed and leaves the handlers muted.
-                    this.m_form_loading = false;
+                    this.m_initialized = false;
                     /* Initial veriables */
                     this.m_transmitter_data.Copy(this.m_test_case.TransmitterData);
 
@@ -77,7 +77,7 @@ namespace brabevex.I2cStudio
 
                     /* Update Form */
                     this.UpdateForm();
-                    this.m_form_loading = true;
+                    this.m_initialized = true;
                 }
             }
             catch
@@ -91,12 +91,12 @@ namespace brabevex.I2cStudio
             if ((m_test_case != null) &&
               (m_test_case.Configuration != null))
             {
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 /* Update testcase values */
                 this.m_test_case.TransmitterData.Copy(this.m_transmitter_data);
 
-                this.m_form_loading = true;
+                this.m_initialized = true;
             }
 
             return this.m_test_case;
@@ -165,7 +165,7 @@ namespace brabevex.I2cStudio
         {
             // Changes raised while the form is being filled programmatically are ignored, so only
             // user edits reach the transmitter data.
-            if (this.m_form_loading == false)
+            if (this.m_initialized == false)
             {
                 return;
             }
@@ -197,7 +197,7 @@ namespace brabevex.I2cStudio
 
         private void m_current_control_SelectionChanged(object sender, EventArgs e)
         {
-            if (this.m_form_loading == false)
+            if (this.m_initialized == false)
             {
                 return;
             }
@@ -211,7 +211,7 @@ namespace brabevex.I2cStudio
 
         private void m_chk_transmit_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.m_form_loading == false)
+            if (this.m_initialized == false)
             {
                 return;
             }
@@ -223,7 +223,7 @@ namespace brabevex.I2cStudio
 
         private void m_chk_receive_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.m_form_loading == false)
+            if (this.m_initialized == false)
             {
                 return;
             }
@@ -242,7 +242,7 @@ namespace brabevex.I2cStudio
 
         private void m_lst_message_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.m_form_loading == false)
+            if (this.m_initialized == false)
             {
                 return;
             }
@@ -261,7 +261,7 @@ namespace brabevex.I2cStudio
         {
             if (this.m_test_case.GetType() == typeof(NegativeTesterTestCaseMasterBits))
             {
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 /* Add the byte. It copies the last byte */
                 CellValueSignals current_value;
@@ -283,7 +283,7 @@ namespace brabevex.I2cStudio
 
                 /* Update Message */
                 this.UpdateMessageListBox(this.m_current_byte);
-                this.m_form_loading = true;
+                this.m_initialized = true;
 
                 /* Event */
                 this.OnSelectionChanged();
@@ -295,7 +295,7 @@ namespace brabevex.I2cStudio
         {
             if (this.m_test_case.GetType() == typeof(NegativeTesterTestCaseMasterBits))
             {
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 NegativeTesterTestCaseMasterBits testcase = (NegativeTesterTestCaseMasterBits)this.m_test_case;
 
@@ -327,7 +327,7 @@ namespace brabevex.I2cStudio
                     this.OnSelectionChanged();
                     this.OnConfigChanged();
                 }
-                this.m_form_loading = true;
+                this.m_initialized = true;
             }
         }
 
@@ -335,7 +335,7 @@ namespace brabevex.I2cStudio
         {
             if (this.m_test_case.GetType() == typeof(NegativeTesterTestCaseMasterBits))
             {
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 NegativeTesterTestCaseMasterBits testcase = (NegativeTesterTestCaseMasterBits)this.m_test_case;
 
@@ -364,7 +364,7 @@ namespace brabevex.I2cStudio
                     this.OnSelectionChanged();
                     this.OnConfigChanged();
                 }
-                this.m_form_loading = true;
+                this.m_initialized = true;
             }
         }
 
@@ -372,7 +372,7 @@ namespace brabevex.I2cStudio
         {
             if (this.m_test_case.GetType() == typeof(NegativeTesterTestCaseMasterBits))
             {
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 // After a delete the selection is clamped to the new last byte, e.g. deleting byte
                 // 3 of 4 selects byte 2; deleting the only byte leaves -1 and nothing is selected.
@@ -387,7 +387,7 @@ namespace brabevex.I2cStudio
 
                     this.UpdateMessageListBox(data_byte);
                 }
-                this.m_form_loading = true;
+                this.m_initialized = true;
 
                 /* Event */
                 this.OnConfigChanged();
@@ -400,13 +400,13 @@ namespace brabevex.I2cStudio
         {
             if (m_test_case != null)
             {
-                this.m_form_loading = false;
+                this.m_initialized = false;
                 /* Data */
 
                 this.m_lbl_data.Enabled = true;
                 // Every full refresh selects byte 0 and clears the bit selection.
                 this.UpdateMessageListBox(0);
-                this.m_form_loading = true;
+                this.m_initialized = true;
             }
         }
 
@@ -444,7 +444,7 @@ namespace brabevex.I2cStudio
                 {
                     NegativeTesterTestCaseMasterBits nt = (NegativeTesterTestCaseMasterBits)m_test_case;
 
-                    this.m_form_loading = false;
+                    this.m_initialized = false;
 
                     /* Update */
                     int num_data_bytes = this.m_lst_message.Items.Count - 1;
@@ -468,7 +468,7 @@ namespace brabevex.I2cStudio
                         }
                     }
 
-                    this.m_form_loading = true;
+                    this.m_initialized = true;
                 }
             }
             catch (Exception ex)
@@ -483,7 +483,7 @@ namespace brabevex.I2cStudio
             {
                 NegativeTesterTestCaseMasterBits nt = (NegativeTesterTestCaseMasterBits)m_test_case;
 
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 CellValueSignals current_value;
                 int num_bytes = this.m_transmitter_data.GetNumberValues() - 1;
@@ -495,7 +495,7 @@ namespace brabevex.I2cStudio
                     this.m_uc_ByteBits.UpdateFormFromValue();
                 }
 
-                this.m_form_loading = true;
+                this.m_initialized = true;
             }
         }
 
@@ -576,7 +576,7 @@ namespace brabevex.I2cStudio
                 // are 0 or more.
                 int[] data = new int[] { START, 160, 0x01, STOP }; // Write single
 
-                this.m_form_loading = false;
+                this.m_initialized = false;
 
                 NegativeTesterTestCaseMasterBits nt = (NegativeTesterTestCaseMasterBits)m_test_case;
                 this.m_transmitter_data.CellType = MatrixCell.ECellType.SIGNAL;
@@ -629,7 +629,7 @@ namespace brabevex.I2cStudio
                 /* Update Message */
                 this.UpdateMessageListBox(this.m_current_byte);
 
-                this.m_form_loading = true;
+                this.m_initialized = true;
 
                 // The default is written straight into the test case, so a reset takes effect
                 // without UpdateTestcaseFromForm.

@@ -42,7 +42,7 @@ namespace brabevex.I2cStudio
             {
                 // Clearing the flag keeps the ValueChanged handlers from raising OnConfigChanged
                 // while the form is loaded from the test case.
-                m_initialisation = false;
+                m_initialized = false;
                 NegativeTesterTestCaseMasterBits testCaseMasterBits = (NegativeTesterTestCaseMasterBits)m_test_case;
                 NegativeTesterTestCaseMasterBits min = (NegativeTesterTestCaseMasterBits)testCaseMasterBits.ConfigMinValue;
                 NegativeTesterTestCaseMasterBits max = (NegativeTesterTestCaseMasterBits)testCaseMasterBits.ConfigMaxValue;
@@ -52,7 +52,7 @@ namespace brabevex.I2cStudio
                 m_nud_stop.Maximum = max.Step;
                 m_nud_stop.Value = testCaseMasterBits.Step;
 
-                m_initialisation = true;
+                m_initialized = true;
             }
             //if an error occurs, the testcase is filled with the values of the form
             catch
@@ -64,7 +64,7 @@ namespace brabevex.I2cStudio
             finally
             {
                 // Runs even if the catch block throws, so change events are never left suppressed.
-                m_initialisation = true;
+                m_initialized = true;
             }
         }
 
@@ -73,12 +73,12 @@ namespace brabevex.I2cStudio
             if (m_test_case != null)
             {
                 // Suppresses change events while the test case is written back.
-                m_initialisation = false;
+                m_initialized = false;
                 NegativeTesterTestCaseMasterBits testCaseMasterBits = (NegativeTesterTestCaseMasterBits)m_test_case;
                 testCaseMasterBits.Step = (int)m_nud_stop.Value;
                 // Runs after Step is written, so the check always sees the value from the form.
                 testCaseMasterBits.CheckTestcaseData();
-                m_initialisation = true;
+                m_initialized = true;
             }
             return m_test_case;
         }
@@ -114,7 +114,7 @@ namespace brabevex.I2cStudio
         private void m_nud_start_ValueChanged(object sender, EventArgs e)
         {
             // Events raised during loading or write-back are ignored.
-            if (!m_initialisation)
+            if (!m_initialized)
             {
                 return;
             }
@@ -127,7 +127,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_stop_ValueChanged(object sender, EventArgs e)
         {
-            if (!m_initialisation)
+            if (!m_initialized)
             {
                 return;
             }
@@ -139,7 +139,7 @@ namespace brabevex.I2cStudio
         }
         private void m_nud_step_ValueChanged(object sender, EventArgs e)
         {
-            if (!m_initialisation)
+            if (!m_initialized)
             {
                 return;
             }

@@ -46,9 +46,9 @@ namespace brabevex.I2cStudio
         {
             try
             {
-                // The handlers below act only while aq is true, so filling the controls here
+                // The handlers below act only while m_initialized is true, so filling the controls here
                 // neither reorders start and stop nor raises OnConfigChanged.
-                this.aq = false;
+                this.m_initialized = false;
                 NegativeTesterTestCaseMasterData testCase = (NegativeTesterTestCaseMasterData) m_test_case;
                 NegativeTesterTestCaseMasterData configMinValue = (NegativeTesterTestCaseMasterData) testCase.ConfigMinValue ;
                 NegativeTesterTestCaseMasterData configMaxValue = (NegativeTesterTestCaseMasterData) testCase.ConfigMaxValue;
@@ -72,7 +72,7 @@ namespace brabevex.I2cStudio
             }
             finally
             {
-                this.aq = true;
+                this.m_initialized = true;
             }
         }
 
@@ -81,7 +81,7 @@ namespace brabevex.I2cStudio
             // Without a test case nothing is written and null is returned.
             if (m_test_case != null)
             {
-                this.aq = false;
+                this.m_initialized = false;
                 NegativeTesterTestCaseMasterData testCase = (NegativeTesterTestCaseMasterData) m_test_case;
                 // The designer caps each box at 0xFFFF, so the decimal-to-int casts cannot
                 // overflow.
@@ -89,7 +89,7 @@ namespace brabevex.I2cStudio
                 testCase.Stop = (int) this.m_nud_stop.Value;
                 testCase.Step = (int) this.m_nud_step.Value;
                 testCase.CheckTestcaseData();
-                this.aq = true;
+                this.m_initialized = true;
             }
             return m_test_case;
         }
@@ -120,7 +120,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_start_ValueChanged(object sender, EventArgs e)
         {
-            if (this.aq)
+            if (this.m_initialized)
             {
                 // Keeps start <= stop. With stop 5, raising start from 3 to 10 sets stop to 10.
                 // That change runs the stop handler too, so one edit raises OnConfigChanged twice.
@@ -134,7 +134,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_stop_ValueChanged(object sender, EventArgs e)
         {
-            if (this.aq)
+            if (this.m_initialized)
             {
                 // Same rule from the other side: lowering stop below start pulls start down to it.
                 if (this.m_nud_stop.Value < this.m_nud_start.Value)
@@ -147,7 +147,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_step_ValueChanged(object sender, EventArgs e)
         {
-            if (this.aq)
+            if (this.m_initialized)
             {
                 this.OnConfigChanged();
             }

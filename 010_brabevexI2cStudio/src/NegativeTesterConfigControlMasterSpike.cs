@@ -64,13 +64,13 @@ namespace brabevex.I2cStudio
             {
                 // The flag is cleared so that setting SelectedIndex below does not reach the
                 // change handler and raise OnConfigChanged while the form is only being loaded.
-                m_flag = false;
+                m_initialized = false;
                 NegativeTesterTestCaseMasterSpike testcase = (NegativeTesterTestCaseMasterSpike)m_test_case;                
                 m_splen_idx = testcase.SpikeLen;
                 // SpikeLen is 1-based while the combo index is 0-based: SpikeLen 1 selects "40ns"
                 // at index 0, and 3 selects "120ns" at index 2.
                 m_cmb_splen.SelectedIndex = m_splen_idx - 1;
-                m_flag = true;
+                m_initialized = true;
             }
             catch
             {
@@ -82,7 +82,7 @@ namespace brabevex.I2cStudio
             {
                 // The flag is set again on every path, so a failure above never leaves change
                 // events suppressed.
-                m_flag = true;
+                m_initialized = true;
             }
         }        
 
@@ -90,11 +90,11 @@ namespace brabevex.I2cStudio
         {
             if (m_test_case != null)
             {
-                m_flag = false;
+                m_initialized = false;
                 NegativeTesterTestCaseMasterSpike testcase = (NegativeTesterTestCaseMasterSpike)m_test_case;                
                 testcase.SpikeLen = m_splen_idx;
                 m_test_case.CheckTestcaseData();
-                m_flag = true;
+                m_initialized = true;
             }
 
             return m_test_case;
@@ -145,7 +145,7 @@ namespace brabevex.I2cStudio
         private void m_cmb_splen_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Selection changes made by code while the flag is cleared are ignored here.
-            if (!m_flag) return;
+            if (!m_initialized) return;
             
             // This is the inverse of the mapping used when loading: index 0 stores 1 and index 2
             // stores 3.

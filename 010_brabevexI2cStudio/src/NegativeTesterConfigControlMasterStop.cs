@@ -51,7 +51,7 @@ namespace brabevex.I2cStudio
                 // Handlers are muted while limits and values load, because setting Minimum or
                 // Maximum can change Value and raise ValueChanged, which would clamp start/stop
                 // and call OnConfigChanged.
-                m_init_done = false;
+                m_initialized = false;
                 NegativeTesterTestCaseMasterStop l_testcase = (NegativeTesterTestCaseMasterStop)m_test_case;
                 NegativeTesterTestCaseMasterStop l_testcase_min_value = (NegativeTesterTestCaseMasterStop)l_testcase.ConfigMinValue;
                 NegativeTesterTestCaseMasterStop l_testcase_max_value = (NegativeTesterTestCaseMasterStop)l_testcase.ConfigMaxValue;
@@ -69,7 +69,7 @@ namespace brabevex.I2cStudio
                 m_nud_start.Value = (decimal)(l_testcase.Start);
                 m_nud_stop.Value = (decimal)(l_testcase.Stop);
                 m_nud_step.Value = (decimal)(l_testcase.Step);
-                m_init_done = true;
+                m_initialized = true;
             }
             catch
             {
@@ -80,7 +80,7 @@ namespace brabevex.I2cStudio
             finally
             {
                 // Runs even after a failure, so the handlers are never left muted.
-                m_init_done = true;
+                m_initialized = true;
             }
         }
 
@@ -89,13 +89,13 @@ namespace brabevex.I2cStudio
             // With no test case nothing is written and null is returned.
             if (m_test_case != null)
             {
-                m_init_done = false;
+                m_initialized = false;
                 NegativeTesterTestCaseMasterStop l_testcase = (NegativeTesterTestCaseMasterStop)m_test_case;
                 l_testcase.Start = (int)m_nud_start.Value;
                 l_testcase.Stop = (int)m_nud_stop.Value;
                 l_testcase.Step = (int)m_nud_step.Value;
                 l_testcase.CheckTestcaseData();
-                m_init_done = true;
+                m_initialized = true;
             }
 
             return m_test_case;
@@ -130,7 +130,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_start_ValueChanged(object sender, EventArgs e)
         {
-            if (!m_init_done)
+            if (!m_initialized)
             {
                 return;
             }
@@ -147,7 +147,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_stop_ValueChanged(object sender, EventArgs e)
         {
-            if (!m_init_done)
+            if (!m_initialized)
             {
                 return;
             }
@@ -163,7 +163,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_step_ValueChanged(object sender, EventArgs e)
         {
-            if (!m_init_done)
+            if (!m_initialized)
             {
                 return;
             }

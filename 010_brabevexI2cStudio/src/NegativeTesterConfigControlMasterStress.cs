@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.Ini;
-using brabevex_drawing;
 using brabevex.I2cStudio.Properties;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -47,14 +45,14 @@ namespace brabevex.I2cStudio
             {
                 // Cleared so that setting m_nud_time below does not raise OnConfigChanged through
                 // m_nud_time_ValueChanged.
-                changeEvent = false;
+                m_initialized = false;
 
                 NegativeTesterTestCaseMasterStress test_case = (NegativeTesterTestCaseMasterStress)m_test_case;
                 // The control only accepts 1 to 3600 (set in the designer). A Time outside that
                 // range makes the setter throw, and so does a test case of another type.
                 m_nud_time.Value = test_case.Time;
 
-                changeEvent = true;
+                m_initialized = true;
             }
             catch
             {
@@ -65,7 +63,7 @@ namespace brabevex.I2cStudio
             finally
             {
                 // Runs after the catch as well, so events are always re-enabled.
-                changeEvent = true;
+                m_initialized = true;
             }
         }
         public override void SetDefaultValue()
@@ -80,7 +78,7 @@ namespace brabevex.I2cStudio
         {
             if (m_test_case != null)
             {
-                changeEvent = false;
+                m_initialized = false;
 
                 NegativeTesterTestCaseMasterStress test_case = (NegativeTesterTestCaseMasterStress)m_test_case;
                 // The control shows no decimals, so this is whole seconds from 1 to 3600.
@@ -88,7 +86,7 @@ namespace brabevex.I2cStudio
 
                 test_case.CheckTestcaseData();
 
-                changeEvent = true;
+                m_initialized = true;
             }
             return m_test_case;
         }
@@ -117,7 +115,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_time_ValueChanged(object sender, EventArgs e)
         {
-            if (!changeEvent) return;
+            if (!m_initialized) return;
 
             OnConfigChanged();
         }

@@ -58,7 +58,7 @@ namespace brabevex.I2cStudio
                 // item counts.
                 InitForm();
 
-                changeEvent = false;
+                m_initialized = false;
 
                 NegativeTesterTestCaseMasterTermination test_case = (NegativeTesterTestCaseMasterTermination)m_test_case;
                 m_start_idx = test_case.StartTermIdx;
@@ -71,7 +71,7 @@ namespace brabevex.I2cStudio
                 m_cmb_start.SelectedIndex = m_start_idx;
                 m_cmb_stop.SelectedIndex = m_stop_idx;
 
-                changeEvent = true;
+                m_initialized = true;
             }
             catch
             {
@@ -82,7 +82,7 @@ namespace brabevex.I2cStudio
             }
             finally
             {
-                changeEvent = true;
+                m_initialized = true;
             }
         }
 
@@ -90,7 +90,7 @@ namespace brabevex.I2cStudio
         {
             if (m_test_case != null)
             {
-                changeEvent = false;
+                m_initialized = false;
 
                 NegativeTesterTestCaseMasterTermination test_case = (NegativeTesterTestCaseMasterTermination)m_test_case;
 
@@ -106,7 +106,7 @@ namespace brabevex.I2cStudio
 
                 test_case.CheckTestcaseData();
 
-                changeEvent = true;
+                m_initialized = true;
             }
             return m_test_case;
         }
@@ -144,7 +144,7 @@ namespace brabevex.I2cStudio
 
         private void m_cmb_start_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!changeEvent) return;
+            if (!m_initialized) return;
 
             // Keeps start <= stop. For example, with stop at 2, choosing start 4 moves stop to 4.
             // That runs the stop handler, so OnConfigChanged fires twice.
@@ -158,7 +158,7 @@ namespace brabevex.I2cStudio
 
         private void m_cmb_stop_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!changeEvent) return;
+            if (!m_initialized) return;
 
             // Mirrors the start handler: with start at 4, choosing stop 1 moves start to 1.
             if (m_cmb_stop.SelectedIndex < m_cmb_start.SelectedIndex)

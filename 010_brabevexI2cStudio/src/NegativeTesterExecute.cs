@@ -141,14 +141,14 @@ namespace brabevex.I2cStudio {
             // Choose the lowest sampling rate that takes at least 20 samples
             // per bit, or the highest one if none does.
 
-            Tracer.Adc.SamplingRate = (int)supported_sampling_rates[supported_sampling_rates.Length - 1];
+            Tracer.Adc.SamplingRate = supported_sampling_rates[supported_sampling_rates.Length - 1];
             // Both loops assume the supported rates are listed in ascending order. uint.MaxValue
             // stands for no known bitrate and keeps the highest rate. At 100,000 bit/s the first
             // rate of at least 2,000,000 samples/s is taken.
             if (master_bitrate != uint.MaxValue) {
                 foreach (uint sr in supported_sampling_rates) {
                     if (sr >= master_bitrate * 20) {
-                        Tracer.Adc.SamplingRate = (int)sr;
+                        Tracer.Adc.SamplingRate = sr;
                         break;
                     }
                 }
@@ -168,7 +168,7 @@ namespace brabevex.I2cStudio {
                     // 50,000,000 ns.
                     long adc_time = 1000000000L * Tracer.HardwareInfoOfOpenBoard.AdcSamplingDepth / sr;
                     if (adc_time < (expected_execution_time_ns * 2)) break;
-                    Tracer.Adc.SamplingRate = (int)sr;
+                    Tracer.Adc.SamplingRate = sr;
                 }
             }
 
@@ -328,7 +328,7 @@ namespace brabevex.I2cStudio {
                     // Only the first capture is written, even if the list holds more.
                     ad2svg.Export(m_adc_data[0], Tracer.HardwareInfoOfOpenBoard);
                 } finally {
-                    ad2svg.Close();
+                    ad2svg.Dispose();
                 }
             }
         }

@@ -1,4 +1,4 @@
-using brabevex.I2cApi.DotNet.NegativeTester;
+using static brabevex.I2cApi.DotNet.NegativeTester;
 using System;
 using System.Windows.Forms;
 using System.Xml;
@@ -65,9 +65,9 @@ namespace brabevex.I2cStudio
         {
             UInt32 width = 0;
 
-            foreach (LevelsMaster level in data.Levels)
+            foreach (LevelsMaster level in data.levels)
             {
-                width += level.Time;
+                width += level.time;
             }
             return width;
         }
@@ -100,7 +100,7 @@ namespace brabevex.I2cStudio
 
             // Requires at least one level, because Levels[0] is read before the loop. Seeding
             // last_level from the first sample means the trace begins with no vertical step.
-            if (data.Levels[0].Sda)
+            if (((LevelsMaster)data.levels[0]).sda)
             {
                 last_level = 0;
             }
@@ -109,9 +109,9 @@ namespace brabevex.I2cStudio
                 last_level = 235;
             }
 
-            for (int i = 0; i < data.Levels.Count; i++)
+            for (int i = 0; i < data.levels.Count; i++)
             {
-                if (data.Levels[i].Sda)
+                if (((LevelsMaster)data.levels[i]).sda)
                 {
                     // High is drawn at the top. The path y is 5 + level, so high sits at y 5 and
                     // low at y 240 inside the 245-tall box, and a high-to-low edge appends "l 0
@@ -145,11 +145,11 @@ namespace brabevex.I2cStudio
                 }
                 // Horizontal steps are relative, so only the chunk start needs an absolute x.
                 path.Append("l ");
-                path.Append(data.Levels[i].Time);
+                path.Append(((LevelsMaster)data.levels[i]).time);
                 path.Append(" 0 ");
 
                 last_level = level;
-                x += data.Levels[i].Time;
+                x += ((LevelsMaster)data.levels[i]).time;
 
                 if ((i % 256) == 255)
                 {
@@ -207,7 +207,7 @@ namespace brabevex.I2cStudio
             m_xml_writer.WriteAttributeString("fill", "#f5f5f5");
             m_xml_writer.WriteEndElement();
 
-            if (data.Levels[0].Scl)
+            if (((LevelsMaster)data.levels[0]).scl)
             {
                 last_level = 0;
             }
@@ -216,9 +216,9 @@ namespace brabevex.I2cStudio
                 last_level = 235;
             }
 
-            for (int i = 0; i < data.Levels.Count; i++ )
+            for (int i = 0; i < data.levels.Count; i++ )
             {
-                if (data.Levels[i].Scl)
+                if (((LevelsMaster)data.levels[i]).scl)
                 {
                     level = 0;
                 }
@@ -243,11 +243,11 @@ namespace brabevex.I2cStudio
                     path.Append(" ");
                 }
                 path.Append("l ");
-                path.Append(data.Levels[i].Time);
+                path.Append(((LevelsMaster)data.levels[i]).time);
                 path.Append(" 0 ");
 
                 last_level = level;
-                x += data.Levels[i].Time;
+                x += ((LevelsMaster)data.levels[i]).time;
 
                 if( (i % 256) == 255 )
                 {
@@ -304,9 +304,9 @@ namespace brabevex.I2cStudio
 
             path = new System.Text.StringBuilder();
 
-            foreach (LevelsMaster level in data.Levels)
+            foreach (LevelsMaster level in data.levels)
             {
-                if(level.IgnoreStretching)
+                if(level.ignore_stretching)
                 {
                     // Each flagged level is its own move-and-line subpath along the band's centre,
                     // y 10. A 12-wide stroke fills y 4 to 16 of the 20-tall band, and adjacent
@@ -317,12 +317,12 @@ namespace brabevex.I2cStudio
                     path.Append("10");
                     path.Append(" ");
                     path.Append("l ");
-                    path.Append(level.Time);
+                    path.Append(level.time);
                     path.Append(" 0 ");
                     rects++;
                 }
 
-                x += level.Time;
+                x += level.time;
 
                 // The counter counts flagged levels only and is reset after each flush, so every
                 // chunk before the last holds 255 segments. Example: 600 flagged levels give paths
@@ -386,9 +386,9 @@ namespace brabevex.I2cStudio
 
             path = new System.Text.StringBuilder();
 
-            foreach (LevelsMaster level in data.Levels)
+            foreach (LevelsMaster level in data.levels)
             {
-                if(level.EnableHighSpeedCurrentSource)
+                if(level.enable_high_speed_current_source)
                 {
                     path.Append("M ");
                     path.Append(x);
@@ -396,12 +396,12 @@ namespace brabevex.I2cStudio
                     path.Append("10");
                     path.Append(" ");
                     path.Append("l ");
-                    path.Append(level.Time);
+                    path.Append(level.time);
                     path.Append(" 0 ");
                     rects++;
                 }
 
-                x += level.Time;
+                x += level.time;
 
                 if( (rects % 256) == 255 )
                 {
@@ -440,7 +440,7 @@ namespace brabevex.I2cStudio
         private void ExportStopTrigger(MessagesMaster data, int start_x, int start_y)
         {
             System.Text.StringBuilder path = null;
-            EStopTrigger last_color = EStopTrigger.eNone;
+            EStopTrigger last_color = EStopTrigger.STOP_TRIGGER_NONE;
             UInt32 x = 0;
 
             m_xml_writer.WriteStartElement("g");
@@ -460,14 +460,14 @@ namespace brabevex.I2cStudio
 
             path = new System.Text.StringBuilder();
 
-            foreach (LevelsMaster level in data.Levels)
+            foreach (LevelsMaster level in data.levels)
             {
-                EStopTrigger color = level.StopTrigger;
+                EStopTrigger color = level.stop_trigger;
 
                 // Levels whose trigger is eNone draw nothing and leave the band background
                 // showing. Every other level gets its own path element so that each can carry its
                 // own stroke colour.
-                if(color != EStopTrigger.eNone)
+                if(color != EStopTrigger.STOP_TRIGGER_NONE)
                 {
                     path.Append("M ");
                     path.Append(x);
@@ -475,7 +475,7 @@ namespace brabevex.I2cStudio
                     path.Append("10");
                     path.Append(" ");
                     path.Append("l ");
-                    path.Append(level.Time);
+                    path.Append(level.time);
                     path.Append(" 0 ");
 
                     m_xml_writer.WriteStartElement("path");
@@ -487,7 +487,7 @@ namespace brabevex.I2cStudio
                     // These two colours must match the fills of the "Arbitration Lost" and
                     // "Arbitration Not Lost" legend swatches. Attribute order inside the element
                     // does not affect rendering.
-                    if(color == EStopTrigger.eArbitrationLost)
+                    if(color == EStopTrigger.STOP_TRIGGER_ARBITRATION_LOST)
                     {
                         m_xml_writer.WriteAttributeString("stroke", "#000000");
                     }
@@ -502,7 +502,7 @@ namespace brabevex.I2cStudio
                     path = new System.Text.StringBuilder();
                 }
 
-                x += level.Time;
+                x += level.time;
             }
 
             m_xml_writer.WriteEndElement();

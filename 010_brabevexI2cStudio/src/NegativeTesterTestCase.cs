@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.NegativeTester;
+using static brabevex.I2cApi.DotNet.NegativeTester;
 using System.ComponentModel;
 using System.Windows.Forms;
-using I2cStudio.Properties;
+using brabevex.I2cStudio.Properties;
 
 namespace brabevex.I2cStudio
 {
@@ -568,12 +568,12 @@ namespace brabevex.I2cStudio
                 switch (TestResult)
                 {
                     case Result.Success:
-                        if (current_msg.Status == "OK")
+                        if (current_msg.status == "OK")
                         {
                             ml.StatusValid = true;
                             new_cell.IconType = MatrixCell.EIconType.OK;
                         }
-                        else if (current_msg.Status == "ERR")
+                        else if (current_msg.status == "ERR")
                         {
                             new_cell.IconType = MatrixCell.EIconType.FAIL;
                         }
@@ -598,7 +598,7 @@ namespace brabevex.I2cStudio
                 // keeps this same ten-column layout.
                 if (message_error != null)
                 {
-                    string disable_bits = message_error.ErrorDescription;
+                    string disable_bits = message_error.error_description;
                     //Message parameters
                     //5
                     current_cell = MatrixDataLine.GetCell(count_cells++);
@@ -665,11 +665,11 @@ namespace brabevex.I2cStudio
                     new_cell = new MatrixCell(current_cell);
                     new_cell.Text = " ";
                     new_cell.DisplaySpace = true;
-                    if (new_sub_msg.Speed == "HS")
+                    if (new_sub_msg.speed == "HS")
                     {
                         new_cell.IconType = MatrixCell.EIconType.HS;
                     }
-                    if (new_sub_msg.Speed == "LS")
+                    if (new_sub_msg.speed == "LS")
                     {
                         new_cell.IconType = MatrixCell.EIconType.LS;
                     }
@@ -686,15 +686,15 @@ namespace brabevex.I2cStudio
                     // The trace gives start/stop as two-character strings with a padding space, so
                     // "S " and " P" must match exactly. Any other value leaves the template's
                     // icon.
-                    if (new_sub_msg.StartStop == "S ")
+                    if (new_sub_msg.start_stop == "S ")
                     {
                         new_cell.IconType = MatrixCell.EIconType.S;
                     }
-                    if (new_sub_msg.StartStop == "SP")
+                    if (new_sub_msg.start_stop == "SP")
                     {
                         new_cell.IconType = MatrixCell.EIconType.SP;
                     }
-                    if (new_sub_msg.StartStop == " P")
+                    if (new_sub_msg.start_stop == " P")
                     {
                         new_cell.IconType = MatrixCell.EIconType.P;
                     }
@@ -706,16 +706,16 @@ namespace brabevex.I2cStudio
                         return Result.Failed;
                     }
                     new_cell = new MatrixCell(current_cell);
-                    if (new_sub_msg.I2cAddrType == "7")
+                    if (new_sub_msg.i2c_addr_type == "7")
                     {
                         new_cell.IconType = MatrixCell.EIconType.ADDR_7BIT;
                     }
-                    if (new_sub_msg.I2cAddrType == "10")
+                    if (new_sub_msg.i2c_addr_type == "10")
                     {
                         new_cell.IconType = MatrixCell.EIconType.ADDR_10BIT;
                     }
                     // Address text from the trace may be "0x"-prefixed hex or decimal.
-                    int addr = GetIntFromAddressString(new_sub_msg.I2cAddr);
+                    int addr = GetIntFromAddressString(new_sub_msg.i2c_addr);
                     new_cell.SetValue(0, addr);
                     ml.AddCell(new_cell);
                     //TX/RX
@@ -727,11 +727,11 @@ namespace brabevex.I2cStudio
                     new_cell = new MatrixCell(current_cell);
                     new_cell.Text = " ";
                     new_cell.DisplaySpace = true;
-                    if (new_sub_msg.Direction == "TX")
+                    if (new_sub_msg.direction == "TX")
                     {
                         new_cell.IconType = MatrixCell.EIconType.TRANSMIT;
                     }
-                    if (new_sub_msg.Direction == "RX")
+                    if (new_sub_msg.direction == "RX")
                     {
                         new_cell.IconType = MatrixCell.EIconType.RECEIVE;
                     }
@@ -743,7 +743,7 @@ namespace brabevex.I2cStudio
                         return Result.Failed;
                     }
                     new_cell = new MatrixCell(current_cell);
-                    new_cell.Text = new_sub_msg.DataLength;
+                    new_cell.Text = new_sub_msg.data_length;
                     ml.AddCell(new_cell);
                     //Tx data
                     current_cell = MatrixDataLine.GetCell(count_cells++);
@@ -754,9 +754,9 @@ namespace brabevex.I2cStudio
                     new_cell = new MatrixCell(current_cell);
                     // The trace gives the length as text, so only the exact string "0" produces an
                     // empty, left-aligned text cell instead of parsed data values.
-                    if (new_sub_msg.DataLength != "0")
+                    if (new_sub_msg.data_length != "0")
                     {
-                        new_cell.SetValuesFromString(new_sub_msg.Data);
+                        new_cell.SetValuesFromString(new_sub_msg.data);
                         ml.AddCell(new_cell);
                     }
                     else
@@ -894,9 +894,8 @@ namespace brabevex.I2cStudio
             Configuration.TimeHdSta = neg_master_tmp.TimeHdSta;
             neg_master_tmp.TimeHighSpeedHdSta = Configuration.TimeHighSpeedHdSta;
             Configuration.TimeHighSpeedHdSta = neg_master_tmp.TimeHighSpeedHdSta;
-
-            Configuration.TimeSuSto = neg_master_tmp.TimeSuSto;
             neg_master_tmp.TimeSuSto = Configuration.TimeSuSto;
+            Configuration.TimeSuSto = neg_master_tmp.TimeSuSto;
 
             neg_master_tmp.TimeHighSpeedSuSto = Configuration.TimeHighSpeedSuSto;
             Configuration.TimeHighSpeedSuSto = neg_master_tmp.TimeHighSpeedSuSto;
@@ -1110,7 +1109,7 @@ namespace brabevex.I2cStudio
         protected BusSignal[] GetSignals(CellValueSignals current_value)
         {
             BusSignal[] ret = null;
-            List<brabevex.I2cApi.DotNet.NegativeTester.LevelsMaster> new_levels = m_neg_master.GetMessages().levels;
+            List<brabevex.I2cApi.DotNet.NegativeTester.LevelsMaster> new_levels = new List<brabevex.I2cApi.DotNet.NegativeTester.LevelsMaster>(System.Linq.Enumerable.Cast<brabevex.I2cApi.DotNet.NegativeTester.LevelsMaster>(m_neg_master.GetMessages().levels));
             int num_signals = new_levels.Count - 1;
             if (num_signals >= 0)
             {

@@ -436,22 +436,22 @@ namespace brabevex.I2cStudio
                 return "START condition missing";
             }
 
-            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
+            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
             {
                 return String.Format("I2C Address: {0}", td.i2c_address_status);
             }
 
-            if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
+            if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
             {
                 return String.Format("I2C Address: {0}", td.i2c_address_complete);
             }
 
-            if (td.data_direction != I2cApi.DotNet.ParsedTraceData.DataDirection.Transmit)
+            if (td.data_direction != I2cApi.DotNet.ParsedTraceData.DataDirection.DIRECTION_TX)
             {
                 return String.Format("Direction: {0}", td.data_direction);
             }
 
-            if (td.speed != I2cApi.DotNet.ParsedTraceData.BusSpeed.HighSpeed)
+            if (td.speed != I2cApi.DotNet.ParsedTraceData.BusSpeed.HIGH_SPEED)
             {
                 return "High-speed master code missing";
             }
@@ -516,7 +516,7 @@ namespace brabevex.I2cStudio
                 return "START condition missing";
             }
 
-            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
+            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
             {
                 return "I2C Address is available";
             }
@@ -582,12 +582,12 @@ namespace brabevex.I2cStudio
 
             if (length >= 0)
             {
-                if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.Ok)
+                if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 {
                     return String.Format("I2C Address: {0}", td.i2c_address_status);
                 }
 
-                if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.SevenBit)
+                if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 {
                     return String.Format("I2C Address: {0}", td.i2c_address_complete);
                 }
@@ -601,21 +601,21 @@ namespace brabevex.I2cStudio
             {
                 if (i2c_address.IsTenBitAddress == false)
                 {
-                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
+                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                     {
                         return String.Format("I2C Address: {0}", td.i2c_address_complete);
                     }
                 }
                 else if (length == -1)
                 {
-                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.TenBit1Start)
+                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING_10BIT_LSB)
                     {
                         return String.Format("I2C Address: {0}", td.i2c_address_complete);
                     }
                 }
                 else
                 {
-                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.Ok)
+                    if (td.i2c_address_complete != I2cApi.DotNet.ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                     {
                         return String.Format("I2C Address: {0}", td.i2c_address_complete);
                     }
@@ -653,7 +653,7 @@ namespace brabevex.I2cStudio
 
             // The middle entry must be an error record whose type is NoError. Any other entry, or
             // a missing record, fails the check.
-            if (err == null || err.error_type != I2cApi.DotNet.ParsedTraceDataError.ErrorType.NoError)
+            if (err == null || err.error_type != I2cApi.DotNet.ParsedTraceDataError.ErrorType.I2C_PROTOCOL_ERROR)
             {
                 return "No I2C protocol error found.";
             }
@@ -679,7 +679,7 @@ namespace brabevex.I2cStudio
                 return "STOP condition missing";
             }
 
-            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.NotRecognized)
+            if (td.i2c_address_status != I2cApi.DotNet.ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
             {
                 return "I2C Address found";
             }
@@ -885,7 +885,7 @@ namespace brabevex.I2cStudio
                         // Levels holds every level produced since the last Clear(), not just those
                         // of this condition. start_level marks the first level that is not yet
                         // assigned.
-                        List<I2cApi.DotNet.NegativeTester.LevelsMaster> list_ltx_lverror = m_neg_master.GetMessages().levels;
+                        List<I2cApi.DotNet.NegativeTester.LevelsMaster> list_ltx_lverror = new List<I2cApi.DotNet.NegativeTester.LevelsMaster>(System.Linq.Enumerable.Cast<I2cApi.DotNet.NegativeTester.LevelsMaster>(m_neg_master.GetMessages().levels));
 
                         // If the condition added 3 levels and start_level was 10 with 13 levels in
                         // total, last is 2. Signals gets 3 entries and start_level ends at 13.
@@ -959,14 +959,14 @@ namespace brabevex.I2cStudio
                 //Column 4: I2C Address or Gen Call
                 cell_help = new MatrixCell(1, MatrixCell.ECellType.TEXT);
                 str = String.Format("0X{0:X2}", m_transmitter_data.ParseI2cAddress);
-                cell_help.IconType = (m_transmitter_data.ParseIs10Bit == false) ? MatrixCell.EIconType.I2C7 : MatrixCell.EIconType.I2C10;
+                cell_help.IconType = (m_transmitter_data.ParseIs10Bit == false) ? MatrixCell.EIconType.ADDR_7BIT : MatrixCell.EIconType.ADDR_10BIT;
                 cell_help.Text = str;
                 matrix_line.AddCell(cell_help);
 
                 //Column 5: Tx/Rx
                 cell_help = new MatrixCell(1, MatrixCell.ECellType.TEXT);
                 cell_help.Height = 50;
-                cell_help.IconType = (m_transmitter_data.ParseIsReceiveMessage == false) ? MatrixCell.EIconType.TX : MatrixCell.EIconType.RX;
+                cell_help.IconType = (m_transmitter_data.ParseIsReceiveMessage == false) ? MatrixCell.EIconType.TRANSMIT : MatrixCell.EIconType.RECEIVE;
                 cell_help.Text = " ";
                 cell_help.DisplaySpace = true;
                 matrix_line.AddCell(cell_help);
@@ -1092,7 +1092,7 @@ namespace brabevex.I2cStudio
 
             bus_state = m_tracer.I2cBusState;
             // A NotDetectable bus state is not treated as an error.
-            if (bus_state != I2cApi.DotNet.Board.I2cBusStates.OK && bus_state != I2cApi.DotNet.Board.I2cBusStates.NotDetectable)
+            if (bus_state != I2cApi.DotNet.Board.I2cBusStates.I2C_BUS_STATE_NORMAL && bus_state != I2cApi.DotNet.Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN)
             {
                 error = String.Format("Bus State: {0}", bus_state);
             }
@@ -1103,10 +1103,10 @@ namespace brabevex.I2cStudio
             {
                 switch (execute.NegativeTesterResult)
                 {
-                    case I2cApi.DotNet.NegativeTester.EResult.ArbitrationLost:
+                    case I2cApi.DotNet.NegativeTester.EResult.ARBITRATION_LOST:
                         error = "Arbitration lost";
                         break;
-                    case I2cApi.DotNet.NegativeTester.EResult.NackReceived:
+                    case I2cApi.DotNet.NegativeTester.EResult.ERROR:
                         error = "NACK";
                         break;
                 }

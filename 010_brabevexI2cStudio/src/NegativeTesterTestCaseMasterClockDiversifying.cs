@@ -553,16 +553,16 @@ namespace brabevex.I2cStudio
             if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Available)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
                 return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                 return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
-            if (msg.data_direction != ParsedTraceData.DataDirection.Write)
+            if (msg.data_direction != ParsedTraceData.DataDirection.DIRECTION_TX)
                 return string.Format("Direction: {0}", msg.data_direction);
 
-            if (msg.speed != ParsedTraceData.BusSpeed.High)
+            if (msg.speed != ParsedTraceData.BusSpeed.HIGH_SPEED)
                 return "High-speed master code missing";
 
             if (msg.stop_cond == true)
@@ -630,10 +630,10 @@ namespace brabevex.I2cStudio
             if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Normal)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
             if (msg.i2c_address != i2c_address)
@@ -707,10 +707,10 @@ namespace brabevex.I2cStudio
             if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Normal)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
             if (msg.i2c_address != i2c_address)
@@ -753,10 +753,10 @@ namespace brabevex.I2cStudio
             if (msg.start_cond == false)
                 return "START condition missing";
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Normal)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 return string.Format("I2C Address: {0}", msg.i2c_address_status);
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.OnlyEndSegment)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 return string.Format("I2C Address: {0}", msg.i2c_address_complete);
 
             if (msg.i2c_address != i2c_address)
@@ -1359,7 +1359,7 @@ namespace brabevex.I2cStudio
 
             // Checks run in order and only the first failure is reported: trace content, then bus
             // state, then the tester result. Idle and Content are the bus states that pass.
-            if (check_msg == null && bus_state != Board.I2cBusStates.Idle && bus_state != Board.I2cBusStates.Content)
+            if (check_msg == null && bus_state != Board.I2cBusStates.I2C_BUS_STATE_NORMAL && bus_state != Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN)
             {
                 check_msg = string.Format("Bus State: {0}", bus_state);
             }
@@ -1370,13 +1370,13 @@ namespace brabevex.I2cStudio
                 // passes.
                 switch (execute.NegativeTesterResult)
                 {
-                    case NegativeTester.EResult.Arbitration:
+                    case NegativeTester.EResult.ARBITRATION_LOST:
                         check_msg = "Arbitration lost";
                         break;
-                    case NegativeTester.EResult.Nack:
+                    case NegativeTester.EResult.ERROR:
                         check_msg = "NACK";
                         break;
-                    case NegativeTester.EResult.Success:
+                    case NegativeTester.EResult.SUCCESS:
                         break;
                 }
             }

@@ -469,8 +469,8 @@ namespace brabevex.I2cStudio
             // then bus state, then the tester result. Idle and Low are the accepted bus states.
             if (result == null)
             {
-                if (busstate != Board.I2cBusStates.Idle &&
-                    busstate != Board.I2cBusStates.Low)
+                if (busstate != Board.I2cBusStates.I2C_BUS_STATE_NORMAL &&
+                    busstate != Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN)
                 {
                     result = String.Format("Bus State: {0}", busstate);
                 }
@@ -480,10 +480,10 @@ namespace brabevex.I2cStudio
             {
                 switch (execute.NegativeTesterResult)
                 {
-                    case NegativeTester.EResult.ArbLost:
+                    case NegativeTester.EResult.ARBITRATION_LOST:
                         result = "Arbitration lost";
                         break;
-                    case NegativeTester.EResult.Nack:
+                    case NegativeTester.EResult.ERROR:
                         result = "NACK";
                         break;
                     default:
@@ -699,22 +699,22 @@ namespace brabevex.I2cStudio
                 return "START condition missing";
             }
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.HighSpeedMasterCode)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Nack)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
 
-            if (msg.data_direction != ParsedTraceData.DataDirection.Tx)
+            if (msg.data_direction != ParsedTraceData.DataDirection.DIRECTION_TX)
             {
                 return String.Format("Direction: {0}", msg.data_direction);
             }
 
-            if (msg.speed != ParsedTraceData.BusSpeed.High)
+            if (msg.speed != ParsedTraceData.BusSpeed.HIGH_SPEED)
             {
                 return "High-speed master code missing";
             }
@@ -778,12 +778,12 @@ namespace brabevex.I2cStudio
                 return "START condition missing";
             }
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Valid)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Master)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
@@ -861,12 +861,12 @@ namespace brabevex.I2cStudio
                 return "START condition missing";
             }
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Valid)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Master)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }
@@ -919,12 +919,12 @@ namespace brabevex.I2cStudio
                 return "START condition missing";
             }
 
-            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Valid)
+            if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_status);
             }
 
-            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Master)
+            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", msg.i2c_address_complete);
             }

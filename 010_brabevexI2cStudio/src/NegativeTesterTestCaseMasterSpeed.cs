@@ -641,11 +641,11 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.AddressComplete)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status.ToString());
             }
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Read_Write)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete.ToString());
             }
@@ -717,11 +717,11 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.AddressComplete)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status.ToString());
             }
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Read_Write)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete.ToString());
             }
@@ -757,11 +757,11 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.AddressComplete)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status.ToString());
             }
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Read_Write)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete.ToString());
             }
@@ -864,8 +864,8 @@ namespace brabevex.I2cStudio
             {
                 // Unknown is accepted like a free bus, so only a known abnormal bus state fails
                 // the test.
-                if (bus_state != Board.I2cBusStates.BusFree_PullUps_On &&
-                    bus_state != Board.I2cBusStates.Unknown)
+                if (bus_state != Board.I2cBusStates.I2C_BUS_STATE_NORMAL &&
+                    bus_state != Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN)
                 {
                     result_string = String.Format("Bus State: {0}", bus_state);
                 }
@@ -876,14 +876,14 @@ namespace brabevex.I2cStudio
                 // Result values not listed here leave result_string null and do not fail the test.
                 switch (execute.NegativeTesterResult)
                 {
-                    case NegativeTester.EResult.Success:
+                    case NegativeTester.EResult.SUCCESS:
                     break;
 
-                    case NegativeTester.EResult.ArbitrationLost:
+                    case NegativeTester.EResult.ARBITRATION_LOST:
                     result_string = "Arbitration lost";
                     break;
 
-                    case NegativeTester.EResult.Nack:
+                    case NegativeTester.EResult.ERROR:
                     result_string = "NACK";
                     break;
                 }

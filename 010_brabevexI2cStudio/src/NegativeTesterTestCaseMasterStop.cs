@@ -497,19 +497,19 @@ namespace brabevex.I2cStudio
                 {
                     return_value = "START condition missing";
                 }
-                else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
+                else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
                 {
                     return_value = String.Format("I2C Address: {0}", msg.i2c_address_status);
                 }
-                else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.None)
+                else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                 {
                     return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                 }
-                else if (msg.data_direction != ParsedTraceData.DataDirection.Write)
+                else if (msg.data_direction != ParsedTraceData.DataDirection.DIRECTION_TX)
                 {
                     return_value = String.Format("Direction: {0}", msg.data_direction);
                 }
-                else if (msg.speed != ParsedTraceData.BusSpeed.HighSpeed)
+                else if (msg.speed != ParsedTraceData.BusSpeed.HIGH_SPEED)
                 {
                     return_value = "High-speed master code missing";
                 }
@@ -550,7 +550,7 @@ namespace brabevex.I2cStudio
                     {
                         return_value = "START condition missing";
                     }
-                    else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
+                    else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
                     {
                         return_value = "I2C Address is available";
                     }
@@ -578,7 +578,7 @@ namespace brabevex.I2cStudio
                     {
                         return_value = "START condition missing";
                     }
-                    else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
+                    else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
                     {
                         return_value = "I2C Address is available";
                     }
@@ -639,11 +639,11 @@ namespace brabevex.I2cStudio
                 }
                 else if (length >= 0)
                 {
-                    if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.WithAddress)
+                    if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                     {
                         return_value = String.Format("I2C Address: {0}", msg.i2c_address_status);
                     }
-                    else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.IsCompleteOnFirstByte)
+                    else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                     {
                         return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                     }
@@ -656,7 +656,7 @@ namespace brabevex.I2cStudio
                 {
                     if (i2c_address.IsTenBitAddress == false)
                     {
-                        if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.None)
+                        if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                         {
                             return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                         }
@@ -667,12 +667,12 @@ namespace brabevex.I2cStudio
                         // the second was cut. The trace must show only the first byte.
                         if (length == -1)
                         {
-                            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.FirstByteOnly)
+                            if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING_10BIT_LSB)
                             {
                                 return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                             }
                         }
-                        else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.None)
+                        else if (msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                         {
                             return_value = String.Format("I2C Address: {0}", msg.i2c_address_complete);
                         }
@@ -710,7 +710,7 @@ namespace brabevex.I2cStudio
                 error_msg = parsed_msgs[1 + index] as ParsedTraceDataError;
                 // The STOP inside a byte must be reported as a NonValidP protocol error. A missing
                 // or different error fails the test.
-                if ((error_msg == null) || (error_msg.error_type != ParsedTraceDataError.ErrorType.NonValidP))
+                if ((error_msg == null) || (error_msg.error_type != ParsedTraceDataError.ErrorType.I2C_PROTOCOL_ERROR))
                 {
                     return_value = "No I2C protocol error found.";
                 }
@@ -734,7 +734,7 @@ namespace brabevex.I2cStudio
                         {
                             return_value = "STOP condition missing";
                         }
-                        else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.NoAddress)
+                        else if (msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
                         {
                             return_value = "I2C Address found";
                         }
@@ -984,8 +984,8 @@ namespace brabevex.I2cStudio
             }
             // A trace that checks out still fails if the tracer does not see the bus released
             // (HighZ or High) after the transfer.
-            if ((result == null) && (tracer_bus_state != Board.I2cBusStates.HighZ) && 
-                (tracer_bus_state != Board.I2cBusStates.High))
+            if ((result == null) && (tracer_bus_state != Board.I2cBusStates.I2C_BUS_STATE_NORMAL) && 
+                (tracer_bus_state != Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN))
             {
                 result = String.Format("Bus State: {0}", tracer_bus_state);
             }
@@ -996,10 +996,10 @@ namespace brabevex.I2cStudio
                 // trace failure text takes precedence.
                 switch (execute.NegativeTesterResult)
                 {
-                    case NegativeTester.EResult.ArbLost:
+                    case NegativeTester.EResult.ARBITRATION_LOST:
                         result = "Arbitration lost";
                         break;
-                    case NegativeTester.EResult.Nack:
+                    case NegativeTester.EResult.ERROR:
                         result = "NACK";
                         break;
                 }

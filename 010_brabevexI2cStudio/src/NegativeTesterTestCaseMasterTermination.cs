@@ -629,19 +629,19 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (data.i2c_address_status != ParsedTraceData.I2cAddressStatus.HighSpeedMasterCode)
+            if (data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
             {
                 return String.Format("I2C Address: {0}", data.i2c_address_status);
             }
-            if (data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Incomplete)
+            if (data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
             {
                 return String.Format("I2C Address: {0}", data.i2c_address_complete);
             }
-            if (data.data_direction != ParsedTraceData.DataDirection.Write)
+            if (data.data_direction != ParsedTraceData.DataDirection.DIRECTION_TX)
             {
                 return String.Format("Direction: {0}", data.data_direction);
             }
-            if (data.speed != ParsedTraceData.BusSpeed.High)
+            if (data.speed != ParsedTraceData.BusSpeed.HIGH_SPEED)
             {
                 return "High-speed master code missing";
             }
@@ -712,11 +712,11 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ok)
+            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", parsed_msg.i2c_address_status);
             }
-            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", parsed_msg.i2c_address_complete);
             }
@@ -795,11 +795,11 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ok)
+            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", parsed_msg.i2c_address_status);
             }
-            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", parsed_msg.i2c_address_complete);
             }
@@ -847,11 +847,11 @@ namespace brabevex.I2cStudio
             {
                 return "START condition missing";
             }
-            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ok)
+            if (parsed_msg.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
             {
                 return String.Format("I2C Address: {0}", parsed_msg.i2c_address_status);
             }
-            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Complete)
+            if (parsed_msg.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
             {
                 return String.Format("I2C Address: {0}", parsed_msg.i2c_address_complete);
             }
@@ -1014,7 +1014,7 @@ namespace brabevex.I2cStudio
             {
                 // The trace check has priority, and the bus state is looked at only when the trace
                 // passed. Only Idle and Stopped count as a good final bus state.
-                if (bus_state != Board.I2cBusStates.Idle && bus_state != Board.I2cBusStates.Stopped)
+                if (bus_state != Board.I2cBusStates.I2C_BUS_STATE_NORMAL && bus_state != Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN)
                 {
                     msg_result = String.Format("Bus State: {0}", bus_state);
                 }
@@ -1026,13 +1026,13 @@ namespace brabevex.I2cStudio
                 // first failure found in that order.
                 switch (execute.NegativeTesterResult)
                 {
-                    case brabevex.I2cApi.DotNet.NegativeTester.EResult.Ok:
+                    case brabevex.I2cApi.DotNet.NegativeTester.EResult.SUCCESS:
                         msg_result = null;
                         break;
-                    case brabevex.I2cApi.DotNet.NegativeTester.EResult.ArbitationLost:
+                    case brabevex.I2cApi.DotNet.NegativeTester.EResult.ARBITRATION_LOST:
                         msg_result = "Arbitration lost";
                         break;
-                    case brabevex.I2cApi.DotNet.NegativeTester.EResult.Nack:
+                    case brabevex.I2cApi.DotNet.NegativeTester.EResult.ERROR:
                         msg_result = "NACK";
                         break;
                 }

@@ -425,15 +425,15 @@ namespace brabevex.I2cStudio
             if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.MasterCode)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.MasterCode)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
 
-            if (trace_data.data_direction != ParsedTraceData.DataDirection.Tx)
+            if (trace_data.data_direction != ParsedTraceData.DataDirection.DIRECTION_TX)
                 return String.Format("Direction: {0}", trace_data.data_direction);
 
-            if (trace_data.speed != ParsedTraceData.BusSpeed.HighSpeed)
+            if (trace_data.speed != ParsedTraceData.BusSpeed.HIGH_SPEED)
                 return "High-speed master code missing";
 
             if (trace_data.stop_cond != false)
@@ -490,9 +490,9 @@ namespace brabevex.I2cStudio
             if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ack)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Valid)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
             if (trace_data.i2c_address != i2c_address)
                 return "Wrong I2C address";
@@ -550,9 +550,9 @@ namespace brabevex.I2cStudio
             if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ack)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Valid)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
             if (trace_data.i2c_address != i2c_address)
                 return "Wrong I2C address";
@@ -589,9 +589,9 @@ namespace brabevex.I2cStudio
             if (trace_data.start_cond == false)
                 return "START condition missing";
 
-            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.Ack)
+            if (trace_data.i2c_address_status != ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_status);
-            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.Valid)
+            if (trace_data.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE)
                 return String.Format("I2C Address: {0}", trace_data.i2c_address_complete);
             if (trace_data.i2c_address != i2c_address)
                 return "Wrong I2C address";
@@ -686,13 +686,13 @@ namespace brabevex.I2cStudio
 
             // Checks run in order, and the first error found is kept. Trace content is judged
             // before bus state, arbitration and NACK.
-            if (error == null && bus_state != Board.I2cBusStates.Idle && bus_state != Board.I2cBusStates.Undefined)
+            if (error == null && bus_state != Board.I2cBusStates.I2C_BUS_STATE_NORMAL && bus_state != Board.I2cBusStates.I2C_BUS_STATE_UNKNOWN)
                 error = String.Format("Bus State: {0}", bus_state);
 
-            if (error == null && execute.NegativeTesterResult == NegativeTester.EResult.EndArbLost)
+            if (error == null && execute.NegativeTesterResult == NegativeTester.EResult.ARBITRATION_LOST)
                 error = "Arbitration lost";
 
-            if (error == null && execute.NegativeTesterResult == NegativeTester.EResult.EndNackReceived)
+            if (error == null && execute.NegativeTesterResult == NegativeTester.EResult.ERROR)
                 error = "NACK";
 
             if (error != null)

@@ -87,21 +87,6 @@ namespace brabevex.I2cStudio
 		public SMBusArp() : base("The SMBus ARP tool") { }
 	}
 
-	public class AboutBox : NotYetBuiltDialog
-	{
-		public AboutBox() : base("The about box") { }
-	}
-
-	public class LicenseDialog : NotYetBuiltDialog
-	{
-		public LicenseDialog() : base("The registration dialog") { }
-	}
-
-	public class SchedulerSettingsDialog : NotYetBuiltDialog
-	{
-		public SchedulerSettingsDialog() : base("The scheduler settings") { }
-	}
-
 	public class DorlenexCompilerDialog : NotYetBuiltDialog
 	{
 		public DorlenexCompilerDialog() : base("The DORLENEX compiler") { }

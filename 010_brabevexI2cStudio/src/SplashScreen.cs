@@ -24,6 +24,18 @@ namespace brabevex.I2cStudio
 			m_thread.IsBackground = true;
 			m_thread.Name = ToString();
 			m_thread.Start();
+
+			// Returns once the splash form stands, so that it is not built while the caller builds
+			// its own window: GDI+ under Mono must not measure text on two threads at once.
+			for (int i = 0; i < 1000; i++)
+			{
+				if (m_splash != null && m_splash.IsHandleCreated)
+				{
+					break;
+				}
+
+				Thread.Sleep(10);
+			}
 		}
 
 		//*******************************************************************************************************************

@@ -1,6 +1,5 @@
 using System;
 using sysArr = System.Collections.Generic;
-using brabevex.Common.Io;
 using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using brabevex.Common.Io;
 using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio

@@ -5,8 +5,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.DorlenexMap;
-using brabevex.I2cStudio.Lib;
+using static brabevex.I2cApi.DotNet.DorlenexMap;
 
 using System.IO;
 

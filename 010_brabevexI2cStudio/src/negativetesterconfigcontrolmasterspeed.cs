@@ -44,7 +44,7 @@ namespace brabevex.I2cStudio
             {
                 // Handlers are muted while loading, so setting limits and values neither reorders
                 // start and stop nor raises change notifications.
-                raiseEvents = false;
+                m_initialized = false;
 
                 NegativeTesterTestCaseMasterSpeed tc = (NegativeTesterTestCaseMasterSpeed)m_test_case;
 
@@ -65,7 +65,7 @@ namespace brabevex.I2cStudio
                 m_nud_stop.Value = tc.Stop;
                 m_nud_step.Value = tc.Step;
 
-                raiseEvents = true;
+                m_initialized = true;
             }
             catch
             {
@@ -76,7 +76,7 @@ namespace brabevex.I2cStudio
             finally
             {
                 // Handlers come back on even if the write-back throws.
-                raiseEvents = true;
+                m_initialized = true;
             }
         }
 
@@ -85,7 +85,7 @@ namespace brabevex.I2cStudio
             // With no test case nothing is written and null is returned.
             if (m_test_case != null)
             {
-                raiseEvents = false;
+                m_initialized = false;
 
                 NegativeTesterTestCaseMasterSpeed tc = (NegativeTesterTestCaseMasterSpeed)m_test_case;
 
@@ -95,7 +95,7 @@ namespace brabevex.I2cStudio
 
                 tc.CheckTestcaseData();
 
-                raiseEvents = true;
+                m_initialized = true;
             }
             return m_test_case;
         }
@@ -135,7 +135,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_start_ValueChanged(object sender, EventArgs e)
         {
-            if (!raiseEvents)
+            if (!m_initialized)
                 return;
 
             // Raising stop fires its handler too, so one edit here gives two change notifications.
@@ -147,7 +147,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_stop_ValueChanged(object sender, EventArgs e)
         {
-            if (!raiseEvents)
+            if (!m_initialized)
                 return;
 
             if (m_nud_stop.Value < m_nud_start.Value)
@@ -158,7 +158,7 @@ namespace brabevex.I2cStudio
 
         private void m_nud_step_ValueChanged(object sender, EventArgs e)
         {
-            if (!raiseEvents)
+            if (!m_initialized)
                 return;
 
             OnConfigChanged();

@@ -125,7 +125,7 @@ namespace brabevex.I2cApi.Cpp
 		public SimulatedBoard Sim { get { return SimHandle.Get( m_sim ); } }
 
 		public struct SLevelsMaster {
-			public byte scl, sda, testpin1, testpin2, ignore_stretching;
+			public byte scl, sda, testpin1, testpin2, ignore_stretching, current_source;
 			public uint time;
 			public int stop_trigger;
 		}

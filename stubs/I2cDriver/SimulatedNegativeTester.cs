@@ -34,6 +34,8 @@ namespace brabevex.I2cApi.Cpp
 		public uint TimeLowBeforeHigh, TimeLowAfterHigh, TimeHigh, TimeBuf, TimeHdSta, TimeSuSta, TimeSuSto, TimeSp;
 		public uint TimeHsLowBeforeHigh, TimeHsLowAfterHigh, TimeHsHigh, TimeHsHdSta, TimeHsSuSta, TimeHsSuSto;
 		public bool IgnoreStretching, StopAtArbitrationLost, Testpin1, Testpin2, CreateSpikes;
+		/// High-speed mode: the current source drives the rising SCL edges of the levels added
+		public bool CurrentSource;
 		/// The high-speed master code (00001xxx)
 		public byte HighSpeedToken = 0x08;
 		/// While set, the Send and Receive calls use the high-speed times
@@ -59,6 +61,7 @@ namespace brabevex.I2cApi.Cpp
 			l.testpin1 = Testpin1 ? (byte)1 : (byte)0;
 			l.testpin2 = Testpin2 ? (byte)1 : (byte)0;
 			l.ignore_stretching = IgnoreStretching ? (byte)1 : (byte)0;
+			l.current_source = CurrentSource ? (byte)1 : (byte)0;
 			l.stop_trigger = StopAtArbitrationLost ? 1 : 0;
 			l.time = time;
 			Levels.Add( l );

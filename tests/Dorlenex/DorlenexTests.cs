@@ -8,7 +8,6 @@ using Xunit;
 
 /// DORLENEX register maps: files, the map, register values on the stand-in board through a 007
 /// chip class, and trace decoding.
-[Collection( "Simulated board" )]
 public class DorlenexTests
 {
 	/// The .dorlenex files shipped with the program (folder dorlenex beside the parts)

@@ -43,16 +43,22 @@ public class LabviewTests : IDisposable
 		Sim.SetLicense( "labview", true );
 		Open();
 		m_labview.Tracer( true );
-		m_labview.Master( 0x50, false, true, new byte[] { 0x10, 0x01, 0x02, 0x03 }, false, 0, 100000, 0 );
-		byte[] read = m_labview.Master( 0x50, false, true, new byte[] { 0x10 }, true, 3, 100000, 0 );
-		Assert.Equal( new byte[] { 0x01, 0x02, 0x03 }, read );
+		try {
+			m_labview.Master( 0x50, false, true, new byte[] { 0x10, 0x01, 0x02, 0x03 }, false, 0, 100000, 0 );
+			byte[] read = m_labview.Master( 0x50, false, true, new byte[] { 0x10 }, true, 3, 100000, 0 );
+			Assert.Equal( new byte[] { 0x01, 0x02, 0x03 }, read );
 
-		string[,] trace = m_labview.TraceData;
-		Assert.Equal( new[] { 3, 8 }, new[] { trace.GetLength( 0 ), trace.GetLength( 1 ) } );
-		Assert.Equal( new[] { "0x50", "0x50", "0x50" }, new[] { trace[0, 2], trace[1, 2], trace[2, 2] } );
-		Assert.Equal( new[] { "10 01 02 03", "10", "01 02 03" }, new[] { trace[0, 7], trace[1, 7], trace[2, 7] } );
-		// a second read returns only what is new: nothing
-		Assert.Empty( m_labview.TraceData );
+			string[,] trace = m_labview.TraceData;
+			Assert.Equal( new[] { 3, 8 }, new[] { trace.GetLength( 0 ), trace.GetLength( 1 ) } );
+			Assert.Equal( new[] { "0x50", "0x50", "0x50" }, new[] { trace[0, 2], trace[1, 2], trace[2, 2] } );
+			Assert.Equal( new[] { "10 01 02 03", "10", "01 02 03" }, new[] { trace[0, 7], trace[1, 7], trace[2, 7] } );
+			// a second read returns only what is new: nothing
+			Assert.Empty( m_labview.TraceData );
+		}
+		finally {
+			// the board's tracer keeps recording until it is switched off
+			m_labview.Tracer( false );
+		}
 	}
 
 	[Fact]

@@ -47,12 +47,12 @@ namespace brabevex
             /// <summary>
             ///  Value name search data container.
             /// </summary>
-            private Dictionary<DorlenexValuePath, DorlenexMaster.Value> m_value_names = new Dictionary<DorlenexValuePath, DorlenexMaster.Value>();
+            private Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup.Value> m_value_names = new Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup.Value>();
 
             /// <summary>
             /// This dictionary is used to find out, which value group a given value belongs to.
             /// </summary>
-            private Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroup> m_groups = new Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroup>();
+            private Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup> m_groups = new Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup>();
 
             /// <summary>
             /// Holds one entry per address of the map, whether or not a description was found for
@@ -130,7 +130,7 @@ namespace brabevex
 
             public String GetValueName(DorlenexValuePath path)
             {
-                DorlenexMaster.Value value;
+                DorlenexMaster.ValueGroups.ValueGroup.Value value;
                 if (this.m_value_names.TryGetValue(path, out value))
                 {
                     return value.Name;
@@ -145,7 +145,7 @@ namespace brabevex
             {
                 // The indexer throws KeyNotFoundException for an unknown path, so callers must
                 // check the path first.
-                DorlenexMaster.Value value = this.m_value_names[path];
+                DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                 // A value without a type is reported as a trigger.
                 if (value.Type == null)
                 {
@@ -291,7 +291,7 @@ namespace brabevex
                 {
                     return null;
                 }
-                DorlenexMaster.Value value = this.m_value_names[path];
+                DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                 // An explicit Por value takes precedence over every type-based fallback below.
                 if (value.Por != null)
                 {
@@ -350,7 +350,7 @@ namespace brabevex
 
             public String GetValueUnit(DorlenexValuePath path)
             {
-                DorlenexMaster.Value value;
+                DorlenexMaster.ValueGroups.ValueGroup.Value value;
                 if (!this.m_value_names.TryGetValue(path, out value))
                 {
                     return null;
@@ -367,7 +367,7 @@ namespace brabevex
                 uint len = 0;
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.Value value = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                     if (value.Type is DorlenexDevice.TypeArray)
                     {
                         len = ((DorlenexDevice.TypeArray)value.Type).Length;
@@ -387,7 +387,7 @@ namespace brabevex
                 // display.
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.Value value = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                     if (value.Type is DorlenexDevice.TypeArray)
                     {
                         uint lenSpec = ((DorlenexDevice.TypeArray)value.Type).Length;
@@ -417,7 +417,7 @@ namespace brabevex
             {
                 // Throws for an unknown path. Returns false, not an exception, when the value is
                 // not of ASCII type.
-                DorlenexMaster.Value value = this.m_value_names[path];
+                DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                 return value.Type is DorlenexDevice.TypeAscii && ((DorlenexDevice.TypeAscii)value.Type).IsValid(character);
             }
 
@@ -426,7 +426,7 @@ namespace brabevex
             public List<DorlenexDevice.TypeAscii.Range> GetAsciiRangeList(DorlenexValuePath path)
             {
                 List<DorlenexDevice.TypeAscii.Range> var;
-                DorlenexMaster.Value value = this.m_value_names[path];
+                DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                 if (value.Type is DorlenexDevice.TypeAscii)
                 {
                     var = ((DorlenexDevice.TypeAscii)value.Type).Ranges;
@@ -452,7 +452,7 @@ namespace brabevex
                 uint len = 0;
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.Value value = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                     if (value.Type is DorlenexDevice.TypeString)
                     {
                         len = ((DorlenexDevice.TypeString)value.Type).MaxLength;
@@ -475,7 +475,7 @@ namespace brabevex
             {
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.Value value = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                     if (value.Type is DorlenexDevice.TypeString)
                     {
                         uint maxLen = ((DorlenexDevice.TypeString)value.Type).MaxLength;
@@ -551,7 +551,7 @@ namespace brabevex
                     double divider = this.GetValueDivider(path);
                     int decimals = this.GetValueDecimalPlaces(path);
                     ValueSet valueSet = new ValueSet(valueMin, valueMax, decimals, divider);
-                    DorlenexMaster.Value value = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                     if (value.Type is DorlenexDevice.TypeInt)
                     {
                         DorlenexDevice.TypeInt typeInt = (DorlenexDevice.TypeInt)value.Type;
@@ -605,7 +605,7 @@ namespace brabevex
             {
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.Value value2 = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value2 = this.m_value_names[path];
                     if (value2.Type is DorlenexDevice.TypeInt)
                     {
                         DorlenexDevice.TypeInt typeInt = (DorlenexDevice.TypeInt)value2.Type;
@@ -647,7 +647,7 @@ namespace brabevex
             {
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.Value value = this.m_value_names[path];
+                    DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                     if (value.Type is DorlenexDevice.TypeInt)
                     {
                         DorlenexDevice.TypeInt typeInt = (DorlenexDevice.TypeInt)value.Type;
@@ -750,9 +750,9 @@ namespace brabevex
                     }
                 }
 
-                foreach (DorlenexMaster.ValueGroup group in groups)
+                foreach (DorlenexMaster.ValueGroups.ValueGroup group in groups)
                 {
-                    foreach (DorlenexMaster.Value value in group)
+                    foreach (DorlenexMaster.ValueGroups.ValueGroup.Value value in group)
                     {
                         string value_name = value.Id;
                         DorlenexValuePath path = new DorlenexValuePath(manufacturer_id, device_id, value_name);
@@ -794,7 +794,7 @@ namespace brabevex
                         }
                     }
 
-                    foreach (DorlenexMaster.ValueGroup group in mm.GetValueGroups(this[i]))
+                    foreach (DorlenexMaster.ValueGroups.ValueGroup group in mm.GetValueGroups(this[i]))
                     {
 
                         // The buffer is shared by all groups, so it must be emptied before the
@@ -802,7 +802,7 @@ namespace brabevex
                         list.Clear();
                         bool add = false;
 
-                        foreach (DorlenexMaster.Value value in group)
+                        foreach (DorlenexMaster.ValueGroups.ValueGroup.Value value in group)
                         {
                             string value_name = value.Id;
                             DorlenexValuePath path = new DorlenexValuePath(manufacturer_id, device_id, value_name);
@@ -875,7 +875,7 @@ namespace brabevex
 
 
             /* Vorraussetzung: ExploreMap() muß bereits aufgerufen worden sein*/
-            public DorlenexMaster.ValueGroup GetGroupByMember(DorlenexValuePath path)
+            public DorlenexMaster.ValueGroups.ValueGroup GetGroupByMember(DorlenexValuePath path)
             {
                 // Throws KeyNotFoundException when the path is not in the explored map.
                 return m_groups[path];
@@ -884,9 +884,9 @@ namespace brabevex
             /// Linear search through all explored values using Equals. Returns null when the value
             /// is not registered.
             /// </summary>
-            public DorlenexValuePath GetValuePathByValue(DorlenexMaster.Value val)
+            public DorlenexValuePath GetValuePathByValue(DorlenexMaster.ValueGroups.ValueGroup.Value val)
             {
-                foreach (KeyValuePair<DorlenexValuePath, DorlenexMaster.Value> entry in m_value_names)
+                foreach (KeyValuePair<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup.Value> entry in m_value_names)
                 {
                     if (entry.Value.Equals(val))
                         return entry.Key;
@@ -927,7 +927,7 @@ namespace brabevex
 
                 if (m_value_names == null)
                 {
-                    m_value_names = new Dictionary<DorlenexValuePath, DorlenexMaster.Value>();
+                    m_value_names = new Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup.Value>();
                 }
                 else
                 {
@@ -936,7 +936,7 @@ namespace brabevex
 
                 if (m_groups == null)
                 {
-                    m_groups = new Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroup>();
+                    m_groups = new Dictionary<DorlenexValuePath, DorlenexMaster.ValueGroups.ValueGroup>();
                 }
                 else
                 {
@@ -974,9 +974,9 @@ namespace brabevex
                         DorlenexMaster.ValueGroups groups = mm.GetValueGroups(i2c_address);
                         if (groups != null)
                         {
-                            foreach (DorlenexMaster.ValueGroup group in groups)
+                            foreach (DorlenexMaster.ValueGroups.ValueGroup group in groups)
                             {
-                                foreach (DorlenexMaster.Value value in group)
+                                foreach (DorlenexMaster.ValueGroups.ValueGroup.Value value in group)
                                 {
                                     try
                                     {

@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Runtime.Serialization;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.Board;
+using BusTypes = brabevex.I2cApi.DotNet.Board.BusTypes;
 
 namespace brabevex.I2cStudio.FunctionWindows.Master.OldFileFormatParser
 {
