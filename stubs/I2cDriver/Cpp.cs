@@ -65,6 +65,7 @@ namespace brabevex.I2cApi.Cpp
 		public void Done() {
 			if (m_sim != IntPtr.Zero) {
 				Sim.IsOpen = false;
+				Sim.StopTracer();
 				GCHandle.FromIntPtr( m_sim ).Free();
 			}
 			SetHandle( IntPtr.Zero );

@@ -249,6 +249,12 @@ namespace brabevex.I2cApi.Cpp
 		public int InputTestpinChanges( System.Collections.IList into, int max ) { return 0; }
 
 		/// Takes up to max recorded tracer messages (recorded while the tracer is enabled)
+		/// Closing the board stops its tracer and drops what nobody received
+		public void StopTracer() {
+			TracerEnabled = false;
+			m_trace.Clear();
+		}
+
 		public List<STracerMessage> ReceiveMessages( int max ) {
 			int n = Math.Min( max, m_trace.Count );
 			List<STracerMessage> msgs = m_trace.GetRange( 0, n );
