@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.BoardRemote;
+using static brabevex.I2cApi.DotNet.BoardRemote;
 using brabevex.I2cStudio;
 
 
@@ -260,12 +260,19 @@ namespace i2ctelos_config
 			}
 			else
 			{
-				board_type_value = BoardType.Dummy;
+				board_type_value = BoardType.DUMMY;
 			}
 			object board_serial_number = key.GetValue("BoardSerialNumber", Microsoft.Win32.RegistryValueKind.DWord);
 			// The DWORD comes back boxed as int, so it is unboxed as int before narrowing to
 			// ushort.
-			m_board_selection.SelectBoard(board_type_value, (ushort)(int)board_serial_number);
+			try
+			{
+				m_board_selection.SelectBoard(board_type_value, (ushort)(int)board_serial_number);
+			}
+			catch (ArgumentException)
+			{
+				// The stored board is not listed: the control keeps its own selection, or none.
+			}
 
 			HardwareInfo hwinfo = m_board_selection.GetHardwareInfo();
 			if (null != hwinfo)

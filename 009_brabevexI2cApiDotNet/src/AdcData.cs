@@ -3,7 +3,7 @@ using System.Security.Permissions;
 namespace brabevex.I2cApi.DotNet
 {
 	/// Samples of one ADC capture
-	public sealed class AdcData
+	public sealed partial class AdcData
 	{
 		/// Samples of SCL and SDA (0: low .. 255: high, in units of adc_vcc / 255)
 		public ArrayListByte data_scl = new ArrayListByte();

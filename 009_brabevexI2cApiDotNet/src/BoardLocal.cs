@@ -13,5 +13,8 @@ namespace brabevex.I2cApi.DotNet
 		/// driver requires none, as the hardware info of its boards reports
 		/// (HardwareInfo.RequiredServiceContract).
 		public DateTime RequiredServiceContract { get { return DateTime.MinValue; } }
+
+		/// Version of the scheduler the board is attached to: the local scheduler runs in this API
+		public Version SchedulerVersion { get { return typeof( Board ).Assembly.GetName().Version; } }
 	}
 }

@@ -138,6 +138,9 @@ namespace brabevex.I2cApi.DotNet
 		}
 
 		/// Creates a board object on the scheduler at ip_address, with that scheduler's password
+		public Board CreateBoard(string ip_address, ushort ip_port) { return CreateBoard(ip_address, ip_port, ip_address); }
+
+		/// Creates a board object on the scheduler at ip_address, with that scheduler's password
 		private Board CreateBoard(string ip_address, ushort ip_port, string dns_name)
 		{
 			string password = "";

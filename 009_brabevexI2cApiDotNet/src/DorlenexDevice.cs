@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace brabevex.I2cApi.DotNet
 {
-	public sealed class DorlenexDevice : ICloneable
+	public sealed partial class DorlenexDevice : ICloneable
 	{
 		public ArrayList i2c_addresses;
 		public string manufacturer;
@@ -56,6 +56,7 @@ namespace brabevex.I2cApi.DotNet
 			new_obj.bus_type = bus_type;
 			new_obj.pec_support = pec_support;
 			new_obj.busy_signal = busy_signal;
+			new_obj.smbus_udid = smbus_udid;
 			new_obj.registers = (Hashtable)registers.Clone();
 			new_obj.types = (Hashtable)types.Clone();
 			new_obj.values = (ArrayList)values.Clone();
@@ -205,7 +206,7 @@ namespace brabevex.I2cApi.DotNet
 			NACK = 1
 		}
 		
-		public sealed class Register : ICloneable
+		public sealed partial class Register : ICloneable
 		{
 			public enum Format
 			{
@@ -257,7 +258,7 @@ namespace brabevex.I2cApi.DotNet
 			public bool por_available;
 		}
 		
-		public abstract class Type : ICloneable
+		public abstract partial class Type : ICloneable
 		{
 			public Type()
 			{
@@ -269,9 +270,9 @@ namespace brabevex.I2cApi.DotNet
 			public string id;
 		}
 		
-		public sealed class TypeInt : Type
+		public sealed partial class TypeInt : Type
 		{
-			public sealed class ValueNameInt32 : ICloneable
+			public sealed partial class ValueNameInt32 : ICloneable
 			{
 				public ValueNameInt32()
 				{
@@ -313,7 +314,7 @@ namespace brabevex.I2cApi.DotNet
 				public string name;
 			}
 
-			public sealed class ValueNameUInt32 : ICloneable
+			public sealed partial class ValueNameUInt32 : ICloneable
 			{
 				public ValueNameUInt32()
 				{
@@ -374,6 +375,7 @@ namespace brabevex.I2cApi.DotNet
 				new_type.stop_range_s = stop_range_s;
 				new_type.signed_value = signed_value;
 				new_type.divider = divider;
+				new_type.formula = formula;
 				// Shallow clone: the value name entries are shared with the source type.
 				new_type.value_names = (ArrayList)value_names.Clone();
 				
@@ -438,9 +440,9 @@ namespace brabevex.I2cApi.DotNet
 			public ArrayList value_names;
 		}
 		
-		public sealed class TypeAscii : Type
+		public sealed partial class TypeAscii : Type
 		{
-			public sealed class Range : ICloneable
+			public sealed partial class Range : ICloneable
 			{
 				public object Clone()
 				{
@@ -516,7 +518,7 @@ namespace brabevex.I2cApi.DotNet
 			public ArrayList ranges;
 		}
 		
-		public sealed class TypeString : Type
+		public sealed partial class TypeString : Type
 		{
 			public TypeString()
 			{
@@ -538,7 +540,7 @@ namespace brabevex.I2cApi.DotNet
 			public string allowed_ascii;
 		}
 		
-		public sealed class TypeArray : Type
+		public sealed partial class TypeArray : Type
 		{
 			public TypeArray()
 			{
@@ -557,7 +559,7 @@ namespace brabevex.I2cApi.DotNet
 			public uint length;
 		}
 		
-		public sealed class Value : ICloneable
+		public sealed partial class Value : ICloneable
 		{
 			public enum Direction
 			{
@@ -566,7 +568,7 @@ namespace brabevex.I2cApi.DotNet
 				WRITE_ONLY = 2
 			}
 			
-			public sealed class Source : ICloneable
+			public sealed partial class Source : ICloneable
 			{
 				public Source()
 				{

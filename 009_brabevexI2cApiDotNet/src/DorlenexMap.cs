@@ -57,6 +57,7 @@ namespace brabevex.I2cApi.DotNet
                 else
                     e.dorlenex = null;
                 e.alias = (string) alias.Clone();
+                e.plugin_filename = plugin_filename;
 
                 return e;
             }
@@ -65,6 +66,7 @@ namespace brabevex.I2cApi.DotNet
             public string                 dorlenex_filename = null;
             public DorlenexDevice              dorlenex = null;
             public string                 alias = null;
+            public string                 plugin_filename = "";  //!< Plug-in file (see DorlenexMap.SetPlugInFile), "" if none.
         }
 
         /// <summary>
@@ -87,12 +89,18 @@ namespace brabevex.I2cApi.DotNet
             public ArrayList        m_i2c_addresses = null;
             public ArrayList        m_alias_names = null;
             public ArrayList        m_dorlenex_files = null;
+            public ArrayList        m_plugin_files = null;
 
             public SerializationData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             {
                 m_i2c_addresses = info.GetValue("i2c_addresses", typeof(ArrayList)) as ArrayList;
                 m_alias_names = info.GetValue("alias_names", typeof(ArrayList)) as ArrayList;
                 m_dorlenex_files = info.GetValue("dorlenex_files", typeof(ArrayList)) as ArrayList;
+                // Data stored before plug-in files were mapped has no such list.
+                m_plugin_files = new ArrayList();
+                foreach (System.Runtime.Serialization.SerializationEntry entry in info)
+                    if (entry.Name == "plugin_files")
+                        m_plugin_files = entry.Value as ArrayList;
             }
 
             public SerializationData()
@@ -100,6 +108,7 @@ namespace brabevex.I2cApi.DotNet
                 m_i2c_addresses = new ArrayList();
                 m_alias_names = new ArrayList();
                 m_dorlenex_files = new ArrayList();
+                m_plugin_files = new ArrayList();
             }
 
             public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
@@ -110,6 +119,7 @@ namespace brabevex.I2cApi.DotNet
                 info.AddValue("i2c_addresses", m_i2c_addresses);
                 info.AddValue("alias_names", m_alias_names);
                 info.AddValue("dorlenex_files", m_dorlenex_files);
+                info.AddValue("plugin_files", m_plugin_files);
             }
 
             /// <summary>
@@ -609,6 +619,7 @@ namespace brabevex.I2cApi.DotNet
 						serialization.m_i2c_addresses.Add(enu.Key);
 						serialization.m_alias_names.Add(entry.alias);
 						serialization.m_dorlenex_files.Add(entry.dorlenex_filename);
+						serialization.m_plugin_files.Add(entry.plugin_filename);
 					}
 				}
 
@@ -648,6 +659,8 @@ namespace brabevex.I2cApi.DotNet
 					if(alias == null)
 						continue;
 					SetAlias(addr, alias);
+					if(i < value.m_plugin_files.Count && value.m_plugin_files[i] is string)
+						SetPlugInFile(addr, (string) value.m_plugin_files[i]);
 
 					string dorlenex = value.m_dorlenex_files[i] as string;
 					if(dorlenex == null)

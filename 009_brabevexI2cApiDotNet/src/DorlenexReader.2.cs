@@ -48,6 +48,11 @@ namespace brabevex.I2cApi.DotNet
 						case "auto_inc":			ParseSubAddrAutoInc(dev); break;
 						case "bus_type":			ParseBusType(dev); break;
 						case "busy_signal":			ParseBusySignal(dev); break;
+						case "udid":
+							dev.smbus_udid = new DorlenexDevice.Udid();
+							dev.smbus_udid.VendorId = (ushort)Str2UInt32(m_xml_reader.GetAttribute("vendor_id"));
+							dev.smbus_udid.DeviceId = (ushort)Str2UInt32(m_xml_reader.GetAttribute("device_id"));
+							break;
 						case "registers":
 							if (m_header_only)
 								return dev;
@@ -154,6 +159,7 @@ namespace brabevex.I2cApi.DotNet
 
 			string divider = m_xml_reader.GetAttribute("divider");
 			type_int.divider = (divider == null) ? 1 : double.Parse(divider, m_culture);
+			type_int.formula = m_xml_reader.GetAttribute("formula") ?? "";
 			return type_int;
 		}
 

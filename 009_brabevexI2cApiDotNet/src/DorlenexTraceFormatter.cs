@@ -483,6 +483,7 @@ namespace brabevex.I2cApi.DotNet
 		private void DorlenexMapChangedHandler()
 		{
 			 ClearCache();
+			 m_plugin_manager = null;
 		}
 
 		/// <summary>
@@ -1189,6 +1190,7 @@ namespace brabevex.I2cApi.DotNet
 			public List<RawSubMessageBase>   m_raw_msg;
 			public List<RegisterMessageBase> m_register_msg;
 			public List<ValueMessageBase>    m_value_msg;
+			public List<PlugInMessageBase>   m_plugin_msg;
 		}
 	}
 }

@@ -32,6 +32,7 @@ namespace brabevex.I2cApi.DotNet
 			WriteSubAddress(device);
 			WriteAutoInc(device);
 			WriteBusType(device);
+			WriteUdid(device);
 			WriteBusySignalling(device);
 
 			m_xml_writer.WriteStartElement("registers");
@@ -48,6 +49,19 @@ namespace brabevex.I2cApi.DotNet
 
 			m_xml_writer.WriteEndElement();
 			m_xml_writer.WriteEndDocument();
+		}
+
+		/// <summary>
+		/// The SMBus UDID, if the device has one: e.g. &lt;udid vendor_id="0x1234" device_id="0x0001"/&gt;.
+		/// </summary>
+		private void WriteUdid(DorlenexDevice device)
+		{
+			if(device.smbus_udid == null)
+				return;
+			m_xml_writer.WriteStartElement("udid");
+			WriteUInt32Attribute("vendor_id", device.smbus_udid.VendorId);
+			WriteUInt32Attribute("device_id", device.smbus_udid.DeviceId);
+			m_xml_writer.WriteEndElement();
 		}
 
 		/// <summary>

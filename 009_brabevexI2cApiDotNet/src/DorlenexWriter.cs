@@ -353,6 +353,9 @@ namespace brabevex.I2cApi.DotNet
 			if(type.divider != 1)
 				m_xml_writer.WriteAttributeString("divider", type.divider.ToString(m_culture));
 
+			if(type.formula != "")
+				m_xml_writer.WriteAttributeString("formula", type.formula);
+
 			for(int index = 0; index < type.value_names.Count; index++)
 			{
 				WriteTypeIntValue(type.value_names[index]);

@@ -18,6 +18,17 @@ namespace brabevex.I2cApi.DotNet
 
 		public BoardType BoardType { get { return board_type; } set { board_type = value; } }
 		public ushort SerialNumber { get { return serial_number; } set { serial_number = value; } }
+		public ulong InternalSerialNumber { get { return internal_serial_number; } }
+		/// The version numbers by name
+		public System.Collections.Generic.Dictionary<string, Version> Versions { get {
+				System.Collections.Generic.Dictionary<string, Version> result = new System.Collections.Generic.Dictionary<string, Version>();
+				foreach (System.Collections.DictionaryEntry entry in versions) {
+					VersionNumber v = (VersionNumber)entry.Value;
+					result[entry.Key.ToString()] = new Version( v.major, v.minor, v.build );
+				}
+				return result;
+			}
+		}
 		/// Address of the scheduler the board is attached to (IPAddress.None if not set)
 		public IPAddress IpAddress { get {
 				IPAddress address;

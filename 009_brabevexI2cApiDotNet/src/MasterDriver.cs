@@ -55,6 +55,7 @@ namespace brabevex.I2cApi.DotNet
 				for (int i = 0; i < msgs.Count; ++i) {
 					MasterMessage msg = msgs.GetItemAsMasterMessage( i );
 					MasterMessageRx rx = msg as MasterMessageRx;
+					msg.WeakTermination = bus.TerminationScl == 0xFFFFFFFF || bus.TerminationSda == 0xFFFFFFFF;
 					bus.Start();
 					if (!SendAddress( bus, msg.Address, rx != null )) {
 						throw new ExceptionMasterAddress( msg.Address );

@@ -5,7 +5,7 @@ namespace brabevex.I2cApi.DotNet {
 	/// Base for I2C master messages. The address and payload passed in are cloned, so later changes
 	/// by the caller do not reach the message.
 	/// </summary>
-	public abstract class MasterMessage : System.ICloneable {
+	public abstract partial class MasterMessage : System.ICloneable {
 		private I2cAddress	m_i2c_address;
 		private ArrayListByte	m_data;
 

@@ -20,7 +20,7 @@ namespace brabevex.I2cApi.DotNet
 	/// after a criterion is set to search a ParsedTracerMessageList.
 	/// </para>
 	/// </remarks>
-	public sealed class TraceDataFind
+	public sealed partial class TraceDataFind
 	{
 		/// <summary>
 		/// All constants defining the search behaviour 

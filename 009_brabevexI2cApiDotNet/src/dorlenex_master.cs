@@ -246,7 +246,7 @@ namespace brabevex.I2cApi.DotNet
 			/// <summary>
 			/// 
 			/// </summary>
-			public sealed class ValueGroup : ArrayList
+			public sealed partial class ValueGroup : ArrayList
 			{
 				/// <summary>
 				/// From the base class cast to the appropiate reference type .
@@ -260,7 +260,7 @@ namespace brabevex.I2cApi.DotNet
 				/// <summary>
 				/// 
 				/// </summary>
-				public sealed class Value
+				public sealed partial class Value
 				{
 					/// <summary>
 					/// 

@@ -154,7 +154,7 @@ namespace brabevex.I2cStudio
 			try
 			{
 				// If reading throws, the current device and title stay as they are.
-				this.DorlenexDevice = dorlenex_reader.Read(m_path);
+				this.DorlenexDevice = dorlenex_reader.Read(m_path, null);
 			}
 			catch (Exception ex)
 			{

@@ -191,7 +191,7 @@ namespace brabevex.I2cStudio
 				else
 				{
 					brabevex.I2cApi.DotNet.I2cAddressRange addr_range = (brabevex.I2cApi.DotNet.I2cAddressRange)o;
-					ret_val.AddRange(addr_range.I2cAddressesAsArray);
+					ret_val.AddRange((brabevex.I2cApi.DotNet.I2cAddress[])addr_range.I2cAddressesAsArray.ToArray(typeof(brabevex.I2cApi.DotNet.I2cAddress)));
 				}
 			}
 
@@ -220,16 +220,14 @@ namespace brabevex.I2cStudio
 				}
 				else
 				{
-					// Clone before incrementing so the ++ cannot alter the Last of the range being
-					// built.
-					brabevex.I2cApi.DotNet.I2cAddress next_addr = (brabevex.I2cApi.DotNet.I2cAddress)current_addr_range.Last.Clone();
-					next_addr++;
+					brabevex.I2cApi.DotNet.I2cAddress last_addr = current_addr_range.Last;
 
-					// Merging only happens if == compares address values. Example: checked 0x10,
-					// 0x11, 0x12, 0x20 give one range 0x10..0x12 and the single address 0x20.
-					if (addr==next_addr)
+					// An address of the same width that follows the range's last one extends it.
+					// Example: checked 0x10, 0x11, 0x12, 0x20 give one range 0x10..0x12 and the
+					// single address 0x20.
+					if (addr.IsTenBitAddress == last_addr.IsTenBitAddress && addr.Address == last_addr.Address + 1)
 					{
-						current_addr_range.Last = addr;
+						current_addr_range = new brabevex.I2cApi.DotNet.I2cAddressRange(current_addr_range.First, addr);
 					}
 					else
 					{
@@ -299,7 +297,7 @@ namespace brabevex.I2cStudio
 			m_txt_name.Text					= m_dorlenex_device.Name;
 			m_txt_description.Text			= m_dorlenex_device.Description;
 
-			if (m_dorlenex_device.I2cBusType == brabevex.I2cApi.DotNet.DorlenexDevice.BusType.I2c)
+			if (m_dorlenex_device.I2cBusType == brabevex.I2cApi.DotNet.DorlenexDevice.BusType.I2C)
 			{
 				m_cmb_bus_type.Text			= "I2C";
 			}
@@ -310,7 +308,7 @@ namespace brabevex.I2cStudio
 
 			m_cmb_width.Text				= m_dorlenex_device.SubAddrWidth.ToString();
 
-			if (m_dorlenex_device.SubAddrByteOrdering == brabevex.I2cApi.DotNet.DorlenexDevice.ByteOrdering.BigEndian)
+			if (m_dorlenex_device.SubAddrByteOrdering == brabevex.I2cApi.DotNet.DorlenexDevice.ByteOrdering.BIG_ENDIAN)
 			{
 				m_cmb_byte_ordering.Text	= "Big Endian";
 			}
@@ -379,22 +377,22 @@ namespace brabevex.I2cStudio
 			// Any text other than "I2C" is stored as SMBus.
 			if (m_cmb_bus_type.Text == "I2C")
 			{
-				m_dorlenex_device.I2cBusType = brabevex.I2cApi.DotNet.DorlenexDevice.BusType.I2c;
+				m_dorlenex_device.I2cBusType = brabevex.I2cApi.DotNet.DorlenexDevice.BusType.I2C;
 			}
 			else
 			{
-				m_dorlenex_device.I2cBusType = brabevex.I2cApi.DotNet.DorlenexDevice.BusType.SmBus;
+				m_dorlenex_device.I2cBusType = brabevex.I2cApi.DotNet.DorlenexDevice.BusType.SMB;
 			}
 
 			// Get some device info from GUI
 			m_dorlenex_device.SubAddrWidth				= uint.Parse(m_cmb_width.Text);
 			if (m_cmb_byte_ordering.Text == "Big Endian")
 			{
-				m_dorlenex_device.SubAddrByteOrdering	= brabevex.I2cApi.DotNet.DorlenexDevice.ByteOrdering.BigEndian;
+				m_dorlenex_device.SubAddrByteOrdering	= brabevex.I2cApi.DotNet.DorlenexDevice.ByteOrdering.BIG_ENDIAN;
 			}
 			else
 			{
-				m_dorlenex_device.SubAddrByteOrdering	= brabevex.I2cApi.DotNet.DorlenexDevice.ByteOrdering.LittleEndian;
+				m_dorlenex_device.SubAddrByteOrdering	= brabevex.I2cApi.DotNet.DorlenexDevice.ByteOrdering.LITTLE_ENDIAN;
 			}
 
 

@@ -571,7 +571,7 @@ namespace brabevex.I2cStudio {
          // InvariantCulture.
          type_int.Formula = txt.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator);
 
-         type_int.ValueNames = (List<DorlenexDevice.TypeInt.ValueName>)row.Tag;
+         type_int.ValueNames = (IList<DorlenexDevice.TypeInt.ValueName>)row.Tag;
 
          return type_int;
       }
@@ -939,7 +939,7 @@ namespace brabevex.I2cStudio {
       /// <param name="result">List of range value names.</param>
       /// <param name="start">Start.</param>
       /// <param name="stop">Stop.</param>
-      private void CheckRangeValueNameUInt32(List<DorlenexDevice.TypeInt.ValueName> val_names, List<DorlenexDevice.TypeInt.ValueName> result, uint start, uint stop) {
+      private void CheckRangeValueNameUInt32(List<DorlenexDevice.TypeInt.ValueName> val_names, IList<DorlenexDevice.TypeInt.ValueName> result, uint start, uint stop) {
          // Check start/stop range
          DorlenexDevice.TypeInt.ValueNameUInt32 type = new DorlenexDevice.TypeInt.ValueNameUInt32();
          type.Start = start; type.Stop = stop;
@@ -965,7 +965,7 @@ namespace brabevex.I2cStudio {
       /// <param name="result">List of range value names.</param>
       /// <param name="start">Start.</param>
       /// <param name="stop">Stop.</param>
-      private void CheckRangeValueNameInt32(List<DorlenexDevice.TypeInt.ValueName> val_names, List<DorlenexDevice.TypeInt.ValueName> result, int start, int stop) {
+      private void CheckRangeValueNameInt32(List<DorlenexDevice.TypeInt.ValueName> val_names, IList<DorlenexDevice.TypeInt.ValueName> result, int start, int stop) {
          // Check start/stop range
          DorlenexDevice.TypeInt.ValueNameInt32 type = new DorlenexDevice.TypeInt.ValueNameInt32();
          type.Start = start; type.Stop = stop;

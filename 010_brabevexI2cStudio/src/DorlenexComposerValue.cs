@@ -251,13 +251,13 @@ namespace brabevex.I2cStudio
 
 			// Direction
 			switch (val.DirectionOfValue) {
-			case DorlenexDevice.Value.Direction.READ:
+			case DorlenexDevice.Value.Direction.READ_ONLY:
 				row.Cells [m_cmb_access.Index].Value = m_cmb_text [(int) CMB_TEXT.READ];
 				break;
 			case DorlenexDevice.Value.Direction.READ_WRITE:
 				row.Cells [m_cmb_access.Index].Value = m_cmb_text [(int) CMB_TEXT.READ_WRITE];
 				break;
-			case DorlenexDevice.Value.Direction.WRITE:
+			case DorlenexDevice.Value.Direction.WRITE_ONLY:
 				row.Cells [m_cmb_access.Index].Value = m_cmb_text [(int) CMB_TEXT.WRITE];
 				break;
 			}
@@ -311,11 +311,11 @@ namespace brabevex.I2cStudio
 			// Any text other than R or R/W maps to WRITE. A null cell throws here, and callers
 			// treat that as an unconvertible row.
 			if (direction.Equals (m_cmb_text [(int) CMB_TEXT.READ])) {
-				val.DirectionOfValue = brabevex.I2cApi.DotNet.DorlenexDevice.Value.Direction.READ;
+				val.DirectionOfValue = brabevex.I2cApi.DotNet.DorlenexDevice.Value.Direction.READ_ONLY;
 			} else if (direction.Equals (m_cmb_text [(int) CMB_TEXT.READ_WRITE])) {
 				val.DirectionOfValue = brabevex.I2cApi.DotNet.DorlenexDevice.Value.Direction.READ_WRITE;
 			} else {
-				val.DirectionOfValue = brabevex.I2cApi.DotNet.DorlenexDevice.Value.Direction.WRITE;
+				val.DirectionOfValue = brabevex.I2cApi.DotNet.DorlenexDevice.Value.Direction.WRITE_ONLY;
 			}
 
 			// Type
@@ -350,7 +350,7 @@ namespace brabevex.I2cStudio
 			val.Offset = String2Int ((string) row.Cells [m_txt_offset.Index].Value);
 
 			// Sources
-			val.Sources = (List<DorlenexDevice.Value.Source>) row.Tag;
+			val.Sources = (IList<DorlenexDevice.Value.Source>) row.Tag;
 
 			return val;
 		}

@@ -64,7 +64,7 @@ namespace brabevex.I2cStudio
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Dictionary<string, DorlenexDevice.Register> DorlenexDeviceRegister
+        public IDictionary<string, DorlenexDevice.Register> DorlenexDeviceRegister
         {
             get;
             set;
@@ -164,9 +164,8 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// Lists only the registers usable for the value's direction. READ_WRITE_INT is always
-        /// listed. READ_INT and SWITCH are listed for any direction but INOUT. Other formats need
-        /// sub-address read for IN, write for OUT, and both for INOUT.
+        /// Lists only the registers usable for the value's direction: registers need sub-address
+        /// read for READ_ONLY, write for WRITE_ONLY, and both for READ_WRITE.
         /// </summary>
         private void FillRegisterComboBox()
         {
@@ -175,19 +174,10 @@ namespace brabevex.I2cStudio
             {
                 switch (pair.Value.FormatOfRegister)
                 {
-                    case DorlenexDevice.Register.Format.READ_WRITE_INT:
-                        break; // accept register, see below
-                    case DorlenexDevice.Register.Format.READ_INT:
-                    case DorlenexDevice.Register.Format.SWITCH:
-                        if (m_dorlenex_device_value.DirectionOfValue != DorlenexDevice.Value.Direction.INOUT)
-                        {
-                            break; // accept register, see below
-                        }
-                        continue;
                     default:
                         switch (m_dorlenex_device_value.DirectionOfValue)
                         {
-                            case DorlenexDevice.Value.Direction.INOUT: // only select compatible registers
+                            case DorlenexDevice.Value.Direction.READ_WRITE: // only select compatible registers
                                 if (!pair.Value.SubAddrReadAvailable)
                                 {
                                     continue;
@@ -197,13 +187,13 @@ namespace brabevex.I2cStudio
                                     continue;
                                 }
                                 break;
-                            case DorlenexDevice.Value.Direction.IN: // only select compatible registers
+                            case DorlenexDevice.Value.Direction.READ_ONLY: // only select compatible registers
                                 if (!pair.Value.SubAddrReadAvailable)
                                 {
                                     continue;
                                 }
                                 break;
-                            case DorlenexDevice.Value.Direction.OUT: // only select compatible registers
+                            case DorlenexDevice.Value.Direction.WRITE_ONLY: // only select compatible registers
                                 if (!pair.Value.SubAddrWriteAvailable)
                                 {
                                     continue;

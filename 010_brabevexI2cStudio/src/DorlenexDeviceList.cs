@@ -18,12 +18,12 @@ namespace brabevex.I2cStudio
         public DorlenexDeviceList(DorlenexMap map)
         {
             m_dorlenex_devices = new Hashtable();
-            System.Collections.Generic.List<DorlenexMap.Device>
+            ArrayList
                 dorlenex_files = map.GetDorlenexFiles(null);
             for (int i = 0; i < dorlenex_files.Count; i++)
             {
-                DorlenexMap.Device dev = dorlenex_files[i];
-                String dorlenex_file_name = dev.file.ToUpper();
+                DorlenexMap.Device dev = (DorlenexMap.Device)dorlenex_files[i];
+                String dorlenex_file_name = dev.dorlenex_file.ToUpper();
                 // Hashtable.Add throws if two device files share a name after upper-casing.
                 m_dorlenex_devices.Add(dorlenex_file_name, dev);
             }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using brabevex.I2cApi;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.DorlenexDevice;
+using static brabevex.I2cApi.DotNet.DorlenexDevice;
 
 namespace brabevex.I2cStudio
 {

@@ -243,7 +243,7 @@ namespace brabevex.I2cStudio
             {
                 return;
             }
-            if ((hwinfo != null) && (hwinfo.BoardType == BoardType.Dummy))
+            if ((hwinfo != null) && (hwinfo.BoardType == BoardType.DUMMY))
             {
                 MessageBox.Show(Language.IsGerman
                   ? "Das \"Dummy\" I2C Interface ist kein reales Stück Hardware.\r\n\r\nDieses I2C Interface kann verwendet werden, um die Features von\r\nI2C Studio zu evaluieren. Um mit einem realen I2C Bus zu kommunizieren,\r\nverwenden Sie bitte ein reales I2C Interface wie z.B. \"Tracii XL 2.0\"\r\n +or \"Connii MM 2.0\"."

@@ -317,11 +317,11 @@ namespace brabevex.I2cStudio
         {
             switch (hw_values.BusType)
             {
-                case Board.BusTypes.I2C:
+                case Board.BusTypes.BUS_TYPE_I2C:
                     m_cmb_bus_type.SelectedIndex = 0;
                     break;
                 // Index 1 exists only when the hardware reports BusTypeSmb.
-                case Board.BusTypes.SMBus:
+                case Board.BusTypes.BUS_TYPE_SMB:
                     m_cmb_bus_type.SelectedIndex = 1;
                     break;
             }
@@ -383,12 +383,12 @@ namespace brabevex.I2cStudio
             if (m_cmb_bus_type.SelectedIndex == 1)
             {
                 // SMBus
-                hw_values.BusType = Board.BusTypes.SMBus;
+                hw_values.BusType = Board.BusTypes.BUS_TYPE_SMB;
             }
             else
             {
                 // I2C (0)
-                hw_values.BusType = Board.BusTypes.I2C;
+                hw_values.BusType = Board.BusTypes.BUS_TYPE_I2C;
             }
         }
 

@@ -5,6 +5,7 @@ using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio
 {
+#if EINTELRECTYPE_COPY // EIntelRecType.Settings.cs holds the enum with the names the code uses
 	/// <summary>
 	/// IntelHex file format supported record types.
 	/// </summary>
@@ -26,6 +27,7 @@ namespace brabevex.I2cStudio
 		/// </summary>
 		UNKNOWN = 0xff
 	}
+#endif
 
 
 

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using brabevex.corelib;
-using brabevex.businesslogic;
-using brabevex.businesslogic.subfields;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Soap;
 using ICSharpCode.SharpZipLib.Zip;

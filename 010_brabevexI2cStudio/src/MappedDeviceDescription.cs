@@ -156,10 +156,10 @@ namespace brabevex.I2cStudio {
             string device_name = String.Empty;
             DorlenexMap.Device device = map.GetDorlenexFileDescription( i2c_address );
             if (device != null) {
-                if (device.Manufacturer != null)
-                    manufacturer = device.Manufacturer;
-                if (device.Name != null)
-                    device_name = device.Name;
+                if (device.manufacturer != null)
+                    manufacturer = device.manufacturer;
+                if (device.name != null)
+                    device_name = device.name;
             }
 
             foreach (DorlenexMaster.ValueGroups.ValueGroup group in groups) {
@@ -186,7 +186,7 @@ namespace brabevex.I2cStudio {
                 DorlenexMap.Device device = map.GetDorlenexFileDescription( address );
 
                 if (device != null) {
-                    list.Add( new MappedDeviceDescription( address, device.Manufacturer, device.Name, map.GetAlias( address ), GetValues( address, map ) ) );
+                    list.Add( new MappedDeviceDescription( address, device.manufacturer, device.name, map.GetAlias( address ), GetValues( address, map ) ) );
                 }
                 else {
                     list.Add( new MappedDeviceDescription( address, map.GetAlias( address ) ) );

@@ -169,7 +169,7 @@ namespace brabevex.I2cStudio
 			// check is required for the SMBus because this doesn't allow
 			// all standard I2C baudrates
 			//
-			if( HardwareValues.BusType == BusTypes.Clock_Data )
+			if( HardwareValues.BusType == BusTypes.BUS_TYPE_I2C )
 			{
 				// A clock/data bus gets the I2C limits (up to 1 MHz). Every other bus type gets
 				// the SMBus limits of 10 kHz to 100 kHz.

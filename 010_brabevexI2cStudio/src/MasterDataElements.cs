@@ -346,11 +346,11 @@ namespace brabevex.I2cStudio
                 // them.
                 if (message is DorlenexMasterMessageTx)
                 {
-                    needs_default = message.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.OUT;
+                    needs_default = message.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.READ_ONLY;
                 }
                 else
                 {
-                    needs_default = message.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.IN;
+                    needs_default = message.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.WRITE_ONLY;
                 }
 
                 if (!needs_default)
@@ -364,7 +364,7 @@ namespace brabevex.I2cStudio
                 {
                     DorlenexDevice.TypeArray array_type = (DorlenexDevice.TypeArray)message.get_Type(i);
                     List<byte> empty_array = new List<byte>(new byte[(int)array_type.Length]);
-                    message.set_DataAsArray(i, empty_array);
+                    message.set_DataAsArray(message.ValueGroup[i].Id, empty_array);
                 }
                 else if (message.get_Type(i) is DorlenexDevice.TypeInt)
                 {
@@ -374,7 +374,7 @@ namespace brabevex.I2cStudio
                     // lies in range. A range of 10..20 gives 10.
                     if (int_type.SignedValue)
                     {
-                        message.set_DataAsInt(i, int_type.StartRangeS);
+                        message[i] = int_type.StartRangeS;
                     }
                     else
                     {
@@ -820,14 +820,14 @@ namespace brabevex.I2cStudio
                             // might also be larger when passed from HEX String inputs.
                             while (tmp.Count > number_bytes_array) { tmp.RemoveAt(tmp.Count - 1); }
                             while (tmp.Count < number_bytes_array) { tmp.Add(0x00); }
-                            message.set_DataAsArray(i, tmp);
+                            message.set_DataAsArray(message.ValueGroup[i].Id, tmp);
 
                             break;
                         case MasterDorlenexInfo.VALUE_TYPE.INT:
                             // Int32.Parse and UInt32.Parse use the current culture. They throw
                             // FormatException or OverflowException on text that is not a number in
                             // range, and nothing here catches that.
-                            message.set_DataAsInt(i, Int32.Parse(value_content));
+                            message[i] = Int32.Parse(value_content);
 
                             break;
                         case MasterDorlenexInfo.VALUE_TYPE.STRING:

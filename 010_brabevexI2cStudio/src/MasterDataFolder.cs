@@ -50,7 +50,7 @@ namespace brabevex.I2cStudio
 			m_master_elements = new List<IMasterDocumentElement>();
 			m_parent_folder = null;
 
-			Values[ BUS_TYPE ] = BusTypes.None;
+			Values[ BUS_TYPE ] = BusTypes.BUS_TYPE_I2C;
 			Values[ FOLDER_EXPANDED ] = true;
 			Values[ ENABLED ] = true;
 			Values[ FOLDER_NAME ] = "/";
@@ -167,7 +167,7 @@ namespace brabevex.I2cStudio
 				//only root object can have BusType attribute. all sub elements need to refer to root element for BusType
 				if( RootFolder == this )
 				{
-					return GetValueWithDefault<BusTypes>( BUS_TYPE, BusTypes.None );
+					return GetValueWithDefault<BusTypes>( BUS_TYPE, BusTypes.BUS_TYPE_I2C );
 				}
 				else
 				{
@@ -205,7 +205,7 @@ namespace brabevex.I2cStudio
 				// until the restore finishes.
 				m_config_restore = true;
 
-				BusType = value.GetValueWithDefault<BusTypes>( BUS_TYPE, BusTypes.None );
+				BusType = value.GetValueWithDefault<BusTypes>( BUS_TYPE, BusTypes.BUS_TYPE_I2C );
 				Expanded = value.GetValueWithDefault<bool>( FOLDER_EXPANDED, true );
 				Enabled = value.GetValueWithDefault<bool>( ENABLED, true );
 				Name = value.GetValueWithDefault<string>( FOLDER_NAME, String.Empty );

@@ -190,9 +190,13 @@ namespace brabevex.I2cStudio
                         }
                         values[i] = text.ToString().TrimEnd();
                     }
+                    else if (type is DorlenexDevice.TypeAscii)
+                    {
+                        values[i] = message.get_DataAsAscii(i).ToString();
+                    }
                     else
                     {
-                        values[i] = message[i].ToString();
+                        values[i] = ((DorlenexDevice.TypeInt)type).SignedValue ? ((int)message.get_DataAsUInt(i)).ToString() : message.get_DataAsUInt(i).ToString();
                     }
                 }
                 catch (Exception)

@@ -188,7 +188,7 @@ namespace brabevex.I2cStudio
             m_command_byte = cmd.Command.ToString("X2");
             // Clone gives the row its own array, so it keeps showing this run's data even if the
             // message's data changes afterwards.
-            m_rx_data = (byte[])cmd.Data.ToArray().Clone();
+            m_rx_data = (byte[])cmd.Data.ByteArray.Clone();
             m_pec = cmd.WithPec ? PEC_ENABLED : PEC_DISABLED;
         }
 
@@ -196,7 +196,7 @@ namespace brabevex.I2cStudio
         {
             m_type = "Block Write";
             m_command_byte = cmd.Command.ToString("X2");
-            m_tx_data = (byte[])cmd.Data.ToArray().Clone();
+            m_tx_data = (byte[])cmd.Data.ByteArray.Clone();
             m_pec = cmd.WithPec ? PEC_ENABLED : PEC_DISABLED;
         }
 
@@ -215,8 +215,8 @@ namespace brabevex.I2cStudio
             // Both payloads are copied into arrays owned by this row, as with the single block
             // transfers.
             m_type = "Block Write - Block Read Process Call";
-            m_rx_data = (byte[])cmd.DataRx.ToArray().Clone();
-            m_tx_data = (byte[])cmd.DataTx.ToArray().Clone();
+            m_rx_data = (byte[])cmd.DataRx.ByteArray.Clone();
+            m_tx_data = (byte[])cmd.DataTx.ByteArray.Clone();
             m_pec = cmd.WithPec ? PEC_ENABLED : PEC_DISABLED;
             m_command_byte = cmd.Command.ToString("X2");
         }

@@ -337,6 +337,16 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
+        /// Shows the given commands as they stand, e.g. those of the last run in a print lister.
+        /// </summary>
+        public void ShowMessageList(List<BasicApiCommand> command_list)
+        {
+            m_advanced_lister.Clear();
+            m_command_items = command_list;
+            m_advanced_lister.RowCount = m_command_items.Count;
+        }
+
+        /// <summary>
         /// Selects the first row whose command has this document element, compared by reference.
         /// Other objects, or an empty list, do nothing.
         /// </summary>
@@ -497,7 +507,7 @@ namespace brabevex.I2cStudio
 
             for (int i = 0; i < message_list.Count; i++)
             {
-                DrawMessageAddress(row, message_list[i].Address, ref draw_pos);
+                DrawMessageAddress(row, message_list.GetItemAsMasterMessage(i).Address, ref draw_pos);
                 DrawMessageFlags(row, message_list[i], ref draw_pos);
 
                 bool draw_last_line = true;
@@ -662,7 +672,7 @@ namespace brabevex.I2cStudio
 
             MasterDataCommandDorlenex data_command = (MasterDataCommandDorlenex)api_command.DocumentElement;
             ECommandExecutionState state = api_command.ExecutionState;
-            DeviceInfoDorlenex dev_info = data_command.RootFolder.DorlenexInfo;
+            MasterDorlenexInfo dev_info = data_command.RootFolder.DorlenexInfo;
 
             List<ResultListEntry> list_entries = new List<ResultListEntry>();
 
@@ -675,7 +685,7 @@ namespace brabevex.I2cStudio
                 for (int i = 0; i < rx_command.DataCount; i++)
                 {
                     // Don't show entries for write-only fields because these can't be read!
-                    if (rx_command.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.WriteOnly)
+                    if (rx_command.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.WRITE_ONLY)
                     {
                         // On error, a read lists field names without values. Writes below show
                         // their values regardless of the state.
@@ -702,7 +712,7 @@ namespace brabevex.I2cStudio
                     for (int i = 0; i < tx_command.DataCount; i++)
                     {
                         // Don't show entries for read-only fields because these can't be written!
-                        if (tx_command.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.ReadOnly)
+                        if (tx_command.ValueGroup[i].Direction != DorlenexDevice.Value.Direction.READ_ONLY)
                         {
                             list_entries.Add(new ResultListEntry(
                             tx_command.ValueGroup[i].Name,
@@ -1448,7 +1458,7 @@ namespace brabevex.I2cStudio
         private int GetI2cMsgAddrBytes(MasterMessageList message_list, int index)
         {
             int addr_bytes = 0;
-            if (message_list[index].Address.IsTenBitAddress)
+            if (message_list.GetItemAsMasterMessage(index).Address.IsTenBitAddress)
             {
                 if (index == 0)
                 {
@@ -1456,11 +1466,11 @@ namespace brabevex.I2cStudio
                 }
                 else if (index > 0)
                 {
-                    if (false == message_list[index - 1].Address.IsTenBitAddress)
+                    if (false == message_list.GetItemAsMasterMessage(index - 1).Address.IsTenBitAddress)
                     {
                         addr_bytes = 2;
                     }
-                    else if (message_list[index].Address.Equals(message_list[index - 1].Address))
+                    else if (message_list.GetItemAsMasterMessage(index).Address.Equals(message_list.GetItemAsMasterMessage(index - 1).Address))
                     {
                         addr_bytes = 1;
                     }
@@ -1511,7 +1521,7 @@ namespace brabevex.I2cStudio
 
                 if (message_list[i] is MasterMessageTx)
                 {
-                    sub_msg_data_cnt = (ulong)message_list[i].Data.Count;
+                    sub_msg_data_cnt = (ulong)message_list.GetItemAsMasterMessage(i).Data.Count;
                 }
                 else if (message_list[i] is MasterMessageRx)
                 {
@@ -1544,7 +1554,7 @@ namespace brabevex.I2cStudio
 
                     // Here transmit_pos exceeds msg_start_pos by at least 1, and either branch
                     // subtracts at most one, so the unsigned result never wraps.
-                    if (message_list[i].Address.IsTenBitAddress)
+                    if (message_list.GetItemAsMasterMessage(i).Address.IsTenBitAddress)
                         sub_msg_pos = transmit_pos - msg_start_pos - (addr_bytes - 1);
                     else
                         sub_msg_pos = transmit_pos - msg_start_pos - addr_bytes;

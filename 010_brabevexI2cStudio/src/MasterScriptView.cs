@@ -423,7 +423,7 @@ namespace brabevex.I2cStudio
         {
             // Side borders are drawn only on screen. For other devices only the optional top and
             // bottom borders are drawn.
-            if (context.TargetDevice == DrawToLayout.DrawingDevice.Screen)
+            if (context.TargetDevice == DrawingContext.ETargetDevice.SCREEN)
             {
                 //draw outer grid
                 Rectangle area = m_calculated_layout;

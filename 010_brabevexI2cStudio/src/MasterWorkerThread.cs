@@ -556,7 +556,7 @@ namespace brabevex.I2cStudio {
                 }
 
                 foreach (BasicApiCommand cmd in MasterCommands) {
-                    cmd.StopOnError = (master_values.StopOnError == true) ? BasicApiCommand.EInterruptConditions.CONTINUE_ON_ERROR : BasicApiCommand.EInterruptConditions.STOP_ON_ERROR;
+                    cmd.StopOnError = (master_values.StopOnError == true) ? BasicApiCommand.EInterruptConditions.ALL_ERRORS : BasicApiCommand.EInterruptConditions.SYSTEM_ERRORS;
                     cmd.ArbitrationLostHandling = arbitration_lost_handling;
                 }
 
@@ -742,8 +742,8 @@ namespace brabevex.I2cStudio {
 
                     BasicApiCommand.StatusUpdateEventArgs suea = new BasicApiCommand.StatusUpdateEventArgs();
                     suea.CurrentIndex = (int) CurrentMessage;
-                    suea.CurrentPos = (int) e.CurrentPosition;
-                    suea.MaxPos = (int) e.MaximumPosition;
+                    suea.CurrentPos = e.CurrentPosition;
+                    suea.MaxPos = e.MaximumPosition;
 
                     OnStatusChangedBackend();
                     OnStatusMiscInfoChangedBackend(suea);

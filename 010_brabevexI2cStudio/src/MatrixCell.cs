@@ -3563,7 +3563,8 @@ namespace brabevex.I2cStudio
             HTML_CAPTION,
             HTML,
             SEPARATOR,
-            ASCII_TABLE
+            ASCII_TABLE,
+            CSV
         }
 
         public enum ELanguageFormat

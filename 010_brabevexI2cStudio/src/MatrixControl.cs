@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using brabevex.common.i2c_common;
-using brabevex.i2c_dotnet;
 
 namespace brabevex.I2cStudio
 {

@@ -13,7 +13,7 @@ namespace brabevex.I2cStudio
     /// calls after resizing CalculateSizeUpdateCells
     /// calls after insertion of new data CalculateSizeUpdateCells, because of new Window/MatixSize
     /// </summary>
-    public class MatrixScreen
+    public partial class MatrixScreen
     {
         #region Properties
 
@@ -198,6 +198,7 @@ namespace brabevex.I2cStudio
             {
                 m_client_rect_matrix_status = value;
                 m_client_rect_matrix = value;
+                m_width_scroll_bar = 0;
             }
             get
             {
@@ -1209,7 +1210,7 @@ namespace brabevex.I2cStudio
                 MatrixCell matrix_screen_cell = new MatrixCell(1, MatrixCell.ECellType.TEXT);
                 MatrixCell matrix_cvalue_cell = new MatrixCell(1, MatrixCell.ECellType.TEXT);                // safes sizes
 
-                int client_rect_width = ClientRect.Width;
+                int client_rect_width = FixedSizeColoumn ? 0 : ClientRect.Width;
 
                 matrix_screen_cell.Height = 0; // == Highest Line
                 matrix_screen_cell.Width = 0;   // == Widest Line, because all lines have same width

@@ -31,7 +31,7 @@ namespace brabevex.I2cStudio
             ErrorBrush = new SolidBrush(Color.Red);
             this.FontWidthManager = FontWidthManager.FontWidthManagerCreate();
             // false gives colour icons, which matches DrawGdiIconsBlackWhite being left at false.
-            GdiDrawingInstance = new IconsInGdiFormat(false);
+            GdiDrawingInstance = new IconGdiCollection(false);
             AbsTimeMode = MessageViewerControl.ABS_TIME_MODE.SHORT_MODE;
         }
 
@@ -41,11 +41,11 @@ namespace brabevex.I2cStudio
             {
                 // This replaces the instance instead of changing it, so anyone holding the
                 // previous GdiDrawingInstance keeps the old style.
-                GdiDrawingInstance = new IconsInGdiFormat(value);
+                GdiDrawingInstance = new IconGdiCollection(value);
             }
         }
 
-        public IconsInGdiFormat GdiDrawingInstance { 
+        public IconGdiCollection GdiDrawingInstance { 
             get;
             private set;
         }

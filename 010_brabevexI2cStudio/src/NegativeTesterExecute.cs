@@ -326,7 +326,7 @@ namespace brabevex.I2cStudio {
                 AdcData2Svg ad2svg = new AdcData2Svg(AdcDataFileName);
                 try {
                     // Only the first capture is written, even if the list holds more.
-                    ad2svg.Export(m_adc_data[0], Tracer.HardwareInfoOfOpenBoard);
+                    ad2svg.Export((AdcData)m_adc_data[0], Tracer.HardwareInfoOfOpenBoard);
                 } finally {
                     ad2svg.Dispose();
                 }

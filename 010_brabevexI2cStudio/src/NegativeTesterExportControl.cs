@@ -195,7 +195,7 @@ namespace brabevex.I2cStudio
       base.Finish(config_changes);
 
       // check if new data must be calculated in TracerTableOverview class
-      if (config_changes == AcceptDiscard.Accept)
+      if (config_changes == AcceptDiscard.ACCEPT_CONFIG_CHANGES)
       {
         GetCheckBoxData();
 

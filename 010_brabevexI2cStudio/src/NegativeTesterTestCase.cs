@@ -1200,6 +1200,8 @@ namespace brabevex.I2cStudio
         }
         protected virtual void Init()
         {
+            // the cells that CreateResultMatrixLine copies into each result line
+            MatrixDataLine = GetEmptyMatrixLine();
         }
 
         /// <summary>

@@ -44,12 +44,6 @@ namespace brabevex.I2cStudio
 		public NegativeTesterFunctionWindow() : base("The negative tester window") { }
 	}
 
-	public class ScriptFunctionWindow : NotYetBuiltFunctionWindow
-	{
-		public ScriptFunctionWindow() : base("The script window") { }
-		public void ReadDefaultCSharpFile() { }
-	}
-
 	public class WebUpdateFunctionWindow : WebBrowserFunctionWindow
 	{
 		public WebUpdateFunctionWindow() { throw NotYetBuilt.Error("The update check"); }
@@ -64,36 +58,5 @@ namespace brabevex.I2cStudio
 		}
 
 		public BoardRemote.Schedulers SchedulerList { get; set; }
-	}
-
-	public class SlaveDialog : NotYetBuiltDialog
-	{
-		public SlaveDialog() : base("The I2C memory slave") { }
-		public bool SlaveEnableState { get { return false; } }
-	}
-
-	public class VesaDdc : NotYetBuiltDialog
-	{
-		public VesaDdc() : base("The VESA DDC tool") { }
-	}
-
-	public class JedecSpd : NotYetBuiltDialog
-	{
-		public JedecSpd() : base("The JEDEC SPD tool") { }
-	}
-
-	public class SMBusArp : NotYetBuiltDialog
-	{
-		public SMBusArp() : base("The SMBus ARP tool") { }
-	}
-
-	public class DorlenexCompilerDialog : NotYetBuiltDialog
-	{
-		public DorlenexCompilerDialog() : base("The DORLENEX compiler") { }
-	}
-
-	public class DorlenexComposerDialog : NotYetBuiltDialog
-	{
-		public DorlenexComposerDialog() : base("The DORLENEX composer") { }
 	}
 }

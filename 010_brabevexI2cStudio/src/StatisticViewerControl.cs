@@ -16,7 +16,7 @@ namespace brabevex.I2cStudio
         private Graphics m_graph_matrix;
         private Bitmap m_image_matrix;
         private StatisticViewerData m_statistic;
-        private StatisticViewerScreen m_statistic_matrix;
+        private MatrixScreen m_statistic_matrix;
         private Font m_font_text;
         private ParsedTracerMessageList m_parsed_msgs;
         private HardwareInfo m_hardware_info;
@@ -94,16 +94,16 @@ namespace brabevex.I2cStudio
             m_trigger_list_timer.Start();
 
             // create raw matrix 
-            m_statistic_matrix = new StatisticViewerScreen();
+            m_statistic_matrix = new MatrixScreen();
             m_statistic_matrix.FixedSizeColoumn = true;
             m_statistic_matrix.FullFill = true;
             m_statistic_matrix.HasStatusLine = true;
             m_statistic_matrix.BackColorOddLine = Color.FromArgb(216, 228, 248);
             m_statistic_matrix.PropertiesStatusCell.BackColor = Color.Gray;
-            m_statistic_matrix.PropertiesStatusCell.AlignX = StatisticViewerScreenCell.EAlignX.LEFT;
+            m_statistic_matrix.PropertiesStatusCell.AlignX = MatrixCell.EAlignX.LEFT;
             m_statistic_matrix.CreateMatrix(1, 1);
 
-            StatisticViewerScreenLine line = m_statistic_matrix.GetLine(0);
+            MatrixLine line = m_statistic_matrix.GetLine(0);
             if (line != null) line.BackColor = m_pic_matrix.BackColor;
 
             m_font_text = new Font("Lucida Console", 9);

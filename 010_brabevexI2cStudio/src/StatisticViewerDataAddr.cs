@@ -114,7 +114,7 @@ namespace brabevex.I2cStudio
             // The address type sets the line type only for OK and NACK messages. The status switch
             // below overrides it for protocol error and power lines. Any other status keeps
             // NO_ADDRESS from Init. No counts are added here.
-            if ((message.status == StatisticViewerMessageList.EMessageStatus.MSG_OK) ||
+            if ((message.status == StatisticViewerMessageList.EMessageStatus.MESSAGE_OK) ||
                 (message.status == StatisticViewerMessageList.EMessageStatus.NACK_ADDR) ||
                 (message.status == StatisticViewerMessageList.EMessageStatus.NACK_DATA))
             {
@@ -234,7 +234,7 @@ namespace brabevex.I2cStudio
             if ((check_address) && (CheckLineValid(new_message) == false))
                 return false;
 
-            if ((new_message.status == StatisticViewerMessageList.EMessageStatus.MSG_OK) ||
+            if ((new_message.status == StatisticViewerMessageList.EMessageStatus.MESSAGE_OK) ||
                 (new_message.status == StatisticViewerMessageList.EMessageStatus.NACK_ADDR) ||
                 (new_message.status == StatisticViewerMessageList.EMessageStatus.NACK_DATA))
             {

@@ -306,24 +306,24 @@ namespace brabevex.I2cStudio
             else
             {
                 ParsedTraceDataError e = (current_message as ParsedTraceDataError);
-                switch (e.Error)
+                switch (e.error_type)
                 {
-                    case ParsedTraceDataError.ErrorType.PROTOCOL_ERROR:
+                    case ParsedTraceDataError.ErrorType.I2C_PROTOCOL_ERROR:
                         current_message_data.status = EMessageStatus.PROT_ERROR;
                         break;
-                    case ParsedTraceDataError.ErrorType.CLIENT_CONNECTED:
+                    case ParsedTraceDataError.ErrorType.SMB_POWER_ON:
                         current_message_data.status = EMessageStatus.SMB_POWER_ON;
                         break;
-                    case ParsedTraceDataError.ErrorType.CLIENT_DISCONNECTED:
+                    case ParsedTraceDataError.ErrorType.SMB_POWER_OFF:
                         current_message_data.status = EMessageStatus.SMB_POWER_OFF;
                         break;
                     // The only error kind that makes an entry invalid, so GetNextMessage steps
                     // over it. Other unlisted kinds keep MESSAGE_OK.
-                    case ParsedTraceDataError.ErrorType.PERSIST_STORE_FULL:
+                    case ParsedTraceDataError.ErrorType.TRACER_RESTARTED:
                         current_message_data.valid_message = false;
                         break;
                 }
-                current_message_data.timestamp = e.StartTimestamp;
+                current_message_data.timestamp = e.start_timestamp;
             }
 
             return true;
@@ -332,41 +332,41 @@ namespace brabevex.I2cStudio
         public bool GetCorrectMessageData(ParsedTraceData msg_parsed, ref ECurrentMessageData current_message_data)
         {
             InitMessageData(ref current_message_data);
-            current_message_data.bytes_data = (ulong)msg_parsed.Data.Length;
+            current_message_data.bytes_data = (ulong)msg_parsed.data.Count;
             // Address bytes are added on top of the data bytes by GetAddressType. For example, 4
             // data bytes give a bytes_all of 5 with a 7-bit address and 6 with a full 10-bit
             // address.
             current_message_data.bytes_all = current_message_data.bytes_data;
-            if (msg_parsed.StopCond)
+            if (msg_parsed.stop_cond)
             {
                 current_message_data.has_stop_cond = true;
             }
-            if (msg_parsed.StartCond)
+            if (msg_parsed.start_cond)
             {
-                switch (msg_parsed.AddressStatus)
+                switch (msg_parsed.i2c_address_status)
                 {
-                    case ParsedTraceData.I2cAddressStatus.ADDRESS_COMPLETE:
-                        current_message_data.device_address = msg_parsed.Address.Address;
-                        current_message_data.is_read_message = msg_parsed.Direction == ParsedTraceData.DataDirection.READ ? true : false;
+                    case ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK:
+                        current_message_data.device_address = msg_parsed.i2c_address.Address;
+                        current_message_data.is_read_message = msg_parsed.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX ? true : false;
                         GetAddressType(msg_parsed, ref current_message_data);
                         // A nack anywhere in the data marks the message NACK_DATA, even though the
                         // address was acknowledged.
-                        current_message_data.status = msg_parsed.NackPos.Length != 0 ? EMessageStatus.NACK_DATA : current_message_data.status;
+                        current_message_data.status = msg_parsed.nack_pos.Count != 0 ? EMessageStatus.NACK_DATA : current_message_data.status;
                         break;
-                    case ParsedTraceData.I2cAddressStatus.ADDRESS_NACK:
+                    case ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NACK:
                         GetAddressType(msg_parsed, ref current_message_data);
-                        current_message_data.device_address = msg_parsed.Address.Address;
-                        current_message_data.is_read_message = msg_parsed.Direction == ParsedTraceData.DataDirection.READ ? true : false;
+                        current_message_data.device_address = msg_parsed.i2c_address.Address;
+                        current_message_data.is_read_message = msg_parsed.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX ? true : false;
                         current_message_data.status = EMessageStatus.NACK_ADDR;
                         break;
                     // The address byte(s) count toward bytes_all, but the address itself is
                     // reported as 0.
-                    case ParsedTraceData.I2cAddressStatus.ADDRESS_BAD:
+                    case ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_INVALID:
                         current_message_data.device_address = 0;
                         GetAddressType(msg_parsed, ref current_message_data);
                         break;
                     // No address type is set here, so no address bytes are counted.
-                    case ParsedTraceData.I2cAddressStatus.ADDRESS_MISSING:
+                    case ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE:
                         current_message_data.device_address = 0;
                         break;
                 }
@@ -378,32 +378,32 @@ namespace brabevex.I2cStudio
             }
 
             // Time
-            ulong msg_time = msg_parsed.StopTimestamp - msg_parsed.StartTimestamp;
+            ulong msg_time = msg_parsed.stop_timestamp - msg_parsed.start_timestamp;
             ulong min_time_byte = 0;
             // ulong.MaxValue means no byte gap was measured, which is reported as 0.
-            if (msg_parsed.MinTimestampDiff != ulong.MaxValue)
+            if (msg_parsed.min_timestamp_diff != ulong.MaxValue)
             {
-                min_time_byte = msg_parsed.MinTimestampDiff;
+                min_time_byte = msg_parsed.min_timestamp_diff;
             }
             ulong max_time_byte = 0;
-            if (msg_parsed.MaxTimestampDiff != ulong.MaxValue)
+            if (msg_parsed.max_timestamp_diff != ulong.MaxValue)
             {
-                max_time_byte = msg_parsed.MaxTimestampDiff;
+                max_time_byte = msg_parsed.max_timestamp_diff;
             }
             current_message_data.time_msg = msg_time;
             current_message_data.min_time_byte = min_time_byte;
             current_message_data.max_time_byte = max_time_byte;
-            current_message_data.timestamp = msg_parsed.StartTimestamp;
+            current_message_data.timestamp = msg_parsed.start_timestamp;
             return true;
         }
 
         private void GetAddressType(ParsedTraceData msg_parsed, ref ECurrentMessageData current_message_data)
         {
-            if (msg_parsed.Address.IsTenBitAddress)
+            if (msg_parsed.i2c_address.IsTenBitAddress)
             {
                 // Only the first 10-bit address byte went out, so one address byte is counted
                 // instead of two.
-                if (msg_parsed.AddressComplete != ParsedTraceData.I2cAddressComplete.AC_BYTE0_SENT)
+                if (msg_parsed.i2c_address_complete != ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING_10BIT_LSB)
                 {
                     current_message_data.address_type = EAddressType.IS_10_BIT;
                     current_message_data.bytes_all += 2;

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 namespace brabevex.I2cStudio
 {
-    public class StatisticViewerScreenLine
+    public partial class MatrixLine
     {
-        public StatisticViewerScreenCell PropertiesCell
+        public MatrixCell PropertiesCell
         {
             get;
             set;
@@ -62,7 +62,7 @@ namespace brabevex.I2cStudio
             set { PropertiesCell.ValueRatio = value; }
         }
 
-        public StatisticViewerScreenCell.ELanguageFormat LanguageFormat
+        public MatrixCell.ELanguageFormat LanguageFormat
         {
             get { return PropertiesCell.LanguageFormat; }
             set { PropertiesCell.LanguageFormat = value; }
@@ -93,44 +93,44 @@ namespace brabevex.I2cStudio
 
         public struct SExportData
         {
-            public StatisticViewerScreenCell.ETextFormat text_format;
+            public MatrixCell.ETextFormat text_format;
             public string separator;
             public int max_line;
         }
 
-        public StatisticViewerScreenLine()
+        public MatrixLine()
         {
-            m_default_cell = new StatisticViewerScreenCell(1, StatisticViewerScreenCell.ECellType.NUMBER);
+            m_default_cell = new MatrixCell(1, MatrixCell.ECellType.NUMBER);
             // Line-wide properties live in a cell built from a fresh NUMBER cell. max_line -1
             // below means no line is marked bold in HTML.
-            PropertiesCell = new StatisticViewerScreenCell(m_default_cell);
+            PropertiesCell = new MatrixCell(m_default_cell);
             Position = new Point(0, 0);
             m_enhanced_width = 0;
 
-            m_export_data.text_format = StatisticViewerScreenCell.ETextFormat.PLAIN;
+            m_export_data.text_format = MatrixCell.ETextFormat.PLAIN;
             m_export_data.separator = "";
             m_export_data.max_line = -1;
-            m_Cells = new List<StatisticViewerScreenCell>();
+            m_Cells = new List<MatrixCell>();
             m_current_cell = 0;
         }
 
-        public StatisticViewerScreenLine(StatisticViewerScreenLine src )
+        public MatrixLine(MatrixLine src )
         {
             Position = new Point(0, 0);
             m_enhanced_width = 0;
-            m_Cells = new List<StatisticViewerScreenCell>();
-            m_default_cell = new StatisticViewerScreenCell(1, StatisticViewerScreenCell.ECellType.NUMBER);
-            PropertiesCell = new StatisticViewerScreenCell(m_default_cell);
+            m_Cells = new List<MatrixCell>();
+            m_default_cell = new MatrixCell(1, MatrixCell.ECellType.NUMBER);
+            PropertiesCell = new MatrixCell(m_default_cell);
             Copy(src);
         }
 
-        public bool AddCell(StatisticViewerScreenCell src)
+        public bool AddCell(MatrixCell src)
         {
             if ( src == null )
                 return false;
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             // Stores a new cell built from src, not src itself.
-            cell = new StatisticViewerScreenCell( src );
+            cell = new MatrixCell( src );
             m_Cells.Add(cell);
             return true;
         }
@@ -161,9 +161,9 @@ namespace brabevex.I2cStudio
         /// <summary>
         /// Returns null for an index out of range.
         /// </summary>
-        public StatisticViewerScreenCell GetCell(int index)
+        public MatrixCell GetCell(int index)
         {
-            StatisticViewerScreenCell cell = null;
+            MatrixCell cell = null;
             if (index < 0 || index > m_Cells.Count - 1)
                 return cell;
 
@@ -176,7 +176,7 @@ namespace brabevex.I2cStudio
             if (grfx == null)
                 return false;
 
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             bool has_cell_caption;
             int max_cell;
 
@@ -202,7 +202,7 @@ namespace brabevex.I2cStudio
                 if (cell.Caption != "")
                     has_cell_caption = true;
 
-                if (!cell.Draw(grfx, update_all, update_background ))
+                if (!cell.Draw(grfx, update_all))
                     return false;
             }
 
@@ -215,7 +215,7 @@ namespace brabevex.I2cStudio
 
         public int GetText(int current_line, ref string[] text_lines)
         {
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             int max_cell;
             int out_row_index;
             bool has_ascii_scale;
@@ -234,13 +234,13 @@ namespace brabevex.I2cStudio
             if (max_cell <= -1)
                 return -1;
 
-            if (m_export_data.text_format == StatisticViewerScreenCell.ETextFormat.SEPARATOR ||
-                m_export_data.text_format == StatisticViewerScreenCell.ETextFormat.CSV)
+            if (m_export_data.text_format == MatrixCell.ETextFormat.SEPARATOR ||
+                m_export_data.text_format == MatrixCell.ETextFormat.CSV)
             {
                 // Separated output leaves out a trailing SCALE or GRAPH cell. max_cell then
                 // excludes it for the separator and for each cell's export data.
                 cell = m_Cells[max_cell];
-                if ( cell.CellType == StatisticViewerScreenCell.ECellType.SCALE || cell.CellType == StatisticViewerScreenCell.ECellType.GRAPH )
+                if ( cell.CellType == MatrixCell.ECellType.SCALE || cell.CellType == MatrixCell.ECellType.GRAPH )
                     max_cell--;
             }
             
@@ -255,13 +255,13 @@ namespace brabevex.I2cStudio
                 // joined and returned.
                 out_row_index = cell.GetText(current_line, m_current_cell, ref text_lines_int);
 
-                if (cell.CellType == StatisticViewerScreenCell.ECellType.SCALE )
+                if (cell.CellType == MatrixCell.ECellType.SCALE )
                     has_ascii_scale = true;
 
                 for (int j = 0; j <= out_row_index; j++)
                 {
                     text_lines[j] += text_lines_int[j];
-                    if( m_export_data.text_format == StatisticViewerScreenCell.ETextFormat.SEPARATOR)
+                    if( m_export_data.text_format == MatrixCell.ETextFormat.SEPARATOR)
                         text_lines[j] += (m_current_cell< max_cell) ? m_export_data.separator : "";
                 }
 
@@ -270,8 +270,8 @@ namespace brabevex.I2cStudio
 
             switch (m_export_data.text_format)
             {
-                case StatisticViewerScreenCell.ETextFormat.HTML_CAPTION:
-                case StatisticViewerScreenCell.ETextFormat.HTML:
+                case MatrixCell.ETextFormat.HTML_CAPTION:
+                case MatrixCell.ETextFormat.HTML:
                     {
                         tr_class = (current_line % 2 == 0) ? "even" : "odd";
                         // The line equal to max_line is marked bold, overriding the even/odd
@@ -284,7 +284,7 @@ namespace brabevex.I2cStudio
                         break;
                     }
 
-                case StatisticViewerScreenCell.ETextFormat.ASCII_TABLE:
+                case MatrixCell.ETextFormat.ASCII_TABLE:
                     int index;
 
                     index = 0;
@@ -299,12 +299,12 @@ namespace brabevex.I2cStudio
 
                     break;
 
-                case StatisticViewerScreenCell.ETextFormat.SEPARATOR:
+                case MatrixCell.ETextFormat.SEPARATOR:
                      for (int i = 0; i <= out_row_index; i++)
                          text_lines[i] = text_lines[i] + "\n";
                     break;
 
-                case StatisticViewerScreenCell.ETextFormat.PLAIN:
+                case MatrixCell.ETextFormat.PLAIN:
                     {
                         text_lines[0] = text_lines[0].Remove(0, 3);
                         text_lines[0] = text_lines[0] + "\n";
@@ -315,14 +315,14 @@ namespace brabevex.I2cStudio
             return out_row_index;
         }
 
-        public void SetExportData(StatisticViewerScreenCell.ETextFormat text_format, string separator, int max_line)
+        public void SetExportData(MatrixCell.ETextFormat text_format, string separator, int max_line)
         {
             m_export_data.text_format = text_format;
             m_export_data.separator = separator;
             m_export_data.max_line = max_line;
         }
 
-        public void GetExportData(ref StatisticViewerScreenCell.ETextFormat text_format, ref string separator, ref int max_line)
+        public void GetExportData(ref MatrixCell.ETextFormat text_format, ref string separator, ref int max_line)
         {
             text_format = m_export_data.text_format;
             separator = m_export_data.separator;
@@ -332,7 +332,7 @@ namespace brabevex.I2cStudio
         /// <summary>
         /// Returns -1 when there are no cells or no cell has a caption.
         /// </summary>
-        public int CheckGetMergedCellsCaptionText(StatisticViewerScreenCell.ETextFormat text_format, ref string[] text_lines)
+        public int CheckGetMergedCellsCaptionText(MatrixCell.ETextFormat text_format, ref string[] text_lines)
         {
             bool has_cell_caption;
             int max_cell = m_Cells.Count - 1;
@@ -362,7 +362,7 @@ namespace brabevex.I2cStudio
 
         private bool DrawCommonCells(Graphics grfx,Size size_line, bool update_all)
         {
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             Point start_pos = new Point(0, 0);
             Point pos = new Point(0, 0);
             Point caption_pos = new Point(0, 0);
@@ -451,9 +451,9 @@ namespace brabevex.I2cStudio
             return true;
         }   
         
-        private int GetMergedCellsCaptionText(StatisticViewerScreenCell.ETextFormat text_format, ref string[] text_lines)
+        private int GetMergedCellsCaptionText(MatrixCell.ETextFormat text_format, ref string[] text_lines)
         {
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             int max_cell;
             int out_row_index = -1;
             int num_fixed;
@@ -505,13 +505,13 @@ namespace brabevex.I2cStudio
                         // an empty caption.
                         switch (text_format)
                         {
-                            case StatisticViewerScreenCell.ETextFormat.HTML:
+                            case MatrixCell.ETextFormat.HTML:
                                 line += string.Format("\t\t<th class=\"main\" colspan=\"{0}\">", num_fixed);
                                 line += old_caption;
                                 line += "</th>\n";
                                 break;
 
-                            case StatisticViewerScreenCell.ETextFormat.ASCII_TABLE:
+                            case MatrixCell.ETextFormat.ASCII_TABLE:
                                 // Each cell contributes TextWidth+3 characters, and one is taken
                                 // by the leading '|' or '+'. Two cells of TextWidth 5 give 16, and
                                 // 15 after this step.
@@ -538,12 +538,12 @@ namespace brabevex.I2cStudio
             
             switch (text_format)
             {
-                case StatisticViewerScreenCell.ETextFormat.HTML:
+                case MatrixCell.ETextFormat.HTML:
                     // Only HTML and ASCII_TABLE produce caption rows. Any other format leaves
                     // text_lines untouched and returns -1.
                     text_lines[++out_row_index] = string.Format("\t<tr>\n{0}\t</tr>\n", line);
                     break;
-                case StatisticViewerScreenCell.ETextFormat.ASCII_TABLE:
+                case MatrixCell.ETextFormat.ASCII_TABLE:
                     // Produces a border, a caption row and a border, returning 2.
                     text_lines[++out_row_index] = line_ascii + "+\n";
                     text_lines[++out_row_index] = line + "|\n";
@@ -554,7 +554,7 @@ namespace brabevex.I2cStudio
             return out_row_index;
         } 
 
-        private bool Copy(StatisticViewerScreenLine src)
+        private bool Copy(MatrixLine src)
         {
             if (src == null)
                 return false;
@@ -565,7 +565,7 @@ namespace brabevex.I2cStudio
 
             DeleteCells();
             int max_cell;
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             max_cell = src.GetMaxCell();
             for (int i = 0; i <= max_cell; i++)
             {
@@ -584,7 +584,7 @@ namespace brabevex.I2cStudio
                 return size;
 
             Size str_size;
-            StatisticViewerScreenCell cell;
+            MatrixCell cell;
             int width = 0;
             int height = 0;
             bool has_cell_caption= false;
@@ -629,8 +629,8 @@ namespace brabevex.I2cStudio
             return size;
         }
 
-        StatisticViewerScreenCell m_default_cell;
-        private List<StatisticViewerScreenCell> m_Cells;
+        MatrixCell m_default_cell;
+        private List<MatrixCell> m_Cells;
         private int m_current_cell;
         SExportData m_export_data;
         int m_enhanced_width;

@@ -126,7 +126,7 @@ namespace brabevex.I2cStudio
 				column[(int)HeaderPos.FLAGS] = 0;
 			}
 
-			DorlenexMap dorlenex_map = DorlenexTraceValueList.GetDorlenexMap();
+			DorlenexMap dorlenex_map = DorlenexTraceValueList.DorlenexMap;
 			// The longest alias widens the address column, so every alias can fit after the hex
 			// address.
 			foreach (I2cAddress i2c_add in dorlenex_map.I2cAddresses) {
@@ -572,7 +572,7 @@ namespace brabevex.I2cStudio
 		{
 			DorlenexTraceFormatter.RawSubMessage raw_msg;
 			System.Text.StringBuilder flags = new System.Text.StringBuilder();
-			string status = msg.Status;
+			string status = msg.status;
 			switch (status) {
 				case "OK":
 					flags.Append("OK   ");
@@ -597,32 +597,32 @@ namespace brabevex.I2cStudio
 				return flags.ToString();
 			}
 
-			status = raw_msg.Direction;
+			status = raw_msg.direction;
 			if ((status == "TX") || (status == "RX")) {
-				flags.Append(raw_msg.Direction + " ");
+				flags.Append(raw_msg.direction + " ");
 			} else {
 				flags.Append("   ");
 			}
 
-			status = raw_msg.StartStop;
+			status = raw_msg.start_stop;
 			switch (status) {
 				case "SP":
-                    flags.Append(raw_msg.StartStop + " ");
+                    flags.Append(raw_msg.start_stop + " ");
 					break;
 				case "S ":
-					flags.Append(raw_msg.StartStop + " ");
+					flags.Append(raw_msg.start_stop + " ");
 					break;
 				case " P":
-					flags.Append(raw_msg.StartStop + " ");
+					flags.Append(raw_msg.start_stop + " ");
 					break;
 				default:
 					flags.Append("   ");
 					break;
 			}
 
-			status = raw_msg.Speed;
+			status = raw_msg.speed;
 			if ((status == "LS") || (status == "HS")) {
-                flags.Append(raw_msg.Speed);
+                flags.Append(raw_msg.speed);
 			} else {
 				flags.Append("  ");
 			}
@@ -637,7 +637,7 @@ namespace brabevex.I2cStudio
 		{
 			DorlenexTraceFormatter.RegisterMessage reg_msg;
 			System.Text.StringBuilder flags = new System.Text.StringBuilder();
-			string status = msg.Status;
+			string status = msg.status;
 			switch (status) {
 				case "OK":
 					flags.Append("OK   ");
@@ -659,7 +659,7 @@ namespace brabevex.I2cStudio
 				return flags.ToString();
 			}
 
-			status = reg_msg.PecStatus;
+			status = reg_msg.pec_status;
 			switch (status) {
 				case "OK":
 					flags.Append("PEC_O ");
@@ -675,9 +675,9 @@ namespace brabevex.I2cStudio
 					break;
 			}
 
-			status = reg_msg.Direction;
+			status = reg_msg.direction;
 			if ((status == "TX") || (status == "RX")) {
-				flags.Append(reg_msg.Direction);
+				flags.Append(reg_msg.direction);
 			} else {
 				flags.Append("  ");
 			}
@@ -692,7 +692,7 @@ namespace brabevex.I2cStudio
 		{
 			DorlenexTraceFormatter.ValueMessage value_msg;
 			System.Text.StringBuilder flags = new System.Text.StringBuilder();
-			switch (msg.Status) {
+			switch (msg.status) {
 				case "OK":
 					flags.Append("OK  ");
 					break;
@@ -710,7 +710,7 @@ namespace brabevex.I2cStudio
 				return flags.ToString();
 			}
 
-			switch (value_msg.PecStatus) {
+			switch (value_msg.pec_status) {
 				case "OK":
 					flags.Append("OK  ");
 					break;
@@ -723,7 +723,7 @@ namespace brabevex.I2cStudio
 					break;
 			}
 
-			switch (value_msg.OutOfRange) {
+			switch (value_msg.out_of_range) {
 				case "OK":
 					flags.Append("OK ");
 					break;
@@ -735,13 +735,13 @@ namespace brabevex.I2cStudio
 					break;
 			}
 
-			switch (value_msg.Direction) {
+			switch (value_msg.direction) {
 				case "":
 				case null:
 					flags.Append("  ");
 					break;
 				default:
-					flags.Append(value_msg.Direction);
+					flags.Append(value_msg.direction);
 					break;
 			}
 			return flags.ToString();
@@ -754,7 +754,7 @@ namespace brabevex.I2cStudio
 		private string CreatePlugInsFlags(DorlenexTraceFormatter.PlugInMessageBase msg)
 		{
 			string flags = "";
-			switch (msg.Status) {
+			switch (msg.status) {
 				case "OK":
 					flags = "OK  ";
 					break;
@@ -1124,22 +1124,22 @@ namespace brabevex.I2cStudio
 
 		private string CreateAddress(DorlenexTraceFormatter.RawSubMessage raw_sub_msg)
 		{
-			return raw_sub_msg.I2cAddr + " " + raw_sub_msg.I2cAddrAlias;
+			return raw_sub_msg.i2c_addr + " " + raw_sub_msg.i2c_addr_alias;
 		}
 
 		private string CreateAddress(DorlenexTraceFormatter.RegisterMessage reg_msg)
 		{
-			return reg_msg.I2cAddr + " " + reg_msg.I2cAddrAlias;
+			return reg_msg.i2c_addr + " " + reg_msg.i2c_addr_alias;
 		}
 
 		private string CreateAddress(DorlenexTraceFormatter.ValueMessage val_msg)
 		{
-			return val_msg.I2cAddr + " " + val_msg.I2cAddrAlias;
+			return val_msg.i2c_addr + " " + val_msg.i2c_addr_alias;
 		}
 
 		private string CreateAddress(DorlenexTraceFormatter.PlugInMessage plugins_sub_msg)
 		{
-			return plugins_sub_msg.I2cAddr + " " + plugins_sub_msg.I2cAddrAlias;
+			return plugins_sub_msg.i2c_addr + " " + plugins_sub_msg.i2c_addr_alias;
 		}
 
 		/// <summary>
@@ -1205,7 +1205,7 @@ namespace brabevex.I2cStudio
 				// Length
 				if (OutputLength) {
 					if (raw_sub_msg != null) {
-						m_stream.Write(raw_sub_msg.DataLength.PadLeft(m_column_width[(int)HeaderPos.LENGTH], ' ') + " | ");
+						m_stream.Write(raw_sub_msg.data_length.PadLeft(m_column_width[(int)HeaderPos.LENGTH], ' ') + " | ");
 					} else {
 						m_stream.Write(dummy.PadLeft(m_column_width[(int)HeaderPos.LENGTH], ' ') + " | ");
 					}
@@ -1215,14 +1215,14 @@ namespace brabevex.I2cStudio
 				if (OutputData) {
 					List<string> temp;
 					if (raw_sub_msg != null) {
-						temp = CreateRawData(raw_sub_msg.Data);
+						temp = CreateRawData(raw_sub_msg.data);
 						for (int j = 0; j < temp.Count; j++) {
 							// Each data line is written with WriteLine, so the last one also ends
 							// the row.
 							m_stream.WriteLine((temp[j] + " |"));
 						}
 					} else if (raw_sub_msg_error != null) {
-						temp = CreateRawData(raw_sub_msg_error.ErrorDescription);
+						temp = CreateRawData(raw_sub_msg_error.error_description);
 						for (int j = 0; j < temp.Count; j++) {
 							m_stream.WriteLine((temp[j] + " |"));
 						}
@@ -1294,7 +1294,7 @@ namespace brabevex.I2cStudio
 				if (OutputData) {
 					List<string> temp;
 					if (reg_msg != null) {
-						temp = CreateRegisterData((reg_msg.RegName + String.Format(" ({0})", reg_msg.RegValue)), reg_msg.Value);
+						temp = CreateRegisterData((reg_msg.reg_name + String.Format(" ({0})", reg_msg.reg_value)), reg_msg.value);
 						for (int j = 0; j < temp.Count; j++) {
 							if (j < (temp.Count - 1)) {
 								m_stream.WriteLine(temp[j] + " |");
@@ -1306,7 +1306,7 @@ namespace brabevex.I2cStudio
 							}
 						}
 					} else if (reg_msg_error != null) {
-						temp = CreateRegisterData(reg_msg_error.ErrorDescription, "");
+						temp = CreateRegisterData(reg_msg_error.error_description, "");
 						for (int j = 0; j < temp.Count; j++) {
 							if (j < (temp.Count - 1)) {
 								m_stream.WriteLine(temp[j] + " |");
@@ -1385,7 +1385,7 @@ namespace brabevex.I2cStudio
 					List<string> temp;
 
 					if (value_msg != null) {
-						temp = CreateValueData((value_msg.Name + String.Format(": {0}", value_msg.Value)), (value_msg.Registers));
+						temp = CreateValueData((value_msg.name + String.Format(": {0}", value_msg.value)), (value_msg.registers));
 						for (int j = 0; j < temp.Count; j++) {
 							if (j < (temp.Count - 1)) {
 								m_stream.WriteLine(temp[j] + " |");
@@ -1395,7 +1395,7 @@ namespace brabevex.I2cStudio
 						}
 
 					} else if (value_msg_error != null) {
-						temp = CreateValueData(value_msg_error.ErrorDescription, null);
+						temp = CreateValueData(value_msg_error.error_description, null);
 						for (int j = 0; j < temp.Count; j++) {
 							if (j < (temp.Count - 1)) {
 								m_stream.WriteLine(temp[j] + " |");
@@ -1481,7 +1481,7 @@ namespace brabevex.I2cStudio
 						// The empty, non-null register list selects the two-cell layout in
 						// CreateValueData, with the value in the LENGTH cell and a blank register
 						// cell.
-						temp = CreateValueData(plug_msg.Value, new List<string>() { });
+						temp = CreateValueData(plug_msg.value, new List<string>() { });
 						for (int j = 0; j < temp.Count; j++) {
 							if (j < (temp.Count - 1)) {
 								m_stream.WriteLine(temp[j] + " |");
@@ -1491,7 +1491,7 @@ namespace brabevex.I2cStudio
 						}
 
 					} else if (plug_msg_error != null) {
-						temp = CreateValueData(plug_msg_error.ErrorDescription, null);
+						temp = CreateValueData(plug_msg_error.error_description, null);
 						for (int j = 0; j < temp.Count; j++) {
 							if (j < (temp.Count - 1)) {
 								m_stream.WriteLine(temp[j] + " |");
@@ -1523,17 +1523,17 @@ namespace brabevex.I2cStudio
 		{
 			if (TracerMode == DataMode.RAW) {
 				DorlenexTraceFormatter.RawSubMessageBase[] raw_msg;
-				raw_msg = m_dorlenex_formatter.GetRawMsg(index);
+				raw_msg = m_dorlenex_formatter.GetRawMsg(index).ToArray();
 				WriteRawMessage(raw_msg, index);
 			} else if (TracerMode == DataMode.REGISTER) {
 				DorlenexTraceFormatter.PlugInMessageBase[] plugIns_msg;
 				DorlenexTraceFormatter.PlugInMessageError plugIns_msg_err;
-				plugIns_msg = m_dorlenex_formatter.GetPlugInMsg(index);
+				plugIns_msg = m_dorlenex_formatter.GetPlugInMsg(index).ToArray();
 				plugIns_msg_err = plugIns_msg[0] as DorlenexTraceFormatter.PlugInMessageError;
 				
-				if ((plugIns_msg_err != null) && (plugIns_msg_err.ErrorDescription == "Unknown IC")) {
+				if ((plugIns_msg_err != null) && (plugIns_msg_err.error_description == "Unknown IC")) {
 					DorlenexTraceFormatter.RegisterMessageBase[] reg_msg;
-					reg_msg = m_dorlenex_formatter.GetRegisterMsg(index);
+					reg_msg = m_dorlenex_formatter.GetRegisterMsg(index).ToArray();
 					WriteRegisterMessage(reg_msg, index);
 				} else {
 					WritePlugInsMessage(plugIns_msg, index);
@@ -1541,12 +1541,12 @@ namespace brabevex.I2cStudio
 			} else {
 				DorlenexTraceFormatter.PlugInMessageBase[] plugIns_msg;
 				DorlenexTraceFormatter.PlugInMessageError plugIns_msg_err;
-				plugIns_msg = m_dorlenex_formatter.GetPlugInMsg(index);
+				plugIns_msg = m_dorlenex_formatter.GetPlugInMsg(index).ToArray();
                 plugIns_msg_err = plugIns_msg[0] as DorlenexTraceFormatter.PlugInMessageError;
 				
-				if ((plugIns_msg_err != null) && (plugIns_msg_err.ErrorDescription == "Unknown IC")) {
+				if ((plugIns_msg_err != null) && (plugIns_msg_err.error_description == "Unknown IC")) {
 					DorlenexTraceFormatter.ValueMessageBase[] value_msg;
-					value_msg = m_dorlenex_formatter.GetValueMsg(index);
+					value_msg = m_dorlenex_formatter.GetValueMsg(index).ToArray();
 					WriteValueMessage(value_msg, index);
 				} else {
 					WritePlugInsMessage(plugIns_msg, index);

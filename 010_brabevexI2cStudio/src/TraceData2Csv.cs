@@ -306,15 +306,15 @@ namespace brabevex.I2cStudio
         {
             string result = "";
 
-            result = msg.Status + CreateSep();
+            result = msg.status + CreateSep();
 
             DorlenexTraceFormatter.RawSubMessage sub = msg as DorlenexTraceFormatter.RawSubMessage;
 
             if (sub != null)
             {
-                result += sub.Direction + CreateSep() +
-                          sub.StartStop + CreateSep() +
-                          sub.Speed;
+                result += sub.direction + CreateSep() +
+                          sub.start_stop + CreateSep() +
+                          sub.speed;
             }
             else
             {
@@ -334,14 +334,14 @@ namespace brabevex.I2cStudio
         {
             string result = "";
 
-            result = msg.Status + CreateSep();
+            result = msg.status + CreateSep();
 
             DorlenexTraceFormatter.RegisterMessage reg = msg as DorlenexTraceFormatter.RegisterMessage;
 
             if (reg != null)
             {
-                result += reg.PecStatus + CreateSep();
-                result += reg.Direction;
+                result += reg.pec_status + CreateSep();
+                result += reg.direction;
             }
             else
             {
@@ -360,15 +360,15 @@ namespace brabevex.I2cStudio
         {
             string result = "";
 
-            result = msg.Status + CreateSep();
+            result = msg.status + CreateSep();
 
             DorlenexTraceFormatter.ValueMessage val = msg as DorlenexTraceFormatter.ValueMessage;
 
             if (val != null)
             {
-                result += val.PecStatus + CreateSep() +
-                          val.OutOfRange + CreateSep() +
-                          val.Direction;
+                result += val.pec_status + CreateSep() +
+                          val.out_of_range + CreateSep() +
+                          val.direction;
             }
             else
             {
@@ -387,7 +387,7 @@ namespace brabevex.I2cStudio
         {
             if (msg != null)
             {
-                return msg.Status + CreateSep() +
+                return msg.status + CreateSep() +
                        CreateSep() +
                        CreateSep();
             }
@@ -509,11 +509,11 @@ namespace brabevex.I2cStudio
                     if (submsgsub != null)
                     {
                         // Adresse
-                        m_stream.Write("\"" + submsgsub.I2cAddr);
+                        m_stream.Write("\"" + submsgsub.i2c_addr);
 
-                        if (!string.IsNullOrEmpty(submsgsub.I2cAddrAlias))
+                        if (!string.IsNullOrEmpty(submsgsub.i2c_addr_alias))
                         {
-                            m_stream.Write(" " + submsgsub.I2cAddrAlias);
+                            m_stream.Write(" " + submsgsub.i2c_addr_alias);
                         }
                         m_stream.Write("\"" + CreateSep());
                     }
@@ -532,7 +532,7 @@ namespace brabevex.I2cStudio
                     if (submsgsub != null)
                     {
                         // Länge
-                        m_stream.Write(submsgsub.DataLength + CreateSep());
+                        m_stream.Write(submsgsub.data_length + CreateSep());
                     }
                     else
                     {
@@ -547,12 +547,12 @@ namespace brabevex.I2cStudio
                     if (submsgsub != null)
                     {
                         // Daten
-                        m_stream.Write("\"" + submsgsub.Data + "\"" + CreateSep());
+                        m_stream.Write("\"" + submsgsub.data + "\"" + CreateSep());
                     }
                     else if (submsgerr != null)
                     {
                         // Daten
-                        m_stream.Write("\"" + submsgerr.ErrorDescription + "\"" + CreateSep());
+                        m_stream.Write("\"" + submsgerr.error_description + "\"" + CreateSep());
                     }
                     else
                     {
@@ -604,11 +604,11 @@ namespace brabevex.I2cStudio
                     if (submsgreg != null)
                     {
                         // Adresse
-                        m_stream.Write("\"" + submsgreg.I2cAddr);
+                        m_stream.Write("\"" + submsgreg.i2c_addr);
 
-                        if (!string.IsNullOrEmpty(submsgreg.I2cAddrAlias))
+                        if (!string.IsNullOrEmpty(submsgreg.i2c_addr_alias))
                         {
-                            m_stream.Write(" " + submsgreg.I2cAddrAlias);
+                            m_stream.Write(" " + submsgreg.i2c_addr_alias);
                         }
                         m_stream.Write("\"" + CreateSep());
                     }
@@ -629,11 +629,11 @@ namespace brabevex.I2cStudio
                     if (submsgreg != null)
                     {
                         // Register + Wert
-                        m_stream.Write(String.Format("\"{0} ({1})\"", submsgreg.RegName, submsgreg.RegValue) + CreateSep());
+                        m_stream.Write(String.Format("\"{0} ({1})\"", submsgreg.reg_name, submsgreg.reg_value) + CreateSep());
                     }
                     else if (submsgerr != null)
                     {
-                        m_stream.Write(String.Format("\"{0}\"", submsgerr.ErrorDescription) + CreateSep());
+                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep());
                     }
                     else
                     {
@@ -647,7 +647,7 @@ namespace brabevex.I2cStudio
                     if (submsgreg != null)
                     {
                         // Daten
-                        m_stream.Write(String.Format("\"{0}\"", submsgreg.Value) + CreateSep());
+                        m_stream.Write(String.Format("\"{0}\"", submsgreg.value) + CreateSep());
                     }
                     else
                     {
@@ -704,11 +704,11 @@ namespace brabevex.I2cStudio
                     if (submsgval != null)
                     {
                         // Adresse
-                        m_stream.Write("\"" + submsgval.I2cAddr);
+                        m_stream.Write("\"" + submsgval.i2c_addr);
 
-                        if (!String.IsNullOrEmpty(submsgval.I2cAddrAlias))
+                        if (!String.IsNullOrEmpty(submsgval.i2c_addr_alias))
                         {
-                            m_stream.Write(" " + submsgval.I2cAddrAlias);
+                            m_stream.Write(" " + submsgval.i2c_addr_alias);
                         }
                         m_stream.Write("\"" + CreateSep());
                     }
@@ -727,19 +727,19 @@ namespace brabevex.I2cStudio
                     if (submsgval != null)
                     {
                         // Register
-                        submsgstr = submsgval.Name;
+                        submsgstr = submsgval.name;
                         // Double quotes inside the text become single quotes, so the quoted field
                         // is not closed early.
                         submsgstr = submsgstr.Replace("\"", "'");
                         m_stream.Write(String.Format("\"{0}\"", submsgstr) + CreateSep());
                         // Wert
-                        submsgstr = submsgval.Value;
+                        submsgstr = submsgval.value;
                         submsgstr = submsgstr.Replace("\"", "'");
                         m_stream.Write(String.Format("\"{0}\"", submsgstr) + CreateSep());
                     }
                     else if (submsgerr != null)
                     {
-                        m_stream.Write(String.Format("\"{0}\"", submsgerr.ErrorDescription) + CreateSep());
+                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep());
                     }
                     else
                     {
@@ -756,11 +756,11 @@ namespace brabevex.I2cStudio
 
                         // Joins the register names with ", ". For example, {"A", "B"} becomes "A,
                         // B", and an empty array gives an empty quoted field.
-                        for (int i = 0; i < submsgval.Registers.Length; i++)
+                        for (int i = 0; i < submsgval.registers.Count; i++)
                         {
-                            submsgstr += submsgval.Registers[i];
+                            submsgstr += submsgval.registers[i];
 
-                            if (i < submsgval.Registers.Length - 1)
+                            if (i < submsgval.registers.Count - 1)
                             {
                                 submsgstr += ", ";
                             }
@@ -825,11 +825,11 @@ namespace brabevex.I2cStudio
                     if (submsgplug != null)
                     {
                         // Adresse
-                        m_stream.Write("\"" + submsgplug.I2cAddr);
+                        m_stream.Write("\"" + submsgplug.i2c_addr);
 
-                        if (!String.IsNullOrEmpty(submsgplug.I2cAddrAlias))
+                        if (!String.IsNullOrEmpty(submsgplug.i2c_addr_alias))
                         {
-                            m_stream.Write(" " + submsgplug.I2cAddrAlias);
+                            m_stream.Write(" " + submsgplug.i2c_addr_alias);
                         }
                         m_stream.Write("\"" + CreateSep());
                     }
@@ -850,7 +850,7 @@ namespace brabevex.I2cStudio
                     if (submsgplug != null)
                     {
                         // String
-                        submsgstr = submsgplug.Value;
+                        submsgstr = submsgplug.value;
                         submsgstr = submsgstr.Replace("\"", "'");
                         m_stream.Write(String.Format("\"{0}\"", submsgstr) + CreateSep());
                         // Leere Spalte
@@ -858,7 +858,7 @@ namespace brabevex.I2cStudio
                     }
                     else if (submsgerr != null)
                     {
-                        m_stream.Write(String.Format("\"{0}\"", submsgerr.ErrorDescription) + CreateSep());
+                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep());
                     }
                     else
                     {
@@ -888,21 +888,21 @@ namespace brabevex.I2cStudio
 
             if (TracerMode == DataMode.RAW)
             {
-                msg_raw = m_dorlenex_formatter.GetRawMsg(index);
+                msg_raw = m_dorlenex_formatter.GetRawMsg(index).ToArray();
 
                 WriteRawMessage(msg_raw, index);
             }
             else if (TracerMode == DataMode.REGISTER)
             {
-                msg_plug = m_dorlenex_formatter.GetPlugInMsg(index);
+                msg_plug = m_dorlenex_formatter.GetPlugInMsg(index).ToArray();
                 // Only the first sub-message decides which decoder writes the whole message.
                 plug_error = msg_plug[0] as DorlenexTraceFormatter.PlugInMessageError;
 
                 // The plug-in output is used unless it reports "Unknown IC". In that case the
                 // built-in register decoding is written instead.
-                if ((plug_error != null) && plug_error.ErrorDescription == "Unknown IC")
+                if ((plug_error != null) && plug_error.error_description == "Unknown IC")
                 {
-                    msg_reg = m_dorlenex_formatter.GetRegisterMsg(index);
+                    msg_reg = m_dorlenex_formatter.GetRegisterMsg(index).ToArray();
 
                     WriteRegisterMessage(msg_reg, index);
                 }
@@ -914,14 +914,14 @@ namespace brabevex.I2cStudio
             else
             {
                 // Every mode other than RAW and REGISTER is written as value data.
-                msg_plug = m_dorlenex_formatter.GetPlugInMsg(index);
+                msg_plug = m_dorlenex_formatter.GetPlugInMsg(index).ToArray();
                 plug_error = msg_plug[0] as DorlenexTraceFormatter.PlugInMessageError;
 
                 // Same rule as in register mode: the built-in value decoding is used only when the
                 // plug-in reports "Unknown IC".
-                if ((plug_error != null) && plug_error.ErrorDescription == "Unknown IC")
+                if ((plug_error != null) && plug_error.error_description == "Unknown IC")
                 {
-                    msg_value = m_dorlenex_formatter.GetValueMsg(index);
+                    msg_value = m_dorlenex_formatter.GetValueMsg(index).ToArray();
 
                     WriteValueMessage(msg_value, index);
                 }

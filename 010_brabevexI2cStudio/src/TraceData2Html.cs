@@ -375,7 +375,7 @@ namespace brabevex.I2cStudio
             m_xml_writer.WriteAttributeString("align", "left");
             // The serial number is shown as four hex digits, so 42 gives "0x002A". GetHardwareInfo
             // is called once for each value.
-            m_xml_writer.WriteString(string.Format("{0} (0x{1:X4})", DorlenexTraceValueList.GetHardwareInfo().BoardType, DorlenexTraceValueList.GetHardwareInfo().SerialNumber));
+            m_xml_writer.WriteString(string.Format("{0} (0x{1:X4})", DorlenexTraceValueList.HardwareInfo.BoardType, DorlenexTraceValueList.HardwareInfo.SerialNumber));
             m_xml_writer.WriteEndElement();
 
             m_xml_writer.WriteEndElement();
@@ -580,15 +580,15 @@ namespace brabevex.I2cStudio
         /// <param name="sub_msg">RawSubMessage.</param>
         private void WriteRawFlags(brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessageBase sub_msg)
         {
-            WriteCell(sub_msg.Status, "status", 0, 0);
+            WriteCell(sub_msg.status, "status", 0, 0);
             if (sub_msg is brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)
             {
                 // Write Dir Flag.
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)sub_msg).Direction, "direction", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)sub_msg).direction, "direction", 0, 0);
 
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)sub_msg).StartStop, "start_stop", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)sub_msg).start_stop, "start_stop", 0, 0);
 
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)sub_msg).Speed, "speed", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RawSubMessage)sub_msg).speed, "speed", 0, 0);
             }
             else
             {
@@ -609,14 +609,14 @@ namespace brabevex.I2cStudio
         /// <param name="sub_msg">RegisterMesssageBase.</param>
         private void WriteRegisterFlags(brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessageBase sub_msg)
         {
-            WriteCell(sub_msg.Status, "status", 0, 0);
+            WriteCell(sub_msg.status, "status", 0, 0);
             if (sub_msg is brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessage)
             {
                 // Write PEC_OK Flag.
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessage)sub_msg).PecStatus, "PEC", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessage)sub_msg).pec_status, "PEC", 0, 0);
 
                 // Write Dir Flag.
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessage)sub_msg).Direction, "direction", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessage)sub_msg).direction, "direction", 0, 0);
             }
             else
             {
@@ -634,17 +634,17 @@ namespace brabevex.I2cStudio
         /// <param name="sub_msg">ValueMessageBase.</param>
         private void WriteValueFlags(brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessageBase sub_msg)
         {
-            WriteCell(sub_msg.Status, "status", 0, 0);
+            WriteCell(sub_msg.status, "status", 0, 0);
             if (sub_msg is brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)
             {
                 // Write PEC_OK Flag.
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)sub_msg).PecStatus, "PEC", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)sub_msg).pec_status, "PEC", 0, 0);
 
                 // Write Range Flag.
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)sub_msg).OutOfRange, "range", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)sub_msg).out_of_range, "range", 0, 0);
 
                 // Write Dir Flag.
-                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)sub_msg).Direction, "direction", 0, 0);
+                WriteCell(((brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessage)sub_msg).direction, "direction", 0, 0);
             }
             else
             {
@@ -664,7 +664,7 @@ namespace brabevex.I2cStudio
         /// <param name="sub_msg">PlugInMessageBase.</param>
         private void WritePlugInsFlags(brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase sub_msg)
         {
-            WriteCell(sub_msg.Status, "status", 0, 0);
+            WriteCell(sub_msg.status, "status", 0, 0);
             WriteCell(string.Empty);
             WriteCell(string.Empty);
         }
@@ -781,7 +781,7 @@ namespace brabevex.I2cStudio
                         // of their own, or the columns after it would shift.
                         if (j > sub_i2c_index)
                         {
-                            i2c_addr_alias = cur_submsg.I2cAddr + " " + cur_submsg.I2cAddrAlias;
+                            i2c_addr_alias = cur_submsg.i2c_addr + " " + cur_submsg.i2c_addr_alias;
                             sub_i2c_index = j;
 
                             // Consecutive RawSubMessage rows share one address cell whose rowspan
@@ -820,7 +820,7 @@ namespace brabevex.I2cStudio
                 {
                     if (cur_submsg != null)
                     {
-                        WriteCell(cur_submsg.DataLength, "data_length", 0, 0);
+                        WriteCell(cur_submsg.data_length, "data_length", 0, 0);
                     }
                     else
                     {
@@ -833,11 +833,11 @@ namespace brabevex.I2cStudio
                 {
                     if (cur_submsg != null)
                     {
-                        WriteCell(cur_submsg.Data, "data", 0, 0);
+                        WriteCell(cur_submsg.data, "data", 0, 0);
                     }
                     else if (cur_err != null)
                     {
-                        WriteCell(cur_err.ErrorDescription, "error_msg", 0, 0);
+                        WriteCell(cur_err.error_description, "error_msg", 0, 0);
                     }
                     else
                     {
@@ -869,7 +869,7 @@ namespace brabevex.I2cStudio
                 m_xml_writer.WriteStartElement("tr");
                 // A row is marked as an error only if it is a RegisterMessageError with a
                 // non-empty status.
-                if (cur_msg == null && cur_err_msg != null && string.IsNullOrEmpty(cur_base_msg.Status) == false)
+                if (cur_msg == null && cur_err_msg != null && string.IsNullOrEmpty(cur_base_msg.status) == false)
                 {
                     m_xml_writer.WriteAttributeString("class", "err");
                 }
@@ -907,11 +907,11 @@ namespace brabevex.I2cStudio
                     if (cur_base_msg != null)
                     {
                         StringBuilder offsetI2cAddrAlias = new StringBuilder();
-                        offsetI2cAddrAlias.Append(cur_base_msg.I2cAddr);
-                        if (!string.IsNullOrEmpty(cur_base_msg.I2cAddrAlias))
+                        offsetI2cAddrAlias.Append(cur_base_msg.i2c_addr);
+                        if (!string.IsNullOrEmpty(cur_base_msg.i2c_addr_alias))
                         {
                             offsetI2cAddrAlias.Append(' ');
-                            offsetI2cAddrAlias.Append(cur_base_msg.I2cAddrAlias);
+                            offsetI2cAddrAlias.Append(cur_base_msg.i2c_addr_alias);
                         }
 
                         // Consecutive RegisterMessage rows share one address cell, and its rowspan
@@ -953,14 +953,14 @@ namespace brabevex.I2cStudio
                 {
                     if (cur_msg != null)
                     {
-                        WriteCell(cur_msg.RegName + " (" + cur_msg.RegValue + ")", "registers", 0, 0);
-                        WriteCell(cur_msg.Value, "data", 0, 0);
+                        WriteCell(cur_msg.reg_name + " (" + cur_msg.reg_value + ")", "registers", 0, 0);
+                        WriteCell(cur_msg.value, "data", 0, 0);
                     }
                     else if (cur_err_msg != null)
                     {
                         // Colspan 2 makes the error text fill both the register column and the
                         // data column.
-                        WriteCell(cur_err_msg.ErrorDescription, "error_msg", 2, 0);
+                        WriteCell(cur_err_msg.error_description, "error_msg", 2, 0);
                     }
                     else
                     {
@@ -1000,7 +1000,7 @@ namespace brabevex.I2cStudio
                 m_xml_writer.WriteStartElement("tr");
                 // A row is marked as an error only if it is a ValueMessageError with a non-empty
                 // status.
-                if (cur_value_msg == null && cur_err_msg != null && string.IsNullOrEmpty(cur_msg.Status) == false)
+                if (cur_value_msg == null && cur_err_msg != null && string.IsNullOrEmpty(cur_msg.status) == false)
                 {
                     m_xml_writer.WriteAttributeString("class", "err");
                 }
@@ -1038,11 +1038,11 @@ namespace brabevex.I2cStudio
                     if (cur_msg != null)
                     {
                         StringBuilder offsetI2cAddrAlias = new StringBuilder();
-                        offsetI2cAddrAlias.Append(cur_msg.I2cAddr);
-                        if (!string.IsNullOrEmpty(cur_msg.I2cAddrAlias))
+                        offsetI2cAddrAlias.Append(cur_msg.i2c_addr);
+                        if (!string.IsNullOrEmpty(cur_msg.i2c_addr_alias))
                         {
                             offsetI2cAddrAlias.Append(' ');
-                            offsetI2cAddrAlias.Append(cur_msg.I2cAddrAlias);
+                            offsetI2cAddrAlias.Append(cur_msg.i2c_addr_alias);
                         }
 
                         // Consecutive ValueMessage rows share one address cell, and its rowspan is
@@ -1082,14 +1082,14 @@ namespace brabevex.I2cStudio
                 {
                     if (cur_value_msg != null)
                     {
-                        WriteCell(cur_value_msg.Name, "values", 0, 0);
-                        WriteCell(cur_value_msg.Value, "values", 0, 0);
+                        WriteCell(cur_value_msg.name, "values", 0, 0);
+                        WriteCell(cur_value_msg.value, "values", 0, 0);
                     }
                     else if (cur_err_msg != null)
                     {
                         // Colspan 2 makes the error text fill both the name column and the value
                         // column.
-                        WriteCell(cur_err_msg.ErrorDescription, "error_msg", 2, 0);
+                        WriteCell(cur_err_msg.error_description, "error_msg", 2, 0);
                     }
                     else
                     {
@@ -1106,13 +1106,13 @@ namespace brabevex.I2cStudio
                         // The text is reset for each row, so registers from an earlier sub-message
                         // are never carried over.
                         used_regs = string.Empty;
-                        for (int i = 0; i < cur_value_msg.Registers.Length; i++)
+                        for (int i = 0; i < cur_value_msg.registers.Count; i++)
                         {
                             // Register names are joined with line breaks, so ["A", "B"] becomes
                             // "A<br/>B". An empty Registers array gives an empty string, which
                             // becomes a non-breaking space.
-                            used_regs += cur_value_msg.Registers[i];
-                            if (i < cur_value_msg.Registers.Length - 1)
+                            used_regs += cur_value_msg.registers[i];
+                            if (i < cur_value_msg.registers.Count - 1)
                             {
                                 used_regs += "<br/>";
                             }
@@ -1153,7 +1153,7 @@ namespace brabevex.I2cStudio
                 m_xml_writer.WriteStartElement("tr");
                 // A row is marked as an error only if it is a PlugInMessageError with a non-empty
                 // status.
-                if (cur_plugInMessage == null && cur_plugInError != null && string.IsNullOrEmpty(cur_msg.Status) == false)
+                if (cur_plugInMessage == null && cur_plugInError != null && string.IsNullOrEmpty(cur_msg.status) == false)
                 {
                     m_xml_writer.WriteAttributeString("class", "err");
                 }
@@ -1191,11 +1191,11 @@ namespace brabevex.I2cStudio
                     if (cur_msg != null)
                     {
                         StringBuilder offsetI2cAddrAlias = new StringBuilder();
-                        offsetI2cAddrAlias.Append(cur_msg.I2cAddr);
-                        if (!string.IsNullOrEmpty(cur_msg.I2cAddrAlias))
+                        offsetI2cAddrAlias.Append(cur_msg.i2c_addr);
+                        if (!string.IsNullOrEmpty(cur_msg.i2c_addr_alias))
                         {
                             offsetI2cAddrAlias.Append(' ');
-                            offsetI2cAddrAlias.Append(cur_msg.I2cAddrAlias);
+                            offsetI2cAddrAlias.Append(cur_msg.i2c_addr_alias);
                         }
 
                         // Consecutive PlugInMessage rows share one address cell, and its rowspan
@@ -1237,11 +1237,11 @@ namespace brabevex.I2cStudio
                     {
                         // The plug-in output covers both data columns, and the plugins class keeps
                         // its line breaks (white-space:pre).
-                        WriteCell(cur_plugInMessage.Value, "plugins", 2, 0);
+                        WriteCell(cur_plugInMessage.value, "plugins", 2, 0);
                     }
                     else if (cur_plugInError != null)
                     {
-                        WriteCell(cur_plugInError.ErrorDescription, "error_msg", 2, 0);
+                        WriteCell(cur_plugInError.error_description, "error_msg", 2, 0);
                     }
                     else
                     {
@@ -1274,7 +1274,7 @@ namespace brabevex.I2cStudio
             // RAW mode never looks at plug-in messages.
             if (TracerMode == DataMode.RAW)
             {
-                raw_msg = m_dorlenex_formatter.GetRawMsg(index);
+                raw_msg = m_dorlenex_formatter.GetRawMsg(index).ToArray();
                 WriteRawMessage(raw_msg, index);
                 // Result matrix lines are produced only in RAW mode; the other modes return
                 // without touching CurrentTestcase.
@@ -1294,7 +1294,7 @@ namespace brabevex.I2cStudio
             if (TracerMode == DataMode.REGISTER)
             {
                 // First, get plugInMessages in order to know whether or not they're valid. PlugIns override the register tracing.
-                plugIn_msg = m_dorlenex_formatter.GetPlugInMsg(index);
+                plugIn_msg = m_dorlenex_formatter.GetPlugInMsg(index).ToArray();
 
                 // Check if it is an error. This is done by checking the description text with
                 // plugIn_msg[0].ErrorDescription == "Unknown IC" or "I2C Address: NACK".
@@ -1308,9 +1308,9 @@ namespace brabevex.I2cStudio
                     // The comparison is exact and case-sensitive. Only these two error texts fall
                     // back to register decoding; any other plug-in error is written as a plug-in
                     // row.
-                    if (plugin_err.ErrorDescription == "Unknown IC" || plugin_err.ErrorDescription == "I2C Address: NACK")
+                    if (plugin_err.error_description == "Unknown IC" || plugin_err.error_description == "I2C Address: NACK")
                     {
-                        reg_msg = m_dorlenex_formatter.GetRegisterMsg(index);
+                        reg_msg = m_dorlenex_formatter.GetRegisterMsg(index).ToArray();
                         WriteRegisterMessage(reg_msg, index);
                         return;
                     }
@@ -1321,7 +1321,7 @@ namespace brabevex.I2cStudio
             }
 
             // RawSubMessages was not return, so it must be ValueMode
-            plugIn_msg = m_dorlenex_formatter.GetPlugInMsg(index);
+            plugIn_msg = m_dorlenex_formatter.GetPlugInMsg(index).ToArray();
 
             // Check if it is an error. This is done by checking the description text with
             // plugIn_msg[0].ErrorDescription == "Unknown IC" or "I2C Address: NACK".
@@ -1332,9 +1332,9 @@ namespace brabevex.I2cStudio
             // decoding.
             if (plugin_err != null)
             {
-                if (plugin_err.ErrorDescription == "Unknown IC" || plugin_err.ErrorDescription == "I2C Address: NACK")
+                if (plugin_err.error_description == "Unknown IC" || plugin_err.error_description == "I2C Address: NACK")
                 {
-                    val_msg = m_dorlenex_formatter.GetValueMsg(index);
+                    val_msg = m_dorlenex_formatter.GetValueMsg(index).ToArray();
                     WriteValueMessage(val_msg, index);
                     return;
                 }

@@ -160,18 +160,9 @@ namespace brabevex.I2cStudio
             ReadString();           // date
 
             str = ReadString();     // board type
-            if (str == BoardType.BTI2C_DONGLE.ToString())
-                hardware_info.BoardType = BoardType.BTI2C_DONGLE;
-            else if (str == BoardType.BTI2C_COM_MINI.ToString())
-                hardware_info.BoardType = BoardType.BTI2C_COM_MINI;
-            else if (str == BoardType.BTI2C_COM_S2276.ToString())
-                hardware_info.BoardType = BoardType.BTI2C_COM_S2276;
-            else if (str == BoardType.BTI2C_COM_S2378.ToString())
-                hardware_info.BoardType = BoardType.BTI2C_COM_S2378;
-            else if (str == BoardType.BTI2C_PLUS.ToString())
-                hardware_info.BoardType = BoardType.BTI2C_PLUS;
-            else if (str == BoardType.BTI2C_PLUS_EMULATOR.ToString())
-                hardware_info.BoardType = BoardType.BTI2C_PLUS_EMULATOR;
+            BoardType board_type;
+            if (Enum.TryParse(str, out board_type) && Enum.IsDefined(typeof(BoardType), board_type))
+                hardware_info.BoardType = board_type;
             else
                 throw new System.Exception("This file has been created using an unknown type of I2C interface.");
 
@@ -188,43 +179,43 @@ namespace brabevex.I2cStudio
         #region TracerMessageList
         private void WriteTracerMessage(TracerMessage msg)
         {
-            switch (msg.Type)
+            switch (msg.type)
             {
-                case TracerMessageType.IO_START:
+                case TracerMessageType.MSG_FRAME_START:
                     m_stream.WriteByte((byte)FileElementType.FRAME_DATA_START);
                     break;
-                case TracerMessageType.IO_STOP:
+                case TracerMessageType.MSG_FRAME_STOP:
                     m_stream.WriteByte((byte)FileElementType.FRAME_DATA_STOP);
                     break;
-                case TracerMessageType.IO_DATA:
-                    switch (msg.Data.Confirmation)
+                case TracerMessageType.MSG_FRAME_DATA:
+                    switch (msg.data.confirmation)
                     {
-                        case TracerMessageDataConfirmation.ACK:
+                        case TracerMessageDataConfirmation.DATA_CONFIRMATION_ACK:
                             m_stream.WriteByte((byte)FileElementType.FRAME_DATA_ACK);
                             break;
-                        case TracerMessageDataConfirmation.NACK:
+                        case TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK:
                             m_stream.WriteByte((byte)FileElementType.FRAME_DATA_NACK);
                             break;
-                        case TracerMessageDataConfirmation.NONE:
+                        case TracerMessageDataConfirmation.DATA_CONFIRMATION_NONE:
                             m_stream.WriteByte((byte)FileElementType.FRAME_DATA_NONE);
                             break;
                     }
-                    m_stream.WriteByte(msg.Data.Data);
+                    m_stream.WriteByte(msg.data.data);
                     break;
-                case TracerMessageType.IO_PROTOCOL_ERROR:
+                case TracerMessageType.MSG_I2C_PROTOCOL_ERROR:
                     m_stream.WriteByte((byte)FileElementType.FRAME_DATA_PROTOCOL_ERROR);
                     break;
-                case TracerMessageType.SMB_POWER_ON:
+                case TracerMessageType.MSG_SMB_POWER_ON:
                     m_stream.WriteByte((byte)FileElementType.FRAME_DATA_SMB_POWER_ON);
                     break;
-                case TracerMessageType.SMB_POWER_OFF:
+                case TracerMessageType.MSG_SMB_POWER_OFF:
                     m_stream.WriteByte((byte)FileElementType.FRAME_DATA_SMB_POWER_OFF);
                     break;
-                case TracerMessageType.TRACER_RESTARTED:
+                case TracerMessageType.MSG_TRACER_RESTARTED:
                     m_stream.WriteByte((byte)FileElementType.FRAME_DATA_TRACER_RESTARTED);
                     break;
             }
-            WriteUlong(msg.Timestamp);
+            WriteUlong(msg.timestamp);
         }
 
         private void ReadTracerMessage(FileElementType type)
@@ -234,39 +225,42 @@ namespace brabevex.I2cStudio
             switch (type)
             {
                 case FileElementType.FRAME_DATA_ACK:
-                    msg.Type = TracerMessageType.IO_DATA;
-                    msg.Data = new TracerMessageData(ReadByte(), TracerMessageDataConfirmation.ACK);
+                    msg.type = TracerMessageType.MSG_FRAME_DATA;
+                    msg.data.data = ReadByte();
+                    msg.data.confirmation = TracerMessageDataConfirmation.DATA_CONFIRMATION_ACK;
                     break;
                 case FileElementType.FRAME_DATA_NACK:
-                    msg.Type = TracerMessageType.IO_DATA;
-                    msg.Data = new TracerMessageData(ReadByte(), TracerMessageDataConfirmation.NACK);
+                    msg.type = TracerMessageType.MSG_FRAME_DATA;
+                    msg.data.data = ReadByte();
+                    msg.data.confirmation = TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK;
                     break;
                 case FileElementType.FRAME_DATA_NONE:
-                    msg.Type = TracerMessageType.IO_DATA;
-                    msg.Data = new TracerMessageData(ReadByte(), TracerMessageDataConfirmation.NONE);
+                    msg.type = TracerMessageType.MSG_FRAME_DATA;
+                    msg.data.data = ReadByte();
+                    msg.data.confirmation = TracerMessageDataConfirmation.DATA_CONFIRMATION_NONE;
                     break;
                 case FileElementType.FRAME_DATA_START:
-                    msg.Type = TracerMessageType.IO_START;
+                    msg.type = TracerMessageType.MSG_FRAME_START;
                     break;
                 case FileElementType.FRAME_DATA_STOP:
-                    msg.Type = TracerMessageType.IO_STOP;
+                    msg.type = TracerMessageType.MSG_FRAME_STOP;
                     break;
                 case FileElementType.FRAME_DATA_PROTOCOL_ERROR:
-                    msg.Type = TracerMessageType.IO_PROTOCOL_ERROR;
+                    msg.type = TracerMessageType.MSG_I2C_PROTOCOL_ERROR;
                     break;
                 case FileElementType.FRAME_DATA_SMB_POWER_OFF:
-                    msg.Type = TracerMessageType.SMB_POWER_OFF;
+                    msg.type = TracerMessageType.MSG_SMB_POWER_OFF;
                     break;
                 case FileElementType.FRAME_DATA_SMB_POWER_ON:
-                    msg.Type = TracerMessageType.SMB_POWER_ON;
+                    msg.type = TracerMessageType.MSG_SMB_POWER_ON;
                     break;
                 case FileElementType.FRAME_DATA_TRACER_RESTARTED:
-                    msg.Type = TracerMessageType.TRACER_RESTARTED;
+                    msg.type = TracerMessageType.MSG_TRACER_RESTARTED;
                     break;
                 default:
                     throw new Exception("The file contains an invalid FileElementType.");
             }
-            msg.Timestamp = ReadUlong();
+            msg.timestamp = ReadUlong();
 
             if (TracerMessageList != null)
             {
@@ -321,17 +315,17 @@ namespace brabevex.I2cStudio
         private void WriteAdcData(AdcData data)
         {
             m_stream.WriteByte((byte)FileElementType.ADC_BLOCK);
-            WriteUlong(data.SamplingRate);
-            WriteUlong(data.Pretrigger);
-            WriteUlong(data.TimestampStart);
-            WriteUlong(data.TimestampStop);
-            WriteUlong(data.DataMax);
-            WriteUlong((ulong)data.DataSda.Length);
+            WriteUlong(data.sampling_rate);
+            WriteUlong(data.pretrigger);
+            WriteUlong(data.timestamp_start);
+            WriteUlong(data.timestamp_stop);
+            WriteUlong(data.data_max);
+            WriteUlong((ulong)data.data_sda.Count);
 
-            byte[] adc_data_buffer = data.DataSda;
+            byte[] adc_data_buffer = data.data_sda.ByteArray;
             m_stream.Write(adc_data_buffer, 0, adc_data_buffer.Length);
 
-            adc_data_buffer = data.DataScl;
+            adc_data_buffer = data.data_scl.ByteArray;
             m_stream.Write(adc_data_buffer, 0, adc_data_buffer.Length);
         }
 
@@ -339,15 +333,15 @@ namespace brabevex.I2cStudio
         {
             AdcData adc_data = new AdcData();
 
-            adc_data.SamplingRate = (uint)ReadUlong();
-            adc_data.Pretrigger = (ushort)ReadUlong();
-            adc_data.TimestampStart = ReadUlong();
-            adc_data.TimestampStop = ReadUlong();
-            adc_data.DataMax = (byte)ReadUlong();
+            adc_data.sampling_rate = (uint)ReadUlong();
+            adc_data.pretrigger = (ushort)ReadUlong();
+            adc_data.timestamp_start = ReadUlong();
+            adc_data.timestamp_stop = ReadUlong();
+            ReadUlong();            // largest sample, taken from the samples
 
             Int32 adc_data_length = (int)ReadUlong();
-            byte[] buffer = new byte[adc_data_length]; if (!ReadArray(buffer)) throw new Exception("A/D data contains an error."); adc_data.DataSda = buffer;
-            buffer = new byte[adc_data_length]; if (!ReadArray(buffer)) throw new Exception("A/D data contains an error."); adc_data.DataScl = buffer;
+            byte[] buffer = new byte[adc_data_length]; if (!ReadArray(buffer)) throw new Exception("A/D data contains an error."); adc_data.data_sda.ByteArray = buffer;
+            buffer = new byte[adc_data_length]; if (!ReadArray(buffer)) throw new Exception("A/D data contains an error."); adc_data.data_scl.ByteArray = buffer;
 
             if (AdcDataList != null)
             {
@@ -370,7 +364,7 @@ namespace brabevex.I2cStudio
             {
                 for (int i = 0; i < AdcDataList.Count; i++)
                 {
-                    WriteAdcData(AdcDataList[i]);
+                    WriteAdcData((AdcData)AdcDataList[i]);
 
                     OnProgressChanged("A/D Data", 0, AdcDataList.Count - 1, i);
                     if (m_cancel) return;
@@ -382,20 +376,8 @@ namespace brabevex.I2cStudio
         #endregion
 
         #region Testpins
-        private  int GetTestpinListLengthTillNotAvailable(int start)
-        {
-            for (int i = start; i < TestpinDataList.Count; i++)
-            {
-                if (!TestpinDataList[i].StatusAvailable)
-                    return (i - start);
-            }
-            return (TestpinDataList.Count - start);
-        }
-
         private void WriteTestpinList()
         {
-            int length = -1;
-
             if (TestpinDataList == null) return;
             if (m_cancel) return;
 
@@ -403,25 +385,16 @@ namespace brabevex.I2cStudio
 
             lock (TestpinDataList)
             {
+                // one TP_LIST block a group of testpin changes (one receive of the board)
                 for (int i = 0; i < TestpinDataList.Count; i++)
                 {
-                    if (length == -1)
+                    System.Collections.ArrayList group = TestpinDataList[i];
+                    m_stream.WriteByte((byte)FileElementType.TP_LIST);
+                    WriteUlong((ulong)group.Count);
+                    foreach (InputTestpinsMessage testpin_msg in group)
                     {
-                        length = GetTestpinListLengthTillNotAvailable(i);
-                        m_stream.WriteByte((byte)FileElementType.TP_LIST);
-                        WriteUlong((ulong)length);
-                    }
-                    if (length > 0)
-                    {
-                        m_stream.WriteByte(TestpinDataList[i].Status);
-                        WriteUlong(TestpinDataList[i].Timestamp);
-
-                        length--;
-                    }
-                    if (length == 0)
-                    {
-                        length = -1;
-                        i++;
+                        m_stream.WriteByte(testpin_msg.status);
+                        WriteUlong(testpin_msg.timestamp);
                     }
                     if ((i % 1000) == 999) OnProgressChanged("Input Testpins Data", 0, TestpinDataList.Count - 1, i);
                     if (m_cancel) return;
@@ -432,38 +405,25 @@ namespace brabevex.I2cStudio
 
         private void ReadTestpinList()
         {
-            InputTestpinsMessage testpin_msg;
+            System.Collections.ArrayList group = new System.Collections.ArrayList();
 
             int len = (int)ReadUlong();
+
+            for (int i = 0; i < len; i++)
+            {
+                InputTestpinsMessage testpin_msg = new InputTestpinsMessage();
+
+                testpin_msg.status = ReadByte();
+                testpin_msg.timestamp = ReadUlong();
+
+                group.Add(testpin_msg);
+            }
 
             if (TestpinDataList != null)
             {
                 lock (TestpinDataList)
                 {
-                    if (TestpinDataList.Count > 0)
-                    {
-                        testpin_msg = new InputTestpinsMessage();
-                        testpin_msg.Status = 0;
-                        testpin_msg.StatusAvailable = false;
-                        testpin_msg.Timestamp = TestpinDataList[0].Timestamp + 1;
-                    }
-                }
-            }
-
-            for (int i = 0; i < len; i++)
-            {
-                testpin_msg = new InputTestpinsMessage();
-
-                testpin_msg.Status = ReadByte();
-                testpin_msg.StatusAvailable = true;
-                testpin_msg.Timestamp = ReadUlong();
-
-                if (TestpinDataList != null)
-                {
-                    lock (TestpinDataList)
-                    {
-                        TestpinDataList.Add(testpin_msg);
-                    }
+                    TestpinDataList.Add(group);
                 }
             }
         }

@@ -310,7 +310,7 @@ namespace brabevex.I2cStudio
                         next_tracer_message = m_tracer_message_list[j];
                         // UInt64.MaxValue marks a message with no timestamp; such messages are
                         // skipped when looking for neighbours.
-                        if (next_tracer_message.Timestamp != System.UInt64.MaxValue)
+                        if (next_tracer_message.timestamp != System.UInt64.MaxValue)
                         {
                             break;
                         }
@@ -332,7 +332,7 @@ namespace brabevex.I2cStudio
                     for (k = i - 1; k >= FirstElementIndex; k--)
                     {
                         prev_tracer_message = m_tracer_message_list[k];
-                        if (prev_tracer_message.Timestamp != System.UInt64.MaxValue)
+                        if (prev_tracer_message.timestamp != System.UInt64.MaxValue)
                         {
                             break;
                         }
@@ -361,13 +361,13 @@ namespace brabevex.I2cStudio
                         {
                             /* Take in consideration special case in which the callback is at the same timestamp (busy)
                              * and in this case the next indexed callabck must be taken: e.g START-BUSY-RECEIVED-BUSY*/
-                            if (curr_tracer_message.Timestamp == System.UInt64.MaxValue)
+                            if (curr_tracer_message.timestamp == System.UInt64.MaxValue)
                             {
                                 // A message with no timestamp is judged on the gap between its
                                 // valid neighbours, spread over every position between them. For
                                 // example, prev at 100 (k = 4) and next at 130 (j = 7) give 30 / 3
                                 // = 10.
-                                if ((next_tracer_message.Timestamp - prev_tracer_message.Timestamp) / (ulong)(j - k) > min_delta_ts)
+                                if ((next_tracer_message.timestamp - prev_tracer_message.timestamp) / (ulong)(j - k) > min_delta_ts)
                                 {
                                     my_index_not_drawable = true;
                                 }
@@ -383,8 +383,8 @@ namespace brabevex.I2cStudio
                                 // neighbours. For example, curr at 100 and next valid at 160 two
                                 // positions on gives 60 / 2 = 30. The flag is true when either
                                 // averaged gap is larger than min_delta_ts.
-                                if (((next_tracer_message.Timestamp - curr_tracer_message.Timestamp) / (ulong)(j - i) > min_delta_ts)
-                                    || ((curr_tracer_message.Timestamp - prev_tracer_message.Timestamp) / (ulong)(i - k) > min_delta_ts))
+                                if (((next_tracer_message.timestamp - curr_tracer_message.timestamp) / (ulong)(j - i) > min_delta_ts)
+                                    || ((curr_tracer_message.timestamp - prev_tracer_message.timestamp) / (ulong)(i - k) > min_delta_ts))
                                 {
                                     my_index_not_drawable = true;
                                 }
@@ -605,8 +605,8 @@ namespace brabevex.I2cStudio
                 // indices are looked up again from the list's current state.
                 do
                 {
-                    index_start = m_tracer_message_list.GetIndexByTimestamp(ts_start);
-                    index_stop = m_tracer_message_list.GetIndexByTimestamp(ts_stop);
+                    index_start = m_tracer_message_list.get_IndexByTimestamp(ts_start);
+                    index_stop = m_tracer_message_list.get_IndexByTimestamp(ts_stop);
 
                     try
                     {

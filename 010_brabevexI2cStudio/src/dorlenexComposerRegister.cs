@@ -58,16 +58,14 @@ namespace brabevex.I2cStudio
 			}
 
 			m_format_name_map = new Dictionary<brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format, String>();
-			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_COMMAND, names[0]);
+			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_CMD, names[0]);
 			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.EMPTY, names[1]);
-			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECEIVE_BYTE, names[2]);
+			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECV_BYTE, names[2]);
 			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BYTE, names[3]);
 			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.WORD, names[4]);
 			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DWORD, names[5]);
-			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.PROCESS_CALL, names[6]);
-			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK, names[7]);
-			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK_WRITE_BLOCK_READ_PROCESS_CALL, names[8]);
-			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DORLENEX, names[9]);
+			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SMB_BLOCK, names[7]);
+			m_format_name_map.Add(brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK, names[9]);
 
 			m_name_format_map = new Dictionary<String, brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format>();
 			foreach (KeyValuePair<brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format, String> pair in m_format_name_map)
@@ -602,18 +600,16 @@ namespace brabevex.I2cStudio
 			bool tx_reg_enabled;
 			switch (fmt)
 			{
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_COMMAND:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECEIVE_BYTE:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_CMD:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECV_BYTE:
 					tx_reg_enabled = false;
 					break;
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.EMPTY:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BYTE:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.WORD:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DWORD:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.PROCESS_CALL:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SMB_BLOCK:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK_WRITE_BLOCK_READ_PROCESS_CALL:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DORLENEX:
 				default:
 					tx_reg_enabled = true;
 					break;
@@ -623,17 +619,15 @@ namespace brabevex.I2cStudio
 			switch (fmt)
 			{
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.EMPTY:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_COMMAND:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECEIVE_BYTE:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.PROCESS_CALL:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK_WRITE_BLOCK_READ_PROCESS_CALL:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_CMD:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECV_BYTE:
 					rx_reg_enabled = false;
 					break;
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BYTE:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.WORD:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DWORD:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SMB_BLOCK:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DORLENEX:
 				default:
 					rx_reg_enabled = true;
 					break;
@@ -643,12 +637,10 @@ namespace brabevex.I2cStudio
 			switch (fmt)
 			{
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.EMPTY:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_COMMAND:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECEIVE_BYTE:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.PROCESS_CALL:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.QUICK_CMD:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SEND_RECV_BYTE:
+				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.SMB_BLOCK:
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BLOCK_WRITE_BLOCK_READ_PROCESS_CALL:
-				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.DORLENEX:
 					por_enabled = false;
 					break;
 				case brabevex.I2cApi.DotNet.DorlenexDevice.Register.Format.BYTE:

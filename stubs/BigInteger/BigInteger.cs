@@ -31,6 +31,7 @@ namespace brabevex.I2cStudio
 		public override int GetHashCode() { return m_value.GetHashCode(); }
 		public override string ToString() { return m_value.ToString(); }
 
+		public static implicit operator BigInteger(int value) { return new BigInteger(value); }
 		public static implicit operator BigInteger(long value) { return new BigInteger(value); }
 		public static implicit operator BigInteger(ulong value) { return new BigInteger(value); }
 

@@ -118,7 +118,8 @@ namespace brabevex.I2cApi.Cpp
 				}
 				m_arp = (data >> 1) == ArpAddress;
 				// A resolved ARP device does not answer the general Get UDID any more.
-				m_selected = (m_arp && !(m_read && m_command == 0x03 && m_arp_resolved)) || (data >> 1) == m_slave_address;
+				m_ram = SlaveRamEnabled && (data >> 1) == SlaveRamAddress;
+				m_selected = (m_arp && !(m_read && m_command == 0x03 && m_arp_resolved)) || m_ram || (data >> 1) == m_slave_address;
 				if (!m_read) { m_have_command = false; m_arp_rx.Clear(); }
 				ack = m_selected;
 			} else if (m_selected && !m_read) {
@@ -126,10 +127,10 @@ namespace brabevex.I2cApi.Cpp
 				if (m_arp) {
 					ArpReceive( data );
 				} else if (!m_have_command) {
-					m_pointer = data;
+					Pointer() = data;
 					m_have_command = true;
 				} else {
-					Memory[m_pointer++] = data;
+					SelectedMemory[Pointer()++] = data;
 				}
 			}
 			Byte( data, ack );
@@ -140,7 +141,7 @@ namespace brabevex.I2cApi.Cpp
 		public byte Read( bool ack ) {
 			byte data = 0xFF;
 			if (m_selected && m_read) {
-				data = m_arp ? ArpTransmit() : Memory[m_pointer++];
+				data = m_arp ? ArpTransmit() : SelectedMemory[Pointer()++];
 			}
 			m_crc = Crc8( m_crc, data );
 			Byte( data, ack );

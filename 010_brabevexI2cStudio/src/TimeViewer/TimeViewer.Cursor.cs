@@ -667,7 +667,7 @@ namespace brabevex.I2cStudio.TimeViewer
 				}
 				case "ns":
 				{
-					UInt32 tmp = parsedTimestamp.MicroSeconds * 1000 + parsedTimestamp.NanoSeconds;
+					UInt32 tmp = (UInt32)(parsedTimestamp.MicroSeconds * 1000 + parsedTimestamp.NanoSeconds);
 					if(tmp != 0)
 						output = "" + tmp.ToString().PadLeft(3, '0');
 					break;

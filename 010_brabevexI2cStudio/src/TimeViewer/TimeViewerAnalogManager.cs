@@ -339,7 +339,7 @@ namespace brabevex.I2cStudio.TimeViewer
 				}
 				catch( Exception ex )
 				{
-					Framework.ExceptionHandler( ex, "Trace Function Window", "TimeViewerControl", "AnalogManager/GetParsedAnalogList", Framework.EExceptionPriority.LOW );
+					ExceptionHandling.HandleException(ex, ExceptionHandling.OutputMode.LOG);
 				}
 			}
 		}
@@ -701,7 +701,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 			catch( Exception ex )
 			{
-				Framework.ExceptionHandler( ex, "Trace Function Window", "TimeViewerControl", "AnalogManager/Search4ADCData", Framework.EExceptionPriority.LOW );
+				ExceptionHandling.HandleException(ex, ExceptionHandling.OutputMode.LOG);
 			}
 			return signal_list;
 		}
@@ -738,7 +738,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 			catch( Exception ex )
 			{
-				Framework.ExceptionHandler( ex, "Trace Function Window", "TimeViewerControl", "AnalogManager/AddInCache", Framework.EExceptionPriority.LOW );
+				ExceptionHandling.HandleException(ex, ExceptionHandling.OutputMode.LOG);
 			}
 		}
 

@@ -97,30 +97,27 @@ namespace brabevex.I2cStudio.TimeViewer
             switch (tmsg.type)
             {
                 // Start and repeated start draw the same marker.
-                case TracerMessageType.m2i_tracer_start:
-                case TracerMessageType.m2i_tracer_start_repeated:
+                case TracerMessageType.MSG_FRAME_START:
                     // Each handler reads the message again by index, so tmsg here only selects the
                     // handler.
                     retval = AddStartEvent(index);
                     break;
-                case TracerMessageType.m2i_tracer_stop:
-                case TracerMessageType.m2i_tracer_stop_repeated:
+                case TracerMessageType.MSG_FRAME_STOP:
                     retval = AddStopEvent(index);
                     break;
-                case TracerMessageType.m2i_tracer_data_byte1:
-                case TracerMessageType.m2i_tracer_data_byte2:
+                case TracerMessageType.MSG_FRAME_DATA:
                     retval = AddDataEvent(index);
                     break;
-                case TracerMessageType.m2i_tracer_error:
+                case TracerMessageType.MSG_I2C_PROTOCOL_ERROR:
                     retval = AddErrorEvent(index);
                     break;
-                case TracerMessageType.m2i_tracer_data_lost:
+                case TracerMessageType.MSG_DATA_LOST:
                     retval = AddDataLostEvent(index);
                     break;
-                case TracerMessageType.m2i_tracer_pwr_on:
+                case TracerMessageType.MSG_SMB_POWER_ON:
                     retval = AddPwrOnEvent(index);
                     break;
-                case TracerMessageType.m2i_tracer_pwr_off:
+                case TracerMessageType.MSG_SMB_POWER_OFF:
                     retval = AddPwrOffEvent(index);
                     break;
             }
@@ -175,7 +172,7 @@ namespace brabevex.I2cStudio.TimeViewer
                 temp_element = m_tracer_message_list[index - 1];
                 // Only a directly preceding power-off opens a box; any other predecessor leaves no
                 // known off period.
-                if (temp_element.type == TracerMessageType.m2i_tracer_pwr_off)
+                if (temp_element.type == TracerMessageType.MSG_SMB_POWER_OFF)
                 {
                     rect.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
                 }
@@ -258,13 +255,13 @@ namespace brabevex.I2cStudio.TimeViewer
             // A confirmation value outside these three leaves StrData2 at its default.
             switch (temp_element.data.confirmation)
             {
-                case TracerMessageDataConfirmation.m2i_tracer_not_valid:
+                case TracerMessageDataConfirmation.DATA_CONFIRMATION_NONE:
                     rect.StrData2 = "";
                     break;
-                case TracerMessageDataConfirmation.m2i_tracer_acknowledge:
+                case TracerMessageDataConfirmation.DATA_CONFIRMATION_ACK:
                     rect.StrData2 = "A";
                     break;
-                case TracerMessageDataConfirmation.m2i_tracer_not_acknowledge:
+                case TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK:
                     rect.StrData2 = "N";
                     break;
             }

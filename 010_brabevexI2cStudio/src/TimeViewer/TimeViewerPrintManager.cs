@@ -2,8 +2,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using brabevex.I2cStudio;
-using brabevex.I2CCore;
-using brabevex.Miscellaneous;
 
 namespace brabevex.I2cStudio.TimeViewer
 {

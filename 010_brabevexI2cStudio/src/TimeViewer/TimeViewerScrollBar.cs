@@ -53,7 +53,7 @@ namespace brabevex.I2cStudio.TimeViewer
         private System.Windows.Forms.HScrollBar m_hscroll_bar;
         private TracerMessageList m_tracer_msgs;
         private AdcDataList m_adc_list;
-        private TestPinList m_testpin_list;
+        private InputTestpinsMessageList m_testpin_list;
         private bool m_busy = false;
 
         private ulong m_nom_zoomfactor;
@@ -68,7 +68,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
         /////////////////////////////////////////////
         // construction of destruction
-        public TimeViewerScrollBar(TracerMessageList tracer_msgs, AdcDataList adc_list, TestPinList testpin_list, System.Windows.Forms.HScrollBar scroll_bar, TimeViewerConvertor convertor)
+        public TimeViewerScrollBar(TracerMessageList tracer_msgs, AdcDataList adc_list, InputTestpinsMessageList testpin_list, System.Windows.Forms.HScrollBar scroll_bar, TimeViewerConvertor convertor)
         {
             m_tracer_msgs = tracer_msgs;
             m_adc_list = adc_list;

@@ -41,7 +41,7 @@ namespace brabevex.I2cStudio.TimeViewer
         private TracerMessageList m_message_list;
         private ParsedTracerMessageList m_parsed_msgs;        
         private AdcDataList m_adc_queue_list;
-        private TestPinList m_testpin_list;
+        private InputTestpinsMessageList m_testpin_list;
         private HardwareInfo m_hardware_info;        
         private MeasureFont m_measure_font;
         private ArrayList m_notdrawable_index_list;
@@ -444,7 +444,7 @@ namespace brabevex.I2cStudio.TimeViewer
         //
         // Konstruktor
         //
-        public TimeViewerStorage(HardwareInfo hardware_info, int zoomfactor, TracerMessageList message_list, ParsedTracerMessageList parsed_msgs, AdcDataList adc_queue_list, TestPinList testpin_list, ArrayList tst_config_list)
+        public TimeViewerStorage(HardwareInfo hardware_info, int zoomfactor, TracerMessageList message_list, ParsedTracerMessageList parsed_msgs, AdcDataList adc_queue_list, InputTestpinsMessageList testpin_list, ArrayList tst_config_list)
         {            
             m_message_list = message_list;
             m_parsed_msgs = parsed_msgs;

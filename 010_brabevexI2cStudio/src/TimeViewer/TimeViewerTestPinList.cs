@@ -43,7 +43,7 @@ namespace brabevex.I2cStudio.TimeViewer
         /// and 4 items, indices 0-2 are the first segment, 3 is the gap and 4-7 the second, so
         /// Count is 8.
         /// </summary>
-        private TestPinList m_testpin_list = null;
+        private InputTestpinsMessageList m_testpin_list = null;
         private InputTestpinsMessage m_item = null;
 
         // index count 
@@ -56,7 +56,7 @@ namespace brabevex.I2cStudio.TimeViewer
 		private ListPosition m_list_pos = null;
         private byte        m_testpin_number = 1;
 
-        public TimeViewerTestPinList(TestPinList testpin_list)
+        public TimeViewerTestPinList(InputTestpinsMessageList testpin_list)
         {
             m_testpin_list = testpin_list;
             m_item = new InputTestpinsMessage();
@@ -134,7 +134,8 @@ namespace brabevex.I2cStudio.TimeViewer
 						// get last item on sub-list a copy 
 						// because we must not return items back,
 						// but we must indicate the gap underneath		
-						m_item = (InputTestpinsMessage)((InputTestpinsMessage)sublist[sublist.Count - 1]).Clone();
+						InputTestpinsMessage last = (InputTestpinsMessage)sublist[sublist.Count - 1];
+						m_item = new InputTestpinsMessage { timestamp = last.timestamp, status = last.status };
 									
 						return m_item;
 					}

@@ -15,7 +15,7 @@ namespace brabevex.I2cStudio.TimeViewer
 		TimeViewerTestPinList m_testpin_virtual_list;
 		TestpinNotDrawable m_testpin_notdrawable;
 		TimeViewerConvertor m_convertor;
-		TestPinList m_testpin_list;
+		InputTestpinsMessageList m_testpin_list;
 		ArrayList m_notdrawable_index_list;
 		ArrayList m_drawable_testpin_list;
 		BigInteger m_abs_start_pixels;
@@ -24,7 +24,7 @@ namespace brabevex.I2cStudio.TimeViewer
 		int m_current_jump_index = 0;
 		byte m_testpin_number = 1;
 
-		public TimeViewerTestPinManager( ArrayList drawable_testpin_list, TestPinList testpin_list, 
+		public TimeViewerTestPinManager( ArrayList drawable_testpin_list, InputTestpinsMessageList testpin_list, 
 			TimeViewerConvertor convertor, byte testpin_number)
 		{
 			m_drawable_testpin_list = drawable_testpin_list;
@@ -227,7 +227,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 			catch(Exception e)
 			{
-					Framework.ExceptionHandler( e, "Trace Function Window", "TimeViewerControl", "TestPinManager/ParseMessages", Framework.EExceptionPriority.LOW );
+					ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG);
 			} 
 
 

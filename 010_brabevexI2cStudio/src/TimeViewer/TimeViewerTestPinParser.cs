@@ -11,12 +11,12 @@ namespace brabevex.I2cStudio.TimeViewer
 	public class TimeViewerTestPinParser
 	{
 		TimeViewerConvertor m_convertor;
-		TestPinList m_testpin_list;
+		InputTestpinsMessageList m_testpin_list;
 		TimeViewerTestPinList m_testpin_virtual_list;
 		ArrayList m_parsed_testpin_list;
 		byte m_testpin_number = 1;
 
-		public TimeViewerTestPinParser( TestPinList testpin_list,  TimeViewerConvertor convertor, byte testpin_number )
+		public TimeViewerTestPinParser( InputTestpinsMessageList testpin_list,  TimeViewerConvertor convertor, byte testpin_number )
 		{
 			
 			m_testpin_number = testpin_number;

@@ -968,7 +968,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			double standard_time = 1;
 
 			if( m_hw_time_base <= 0)
-				Framework.MessageBoxShow("TimeViewer detected: Hardware TimeBase = 0");
+				ExceptionHandling.HandleError("TimeViewer detected: Hardware TimeBase = 0", ExceptionHandling.OutputMode.LOG_AND_SHOW);
 			if( difference_ts < scale_count )
 			{
 				// The division by the hardware time base turns timestamps into seconds. Example:
@@ -987,7 +987,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 			catch(brabevex.I2cApi.DotNet.Exception e)
 			{
-				Framework.ExceptionHandler( e, "Trace Function Window", "TimeViewerTimeScaler", "standard_time / (double) abs_pixel.LongValue()", Framework.EExceptionPriority.MEDIUM );
+				ExceptionHandling.HandleException(e, ExceptionHandling.OutputMode.LOG_AND_SHOW);
 				min_intervall = 1;
 			}
 			// A zero or negative result, or a failed division, falls back to 1 so later divisions

@@ -61,7 +61,7 @@ namespace brabevex
                     {
                         // True as soon as any single message asks for weak termination; false
                         // without a message list.
-                        return m_message_list.Any(p => p.WeakTermination);
+                        return m_message_list.Cast<MasterMessage>().Any(p => p.WeakTermination);
                     }
 
                     return false;

@@ -429,7 +429,7 @@ namespace brabevex
                 DorlenexMaster.ValueGroups.ValueGroup.Value value = this.m_value_names[path];
                 if (value.Type is DorlenexDevice.TypeAscii)
                 {
-                    var = ((DorlenexDevice.TypeAscii)value.Type).Ranges;
+                    var = new List<DorlenexDevice.TypeAscii.Range>(((DorlenexDevice.TypeAscii)value.Type).Ranges);
                 }
                 else
                 {
@@ -525,11 +525,11 @@ namespace brabevex
                 // Throws KeyNotFoundException for an unknown path.
                 switch (this.m_value_names[dorlenex_value].Direction)
                 {
-                    case DorlenexDevice.Value.Direction.GET:
+                    case DorlenexDevice.Value.Direction.READ_ONLY:
                         return MasterDorlenexInfo.VALUE_ACCESS.GET;
-                    case DorlenexDevice.Value.Direction.SET:
+                    case DorlenexDevice.Value.Direction.WRITE_ONLY:
                         return MasterDorlenexInfo.VALUE_ACCESS.SET;
-                    case DorlenexDevice.Value.Direction.GET_SET:
+                    case DorlenexDevice.Value.Direction.READ_WRITE:
                         return MasterDorlenexInfo.VALUE_ACCESS.GET_SET;
                     default:
                         return MasterDorlenexInfo.VALUE_ACCESS.NONE;
@@ -560,7 +560,7 @@ namespace brabevex
                         {
                             return valueSet;
                         }
-                        using (List<DorlenexDevice.TypeInt.ValueName>.Enumerator enumerator = typeInt.ValueNames.GetEnumerator())
+                        using (IEnumerator<DorlenexDevice.TypeInt.ValueName> enumerator = typeInt.ValueNames.GetEnumerator())
                         {
                             while (enumerator.MoveNext())
                             {
@@ -740,13 +740,13 @@ namespace brabevex
                 DorlenexMap.Device device = m_dorlenex_map.GetDorlenexFileDescription(i2c_address);
                 if (device != null)
                 {
-                    if (device.Manufacturer != null)
+                    if (device.manufacturer != null)
                     {
-                        manufacturer_id = device.Manufacturer;
+                        manufacturer_id = device.manufacturer;
                     }
-                    if (device.Name != null)
+                    if (device.name != null)
                     {
-                        device_id = device.Name;
+                        device_id = device.name;
                     }
                 }
 
@@ -784,13 +784,13 @@ namespace brabevex
                     DorlenexMap.Device device = m_dorlenex_map.GetDorlenexFileDescription(this[i]);
                     if (device != null)
                     {
-                        if (device.Manufacturer != null)
+                        if (device.manufacturer != null)
                         {
-                            manufacturer_id = device.Manufacturer;
+                            manufacturer_id = device.manufacturer;
                         }
-                        if (device.Name != null)
+                        if (device.name != null)
                         {
-                            device_id = device.Name;
+                            device_id = device.name;
                         }
                     }
 
@@ -908,7 +908,7 @@ namespace brabevex
 
                     if (null != device)
                     {
-                        m_mapped_devices.Add(new MappedDeviceDescription(address, device.Manufacturer, device.Name, m_dorlenex_map.GetAlias(address), GetValues(address)));
+                        m_mapped_devices.Add(new MappedDeviceDescription(address, device.manufacturer, device.name, m_dorlenex_map.GetAlias(address), GetValues(address)));
                     }
                     else
                     {
@@ -943,7 +943,7 @@ namespace brabevex
                     m_groups.Clear();
                 }
 
-                List<I2cAddress> addresses = this.m_dorlenex_map.I2cAddresses;
+                System.Collections.ArrayList addresses = this.m_dorlenex_map.I2cAddresses;
 
                 FillDeviceList();
 
@@ -958,13 +958,13 @@ namespace brabevex
                     DorlenexMap.Device device = this.m_dorlenex_map.GetDorlenexFileDescription(i2c_address);
                     if (device != null)
                     {
-                        if (device.Manufacturer != null)
+                        if (device.manufacturer != null)
                         {
-                            manufacturer_id = device.Manufacturer;
+                            manufacturer_id = device.manufacturer;
                         }
-                        if (device.Name != null)
+                        if (device.name != null)
                         {
-                            device_id = device.Name;
+                            device_id = device.name;
                         }
                     }
 
