@@ -217,6 +217,9 @@ namespace brabevex.I2cApi.DotNet
 			}
 		}
 
+		/// Load of the bus in percent; 255: not measured (the board has no bus load measurement)
+		public byte I2cBusLoad { get { return 255; } }
+
 		public BusTypes BusType {
 			get { return Sim.BusTypeSmb ? BusTypes.BUS_TYPE_SMB : BusTypes.BUS_TYPE_I2C; }
 			set { Sim.BusTypeSmb = value == BusTypes.BUS_TYPE_SMB; }

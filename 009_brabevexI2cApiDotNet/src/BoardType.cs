@@ -26,6 +26,18 @@ namespace brabevex.I2cApi.DotNet
 		MASTER1_GEN2,
 		MASTER2,
 		MASTER1_NEGATIVE,
-		REMOTE
+		REMOTE,
+		/// Models without message and idle times that the tracer views single out: no such board
+		/// is ever listed
+		TBSI3C4_MULTI_BUS_BOARD,
+		TBSIANY_MULTI_BUS_BOARD,
+		I2C_V_LOGG_PLUG__BOARD,
+		I2C_V_WIRE_PLUG__BOARD,
+		eBoardType_MODStickVh4_5,
+		eBoardType_ModStickVh5,
+		USB_APISTICK_LITE,
+		USB_APISTICK_BASE,
+		DORLENEX_ANALYSIS_BOARD,
+		DORLENEX_SIMULATION_BOARD
 	}
 }

@@ -84,7 +84,7 @@ namespace brabevex.I2cApi.DotNet
 
         //! Class for serialization of this class
         [Serializable()]
-        sealed public class SerializationData : System.Runtime.Serialization.SerializationBinder, System.Runtime.Serialization.ISerializable
+        sealed public partial class SerializationData : System.Runtime.Serialization.SerializationBinder, System.Runtime.Serialization.ISerializable
         {
             public ArrayList        m_i2c_addresses = null;
             public ArrayList        m_alias_names = null;

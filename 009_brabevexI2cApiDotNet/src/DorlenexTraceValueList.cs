@@ -179,7 +179,7 @@ namespace brabevex.I2cApi.DotNet
     /// cache.
     /// </summary>
     /// <seealso cref="DorlenexTraceValueData"/>
-	public sealed class DorlenexTraceValueList
+	public sealed partial class DorlenexTraceValueList
 	{
 		public DorlenexTraceValueList(ParsedTracerMessageList msgs, DorlenexMap dorlenex_map, HardwareInfo hwinfo, int cache_size)
 		{

@@ -57,6 +57,16 @@ namespace brabevex.I2cApi.DotNet
 
 		public static bool operator !=( I2cAddress a, I2cAddress b ) { return !(a == b); }
 
+		/// Order of CompareTo: 7 bit addresses before 10 bit addresses
+		public static bool operator <( I2cAddress a, I2cAddress b ) { return a.CompareTo( b ) < 0; }
+		public static bool operator >( I2cAddress a, I2cAddress b ) { return a.CompareTo( b ) > 0; }
+
+		/// The next address in the order of CompareTo: after the 7 bit address 0x7F comes the 10 bit address 0
+		public static I2cAddress operator ++( I2cAddress a ) {
+			if (!a.m_ten_bit && a.m_address >= 0x7F) return new I2cAddress( 0, true );
+			return new I2cAddress( (ushort)(a.m_address + 1), a.m_ten_bit );
+		}
+
 		public override string ToString() {
 			return m_ten_bit ? "0x" + m_address.ToString( "X3" ) + " (10 bit)" : "0x" + m_address.ToString( "X2" );
 		}

@@ -15,7 +15,7 @@ namespace brabevex.I2cApi.DotNet
 
 	/// The input testpin messages received, one group (ArrayList of InputTestpinsMessage) a
 	/// ReceiveMessages call
-	public sealed class InputTestpinsMessageList
+	public sealed partial class InputTestpinsMessageList
 	{
 		public ArrayList this[int index] { get { return (ArrayList)m_groups[index]; } }
 

@@ -3,7 +3,7 @@ namespace brabevex.I2cApi.DotNet {
 	/// Lazy view over a raw trace list. Entries are parsed on demand and cached by their raw-list
 	/// start position.
 	/// </summary>
-	public sealed class ParsedTracerMessageList {
+	public sealed partial class ParsedTracerMessageList {
 		private TracerMessageList		m_msgs;
 
 		private TracerMessageList.StartReferencesList	m_msgs_start_list;

@@ -178,5 +178,25 @@ namespace brabevex.I2cStudio
                 }
             }
         }
+        //------------------------------------------------------------------------------
+        /// <summary>
+        /// Removes the captures that ended before the timestamp.
+        /// </summary>
+        public void RemoveOlderThanTimestamp(ulong timestamp)
+        {
+            lock (m_lockAdcList)
+            {
+                for (int i = m_adcArray.Count - 1; i >= 0; i--)
+                {
+                    if (((brabevex.I2cApi.DotNet.AdcData)m_adcArray[i]).timestamp_stop < timestamp)
+                        m_adcArray.RemoveAt(i);
+                }
+            }
+        }
+        //------------------------------------------------------------------------------
+        public void Dispose()
+        {
+            Clear();
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.Core;
 using System.ComponentModel;
 
 namespace brabevex.I2cStudio

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Drawing;
-using brabevex.I2cStudio.Constants;
 
 namespace brabevex.I2cStudio
 {

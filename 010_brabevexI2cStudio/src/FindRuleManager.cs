@@ -1658,7 +1658,7 @@ namespace brabevex.I2cStudio
 				ParsedTraceDataBase[] message_w_data = null;
 				try
 				{
-					message_w_data = m_parsed_tracer_message_list.GetCompleteMessage(index);
+					message_w_data = (ParsedTraceDataBase[])m_parsed_tracer_message_list.GetCompleteMessage(index).ToArray(typeof(ParsedTraceDataBase));
 				}
 				finally
 				{
@@ -1668,7 +1668,7 @@ namespace brabevex.I2cStudio
 				{
 					// Selection uses the start time of the first element of the complete message.
 					// A negative index or a missing message is passed on as ulong.MaxValue.
-					time_stamp = message_w_data[0].StartTimestamp;
+					time_stamp = message_w_data[0].start_timestamp;
 				}
 			}
 			OnSelectionChanged(time_stamp);

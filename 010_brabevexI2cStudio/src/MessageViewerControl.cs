@@ -537,7 +537,7 @@ namespace brabevex.I2cStudio
             m_dorlenex_trace_formatter.MutexEnter();
             try
             {
-                m_dorlenex_trace_formatter.RawDataFormat = DorlenexTraceFormatter.RawDataFormatStyle.RAW_HEX_BYTE;
+                m_dorlenex_trace_formatter.RawDataFormat = DorlenexTraceFormatter.RawDataFormatStyle.RAW_DATA_FORMAT_ASCII;
             }
             finally
             {
@@ -661,98 +661,98 @@ namespace brabevex.I2cStudio
 
             // adjust raw mode columns
             bool[] columns = new bool[m_raw_mode_manager.ColumnList.Count];
-            columns[(int)RawModeManager.COLUMN_NAMES.MESSAGE_NUMBER] =
+            columns[(int)RawModeManager.NUMBER] =
                 m_config_info.GetValueWithDefault("raw_col_number",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.MESSAGE_NUMBER]);
-            columns[(int)RawModeManager.COLUMN_NAMES.STATUS] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.NUMBER]);
+            columns[(int)RawModeManager.STATUS] =
                 m_config_info.GetValueWithDefault("raw_col_status",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.STATUS]);
-            columns[(int)RawModeManager.COLUMN_NAMES.ADDRESS] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.STATUS]);
+            columns[(int)RawModeManager.ADDRESS] =
                 m_config_info.GetValueWithDefault("raw_col_address",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.ADDRESS]);
-            columns[(int)RawModeManager.COLUMN_NAMES.MESSAGE_TIME] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.ADDRESS]);
+            columns[(int)RawModeManager.MESSAGE_TIME] =
                 m_config_info.GetValueWithDefault("raw_col_msg_time",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.MESSAGE_TIME]);
-            columns[(int)RawModeManager.COLUMN_NAMES.ABSOLUTE_TIME] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.MESSAGE_TIME]);
+            columns[(int)RawModeManager.ABSOLUTE_TIME] =
                 m_config_info.GetValueWithDefault("raw_col_abs_time",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.ABSOLUTE_TIME]);
-            columns[(int)RawModeManager.COLUMN_NAMES.IDLE_TIME] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.ABSOLUTE_TIME]);
+            columns[(int)RawModeManager.IDLE_TIME] =
                 m_config_info.GetValueWithDefault("raw_col_idle_time",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.IDLE_TIME]);
-            columns[(int)RawModeManager.COLUMN_NAMES.DIRECTION] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.IDLE_TIME]);
+            columns[(int)RawModeManager.DIRECTION] =
                 m_config_info.GetValueWithDefault("raw_col_direction",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.DIRECTION]);
-            columns[(int)RawModeManager.COLUMN_NAMES.LENGTH] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.DIRECTION]);
+            columns[(int)RawModeManager.LENGTH] =
                 m_config_info.GetValueWithDefault("raw_col_data_length",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.LENGTH]);
-            columns[(int)RawModeManager.COLUMN_NAMES.DATA] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.LENGTH]);
+            columns[(int)RawModeManager.DATA] =
                 m_config_info.GetValueWithDefault("raw_col_data",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.COLUMN_NAMES.DATA]);
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.DATA]);
             m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus = columns;
 
             // adjust register mode columns
             columns = new bool[m_register_mode_manager.ColumnList.Count];
-            columns[(int)RegisterModeManager.COLUMN_NAMES.MESSAGE_NUMBER] =
+            columns[(int)RegisterModeManager.NUMBER] =
                 m_config_info.GetValueWithDefault("reg_col_number",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.MESSAGE_NUMBER]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.STATUS] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.NUMBER]);
+            columns[(int)RegisterModeManager.STATUS] =
                 m_config_info.GetValueWithDefault("reg_col_status",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.STATUS]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.ADDRESS] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.STATUS]);
+            columns[(int)RegisterModeManager.ADDRESS] =
                 m_config_info.GetValueWithDefault("reg_col_address",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.ADDRESS]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.MESSAGE_TIME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.ADDRESS]);
+            columns[(int)RegisterModeManager.MESSAGE_TIME] =
                 m_config_info.GetValueWithDefault("reg_col_msg_time",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.MESSAGE_TIME]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.ABSOLUTE_TIME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.MESSAGE_TIME]);
+            columns[(int)RegisterModeManager.ABSOLUTE_TIME] =
                 m_config_info.GetValueWithDefault("reg_col_abs_time",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.ABSOLUTE_TIME]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.IDLE_TIME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.ABSOLUTE_TIME]);
+            columns[(int)RegisterModeManager.IDLE_TIME] =
                 m_config_info.GetValueWithDefault("reg_col_idle_time",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.IDLE_TIME]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.DIRECTION] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.IDLE_TIME]);
+            columns[(int)RegisterModeManager.DIRECTION] =
                 m_config_info.GetValueWithDefault("reg_col_direction",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.DIRECTION]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.NAME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.DIRECTION]);
+            columns[(int)RegisterModeManager.REGISTER] =
                 m_config_info.GetValueWithDefault("reg_col_name",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.NAME]);
-            columns[(int)RegisterModeManager.COLUMN_NAMES.DATA] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.REGISTER]);
+            columns[(int)RegisterModeManager.DATA] =
                 m_config_info.GetValueWithDefault("reg_col_data",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.COLUMN_NAMES.DATA]);
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.DATA]);
             m_register_mode_manager.ContextMenue.ColumnsVisibleStatus = columns;
 
             // adjust value mode columns
             columns = new bool[m_value_mode_manager.ColumnList.Count];
-            columns[(int)ValueModeManager.COLUMN_NAMES.MESSAGE_NUMBER] =
+            columns[(int)ValueModeManager.NUMBER] =
                 m_config_info.GetValueWithDefault("val_col_number",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.MESSAGE_NUMBER]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.STATUS] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.NUMBER]);
+            columns[(int)ValueModeManager.STATUS] =
                 m_config_info.GetValueWithDefault("val_col_status",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.STATUS]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.ADDRESS] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.STATUS]);
+            columns[(int)ValueModeManager.ADDRESS] =
                 m_config_info.GetValueWithDefault("val_col_address",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.ADDRESS]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.MESSAGE_TIME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.ADDRESS]);
+            columns[(int)ValueModeManager.MESSAGE_TIME] =
                 m_config_info.GetValueWithDefault("val_col_msg_time",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.MESSAGE_TIME]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.ABSOLUTE_TIME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.MESSAGE_TIME]);
+            columns[(int)ValueModeManager.ABSOLUTE_TIME] =
                 m_config_info.GetValueWithDefault("val_col_abs_time",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.ABSOLUTE_TIME]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.IDLE_TIME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.ABSOLUTE_TIME]);
+            columns[(int)ValueModeManager.IDLE_TIME] =
                 m_config_info.GetValueWithDefault("val_col_idle_time",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.IDLE_TIME]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.DIRECTION] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.IDLE_TIME]);
+            columns[(int)ValueModeManager.DIRECTION] =
                 m_config_info.GetValueWithDefault("val_col_direction",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.DIRECTION]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.NAME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.DIRECTION]);
+            columns[(int)ValueModeManager.VALUE] =
                 m_config_info.GetValueWithDefault("val_col_name",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.NAME]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.REGISTER] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.VALUE]);
+            columns[(int)ValueModeManager.REGISTERS] =
                 m_config_info.GetValueWithDefault("val_col_register",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.REGISTER]);
-            columns[(int)ValueModeManager.COLUMN_NAMES.DATA] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.REGISTERS]);
+            columns[(int)ValueModeManager.DATA] =
                 m_config_info.GetValueWithDefault("val_col_data",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.COLUMN_NAMES.DATA]);
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.DATA]);
             m_value_mode_manager.ContextMenue.ColumnsVisibleStatus = columns;
 
             // ajdust the display mode
@@ -830,15 +830,15 @@ namespace brabevex.I2cStudio
             if (m_raw_mode_manager != null)
             {
                 columns = m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus;
-                changed |= GetNewValue("raw_col_number", columns[(int)RawModeManager.COLUMN_NAMES.MESSAGE_NUMBER]);
-                changed |= GetNewValue("raw_col_status", columns[(int)RawModeManager.COLUMN_NAMES.STATUS]);
-                changed |= GetNewValue("raw_col_address", columns[(int)RawModeManager.COLUMN_NAMES.ADDRESS]);
-                changed |= GetNewValue("raw_col_msg_time", columns[(int)RawModeManager.COLUMN_NAMES.MESSAGE_TIME]);
-                changed |= GetNewValue("raw_col_abs_time", columns[(int)RawModeManager.COLUMN_NAMES.ABSOLUTE_TIME]);
-                changed |= GetNewValue("raw_col_idle_time", columns[(int)RawModeManager.COLUMN_NAMES.IDLE_TIME]);
-                changed |= GetNewValue("raw_col_direction", columns[(int)RawModeManager.COLUMN_NAMES.DIRECTION]);
-                changed |= GetNewValue("raw_col_data_length", columns[(int)RawModeManager.COLUMN_NAMES.LENGTH]);
-                changed |= GetNewValue("raw_col_data", columns[(int)RawModeManager.COLUMN_NAMES.DATA]);
+                changed |= GetNewValue("raw_col_number", columns[(int)RawModeManager.NUMBER]);
+                changed |= GetNewValue("raw_col_status", columns[(int)RawModeManager.STATUS]);
+                changed |= GetNewValue("raw_col_address", columns[(int)RawModeManager.ADDRESS]);
+                changed |= GetNewValue("raw_col_msg_time", columns[(int)RawModeManager.MESSAGE_TIME]);
+                changed |= GetNewValue("raw_col_abs_time", columns[(int)RawModeManager.ABSOLUTE_TIME]);
+                changed |= GetNewValue("raw_col_idle_time", columns[(int)RawModeManager.IDLE_TIME]);
+                changed |= GetNewValue("raw_col_direction", columns[(int)RawModeManager.DIRECTION]);
+                changed |= GetNewValue("raw_col_data_length", columns[(int)RawModeManager.LENGTH]);
+                changed |= GetNewValue("raw_col_data", columns[(int)RawModeManager.DATA]);
                 changed |= GetNewValue("raw_mode", m_rd_raw_mode.Checked);
             }
 
@@ -846,15 +846,15 @@ namespace brabevex.I2cStudio
             if (m_register_mode_manager != null)
             {
                 columns = m_register_mode_manager.ContextMenue.ColumnsVisibleStatus;
-                changed |= GetNewValue("reg_col_number", columns[(int)RegisterModeManager.COLUMN_NAMES.MESSAGE_NUMBER]);
-                changed |= GetNewValue("reg_col_status", columns[(int)RegisterModeManager.COLUMN_NAMES.STATUS]);
-                changed |= GetNewValue("reg_col_address", columns[(int)RegisterModeManager.COLUMN_NAMES.ADDRESS]);
-                changed |= GetNewValue("reg_col_msg_time", columns[(int)RegisterModeManager.COLUMN_NAMES.MESSAGE_TIME]);
-                changed |= GetNewValue("reg_col_abs_time", columns[(int)RegisterModeManager.COLUMN_NAMES.ABSOLUTE_TIME]);
-                changed |= GetNewValue("reg_col_idle_time", columns[(int)RegisterModeManager.COLUMN_NAMES.IDLE_TIME]);
-                changed |= GetNewValue("reg_col_direction", columns[(int)RegisterModeManager.COLUMN_NAMES.DIRECTION]);
-                changed |= GetNewValue("reg_col_name", columns[(int)RegisterModeManager.COLUMN_NAMES.NAME]);
-                changed |= GetNewValue("reg_col_data", columns[(int)RegisterModeManager.COLUMN_NAMES.DATA]);
+                changed |= GetNewValue("reg_col_number", columns[(int)RegisterModeManager.NUMBER]);
+                changed |= GetNewValue("reg_col_status", columns[(int)RegisterModeManager.STATUS]);
+                changed |= GetNewValue("reg_col_address", columns[(int)RegisterModeManager.ADDRESS]);
+                changed |= GetNewValue("reg_col_msg_time", columns[(int)RegisterModeManager.MESSAGE_TIME]);
+                changed |= GetNewValue("reg_col_abs_time", columns[(int)RegisterModeManager.ABSOLUTE_TIME]);
+                changed |= GetNewValue("reg_col_idle_time", columns[(int)RegisterModeManager.IDLE_TIME]);
+                changed |= GetNewValue("reg_col_direction", columns[(int)RegisterModeManager.DIRECTION]);
+                changed |= GetNewValue("reg_col_name", columns[(int)RegisterModeManager.REGISTER]);
+                changed |= GetNewValue("reg_col_data", columns[(int)RegisterModeManager.DATA]);
                 changed |= GetNewValue("reg_mode", m_rd_register_mode.Checked);
             }
 
@@ -862,16 +862,16 @@ namespace brabevex.I2cStudio
             if (m_register_mode_manager != null)
             {
                 columns = m_value_mode_manager.ContextMenue.ColumnsVisibleStatus;
-                changed |= GetNewValue("val_col_number", columns[(int)ValueModeManager.COLUMN_NAMES.MESSAGE_NUMBER]);
-                changed |= GetNewValue("val_col_status", columns[(int)ValueModeManager.COLUMN_NAMES.STATUS]);
-                changed |= GetNewValue("val_col_address", columns[(int)ValueModeManager.COLUMN_NAMES.ADDRESS]);
-                changed |= GetNewValue("val_col_msg_time", columns[(int)ValueModeManager.COLUMN_NAMES.MESSAGE_TIME]);
-                changed |= GetNewValue("val_col_abs_time", columns[(int)ValueModeManager.COLUMN_NAMES.ABSOLUTE_TIME]);
-                changed |= GetNewValue("val_col_idle_time", columns[(int)ValueModeManager.COLUMN_NAMES.IDLE_TIME]);
-                changed |= GetNewValue("val_col_direction", columns[(int)ValueModeManager.COLUMN_NAMES.DIRECTION]);
-                changed |= GetNewValue("val_col_name", columns[(int)ValueModeManager.COLUMN_NAMES.NAME]);
-                changed |= GetNewValue("val_col_register", columns[(int)ValueModeManager.COLUMN_NAMES.REGISTER]);
-                changed |= GetNewValue("val_col_data", columns[(int)ValueModeManager.COLUMN_NAMES.DATA]);
+                changed |= GetNewValue("val_col_number", columns[(int)ValueModeManager.NUMBER]);
+                changed |= GetNewValue("val_col_status", columns[(int)ValueModeManager.STATUS]);
+                changed |= GetNewValue("val_col_address", columns[(int)ValueModeManager.ADDRESS]);
+                changed |= GetNewValue("val_col_msg_time", columns[(int)ValueModeManager.MESSAGE_TIME]);
+                changed |= GetNewValue("val_col_abs_time", columns[(int)ValueModeManager.ABSOLUTE_TIME]);
+                changed |= GetNewValue("val_col_idle_time", columns[(int)ValueModeManager.IDLE_TIME]);
+                changed |= GetNewValue("val_col_direction", columns[(int)ValueModeManager.DIRECTION]);
+                changed |= GetNewValue("val_col_name", columns[(int)ValueModeManager.VALUE]);
+                changed |= GetNewValue("val_col_register", columns[(int)ValueModeManager.REGISTERS]);
+                changed |= GetNewValue("val_col_data", columns[(int)ValueModeManager.DATA]);
                 changed |= GetNewValue("val_mode", m_rd_value_mode.Checked);
             }
 
@@ -1346,7 +1346,7 @@ namespace brabevex.I2cStudio
                 if (m_tracer_msgs.FirstElementIndex == -1)
                     m_incompleted_row = 0;
                 else
-                    m_abs_time_offset = m_tracer_msgs[m_tracer_msgs.FirstElementIndex].Timestamp;
+                    m_abs_time_offset = m_tracer_msgs[m_tracer_msgs.FirstElementIndex].timestamp;
 
                 // check if something moved and thus we should
                 // update the internal data because we need to
@@ -1825,10 +1825,10 @@ namespace brabevex.I2cStudio
                 if (dlg.Message == -1)
                     return;
 
-                ParsedTraceDataBase[] message = m_msgs.GetParsedTracerMessageList().GetCompleteMessage(dlg.Message);
+                ParsedTraceDataBase[] message = (ParsedTraceDataBase[])m_msgs.GetParsedTracerMessageList().GetCompleteMessage(dlg.Message).ToArray(typeof(ParsedTraceDataBase));
 
                 // skip messages without a valid timestamp
-                ulong ts = message[0].StartTimestamp;
+                ulong ts = message[0].start_timestamp;
                 // ulong.MaxValue marks a message without a valid timestamp, so there is nothing to
                 // select.
                 if (ts == ulong.MaxValue)
@@ -1912,7 +1912,7 @@ namespace brabevex.I2cStudio
             {
                 m_msgs.MutexExit();
             }
-            OnSelectionChanged(item.StartTimestamp);
+            OnSelectionChanged(item.start_timestamp);
         }
 
         /// <summary>

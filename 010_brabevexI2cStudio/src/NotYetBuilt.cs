@@ -44,12 +44,6 @@ namespace brabevex.I2cStudio
 		public NegativeTesterFunctionWindow() : base("The negative tester window") { }
 	}
 
-	public class WebUpdateFunctionWindow : WebBrowserFunctionWindow
-	{
-		public WebUpdateFunctionWindow() { throw NotYetBuilt.Error("The update check"); }
-		public void Reload() { }
-	}
-
 	public abstract class NotYetBuiltDialog : Form
 	{
 		protected NotYetBuiltDialog(string name)

@@ -90,10 +90,10 @@ namespace brabevex.I2cStudio
             try
             {
                 DorlenexTraceFormatter.RawSubMessage message;
-                DorlenexTraceFormatter.RawSubMessageBase[] array = DorlenexTraceFormatter.GetRawMsg((int)index);
+                DorlenexTraceFormatter.RawSubMessageBase[] array = DorlenexTraceFormatter.GetRawMsg((int)index).ToArray();
 
                 message = array[array.Length - 1] as DorlenexTraceFormatter.RawSubMessage;
-                if (message != null && message.StartStop.Contains("P"))
+                if (message != null && message.start_stop.Contains("P"))
                 {
                     return true;
                 }
@@ -132,7 +132,7 @@ namespace brabevex.I2cStudio
             DrawAbsTime(row, index);
             DrawIdleTime(row, index);
 
-            array = DorlenexTraceFormatter.GetRawMsg(index);
+            array = DorlenexTraceFormatter.GetRawMsg(index).ToArray();
 
             if (array.Length == 0)
             {
@@ -142,19 +142,19 @@ namespace brabevex.I2cStudio
             for (int i = 0; i < array.Length; i++)
             {
                 array_element = array[i];
-                DrawMessageStatus(row, array_element.Status, position);
+                DrawMessageStatus(row, array_element.status, position);
                 message = array[i] as DorlenexTraceFormatter.RawSubMessage;
 
                 if (message != null)
                 {
-                    DrawSubMessageStatus(row, message.Speed, message.StartStop, position);
-                    new_address = DrawSubMessageAddress(row, message.I2cAddrType, message.I2cAddr + " " + message.I2cAddrAlias, position);
+                    DrawSubMessageStatus(row, message.speed, message.start_stop, position);
+                    new_address = DrawSubMessageAddress(row, message.i2c_addr_type, message.i2c_addr + " " + message.i2c_addr_alias, position);
                     // Taken right after the address text, so it marks where the address block
                     // ends.
                     PointF last_position = row.NextTextLinePosition;
-                    DrawSubMessageDirection(row, message.Direction, position);
-                    DrawDataLength(row, message.DataLength, position);
-                    DrawData(row, message.Data, position);
+                    DrawSubMessageDirection(row, message.direction, position);
+                    DrawDataLength(row, message.data_length, position);
+                    DrawData(row, message.data, position);
 
                     // The next sub-message starts below the lowest text drawn so far, and at least
                     // one icon height down.
@@ -163,7 +163,7 @@ namespace brabevex.I2cStudio
                     {
                         // line pulls out, because there are more data strings in the address:
                         message = array[i + 1] as DorlenexTraceFormatter.RawSubMessage;
-                        if (message != null && m_last_address != message.I2cAddr + " " + message.I2cAddrAlias)
+                        if (message != null && m_last_address != message.i2c_addr + " " + message.i2c_addr_alias)
                         {
                             // next element is message with other address:
                             position.Y = (int)last_position.Y;
@@ -196,7 +196,7 @@ namespace brabevex.I2cStudio
                     error = array[i] as DorlenexTraceFormatter.RawSubMessageError;
                     if (error != null)
                     {
-                        DrawSubMessageError(row, ((DorlenexTraceFormatter.RawSubMessageBase)error).Status, error.ErrorDescription, position);
+                        DrawSubMessageError(row, ((DorlenexTraceFormatter.RawSubMessageBase)error).status, error.error_description, position);
                         position.Y = Math.Max(row.NextTextLinePosition.Y, m_icon_size.Height + 2);
                     }
                 }
@@ -295,8 +295,6 @@ namespace brabevex.I2cStudio
             }
             switch (AbsTimeMode)
             {
-                case MessageViewerControl.ABS_TIME_MODE.NO_DISPLAY:
-                    break;
                 case MessageViewerControl.ABS_TIME_MODE.SHORT_MODE:
                     row.DrawString(4, CalcTimeStrings(DorlenexTraceFormatter.GetAbsTime(index, 0)),
                         Font, Brush, StringAlignment.Far, 1);

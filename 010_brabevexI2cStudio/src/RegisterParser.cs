@@ -73,14 +73,14 @@ namespace brabevex.I2cStudio
 
             // Tall enough for one icon plus 2 px.
             row.MinimumHeight = m_icon_size.Height + 2;
-            DorlenexTraceFormatter.PlugInMessageBase[] plug_in_msgs = DorlenexTraceFormatter.GetPlugInMsg((int)row.Index);
+            DorlenexTraceFormatter.PlugInMessageBase[] plug_in_msgs = DorlenexTraceFormatter.GetPlugInMsg((int)row.Index).ToArray();
             DorlenexTraceFormatter.PlugInMessageError error_msg = null;
             if (plug_in_msgs.Length > 0)
                 error_msg = plug_in_msgs[0] as DorlenexTraceFormatter.PlugInMessageError;
             // Register layout is used only when the first plug-in message is an error reading
             // exactly "Unknown IC"; an empty list or any other first message takes the plug-in
             // layout.
-            if (error_msg == null || (error_msg != null && error_msg.ErrorDescription != "Unknown IC"))
+            if (error_msg == null || (error_msg != null && error_msg.error_description != "Unknown IC"))
             {
                 FillPlugInsMessage(row);
             }
@@ -114,7 +114,7 @@ namespace brabevex.I2cStudio
             DrawMsgTime(row, index);
             DrawAbsTime(row, index);
             DrawIdleTime(row, index);
-            msgs = DorlenexTraceFormatter.GetRegisterMsg(index);
+            msgs = DorlenexTraceFormatter.GetRegisterMsg(index).ToArray();
             // With no sub-messages only the per-row cells are drawn.
             if (msgs.Length == 0)
             {
@@ -123,17 +123,17 @@ namespace brabevex.I2cStudio
             for (int i = 0; i < msgs.Length; ++i)
             {
                 msg = msgs[i];
-                DrawMessageStatus(row, msg.Status, pos);
-                draw_new_address = DrawSubMessageAddress(row, msg.I2cAddrType, msg.I2cAddr + " " + msg.I2cAddrAlias, pos);
+                DrawMessageStatus(row, msg.status, pos);
+                draw_new_address = DrawSubMessageAddress(row, msg.i2c_addr_type, msg.i2c_addr + " " + msg.i2c_addr_alias, pos);
                 sub_msg_start_pos = row.NextTextLinePosition;
                 reg_msg = msgs[i] as DorlenexTraceFormatter.RegisterMessage;
                 if (reg_msg != null)
                 {
                     DrawSubMessageStatus(row, reg_msg, pos);
                     DrawSubMessageDirection(row, reg_msg, pos);
-                    DrawRegisterName(row, String.Format("{0} ({1})", reg_msg.RegName, reg_msg.RegValue), pos);
+                    DrawRegisterName(row, String.Format("{0} ({1})", reg_msg.reg_name, reg_msg.reg_value), pos);
                     sub_msg_reg_pos = row.NextTextLinePosition;
-                    DrawData(row, reg_msg.Value, pos);
+                    DrawData(row, reg_msg.value, pos);
                     sub_msg_data_pos = row.NextTextLinePosition;
                     // The next sub-message goes below the tallest text drawn so far and never
                     // closer than one icon height plus 2 px.
@@ -146,7 +146,7 @@ namespace brabevex.I2cStudio
                     if (pos.Y < sub_msg_start_pos.Y && i + 1 < msgs.Length)
                     {
                         msg = msgs[i+1] as DorlenexTraceFormatter.RegisterMessage;
-                        if (msg != null && m_last_address != msg.I2cAddr + " " + msg.I2cAddrAlias)
+                        if (msg != null && m_last_address != msg.i2c_addr + " " + msg.i2c_addr_alias)
                         {
                             pos.Y = (int)sub_msg_start_pos.Y;
                         }
@@ -175,7 +175,7 @@ namespace brabevex.I2cStudio
                 error_msg = msgs[i] as DorlenexTraceFormatter.RegisterMessageError;
                 if (error_msg != null)
                 {
-                    DrawSubMessageError(row, error_msg.ErrorDescription, error_msg.Status, pos);
+                    DrawSubMessageError(row, error_msg.error_description, error_msg.status, pos);
                 }
             }
         }
@@ -202,7 +202,7 @@ namespace brabevex.I2cStudio
             DrawMsgTime(row, index);
             DrawAbsTime(row, index);
             DrawIdleTime(row, index);
-            msgs = DorlenexTraceFormatter.GetPlugInMsg(index);
+            msgs = DorlenexTraceFormatter.GetPlugInMsg(index).ToArray();
             if (msgs.Length == 0)
             {
                 return;
@@ -210,12 +210,12 @@ namespace brabevex.I2cStudio
             for (int i = 0; i < msgs.Length; ++i)
             {
                 msg = msgs[i];
-                DrawMessageStatus(row, msg.Status, pos);
-                draw_new_address = DrawSubMessageAddress(row, msg.I2cAddrType, msg.I2cAddr + " " + msg.I2cAddrAlias, pos);
+                DrawMessageStatus(row, msg.status, pos);
+                draw_new_address = DrawSubMessageAddress(row, msg.i2c_addr_type, msg.i2c_addr + " " + msg.i2c_addr_alias, pos);
                 plug_ins_msg = msgs[i] as DorlenexTraceFormatter.PlugInMessage;
                 if (plug_ins_msg != null)
                 {
-                    DrawPlugIns(row, plug_ins_msg.Value, pos);
+                    DrawPlugIns(row, plug_ins_msg.value, pos);
                     pos.Y = row.Height;
                     if (i < msgs.Length - 1)
                     {
@@ -234,7 +234,7 @@ namespace brabevex.I2cStudio
                 error_msg = msgs[i] as DorlenexTraceFormatter.PlugInMessageError;
                 if (error_msg != null)
                 {
-                    DrawSubMessageError(row, error_msg.ErrorDescription, error_msg.Status, pos);
+                    DrawSubMessageError(row, error_msg.error_description, error_msg.status, pos);
                     pos.Y = row.Height;
                     continue;
                 }
@@ -280,7 +280,7 @@ namespace brabevex.I2cStudio
             // icon drawn at x = 2.
             float x = 3 + m_icon_size.Width;
 
-            switch (reg_sub_msg.PecStatus)
+            switch (reg_sub_msg.pec_status)
             {
                 case "OK":
                     row.DrawImage(1, BITMAP_TRACER_PEC_OK, x, position.Y, new ListerImageItem.DrawGdiImage(GdiDrawingInstance.DrawPecOk));
@@ -304,12 +304,9 @@ namespace brabevex.I2cStudio
         {
             if (row.Columns[4] <= 0)
                 return;
-            // Off mode leaves the cell empty; relative mode shows the time measured from
-            // AbsTimeOffset.
+            // Relative mode shows the time measured from AbsTimeOffset.
             switch (AbsTimeMode)
             {
-                case MessageViewerControl.ABS_TIME_MODE.OFF_MODE:
-                    break;
                 case MessageViewerControl.ABS_TIME_MODE.SHORT_MODE:
                     row.DrawString(4, CalcTimeStrings(DorlenexTraceFormatter.GetAbsTime(index, 0)), Font, Brush, StringAlignment.Far, 1.0f);
                     break;
@@ -333,7 +330,7 @@ namespace brabevex.I2cStudio
         {
             if (row.Columns[6] <= 0)
                 return;
-            switch (reg_sub_msg.Direction)
+            switch (reg_sub_msg.direction)
             {
                 case "TX":
                     row.DrawImage(6, BITMAP_TRACER_TX, position.X, position.Y, new ListerImageItem.DrawGdiImage(GdiDrawingInstance.DrawTx));

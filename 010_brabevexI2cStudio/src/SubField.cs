@@ -75,7 +75,7 @@ namespace brabevex.I2cStudio
         public int FieldLen { get; set; }
 
         /// <summary>
-        /// Only raw values with a text are available
+        /// Only raw values with a text are available (for a field that has texts)
         /// </summary>
         public bool DisplayDefTextOnly { get; set; }
 
@@ -219,7 +219,7 @@ namespace brabevex.I2cStudio
             {
                 return true;
             }
-            if (DisplayDefTextOnly)
+            if (DisplayDefTextOnly && m_texts.Count > 0)
             {
                 return false;
             }

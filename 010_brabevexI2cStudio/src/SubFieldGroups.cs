@@ -88,11 +88,13 @@ namespace brabevex.I2cStudio
 
         /// <summary>
         /// Adds a copy of the field to the last group, so the same object can be set up and
-        /// added again for the next field.
+        /// added again for the next field: it keeps its settings, but its list texts go with the
+        /// field added.
         /// </summary>
         protected void AddSubField(SubField subfield)
         {
             m_groups[m_groups.Count - 1].SubFields.Add(subfield.Clone(m_reg_values));
+            subfield.ClearListBoxTexts();
         }
 
         /// <summary>
@@ -107,6 +109,7 @@ namespace brabevex.I2cStudio
                 AddGroup(template.Name, template.Description);
             }
             m_groups[group].SubFields.Add(subfield.Clone(m_reg_values));
+            subfield.ClearListBoxTexts();
         }
 
         /// <summary>

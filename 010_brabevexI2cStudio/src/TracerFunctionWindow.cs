@@ -445,7 +445,7 @@ namespace brabevex.I2cStudio
             else
             {
                 statusbar_status.BusVoltage = ushort.MaxValue;
-                statusbar_status.BusType = Board.BusTypes.single_master;
+                statusbar_status.BusType = Board.BusTypes.BUS_TYPE_I2C;
                 statusbar_status.BusTerminationScl = 0;
                 statusbar_status.BusTerminationSda = 0;
                 statusbar_status.BusLoad = 255;
@@ -503,21 +503,21 @@ namespace brabevex.I2cStudio
             {
                 switch (m_worker_thread_status.m_bus_state)
                 {
-                    case Board.I2cBusStates.scl_low:
+                    case Board.I2cBusStates.I2C_BUS_STATE_SCL_LOW:
                         if (Language.IsGerman)
                             statusbar_status.MiscInfo = "SCL low für mehr als 500 ms";
                         else
                             statusbar_status.MiscInfo = "SCL low for more than 500 ms";
                         break;
 
-                    case Board.I2cBusStates.sda_low:
+                    case Board.I2cBusStates.I2C_BUS_STATE_SDA_LOW:
                         if (Language.IsGerman)
                             statusbar_status.MiscInfo = "SDA low für mehr als 500 ms";
                         else
                             statusbar_status.MiscInfo = "SDA low for more than 500 ms";
                         break;
 
-                    case Board.I2cBusStates.scl_and_sda_low:
+                    case Board.I2cBusStates.I2C_BUS_STATE_SCL_SDA_LOW:
                         if (Language.IsGerman)
                             statusbar_status.MiscInfo = "SCL/SDA low für mehr als 500 ms";
                         else

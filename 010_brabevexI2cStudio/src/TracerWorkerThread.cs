@@ -381,8 +381,8 @@ namespace brabevex.I2cStudio
 
             m_adc_automatic_restart                   = adc_config.AutomaticRestart;
 
-            m_board.Adc.SamplingRate                  = adc_config.SamplingRate;
-            m_board.Adc.PreTrigger                    = adc_config.PreTrigger;
+            m_board.Adc.SamplingRate                  = (uint)adc_config.SamplingRate;
+            m_board.Adc.PreTrigger                    = (uint)adc_config.PreTrigger;
 
             // Each trigger mode writes every trigger setting, so nothing from a previously used
             // mode stays active. Empty lists clear the data trigger. An unlisted trigger type
@@ -434,8 +434,6 @@ namespace brabevex.I2cStudio
                     break;
             }
 
-            // The result list is attached before starting, so captured data has a destination.
-            m_board.Adc.AdcDataResultList             = m_adc_data_list;
             m_board.Adc.Start                         ();
 
             m_status.m_adc_running                    = true;
@@ -455,7 +453,6 @@ namespace brabevex.I2cStudio
 
             // An immediate start is always single-shot, overriding any earlier AutomaticRestart.
             m_adc_automatic_restart                   = false;
-            m_board.Adc.AdcDataResultList             = m_adc_data_list;
             m_board.Adc.StartImmediately              ();
 
             m_status.m_adc_running                    = true;
@@ -534,11 +531,16 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// Finished sampling triggers the transfer of the samples.
+        /// Finished sampling triggers the transfer of the samples into the ADC data list.
         /// </summary>
         private void AdcOnSamplingCompletion(object sender, EventArgs e)
         {
-            ((Adc)sender).TransferData();
+            AdcData adc_data = new AdcData();
+            ((Adc)sender).TransferData(adc_data);
+            lock (m_adc_data_list)
+            {
+                m_adc_data_list.Add(adc_data);
+            }
         }
 
         private void AdcOnTransmissionCompletion(object sender, EventArgs e)
@@ -768,7 +770,7 @@ namespace brabevex.I2cStudio
             }
 
             // A message with this timestamp value trims nothing.
-            if (msg.Timestamp != UInt64.MaxValue)
+            if (msg.timestamp != UInt64.MaxValue)
             {
                 int           adc_cnt_before;
                 int           adc_cnt_after;
@@ -778,7 +780,7 @@ namespace brabevex.I2cStudio
                     adc_cnt_before  = m_adc_data_list.Count;
                     // ADC samples and test-pin events older than the oldest trace message are
                     // dropped, so all lists cover the same span.
-                    m_adc_data_list.RemoveOlderThanTimestamp (msg.Timestamp);
+                    m_adc_data_list.RemoveOlderThanTimestamp (msg.timestamp);
                     adc_cnt_after   = m_adc_data_list.Count;
                 }
 
@@ -792,7 +794,7 @@ namespace brabevex.I2cStudio
                 {
                     lock (m_testpin_data_list)
                     {
-                        m_testpin_data_list.RemoveOlderThanTimestamp(msg.Timestamp);
+                        m_testpin_data_list.RemoveOlderThanTimestamp(msg.timestamp);
                     }
 
                     OnInputTestpinsMessageListChangedBackend();

@@ -77,7 +77,7 @@ namespace brabevex.I2cStudio
       // Element 0 is indexed, so every existing row needs a non-empty plug-in list. Plug-in text
       // wins unless that first entry is an error reading "Unknown IC".
       DorlenexTraceFormatter.PlugInMessageError test = DorlenexTraceFormatter.GetPlugInMsg((int)row.Index)[0] as DorlenexTraceFormatter.PlugInMessageError;
-      if (test == null || (test != null && test.ErrorDescription != "Unknown IC"))
+      if (test == null || (test != null && test.error_description != "Unknown IC"))
         FillPlugInsMessage(row);
 
       else
@@ -108,7 +108,7 @@ namespace brabevex.I2cStudio
       DrawAbsTime(row, id);
       DrawIdleTime(row, id);
 
-      val_msg = DorlenexTraceFormatter.GetValueMsg(id);
+      val_msg = DorlenexTraceFormatter.GetValueMsg(id).ToArray();
 
 
 
@@ -121,11 +121,11 @@ namespace brabevex.I2cStudio
       {
         val_msg_base = val_msg[i];
 
-        DrawMessageStatus(row, val_msg_base.Status, pos);
+        DrawMessageStatus(row, val_msg_base.status, pos);
 
         // The call returns true only when the address differs from the previous sub-message's.
         // Consecutive sub-messages with the same address share one address cell.
-        isNew = DrawSubMessageAddress(row, val_msg_base.I2cAddrType, val_msg_base.I2cAddr + " " + val_msg_base.I2cAddrAlias, pos);
+        isNew = DrawSubMessageAddress(row, val_msg_base.i2c_addr_type, val_msg_base.i2c_addr + " " + val_msg_base.i2c_addr_alias, pos);
 
         // This marks the bottom of the address text just drawn.
         pos_temp = row.NextTextLinePosition;
@@ -147,7 +147,7 @@ namespace brabevex.I2cStudio
           pos_value_regs.X = pos.X;
           pos_value_regs.Y = pos.Y;
 
-          foreach (string regs in val_sub_msg.Registers)
+          foreach (string regs in val_sub_msg.registers)
           {
             DrawRegisters(row, regs.ToString(), pos_value_regs);
             pos_value_regs.Y = row.NextTextLinePosition.Y;
@@ -165,7 +165,7 @@ namespace brabevex.I2cStudio
           if (pos.Y < pos_temp.Y && i + 1 < val_msg.Length)
           {
             val_msg_base = val_msg[i + 1];
-            if (m_last_address != val_msg_base.I2cAddr + " " + val_msg_base.I2cAddrAlias)
+            if (m_last_address != val_msg_base.i2c_addr + " " + val_msg_base.i2c_addr_alias)
               pos.Y = (int)pos_temp.Y;
           }
           else
@@ -239,7 +239,7 @@ namespace brabevex.I2cStudio
           {
             // Error entries span the value, data and register columns. They get no separator and
             // no 2 px gap.
-            DrawSubMessageError(row, val_msg_err.ErrorDescription, val_msg_err.Status, pos);
+            DrawSubMessageError(row, val_msg_err.error_description, val_msg_err.status, pos);
             pos.Y = Math.Max(row.NextTextLinePosition.Y, m_icon_size.Height + 2);
           }
         }
@@ -272,7 +272,7 @@ namespace brabevex.I2cStudio
       DrawAbsTime(row, id);
       DrawIdleTime(row, id);
 
-      plug_msg_n = DorlenexTraceFormatter.GetPlugInMsg(id);
+      plug_msg_n = DorlenexTraceFormatter.GetPlugInMsg(id).ToArray();
 
       if (plug_msg_n.Length == 0)
       {
@@ -283,16 +283,16 @@ namespace brabevex.I2cStudio
       {
         plug_msg_base = plug_msg_n[i];
 
-        DrawMessageStatus(row, plug_msg_base.Status, pos);
+        DrawMessageStatus(row, plug_msg_base.status, pos);
 
-        isNew = DrawSubMessageAddress(row, plug_msg_base.I2cAddrType, plug_msg_base.I2cAddr + " " + plug_msg_base.I2cAddrAlias, pos);
+        isNew = DrawSubMessageAddress(row, plug_msg_base.i2c_addr_type, plug_msg_base.i2c_addr + " " + plug_msg_base.i2c_addr_alias, pos);
 
         pos_temp = row.NextTextLinePosition;
 
         // PlugInMessage
         if ((plug_msg = plug_msg_n[i] as DorlenexTraceFormatter.PlugInMessage) != null)
         {
-          DrawPlugIns(row, plug_msg.Value, pos);
+          DrawPlugIns(row, plug_msg.value, pos);
 
           pos.Y = Math.Max(row.NextTextLinePosition.Y, m_icon_size.Height + 2);
           // Includes the address bottom so the next address does not overlap this one.
@@ -358,7 +358,7 @@ namespace brabevex.I2cStudio
           // PlugInMessageError
           if ((plug_msg_err = plug_msg_n[i] as DorlenexTraceFormatter.PlugInMessageError) != null)
           {
-            DrawSubMessageError(row, plug_msg_err.ErrorDescription, plug_msg_err.Status, pos);
+            DrawSubMessageError(row, plug_msg_err.error_description, plug_msg_err.status, pos);
             pos.Y = Math.Max(row.NextTextLinePosition.Y, m_icon_size.Height + 2);
           }
         }
@@ -399,7 +399,7 @@ namespace brabevex.I2cStudio
       // position.X. With 16 px icons, that is x = 19 and x = 36.
       float offset = 3 + m_icon_size.Width;
 
-      switch (val_sub_msg.PecStatus)
+      switch (val_sub_msg.pec_status)
       {
         case "OK":
           row.DrawImage(1, BITMAP_TRACER_PEC_OK, offset, position.Y, GdiDrawingInstance.DrawPecOk);
@@ -413,7 +413,7 @@ namespace brabevex.I2cStudio
 
       offset += 1 + m_icon_size.Width;
 
-      switch (val_sub_msg.OutOfRange)
+      switch (val_sub_msg.out_of_range)
       {
         case "OK":
           row.DrawImage(1, BITMAP_TRACER_RANGE_OK, offset, position.Y, GdiDrawingInstance.DrawRangeOk);
@@ -466,7 +466,7 @@ namespace brabevex.I2cStudio
     {
       if (row.Columns[6] <= 0) return;
 
-      switch (val_sub_msg.Direction)
+      switch (val_sub_msg.direction)
       {
         case "TX":
           row.DrawImage(6, BITMAP_TRACER_TX, position.X, position.Y, GdiDrawingInstance.DrawTx);
@@ -507,7 +507,7 @@ namespace brabevex.I2cStudio
     private void DrawValueName(AdvListerRow row, DorlenexTraceFormatter.ValueMessage val_sub_msg, System.Drawing.PointF position)
     {
       if (row.Columns[7] <= 0) return;
-      row.DrawTextBlock(7, 7, val_sub_msg.Name, Font, Brush, m_icon_size.Height + 1, 0, position.Y);
+      row.DrawTextBlock(7, 7, val_sub_msg.name, Font, Brush, m_icon_size.Height + 1, 0, position.Y);
     }
 
     private void DrawData(AdvListerRow row, DorlenexTraceFormatter.ValueMessage val_sub_msg, System.Drawing.PointF position)
@@ -518,8 +518,8 @@ namespace brabevex.I2cStudio
       tempPosition.X = 0;
       // Only a value starting with "\2" begins in the error brush. The segments then alternate.
       // For "\2AA\1BB", AA is drawn as an error and BB normally.
-      if (val_sub_msg.Value.Length > 1 && val_sub_msg.Value[0] == '\\' && val_sub_msg.Value[1] == '2') isGood = false;
-      foreach (string val in val_sub_msg.Value.Split(m_split_separator, System.StringSplitOptions.RemoveEmptyEntries))
+      if (val_sub_msg.value.Length > 1 && val_sub_msg.value[0] == '\\' && val_sub_msg.value[1] == '2') isGood = false;
+      foreach (string val in val_sub_msg.value.Split(m_split_separator, System.StringSplitOptions.RemoveEmptyEntries))
       {
         if (isGood)
           row.DrawTextBlock(8, 8, val, Font, Brush, m_icon_size.Height + 1, tempPosition.X, tempPosition.Y);
