@@ -29,6 +29,30 @@ namespace brabevex.I2cApi.DotNet
 		}
 
 		/// <summary>
+		/// PEC status of a decoded value, from the registers of its message as for register
+		/// messages: "ERR" if a checksum is wrong, else "NACK" if a PEC was not acknowledged, else
+		/// "OK" if a PEC was checked, else "" (no PEC).
+		/// </summary>
+		private string GetValuePecStatus(DorlenexTraceValueDataContainer item)
+		{
+			bool nack = false, ok = false;
+			if (item.parsed_registers != null)
+			{
+				foreach (object entry in item.parsed_registers)
+				{
+					DorlenexTraceRegisterData reg = entry as DorlenexTraceRegisterData;
+					if (reg == null)
+						continue;
+					if (reg.pec == DorlenexTraceRegisterData.Pec.PEC_CHECKSUM_ERROR)
+						return "ERR";
+					nack |= (reg.pec == DorlenexTraceRegisterData.Pec.PEC_NACK);
+					ok |= (reg.pec == DorlenexTraceRegisterData.Pec.PEC_OK);
+				}
+			}
+			return nack ? "NACK" : (ok ? "OK" : "");
+		}
+
+		/// <summary>
 		/// Stops following the DORLENEX map and drops the formatted messages and the plug-in decoding.
 		/// </summary>
 		public void Dispose()

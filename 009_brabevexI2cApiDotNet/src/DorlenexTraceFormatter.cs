@@ -152,6 +152,7 @@ namespace brabevex.I2cApi.DotNet
 			public string value;
 			public string out_of_range;
 			public List<string> registers;
+			public string pec_status;
 		}
 
 		//
@@ -1112,7 +1113,9 @@ namespace brabevex.I2cApi.DotNet
 				DorlenexTraceValueData  sm1 = (item.parsed_values[i] as DorlenexTraceValueData);
 				if(sm1 != null)
 				{
-					msg.Add(GetValueMsgBackend(sm1)); // formatted value message
+					ValueMessage value_msg = GetValueMsgBackend(sm1); // formatted value message
+					value_msg.pec_status = GetValuePecStatus(item);
+					msg.Add(value_msg);
 				}
 				else 
 				{      

@@ -200,6 +200,11 @@ namespace brabevex.I2cStudio
          AddImage(column, new ListerImageItem(image, x, y, gdi_image));
       }
 
+      public void DrawLine(int column, Pen pen, float x1, float y1, float x2, float y2)
+      {
+         DrawLine(column, pen, x1, y1, x2, y2, true);
+      }
+
       /// <summary>
       /// A line in a column, clipped to the column if clip_to_column is set.
       /// </summary>

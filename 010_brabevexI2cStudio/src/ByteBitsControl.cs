@@ -449,9 +449,9 @@ namespace brabevex.I2cStudio
                 // Entry 0 must be RECEIVE_BYTE, since that alone switches IsTransmitMessage to
                 // receive. ACK_SEND follows it.
                 f_bit_list.Clear();
-                BitCondition f_new = new BitCondition(BitCondition.EBitConditionType.RECEIVE_BYTE);
+                BitCondition f_new = new BitCondition(BitCondition.EBitConditionType.RECEIVE_BYTE, null);
                 f_bit_list.Add(f_new);
-                f_new = new BitCondition(BitCondition.EBitConditionType.ACK_SEND);
+                f_new = new BitCondition(BitCondition.EBitConditionType.ACK_SEND, null);
                 f_bit_list.Add(f_new);
                 m_opt_receive.Focus();
                 UpdateByteListBox();
@@ -489,7 +489,7 @@ namespace brabevex.I2cStudio
         private void UpdateBytesTextField()
         {
             // Update only the bytes bits text
-            string f_hex_data = m_current_value.GetByteCondText();
+            string f_hex_data = m_current_value.GetByteCondText(false);
             m_byte.Text = f_hex_data;
         }
 
@@ -809,7 +809,9 @@ namespace brabevex.I2cStudio
             if (hex_bits == true)
             {
                 CellValueSignals f_hex_cell = new CellValueSignals();
-                bool isvalid = f_hex_cell.Set(m_byte.Text);
+                int hex_value;
+                bool isvalid = int.TryParse(m_byte.Text.Trim(), System.Globalization.NumberStyles.HexNumber, null, out hex_value) && hex_value <= 0xFF;
+                f_hex_cell.Set(hex_value);
                 // validate input hex data
                 if (isvalid)
                 {

@@ -199,7 +199,15 @@ namespace brabevex.I2cStudio
             {
                 return;
             }
-            if (Command.IsValidValue(m_value_path, m_txt_value.Text))
+            // integer values are checked as numbers, the others as text
+            object value = m_txt_value.Text;
+            MasterDorlenexInfo.VALUE_TYPE type = DorlenexInfo.GetValueType(m_value_path);
+            long number;
+            if (type == MasterDorlenexInfo.VALUE_TYPE.INT || type == MasterDorlenexInfo.VALUE_TYPE.UINT)
+            {
+                value = long.TryParse(m_txt_value.Text, out number) ? (object)number : null;
+            }
+            if (value != null && Command.IsValidValue(m_value_path, value))
             {
                 m_txt_value.BackColor = System.Drawing.SystemColors.Window;
                 Command[m_value_path] = m_txt_value.Text;

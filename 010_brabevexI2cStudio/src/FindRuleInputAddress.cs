@@ -167,7 +167,7 @@ namespace brabevex.I2cStudio
                     // "0x3FF".
                     string addr = string.Format("0x{0:X2}", a.Address.Address);
                     ListViewItem item = new ListViewItem(addr);
-                    item.SubItems.Add(m_dorlenex_map.GetAlias(a.Address));
+                    item.SubItems.Add(GetDorlenexAlias(a.Address));
                     item.SubItems.Add(FormatStatusString(a.Status.ToString()));
                     item.Tag = a;
                     if (a.Address.IsTenBitAddress)
@@ -370,9 +370,19 @@ namespace brabevex.I2cStudio
                 m_find_address_rule.Clear();
             }
         }
+        /// <summary>
+        /// The alias of an address, "" without a map or for an address the map has no entry for.
+        /// </summary>
         private string GetDorlenexAlias(I2cAddress i2cAddress)
         {
-            return m_dorlenex_map.GetAlias(i2cAddress);
+            try
+            {
+                return (m_dorlenex_map != null) ? m_dorlenex_map.GetAlias(i2cAddress) : "";
+            }
+            catch (ExceptionDorlenexMap)
+            {
+                return "";
+            }
         }
         /// <summary>
         /// SetKeyName uses the fixed indices 0 and 1, so this assumes the image list is empty

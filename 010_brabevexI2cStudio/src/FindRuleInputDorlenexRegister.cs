@@ -97,7 +97,7 @@ namespace brabevex.I2cStudio
                 brabevex.I2cApi.DotNet.I2cAddress i2c_addr = m_i2c_address_list[m_cbx_dorlenex_alias.SelectedIndex];
                 // The selected device has to be set before the register list is rebuilt, because
                 // that rebuild raises the register handler, which reads m_selected_dorlenex_device.
-                m_selected_dorlenex_device = m_dorlenex_map.GetDorlenexDevice(i2c_addr, m_dorlenex_map.GetDorlenexFileDescription(i2c_addr).Manufacturer.GetHashCode());
+                m_selected_dorlenex_device = m_dorlenex_map.GetDorlenexDevice(i2c_addr, m_dorlenex_map.GetDorlenexFileDescription(i2c_addr).manufacturer.GetHashCode());
                 InitializeComboBoxDorlenexRegister();               
                 if (!m_selected_dorlenex_device.PecSupport)
                 {
@@ -660,7 +660,7 @@ namespace brabevex.I2cStudio
                 DorlenexMap.Device dev = dorlenex_map.GetDorlenexFileDescription(addr);
                 if (dev != null)
                 {
-                    dorlenex = dorlenex_map.GetDorlenexDevice(addr, dorlenex_map.GetDorlenexFileDescription(addr).Manufacturer.GetHashCode());
+                    dorlenex = dorlenex_map.GetDorlenexDevice(addr, dorlenex_map.GetDorlenexFileDescription(addr).manufacturer.GetHashCode());
 
                     m_dorlenex_addr_dict.Add(addr, dorlenex);
                 }
@@ -779,9 +779,9 @@ namespace brabevex.I2cStudio
         {
             int i = 0;
             // The combo was filled by enumerating Registers, so the combo index equals the
-            // position in Registers.Values. With no selection (-1) the format stays Block.
+            // position in Registers.Values. With no selection (-1) the format stays BLOCK.
             int nSelectedIndex = m_cbx_dorlenex_register.SelectedIndex;
-            DorlenexDevice.Register.Format register_format = DorlenexDevice.Register.Format.Block;
+            DorlenexDevice.Register.Format register_format = DorlenexDevice.Register.Format.BLOCK;
             
             foreach (DorlenexDevice.Register register in selected_dorlenex_device.Registers.Values)
             {
@@ -795,34 +795,28 @@ namespace brabevex.I2cStudio
 
             switch (register_format)
             {
-                case DorlenexDevice.Register.Format.Block:
+                case DorlenexDevice.Register.Format.BLOCK:
                     RegisterFormatBlock();
                     break;
-                case DorlenexDevice.Register.Format.Byte:
+                case DorlenexDevice.Register.Format.BYTE:
                     RegisterFormatByte();
                     break;
-                case DorlenexDevice.Register.Format.Dword:
+                case DorlenexDevice.Register.Format.DWORD:
                     RegisterFormatDword();
                     break;
-                case DorlenexDevice.Register.Format.Empty:
+                case DorlenexDevice.Register.Format.EMPTY:
                     RegisterFormatEmpty();
                     break;
-                case DorlenexDevice.Register.Format.QuickCmd:
+                case DorlenexDevice.Register.Format.QUICK_CMD:
                     RegisterFormatQuickCmd();
                     break;
-                case DorlenexDevice.Register.Format.SendRecvByte:
+                case DorlenexDevice.Register.Format.SEND_RECV_BYTE:
                     RegisterFormatSendRecvByte();
                     break;
-                case DorlenexDevice.Register.Format.SmbBlock:
+                case DorlenexDevice.Register.Format.SMB_BLOCK:
                     RegisterFormatSmbBlock();
                     break;
-                case DorlenexDevice.Register.Format.SmbBlockPc:
-                    RegisterFormatSmbBlockPc();
-                    break;
-                case DorlenexDevice.Register.Format.SmbPc:
-                    RegisterFormatSmbPc();
-                    break;
-                case DorlenexDevice.Register.Format.Word:
+                case DorlenexDevice.Register.Format.WORD:
                     RegisterFormatWord();
                     break;
                 default:

@@ -124,7 +124,7 @@ namespace brabevex.I2cStudio
                 // The lookup uses the address and the manufacturer's hash code, the same key
                 // InitializeDorlenexAddrDict uses.
                 m_selected_dorlenex_device = m_dorlenex_map.GetDorlenexDevice(
-                    i2c_address, m_dorlenex_map.GetDorlenexFileDescription(i2c_address).Manufacturer.GetHashCode());
+                    i2c_address, m_dorlenex_map.GetDorlenexFileDescription(i2c_address).manufacturer.GetHashCode());
                 this.InitializeComboBoxDorlenexValue();
                 this.InitializeComboBoxDirection();
 
@@ -445,7 +445,7 @@ namespace brabevex.I2cStudio
                 {
                     // get device information from dorlenex file
                     I2cApi.DotNet.DorlenexDevice dorlenex_device = dorlenex_map.GetDorlenexDevice(
-                        i2c_address, dorlenex_map.GetDorlenexFileDescription(i2c_address).Manufacturer.GetHashCode());
+                        i2c_address, dorlenex_map.GetDorlenexFileDescription(i2c_address).manufacturer.GetHashCode());
 
                     m_dorlenex_addr_dict.Add(i2c_address, dorlenex_device);
                 }
@@ -475,17 +475,17 @@ namespace brabevex.I2cStudio
                 // because the value combo is filled from Values in the same order.
                 if (m_cbx_dorlenex_value.SelectedIndex == i && current_value.Name == m_cbx_dorlenex_value.SelectedItem.ToString())
                 {
-                    if (I2cApi.DotNet.DorlenexDevice.Value.Direction.Rx == current_value.DirectionOfValue)
+                    if (I2cApi.DotNet.DorlenexDevice.Value.Direction.READ_ONLY == current_value.DirectionOfValue)
                     {
                         m_cbx_direction.Items.Add(
                             FormatDirectionString(FindRuleBase.SubMsgDirectionType.RX.ToString()));
                     }
-                    else if (I2cApi.DotNet.DorlenexDevice.Value.Direction.Tx == current_value.DirectionOfValue)
+                    else if (I2cApi.DotNet.DorlenexDevice.Value.Direction.WRITE_ONLY == current_value.DirectionOfValue)
                     {
                         m_cbx_direction.Items.Add(
                             FormatDirectionString(FindRuleBase.SubMsgDirectionType.TX.ToString()));
                     }
-                    else if (current_value.DirectionOfValue == I2cApi.DotNet.DorlenexDevice.Value.Direction.Default)
+                    else if (current_value.DirectionOfValue == I2cApi.DotNet.DorlenexDevice.Value.Direction.READ_WRITE)
                     {
                         // A value without a fixed direction offers the first three
                         // SubMsgDirectionType values, formatted for display.

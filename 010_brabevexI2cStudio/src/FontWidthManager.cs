@@ -69,6 +69,60 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
+        /// Whether Gdi32 can be called here; where it is missing (not Windows) the widths are
+        /// measured with GDI+ instead (MeasureString, typographic, trailing spaces counted).
+        /// </summary>
+        private static bool? s_gdi_available;
+
+        private static bool GdiAvailable
+        {
+            get
+            {
+                if (s_gdi_available == null)
+                {
+                    try
+                    {
+                        DeleteObject(IntPtr.Zero);
+                        s_gdi_available = true;
+                    }
+                    catch (DllNotFoundException)
+                    {
+                        s_gdi_available = false;
+                    }
+                    catch (EntryPointNotFoundException)
+                    {
+                        s_gdi_available = false;
+                    }
+                }
+                return s_gdi_available.Value;
+            }
+        }
+
+        private static readonly StringFormat s_measure_format = CreateMeasureFormat();
+
+        private static StringFormat CreateMeasureFormat()
+        {
+            StringFormat format = new StringFormat(StringFormat.GenericTypographic);
+            format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+            return format;
+        }
+
+        /// <summary>
+        /// The advance of a character measured with GDI+, cached like the GDI widths (all in B).
+        /// </summary>
+        private ABCCharWidth GetManagedWidth(Graphics graph, Font font, Dictionary<Char, ABCCharWidth> char_list, Char chr)
+        {
+            ABCCharWidth abc;
+            if (!char_list.TryGetValue(chr, out abc))
+            {
+                abc = new ABCCharWidth();
+                abc.B = graph.MeasureString(chr.ToString(), font, PointF.Empty, s_measure_format).Width;
+                char_list.Add(chr, abc);
+            }
+            return abc;
+        }
+
+        /// <summary>
         /// Constructor FontWidteManager
         /// </summary>
         protected FontWidthManager()
@@ -104,6 +158,11 @@ namespace brabevex.I2cStudio
             {
                 char_list = new Dictionary<Char, ABCCharWidth>();
                 m_font_width_list.Add(font, char_list);
+            }
+
+            if (!GdiAvailable)
+            {
+                return GetManagedWidth(graph, font, char_list, chr);
             }
 
             IntPtr hdc;
@@ -147,6 +206,16 @@ namespace brabevex.I2cStudio
             }
 
             ABCCharWidth abc;
+            if (!GdiAvailable)
+            {
+                int managed_width = 0;
+                foreach (char chr in text)
+                {
+                    abc = GetManagedWidth(graph, font, char_list, chr);
+                    managed_width += (int)(abc.A + abc.B + abc.C);
+                }
+                return managed_width;
+            }
             // Get pointer to device context
             IntPtr hdc = graph.GetHdc();
             // One DC and HFONT serve the whole string instead of one per character.
@@ -188,6 +257,19 @@ namespace brabevex.I2cStudio
             {
                 char_list = new Dictionary<Char, ABCCharWidth>();
                 m_font_width_list.Add(font, char_list);
+            }
+
+            if (!GdiAvailable)
+            {
+                float managed_width = 0;
+                for (int index = 0; index < text.Length; index++)
+                {
+                    ABCCharWidth chr_width = GetManagedWidth(graph, font, char_list, text[index]);
+                    if ((managed_width + chr_width.B) > width)
+                        return text.Substring(0, index);
+                    managed_width += chr_width.B;
+                }
+                return text;
             }
 
             // Get pointer to device context

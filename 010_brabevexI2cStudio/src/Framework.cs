@@ -924,7 +924,7 @@ namespace brabevex.I2cStudio
             }
             for (int i = 0; i < Int32.MaxValue; i++)
             {
-                workspace_file = string.Format("{0}" + ws + " ({1}).{2}", I2cStudioFiles.DocumentFolder, i, "i2cw");
+                workspace_file = Path.Combine(I2cStudioFiles.DocumentFolder, string.Format(ws + " ({0}).{1}", i, "i2cw"));
                 if (I2cStudioFiles.IsFileNameAvailable(workspace_file))
                 {
                     break;

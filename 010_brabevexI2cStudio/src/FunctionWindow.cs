@@ -117,6 +117,30 @@ namespace brabevex.I2cStudio
 		{
 		}
 
+		/// <summary>
+		/// The dock panel follows the active document through Win32 focus hooks, which it does not
+		/// install under Mono: there a document that its pane shows has the dock panel look again
+		/// (its layout resumes), so that ActiveDocument and ActiveDocumentChanged follow it.
+		/// </summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			DockPanel dock_panel = DockPanel;
+			if (Visible && (dock_panel != null) && dock_panel.IsHandleCreated)
+			{
+				// After the pane has finished showing it.
+				dock_panel.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate
+				{
+					if ((dock_panel.ActiveDocumentPane != null) &&
+						(dock_panel.ActiveDocument != dock_panel.ActiveDocumentPane.ActiveContent))
+					{
+						dock_panel.SuspendLayout(true);
+						dock_panel.ResumeLayout(true, true);
+					}
+				}));
+			}
+		}
+
 		protected void OnMenuStatusUpdateNecessary()
 		{
 			if (MenuStatusUpdateNecessary != null)

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 using brabevex.I2cApi.DotNet;
-using brabevex.I2cApi.DotNet.Board;
+using static brabevex.I2cApi.DotNet.Board;
 
 namespace brabevex.I2cStudio
 {
@@ -47,7 +47,7 @@ namespace brabevex.I2cStudio
 			LowLevelThreshold = 30; // percentage
 			HighLevelThreshold = 70; // percentage
 			I2cVccSupply = 0;
-			BusType = BusTypes.I2C;
+			BusType = BusTypes.BUS_TYPE_I2C;
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace brabevex.I2cStudio
 			catch (SerializationException) { I2cVccSupply = 0; }
 			// bus type SMB
 			try { BusType = (BusTypes) info.GetUInt32("BusTypeSMB"); }
-			catch (SerializationException) { BusType = BusTypes.I2C; }
+			catch (SerializationException) { BusType = BusTypes.BUS_TYPE_I2C; }
 		}
 
 		/// <summary>
@@ -289,12 +289,12 @@ namespace brabevex.I2cStudio
 			if (TerminationSynchronizedCurrent)
 			{ TerminationSdaCurrent = TerminationSclCurrent; }
 			// The fallbacks 30 and 70 match the constructor defaults.
-			SetValidValue(ref LowLevelThreshold, hwinfo.LowLevelThreshold, 30);
-			SetValidValue(ref HighLevelThreshold, hwinfo.HighLevelThreshold, 70);
-			SetValidValue(ref I2cVccSupply, hwinfo.I2cVccSupply, 0);
+			SetValidValue(ref LowLevelThreshold, hwinfo.LowLevelThreshold, (byte)30);
+			SetValidValue(ref HighLevelThreshold, hwinfo.HighLevelThreshold, (byte)70);
+			SetValidValue(ref I2cVccSupply, hwinfo.I2cVccSupply, (ushort)0);
 			// BusType is kept unless the adapter has no SMBus support.
 			if (hwinfo.BusTypeSmb == false)
-			{ BusType = BusTypes.I2C; }
+			{ BusType = BusTypes.BUS_TYPE_I2C; }
 		}
 	}
 }

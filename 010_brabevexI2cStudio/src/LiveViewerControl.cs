@@ -140,7 +140,7 @@ namespace brabevex.I2cStudio
                         if (pair.Value.m_curr_lv_dorlenex_value_list.Count <= 0) continue;
                         I2cAddress address = pair.Key;
                         if (address == null) continue;
-                        DorlenexDevice device = m_dorlenex_map.GetDorlenexDevice(address, m_dorlenex_map.GetDorlenexFileDescription(address).Manufacturer.GetHashCode());
+                        DorlenexDevice device = m_dorlenex_map.GetDorlenexDevice(address, m_dorlenex_map.GetDorlenexFileDescription(address).manufacturer.GetHashCode());
                         m_config_info.Values.Add(String.Format("qw_key_{0}", i), address);
                         // The device name is saved so the setter can drop entries whose address
                         // now maps to a different device.
@@ -177,7 +177,7 @@ namespace brabevex.I2cStudio
                             DorlenexMap.Device description = m_dorlenex_map.GetDorlenexFileDescription(address);
                             if (description != null)
                             {
-                                DorlenexDevice device = m_dorlenex_map.GetDorlenexDevice(address, description.Manufacturer.GetHashCode());
+                                DorlenexDevice device = m_dorlenex_map.GetDorlenexDevice(address, description.manufacturer.GetHashCode());
                                 if (device != null)
                                 {
                                     String name = value.Values[String.Format("qw_device_name_{0}", i)] as String;
@@ -424,7 +424,7 @@ namespace brabevex.I2cStudio
         private void GenerateComboboxList()
         {
             m_i2c_addresses_list = new List<I2cAddress>();
-            List<I2cAddress> l = m_dorlenex_map.I2cAddresses;
+            List<I2cAddress> l = new List<I2cAddress>((I2cAddress[])m_dorlenex_map.I2cAddresses.ToArray(typeof(I2cAddress)));
             l.Sort();
             foreach (I2cAddress i2c_address in l)
             {

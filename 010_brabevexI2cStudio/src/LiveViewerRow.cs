@@ -209,13 +209,13 @@ namespace brabevex.I2cStudio
             // Directions other than these three give no image.
             switch (direction)
             {
-                case DorlenexDevice.Value.Direction.ReadOnly:
+                case DorlenexDevice.Value.Direction.READ_ONLY:
                     img = BITMAP_TRACER_RO;
                     break;
-                case DorlenexDevice.Value.Direction.WriteOnly:
+                case DorlenexDevice.Value.Direction.WRITE_ONLY:
                     img = BITMAP_TRACER_WO;
                     break;
-                case DorlenexDevice.Value.Direction.ReadWrite:
+                case DorlenexDevice.Value.Direction.READ_WRITE:
                     img = BITMAP_TRACER_RW;
                     break;
             }

@@ -45,7 +45,7 @@ namespace brabevex.I2cStudio
             m_curr_lv_dorlenex_value_list = new Dictionary<string, LiveViewerValueItem>();
             m_old_lv_dorlenex_value_list = new Dictionary<string, LiveViewerValueItem>();
 
-            DorlenexDevice dorlenex_value_list = dorlenex_map.GetDorlenexDevice(address, dorlenex_map.GetDorlenexFileDescription(address).Manufacturer.GetHashCode());
+            DorlenexDevice dorlenex_value_list = dorlenex_map.GetDorlenexDevice(address, dorlenex_map.GetDorlenexFileDescription(address).manufacturer.GetHashCode());
 
             foreach (DorlenexDevice.Value value in dorlenex_value_list.Values)
             {
@@ -178,7 +178,7 @@ namespace brabevex.I2cStudio
         {
             lock (this)
             {
-                DorlenexDevice dorlenex_value_list = dorlenex_map.GetDorlenexDevice(address, dorlenex_map.GetDorlenexFileDescription(address).Manufacturer.GetHashCode());
+                DorlenexDevice dorlenex_value_list = dorlenex_map.GetDorlenexDevice(address, dorlenex_map.GetDorlenexFileDescription(address).manufacturer.GetHashCode());
                 foreach (DorlenexDevice.Value value in dorlenex_value_list.Values)
                 {
                     if (value.Id == value_id)

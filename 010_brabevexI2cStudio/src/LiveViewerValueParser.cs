@@ -305,7 +305,7 @@ namespace brabevex.I2cStudio
             int message_index, end_message_index, value_index, end_value_index;
             bool result = false;
 
-            m_address_list = m_dorlenex_map.I2cAddresses;
+            m_address_list = new List<I2cAddress>((I2cAddress[])m_dorlenex_map.I2cAddresses.ToArray(typeof(I2cAddress)));
 
             // Exchange current list with old list
             this.ExchangeLiveViewLists();

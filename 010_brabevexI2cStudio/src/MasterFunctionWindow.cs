@@ -542,15 +542,6 @@ namespace brabevex.I2cStudio
             }
         }
 
-        /// <summary>
-        /// The document that prints the results.
-        /// </summary>
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public PrintDocument PrintDocument
-        {
-            get { return m_print_document; }
-        }
-
         void m_print_document_BeginPrint(object sender, PrintEventArgs e)
         {
             // the print lister is made once and then shows the commands of the last run

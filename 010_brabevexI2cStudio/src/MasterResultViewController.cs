@@ -342,6 +342,8 @@ namespace brabevex.I2cStudio
         public void ShowMessageList(List<BasicApiCommand> command_list)
         {
             m_advanced_lister.Clear();
+            // none of them is in progress
+            m_transmit_prog.m_current_index = -1;
             m_command_items = command_list;
             m_advanced_lister.RowCount = m_command_items.Count;
         }

@@ -906,6 +906,15 @@ namespace brabevex.I2cStudio
             return m_all_rect;
         }
 
+        /// <summary>
+        /// Characters the cell's text takes in a text export (the text and its icon mark).
+        /// </summary>
+        public int ExportTextWidth()
+        {
+            int max_element = 0;
+            return (GetTextCell(null, 0, ref max_element).Trim() + GetIconText(this.IconType)).Length;
+        }
+
         public Size GetTextCellSize()
         {
             Size size = new Size();

@@ -103,6 +103,9 @@ namespace brabevex.I2cStudio
                 MatrixCell cell = line.m_Cells[i];
                 MatrixCell column = m_Cells[i];
                 Size size = (grfx != null) ? cell.GetCellSize(grfx) : new Size(0, 0);
+                // without graphics the sizes are for a text export: characters of the text
+                if (grfx == null)
+                    cell.TextWidth = Math.Max(cell.TextWidth, cell.ExportTextWidth());
                 column.Width = Math.Max(column.Width, size.Width);
                 column.Height = Math.Max(column.Height, size.Height);
                 column.TextWidth = Math.Max(column.TextWidth, cell.TextWidth);
@@ -125,7 +128,10 @@ namespace brabevex.I2cStudio
         public void SetWidth(MatrixLine columns)
         {
             for (int i = 0; (i <= GetMaxCell()) && (i <= columns.GetMaxCell()); i++)
+            {
                 m_Cells[i].Width = columns.m_Cells[i].Width;
+                m_Cells[i].TextWidth = columns.m_Cells[i].TextWidth;
+            }
             EnhancedWidth = columns.EnhancedWidth;
         }
 

@@ -198,7 +198,7 @@ namespace brabevex.I2cStudio
         {
             base.Finish(config_changes);
 
-            if (config_changes == TracerExportConfigControl.AcceptDiscard.Accept)
+            if (config_changes == TracerExportConfigControl.AcceptDiscard.ACCEPT_CONFIG_CHANGES)
             {
                 // The path is read from the stored configuration and put back after the clone, so
                 // the path value the copy took at load does not replace it.

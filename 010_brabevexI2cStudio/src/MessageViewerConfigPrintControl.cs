@@ -59,7 +59,7 @@ namespace brabevex.I2cStudio
         public override void Finish(AcceptDiscard config_changes)
         {
             base.Finish(config_changes);
-            if (config_changes == AcceptDiscard.Accept)
+            if (config_changes == AcceptDiscard.ACCEPT_CONFIG_CHANGES)
             {
                 // On Discard nothing is copied, so Configuration keeps the previously accepted
                 // settings.

@@ -484,7 +484,7 @@ namespace brabevex.I2cStudio
             m_print_header_footer.PrintPage(e);
             // Monochrome pages switch the status icons to black and white.
             // m_print_adv_lister_RowNeeded reads this flag for every row.
-            m_print_black_white = !e.PageSettings.Color;
+            m_print_black_white = !TimeViewer.TimeViewerStorage.PrintsInColor(e, true);
 
             // The print lister decides whether rows remain for another page.
             e.HasMorePages = m_print_adv_lister.Print(e.Graphics, e.MarginBounds);
@@ -1920,7 +1920,10 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void m_adv_lister_LockNeeded(object sender, AdvancedLister.LockNeededEventArgs e)
         {
-            // The lister asks for the lock through the parser of the mode that is on screen.
+            // The lister asks for the lock through the parser of the mode that is on screen. It may
+            // paint before Init has made the managers: then there is nothing to lock.
+            if (m_raw_mode_manager == null || m_register_mode_manager == null || m_value_mode_manager == null)
+                return;
             switch (m_display_mode)
             {
                 case DISPLAY_MODE.RAW_MODE:

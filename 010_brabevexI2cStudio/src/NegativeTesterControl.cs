@@ -108,7 +108,9 @@ namespace brabevex.I2cStudio
             ListViewItem item = new ListViewItem(new string[] { "", "", "", "" });
             m_lst_testcases.Items.Add(item);
             UpdateItem(m_testcases.Count - 1);
+            m_lst_testcases.SelectedItems.Clear();
             item.Selected = true;
+            m_uc_config.SetTestcase(testcase);
         }
 
         /// <summary>

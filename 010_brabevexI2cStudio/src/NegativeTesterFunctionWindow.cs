@@ -272,7 +272,7 @@ namespace brabevex.I2cStudio
 
                         SoapFormatter formatter = new SoapFormatter();
                         formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
-                        formatter.Binder = new I2cStudioSerializationBinder();
+                        formatter.Binder = new NegativeTesterFunctionWindowTypeInfo();
                         m_config = (ConfigurationStorage)formatter.Deserialize(zip_stream);
                     }
                 }

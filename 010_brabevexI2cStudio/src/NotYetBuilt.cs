@@ -28,21 +28,6 @@ namespace brabevex.I2cStudio
 		public override WorkspaceStatus WorkspaceStatus { get; set; }
 	}
 
-	public class TracerFunctionWindow : NotYetBuiltFunctionWindow
-	{
-		public TracerFunctionWindow() : base("The tracer window") { }
-		public static TracerFunctionWindow CreateFromTraceData(string path) { return new TracerFunctionWindow(); }
-	}
-
-	public class MasterFunctionWindow : NotYetBuiltFunctionWindow
-	{
-		public MasterFunctionWindow() : base("The master window") { }
-	}
-
-	public class NegativeTesterFunctionWindow : NotYetBuiltFunctionWindow
-	{
-		public NegativeTesterFunctionWindow() : base("The negative tester window") { }
-	}
 
 	public abstract class NotYetBuiltDialog : Form
 	{

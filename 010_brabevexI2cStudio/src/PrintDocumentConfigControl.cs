@@ -775,6 +775,6 @@ namespace brabevex.I2cStudio
 		private TableLayoutPanel m_tlp_paper;
 		private GroupBox m_grp_paper;
 		private TableLayoutPanel m_tlp_main;
-		private PrintDialog m_print_dialog;
+		private System.Windows.Forms.PrintDialog m_print_dialog;
 	}
 }

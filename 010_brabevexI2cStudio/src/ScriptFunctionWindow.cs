@@ -75,7 +75,24 @@ namespace brabevex.I2cStudio
         public void ReadDefaultCSharpFile()
         {
             string path = Path.Combine(I2cStudioFiles.DocumentFolder, "default.cs");
-            m_txt_source.Text = File.Exists(path) ? File.ReadAllText(path) : DEFAULT_SCRIPT;
+            SetSource(File.Exists(path) ? File.ReadAllText(path) : DEFAULT_SCRIPT);
+        }
+
+        void SetSource(string text)
+        {
+            m_txt_source.Text = text;
+            m_txt_source.Select(0, 0);
+        }
+
+        /// <summary>
+        /// The scroll bars come after the text box is created: Mono's text box blocks when it
+        /// scrolls while its window is created before the main window is shown (a file opened at
+        /// the start).
+        /// </summary>
+        void TextBoxHandleCreated(object sender, EventArgs e)
+        {
+            TextBox text_box = (TextBox)sender;
+            text_box.BeginInvoke(new Action(() => text_box.ScrollBars = ScrollBars.Both));
         }
 
         /// <summary>
@@ -92,7 +109,7 @@ namespace brabevex.I2cStudio
             set
             {
                 m_script_values = value;
-                m_txt_source.Text = value.SourceCode;
+                SetSource(value.SourceCode);
             }
         }
 
@@ -412,7 +429,7 @@ namespace brabevex.I2cStudio
         {
             if (m_workspace_status.Filename.EndsWith(".cs"))
             {
-                m_txt_source.Text = File.ReadAllText(m_workspace_status.Filename);
+                SetSource(File.ReadAllText(m_workspace_status.Filename));
                 m_workspace_status.Filename = Path.ChangeExtension(m_workspace_status.Filename, ".i2cs");
                 m_old_script_values = null;
                 UpdateWriteConfigurationNecessary(this, EventArgs.Empty);
@@ -481,7 +498,7 @@ namespace brabevex.I2cStudio
             this.m_txt_source.Font = new System.Drawing.Font("Courier New", 9F);
             this.m_txt_source.Multiline = true;
             this.m_txt_source.Name = "m_txt_source";
-            this.m_txt_source.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.m_txt_source.HandleCreated += new System.EventHandler(this.TextBoxHandleCreated);
             this.m_txt_source.WordWrap = false;
             this.m_txt_source.TextChanged += new System.EventHandler(this.UpdateWriteConfigurationNecessary);
             // 
@@ -492,7 +509,7 @@ namespace brabevex.I2cStudio
             this.m_txt_output.Multiline = true;
             this.m_txt_output.Name = "m_txt_output";
             this.m_txt_output.ReadOnly = true;
-            this.m_txt_output.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.m_txt_output.HandleCreated += new System.EventHandler(this.TextBoxHandleCreated);
             this.m_txt_output.WordWrap = false;
             // 
             // ScriptFunctionWindow

@@ -69,6 +69,12 @@ namespace brabevex.I2cStudio
             // default view: address, errors, messages and the first graph
             foreach (int column in new int[] { 0, 1, 2, 7 })
                 m_list_disp_columns.GetColumn(column, StatisticViewerConfigColumnList.EGraphTextColumn.ALL_COLUMNS).Visible = true;
+            // default export: the text columns address, errors, messages and bytes
+            foreach (int column in new int[] { 0, 1, 2, 3 })
+            {
+                m_list_export_columns.GetColumn(column, StatisticViewerConfigColumnList.EGraphTextColumn.ALL_COLUMNS).Visible = true;
+                m_list_clipboard_columns.GetColumn(column, StatisticViewerConfigColumnList.EGraphTextColumn.ALL_COLUMNS).Visible = true;
+            }
         }
 
         #region properties

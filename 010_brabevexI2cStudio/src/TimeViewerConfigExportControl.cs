@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using brabevex.I2cApi.DigitalProtocols.Compound;
+using brabevex.I2cStudio.TimeViewer;
 using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio
@@ -419,7 +419,7 @@ namespace brabevex.I2cStudio
         public override void Finish(AcceptDiscard config_changes)
         {
             base.Finish(config_changes);
-            if (config_changes == AcceptDiscard.Accept)
+            if (config_changes == AcceptDiscard.ACCEPT_CONFIG_CHANGES)
             {
                 // Keeps the path chosen through the base class, because the working copy's "path"
                 // entry would otherwise replace it.

@@ -121,7 +121,7 @@ namespace brabevex.I2cStudio
         {
             base.Finish(config_changes);
 
-            if (config_changes == AcceptDiscard.Accept)
+            if (config_changes == AcceptDiscard.ACCEPT_CONFIG_CHANGES)
             {
                 // Accepting assigns a clone, so Configuration and the preview storage are separate
                 // objects.

@@ -321,7 +321,7 @@ namespace brabevex.I2cStudio
       ParsedTimestamp time_parsed = new ParsedTimestamp(m_timestamp, m_timebase);
 
       // print time values into gui
-      uint hours = time_parsed.Hours + (time_parsed.Days * 24);
+      uint hours = (uint)(time_parsed.Hours + (time_parsed.Days * 24));
       // There is no day box, so whole days are folded into hours; for example, 1 day 2 h shows as
       // 26.
       m_txt_h.Text = hours.ToString();

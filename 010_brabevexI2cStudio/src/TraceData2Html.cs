@@ -12,7 +12,7 @@ namespace brabevex.I2cStudio
     /// <summary>
     /// Exports a I2C trace to HTML.
     /// </summary>
-    class TraceData2Html : TraceDataExportBase
+    public class TraceData2Html : TraceDataExportBase
     {
         /*********************************************************************/
         /// <summary>

@@ -11,7 +11,7 @@ using System.IO;
 
 namespace brabevex.I2cStudio
 {
-    class TraceData2I2cl
+    public class TraceData2I2cl
     {
         const string TRACE_LOG_NAME_1 = "tracelog.i2c";
         const string TRACE_LOG_NAME_DORLENEX_MAP = "dorlenex.xml";
@@ -436,7 +436,7 @@ namespace brabevex.I2cStudio
 
             SoapFormatter formatter = new SoapFormatter();
             formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
-            formatter.Serialize(m_stream, DorlenexMap);
+            WriteEntryCopy(formatter, DorlenexMap);
         }
 
         private void ReadDorlenexMap()
@@ -444,7 +444,7 @@ namespace brabevex.I2cStudio
             SoapFormatter deserializer = new SoapFormatter();
             deserializer.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
             deserializer.Binder = new I2cStudioSerializationBinder();
-            DorlenexMap = (SerializationData)deserializer.Deserialize(m_stream);
+            DorlenexMap = (SerializationData)deserializer.Deserialize(EntryCopy());
         }
         #endregion
 
@@ -455,15 +455,39 @@ namespace brabevex.I2cStudio
 
             SoapFormatter formatter = new SoapFormatter();
             formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
-            formatter.Serialize(m_stream, config);
+            WriteEntryCopy(formatter, config);
         }
+        /// <summary>
+        /// The rest of the current zip entry as a stream of its own: a deserializer may close the
+        /// stream it reads (Mono's SoapFormatter does), which must not close the zip file.
+        /// </summary>
+        private Stream EntryCopy()
+        {
+            MemoryStream copy = new MemoryStream();
+            m_stream.CopyTo(copy);
+            copy.Position = 0;
+            return copy;
+        }
+
+        /// <summary>
+        /// Serializes into a copy first and writes that to the zip entry, so a formatter closing
+        /// its stream cannot close the zip file.
+        /// </summary>
+        private void WriteEntryCopy(SoapFormatter formatter, object graph)
+        {
+            MemoryStream copy = new MemoryStream();
+            formatter.Serialize(copy, graph);
+            byte[] data = copy.ToArray();
+            m_stream.Write(data, 0, data.Length);
+        }
+
         private ConfigurationStorage ReadConfigurationStorage()
         {
             SoapFormatter deserializer = new SoapFormatter();
             deserializer.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
             deserializer.Binder = new I2cStudioSerializationBinder();
 
-            ConfigurationStorage ret = (ConfigurationStorage)deserializer.Deserialize(m_stream);
+            ConfigurationStorage ret = (ConfigurationStorage)deserializer.Deserialize(EntryCopy());
             return ret;
         }
 

@@ -97,6 +97,21 @@ namespace brabevex.I2cStudio
 			}
 		}
 
+		/// <summary>
+		/// The alias of an address, "" for an address the DORLENEX map has no entry for.
+		/// </summary>
+		private string AliasOf(I2cAddress addr)
+		{
+			try
+			{
+				return (DorlenexMap != null) ? DorlenexMap.GetAlias(addr) : "";
+			}
+			catch (ExceptionDorlenexMap)
+			{
+				return "";
+			}
+		}
+
 		private void InitFilter()
 		{
 			// The rows run from address 0 up to and including the 10-bit address 1023, stepped by
@@ -113,7 +128,7 @@ namespace brabevex.I2cStudio
 				AddressFilterItem item = new AddressFilterItem();
 				// Each row holds a clone rather than the instance the loop advances.
 				item.Address = (I2cAddress) addr.Clone();
-				item.Alias = DorlenexMap.GetAlias(addr);
+				item.Alias = AliasOf(addr);
 				m_addr_filter_items.Add(item);
 
 				// The exit test comes after Add, so max gets its own row.

@@ -71,6 +71,18 @@ namespace brabevex.I2cStudio
         // used to close a modeless dialog when FunctionWindow gets closed
         Form m_shown_dialog;
 
+        /// <summary>The captured tracer messages (filled by the worker thread; lock it to read).</summary>
+        public TracerMessageList TracerMessages { get { return m_tracer_msg_list; } }
+
+        /// <summary>The captured ADC blocks (lock it to read).</summary>
+        public AdcDataList AdcData { get { return m_adc_list; } }
+
+        /// <summary>The views of the window: time, message, live, statistic view and find.</summary>
+        public IList<TracerOutputControl> OutputControls { get { return m_output_controls.AsReadOnly(); } }
+
+        /// <summary>True when the window shows a trace file read-only (no board).</summary>
+        public bool ViewOnly { get { return m_view_only; } }
+
         public TracerFunctionWindow()
         {
             m_dorlenex_map = new DorlenexMap();

@@ -102,6 +102,8 @@ namespace WeifenLuo.WinFormsUI.Docking
 				return StripSkin.TextFont.Height + 8;
 			}
 
+			protected override void OnRefreshChanges() { Invalidate(); }
+
 			protected override void EnsureTabVisible(IDockContent content)
 			{
 				Invalidate();

@@ -113,7 +113,7 @@ namespace brabevex.I2cApi.Cpp
 				m_expect_address = false;
 				m_read = (data & 1) != 0;
 				if (!TracedAddresses[data >> 1] && TracerEnabled) {
-					m_trace.RemoveAt( m_trace.Count - 1 );
+					lock (m_trace) { if (m_trace.Count > 0) { m_trace.RemoveAt( m_trace.Count - 1 ); } }
 					m_hidden = true;
 				}
 				m_arp = (data >> 1) == ArpAddress;
@@ -253,14 +253,17 @@ namespace brabevex.I2cApi.Cpp
 		/// Closing the board stops its tracer and drops what nobody received
 		public void StopTracer() {
 			TracerEnabled = false;
-			m_trace.Clear();
+			lock (m_trace) { m_trace.Clear(); }
 		}
 
+		/// (the bus may be driven from another thread than the one receiving: the record is locked)
 		public List<STracerMessage> ReceiveMessages( int max ) {
-			int n = Math.Min( max, m_trace.Count );
-			List<STracerMessage> msgs = m_trace.GetRange( 0, n );
-			m_trace.RemoveRange( 0, n );
-			return msgs;
+			lock (m_trace) {
+				int n = Math.Min( max, m_trace.Count );
+				List<STracerMessage> msgs = m_trace.GetRange( 0, n );
+				m_trace.RemoveRange( 0, n );
+				return msgs;
+			}
 		}
 
 		void Byte( byte data, bool ack ) {
@@ -292,7 +295,7 @@ namespace brabevex.I2cApi.Cpp
 			msg.confirmation = confirmation;
 			msg.timestamp.hi = (uint)(m_time >> 32);
 			msg.timestamp.low = (uint)m_time;
-			m_trace.Add( msg );
+			lock (m_trace) { m_trace.Add( msg ); }
 		}
 #endregion
 	}

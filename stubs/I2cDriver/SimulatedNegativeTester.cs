@@ -152,11 +152,17 @@ namespace brabevex.I2cApi.Cpp
 			int bits = 0, data = 0;
 			foreach (CNegativeTester.SLevelsMaster l in levels) {
 				bool l_scl = l.scl != 0, l_sda = l.sda != 0;
+				// A START or STOP inside a byte (more than the one bit its own SCL rise counts) is a
+				// protocol error, recorded before the condition
+				if (scl && l_scl && sda != l_sda && bits > 1) {
+					Record( STracerMessage.Type.MSG_I2C_PROTOCOL_ERROR, 0, STracerMessage.Confirmation.DATA_CONFIRMATION_NONE );
+				}
 				if (scl && l_scl && sda && !l_sda) {
 					Start();
 					bits = 0; data = 0; first = true;
 				} else if (scl && l_scl && !sda && l_sda) {
 					Stop();
+					bits = 0; data = 0;
 				} else if (!scl && l_scl) {
 					if (bits < 8) {
 						data = (data << 1) | (l_sda ? 1 : 0);

@@ -45,6 +45,9 @@ namespace XPTable.Models
 		public List<Cell> Cells { get; private set; }
 		public int Index { get; internal set; }
 		public object Tag { get; set; }
+		public bool Editable { get; set; }
+		/// <summary>Background of the row; Empty: the table's colours.</summary>
+		public Color BackColor { get; set; }
 	}
 
 	public class RowCollection : List<Row>
@@ -264,6 +267,9 @@ namespace XPTable.Models
 				Rectangle line = new Rectangle(0, y, ClientSize.Width, RowHeight);
 				if (r == m_selected)
 					g.FillRectangle(SystemBrushes.Highlight, line);
+				else if (!row.BackColor.IsEmpty)
+					using (var brush = new SolidBrush(row.BackColor))
+						g.FillRectangle(brush, line);
 				else if ((r % 2) == 1)
 					using (var brush = new SolidBrush(AlternatingRowColor))
 						g.FillRectangle(brush, line);
@@ -300,7 +306,10 @@ namespace XPTable.Models
 namespace XPTable.Renderers
 {
 	/// <summary>Kept for the designer code; the stand-in has no drag and drop.</summary>
-	public class DragDropRenderer { }
+	public class DragDropRenderer
+	{
+		public System.Drawing.Color ForeColor { get; set; }
+	}
 }
 
 namespace XPTable.Events

@@ -712,6 +712,22 @@ namespace brabevex.I2cStudio.TimeViewer
         }
 
         /// <summary>
+        /// Whether the page prints in colour; where the page settings cannot tell (no printer
+        /// installed, as for a preview into images), the fallback.
+        /// </summary>
+        public static bool PrintsInColor(PrintPageEventArgs event_args, bool fallback)
+        {
+            try
+            {
+                return (event_args.PageSettings != null) ? event_args.PageSettings.Color : fallback;
+            }
+            catch (InvalidPrinterException)
+            {
+                return fallback;
+            }
+        }
+
+        /// <summary>
         /// Prepares one print job after CalcPrint. It reloads the print settings, rebuilds the
         /// message index table and widens the range by 4 timestamps on each side. It then fixes the
         /// start of the job so that DrawInfos2 can measure each page against it.
@@ -728,10 +744,11 @@ namespace brabevex.I2cStudio.TimeViewer
             //calculate after CalcPageInfo !!!!
             //otherwise CalcPageInfo counts wrong
 
-            m_first_traced_timestamp -= 4;
+            m_first_traced_timestamp = (m_first_traced_timestamp >= 4) ? m_first_traced_timestamp - 4 : 0;
             // This must come after CalcPrint. If the range were widened before it, the page count
-            // would be worked out from the wider range.
-            m_print_start_timestamp -= 4;
+            // would be worked out from the wider range. A trace starting at 0 is not widened to
+            // the left (the timestamps are unsigned).
+            m_print_start_timestamp = (m_print_start_timestamp >= 4) ? m_print_start_timestamp - 4 : 0;
             m_print_end_timestamp += 4;
 
             //update time scaler with first traced and last traced timestamp
@@ -776,7 +793,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
             // The printer's color setting decides monochrome on every page. It replaces any "mono"
             // value passed through the hashtable.
-            m_print_mono = !event_args.PageSettings.Color;
+            m_print_mono = !PrintsInColor(event_args, !m_print_mono);
             m_message_drawer.Monochrome = m_print_mono;
 
             if (m_hardware_info.adc)
@@ -1111,6 +1128,154 @@ namespace brabevex.I2cStudio.TimeViewer
             }
         }
 
+        #region rendering for the screen and the image export
+        private bool m_time_scale_shown = true;
+
+        /// <summary>
+        /// A configuration value, or default_value if the configuration lacks it; unlike
+        /// ConfigurationStorage.GetValueWithDefault the configuration is left as it is.
+        /// </summary>
+        public static T ConfigValue<T>(ConfigurationStorage config, string name, T default_value)
+        {
+            object value;
+            if (config != null && config.Values.TryGetValue(name, out value) && value is T)
+                return (T)value;
+            return default_value;
+        }
+
+        /// <summary>
+        /// Whether the rendered image begins with the start time row and the time scale.
+        /// </summary>
+        public bool TimeScaleShown
+        {
+            get { return m_time_scale_shown; }
+            set { m_time_scale_shown = value; }
+        }
+
+        /// <summary>
+        /// First and last timestamp of the range an image export covers.
+        /// </summary>
+        public ulong StartTimestamp { get; set; }
+        public ulong EndTimestamp { get; set; }
+
+        /// <summary>
+        /// Pixel height of an image from RenderImage with the strips now switched on (time scale,
+        /// frames, ADC channels, active test pins), with 5 pixels for the hatching at the bottom.
+        /// </summary>
+        public int ImageHeight
+        {
+            get
+            {
+                int height = 0;
+                if (m_time_scale_shown)
+                    height += m_measure_font.Height(m_tv_time_draw.Font) + m_time_scale_height;
+                if (m_message_data)
+                    height += m_message_height;
+                if (m_hardware_info.adc)
+                {
+                    if (m_adc_channel1_data)
+                        height += m_adc_channel_height;
+                    if (m_adc_channel2_data)
+                        height += m_adc_channel_height;
+                }
+                for (int i = 0; i < m_hardware_info.testpins_in && m_tst_config_list != null && i < m_tst_config_list.Count; i++)
+                {
+                    if (((TestpinConfig)m_tst_config_list[i]).TstActive)
+                        height += m_testpins_height;
+                }
+                return height + 5;
+            }
+        }
+
+        /// <summary>
+        /// Renders data_width pixels of data from start_ts at the current zoom, with the label
+        /// column on the left, into a new image of ImageHeight pixels.
+        /// </summary>
+        public Bitmap RenderImage(ulong start_ts, int data_width)
+        {
+            if (data_width < 1)
+                data_width = 1;
+            Bitmap image = new Bitmap(m_label_width + data_width, ImageHeight);
+            Graphics grph = Graphics.FromImage(image);
+            grph.Clear(Color.White);
+            // DrawCopyImage disposes grph
+            DrawCopyImage(grph, start_ts, data_width);
+            return image;
+        }
+
+        /// <summary>
+        /// Switches the strips of an image export on or off as the export configuration says
+        /// (keys messages, timescale, adc_sda, adc_scl, tst_0..): a missing key leaves the strip on.
+        /// </summary>
+        public void ApplyExportConfig(ConfigurationStorage config)
+        {
+            m_message_data = ConfigValue(config, "messages", true);
+            m_time_scale_shown = ConfigValue(config, "timescale", true);
+            m_adc_channel1_data = ConfigValue(config, "adc_sda", true);
+            m_adc_channel2_data = ConfigValue(config, "adc_scl", true);
+            for (int i = 0; m_tst_config_list != null && i < m_tst_config_list.Count; i++)
+            {
+                ((TestpinConfig)m_tst_config_list[i]).TstActive = ConfigValue(config, "tst_" + i, true);
+            }
+        }
+
+        /// <summary>
+        /// The zoom factor of an image export: the configured one ("zoomfactor"), else the
+        /// storage's current one.
+        /// </summary>
+        public int ExportZoomfactor(ConfigurationStorage config)
+        {
+            return ConfigValue(config, "zoomfactor", Zoomfactor);
+        }
+
+        /// <summary>
+        /// Width in pixels of one exported image ("resolution"; 1024 if not set or not a number).
+        /// </summary>
+        public int ExportImageWidth(ConfigurationStorage config)
+        {
+            int width;
+            if (!int.TryParse(ConfigValue(config, "resolution", "1024"), out width) || width <= m_label_width)
+                width = 1024;
+            return width;
+        }
+
+        /// <summary>
+        /// Size of an image export of StartTimestamp..EndTimestamp with config: Width is the
+        /// number of images, Height the pixel height of each. The range is cut into images of
+        /// the configured width at the configured zoom factor.
+        /// </summary>
+        public Size CalculateSizeOfImages(ConfigurationStorage config)
+        {
+            ApplyExportConfig(config);
+            int data_width = ExportImageWidth(config) - m_label_width;
+            TimeViewerConvertor convertor = new TimeViewerConvertor(ExportZoomfactor(config));
+            ulong end = Math.Max(EndTimestamp, StartTimestamp);
+            BigInteger pixels = convertor.TimeStamp2Coord(end) - convertor.TimeStamp2Coord(StartTimestamp);
+            BigInteger images = (pixels + (data_width - 1)) / data_width;
+            int count = (images > int.MaxValue) ? int.MaxValue : images.IntValue();
+            return new Size(Math.Max(count, 1), ImageHeight);
+        }
+
+        /// <summary>
+        /// Start timestamps of the images of an export with config, one per image, as counted by
+        /// CalculateSizeOfImages. Sets the storage's zoom to the export zoom.
+        /// </summary>
+        public System.Collections.Generic.List<ulong> ExportImageStarts(ConfigurationStorage config)
+        {
+            int count = CalculateSizeOfImages(config).Width;
+            Zoomfactor = ExportZoomfactor(config);
+            int data_width = ExportImageWidth(config) - m_label_width;
+            System.Collections.Generic.List<ulong> starts = new System.Collections.Generic.List<ulong>();
+            ulong start = StartTimestamp;
+            for (int i = 0; i < count; i++)
+            {
+                starts.Add(start);
+                start = m_convertor.GetEndTimeStamp(start, data_width);
+            }
+            return starts;
+        }
+        #endregion
+
         //
         // just internal methods
         //
@@ -1223,28 +1388,23 @@ namespace brabevex.I2cStudio.TimeViewer
                     m_print_adc_scl = (bool)param["adc_scl"];
                 }
             }
-            // Rebuilt on every call and indexed by pin number. "tst_0" has to be read before
-            // "tst_1" so that list index 0 is pin 0. Callers index it up to testpins_in, so each
-            // pin's key must be present.
+            // Rebuilt on every call and indexed by pin number: one entry "tst_<pin>" per input
+            // pin (a missing key prints that pin not), as PrintPages and CalcPrint index it up to
+            // testpins_in.
+            ArrayList testpins_before = (ArrayList)m_print_testpin_list.Clone();
             m_print_testpin_list.Clear();
-            if (param.ContainsKey("tst_0"))
+            for (int pin = 0; pin < m_hardware_info.testpins_in; pin++)
             {
-                if (m_print_tst_0 != (bool)param["tst_0"])
+                string key = "tst_" + pin;
+                bool print_pin = param.ContainsKey(key) && (bool)param[key];
+                if (pin >= testpins_before.Count || (bool)testpins_before[pin] != print_pin)
                 {
                     m_calc_lines_per_page_new = true;
                 }
-                m_print_tst_0 = (bool)param["tst_0"];
-                m_print_testpin_list.Add(m_print_tst_0);
+                m_print_testpin_list.Add(print_pin);
             }
-            if (param.ContainsKey("tst_1"))
-            {
-                if (m_print_tst_1 != (bool)param["tst_1"])
-                {
-                    m_calc_lines_per_page_new = true;
-                }
-                m_print_tst_1 = (bool)param["tst_1"];
-                m_print_testpin_list.Add(m_print_tst_1);
-            }
+            m_print_tst_0 = m_print_testpin_list.Count > 0 && (bool)m_print_testpin_list[0];
+            m_print_tst_1 = m_print_testpin_list.Count > 1 && (bool)m_print_testpin_list[1];
             if (param.ContainsKey("legend"))
             {
                 if (m_print_legend != (bool)param["legend"])
@@ -2123,7 +2283,15 @@ namespace brabevex.I2cStudio.TimeViewer
         // just internal method --> drawing for CopyToClipboard
         private void DrawCopyImage(Graphics grph, ulong start_ts, int image_width)
         {
-            DrawTimeScale(grph, start_ts, image_width);
+            if (m_time_scale_shown)
+            {
+                DrawTimeScale(grph, start_ts, image_width);
+            }
+            else
+            {
+                // the strips start at the data area, as after the time scale
+                grph.TranslateTransform(m_label_width, 0);
+            }
             if (m_message_data)
             {
                 DrawMessages(grph, start_ts, image_width);

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using brabevex.I2cApi.Cpp;
+using brabevex.I2cApi.DotNet;
+using brabevex.I2cStudio;
+using Xunit;
+
+/// The negative tester window: test cases saved in an .i2cn and run on the stand-in board, which
+/// needs the negative tester and tracer licences: the tests set them on the board.
+public class NegativeTesterTests
+{
+	static string TempPath( string extension )
+	{
+		return Path.Combine( Path.GetTempPath(), "n_negtest_" + Guid.NewGuid().ToString( "N" ) + extension );
+	}
+
+	static NegativeTesterTestCase Testcase( string type, string name )
+	{
+		NegativeTesterTestCase testcase = NegativeTesterControl.CreateTestCase( type );
+		testcase.Configuration = new NegativeTesterValues();
+		testcase.Configuration.Address = new I2cAddress( SimulatedAdapter.SlaveAddress, false );
+		testcase.Configuration.MasterTransmitterData.ByteArray = new byte[] { 0x10, 0x11, 0x12 };
+		testcase.Configuration.MasterReceiverEnabled = false;
+		testcase.UserDefinedName = name;
+		testcase.EnableTransmission = true;
+		testcase.EnableDataCheckReceivedData = true;
+		return testcase;
+	}
+
+	/// Sets a setting of the test case's own (its test cases are internal to the studio)
+	static void Set( NegativeTesterTestCase testcase, string key, int value )
+	{
+		ConfigurationStorage storage = testcase.ConfigStorage;
+		storage.Values[key] = value;
+		testcase.ConfigStorage = storage;
+	}
+
+	[Fact]
+	public void SavedFileOpensWithTheSameTestCases()
+	{
+		string path = TempPath( ".i2cn" );
+		NegativeTesterTestCase stress = Testcase( "NegativeTesterTestCaseMasterStress", "load" );
+		Set( stress, "time", 25 );
+		using (NegativeTesterFunctionWindow window = new NegativeTesterFunctionWindow()) {
+			window.WorkspaceStatus.Filename = path;
+			window.NegativeTesterControl.AddTestcase( Testcase( "NegativeTesterTestCaseMasterSpeed", "speed" ) );
+			window.NegativeTesterControl.AddTestcase( stress );
+			window.WriteConfigurationToFile();
+		}
+		using (NegativeTesterFunctionWindow window = new NegativeTesterFunctionWindow()) {
+			window.WorkspaceStatus.Filename = path;
+			window.ReadConfigurationFromFile();
+			List<NegativeTesterTestCase> testcases = window.NegativeTesterControl.Testcases;
+			Assert.Equal( new[] { "Master Speed", "Master Stress" }, testcases.ConvertAll( t => t.TestName ) );
+			Assert.Equal( new[] { "speed", "load" }, testcases.ConvertAll( t => t.UserDefinedName ) );
+			Assert.Equal( "Time: 25 s", testcases[1].GetParameterText() );
+			Assert.Equal( new byte[] { 0x10, 0x11, 0x12 }, testcases[0].Configuration.MasterTransmitterData.ByteArray );
+			Assert.False( window.WriteConfigurationNecessary );
+		}
+	}
+
+	[Fact]
+	public void RunWritesAReportNamingEachCaseAndItsResult()
+	{
+		NegativeTesterTestCase speed = Testcase( "NegativeTesterTestCaseMasterSpeed", "speed" );
+		Set( speed, "start", 100000 );
+		Set( speed, "stop", 100000 );
+		NegativeTesterTestCase nack = Testcase( "NegativeTesterTestCaseMasterSpike", "no slave" );
+		nack.Configuration.Address = new I2cAddress( (ushort)(SimulatedAdapter.SlaveAddress + 1), false );
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+
+		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
+		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
+		try {
+			using (BoardRemote remote = new BoardRemote()) {
+				NegativeTesterControl.Run( remote, new[] { speed, nack }, config, remote.ListOfBoards[0], () => false );
+			}
+		} finally {
+			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
+			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
+		}
+
+		Assert.Equal( NegativeTesterTestCase.Result.Success, speed.TestResult );
+		Assert.Equal( NegativeTesterTestCase.Result.Failed, nack.TestResult );
+		string index = File.ReadAllText( Path.Combine( config.ReportDirectory, "index.html" ) );
+		Assert.Contains( "Master Speed", index );
+		Assert.Contains( "Master Spike", index );
+		Assert.Contains( "Ok", index );
+		Assert.Contains( "Failed", index );
+		Assert.True( File.Exists( Path.Combine( config.ReportDirectory, "01_master_speed.html" ) ) );
+		Assert.True( File.Exists( Path.Combine( config.ReportDirectory, "01_master_speed_in_tx_100000.svgz" ) ) );
+	}
+
+	[Fact]
+	public void RunWithoutNegativeTesterLicenceFailsEachCase()
+	{
+		NegativeTesterTestCase speed = Testcase( "NegativeTesterTestCaseMasterSpeed", "speed" );
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+		using (BoardRemote remote = new BoardRemote()) {
+			NegativeTesterControl.Run( remote, new[] { speed }, config, remote.ListOfBoards[0], () => false );
+		}
+		Assert.Equal( NegativeTesterTestCase.Result.Failed, speed.TestResult );
+		Assert.Contains( "not a negative tester", File.ReadAllText( Path.Combine( config.ReportDirectory, "index.html" ) ) );
+	}
+}
