@@ -264,6 +264,11 @@ namespace brabevex.I2cStudio
 					return;
 				}
 
+				// Mono binds the posting of every WindowsFormsSynchronizationContext (background
+				// workers, the worker threads' events) to the thread that makes the first one: that
+				// must be this GUI thread, not the splash screen's.
+				System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+
 				// Prepare and show main window.
 				Framework.ShowSplashScreen();
 				// Runs after the splash screen appears, as it may create a WebBrowser and write

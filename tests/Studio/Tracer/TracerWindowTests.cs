@@ -1,0 +1,442 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using brabevex.I2cApi.Cpp;
+using brabevex.I2cApi.DotNet;
+using brabevex.I2cStudio;
+using Xunit;
+
+/// The tracer window's jobs: capture on the stand-in board, trace files, exports, find, the time
+/// view and the statistics, each through the window's own classes.
+public class TracerWindowTests
+{
+	static readonly byte Slave = (byte)SimulatedAdapter.SlaveAddress;
+
+	/// Runs the window's message loop until done() holds (the worker thread posts to it)
+	static void PumpUntil( Func<bool> done )
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (!done()) {
+			Assert.True( watch.Elapsed < TimeSpan.FromSeconds( 20 ), "timed out" );
+			Application.DoEvents();
+			System.Threading.Thread.Sleep( 10 );
+		}
+	}
+
+	static void Pump( int ms )
+	{
+		Stopwatch watch = Stopwatch.StartNew();
+		while (watch.ElapsedMilliseconds < ms) {
+			Application.DoEvents();
+			System.Threading.Thread.Sleep( 10 );
+		}
+	}
+
+	static string TempFile( string ext )
+	{
+		return Path.Combine( Path.GetTempPath(), "tracer_" + Guid.NewGuid().ToString( "N" ) + ext );
+	}
+
+	static T View<T>( TracerFunctionWindow window ) where T : TracerOutputControl
+	{
+		return window.OutputControls.OfType<T>().Single();
+	}
+
+	static int Count( TracerMessageList msgs )
+	{
+		lock (msgs) { return msgs.Count; }
+	}
+
+	/// Another master on the stand-in bus: writes the bytes to the slave at the register
+	static void BusWrite( SimulatedBoard sim, byte addr, byte reg, params byte[] data )
+	{
+		lock (sim) {
+			sim.Start();
+			sim.Write( (byte)(addr << 1) );
+			sim.Write( reg );
+			foreach (byte b in data) sim.Write( b );
+			sim.Stop();
+		}
+	}
+
+	[Fact]
+	public void CaptureOnTheStandInBoardFillsTheViews()
+	{
+		SimulatedBoard sim = SimulatedAdapter.Boards[0];
+		sim.SetLicense( "tracer", true );
+		HardwareInfo hwinfo;
+		using (Board board = new Board( "127.0.0.1", Board.GetSchedulerIpPort(), "" )) {
+			hwinfo = board.ListOfBoards[0];
+		}
+		// the worker thread posts its changes to the window's thread, as in the studio
+		System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
+		try {
+			using (TracerFunctionWindow window = new TracerFunctionWindow()) {
+				window.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
+				window.HardwareInfo = hwinfo;
+				window.Show();
+				PumpUntil( () => window.MenuStatus.m_tracer_menu_items[LocalMenuItemStatus.TracerMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
+
+				window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.START, LocalMenuItemStatus.TopMenuItems.TRACER ) );
+				PumpUntil( () => sim.TracerEnabled );
+				BusWrite( sim, Slave, 0x10, 0x11, 0x22 );
+				BusWrite( sim, 0x23, 0x00 );
+				PumpUntil( () => Count( window.TracerMessages ) >= 9 );
+				window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.STOP, LocalMenuItemStatus.TopMenuItems.TRACER ) );
+				PumpUntil( () => !sim.TracerEnabled );
+				Pump( 500 );
+
+				TracerMessageList msgs = window.TracerMessages;
+				lock (msgs) {
+					Assert.Equal( TracerMessageType.MSG_FRAME_START, msgs[0].type );
+					Assert.Equal( (byte)(Slave << 1), msgs[1].data.data );
+					Assert.Equal( 0x22, msgs[4].data.data );
+					Assert.Equal( TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK, msgs[7].data.confirmation );
+				}
+
+				// the time view shows the whole capture
+				TimeViewerControl time_view = View<TimeViewerControl>( window );
+				time_view.ZoomAll();
+				Assert.True( time_view.VisibleStartTimestamp <= msgs[0].timestamp );
+				Assert.True( time_view.VisibleEndTimestamp >= msgs[msgs.Count - 1].timestamp );
+				using (Bitmap image = time_view.RenderVisible()) {
+					Assert.NotNull( image );
+				}
+			}
+		} finally {
+			sim.SetLicense( "tracer", false );
+		}
+	}
+
+	/// A small trace: a write of two bytes to 0x50, a write and read at 0x48 and a NACKed address
+	static TraceBuilder SmallTrace()
+	{
+		return new TraceBuilder().Write( 0x50, 0x10, 0x11, 0x22 ).Stop()
+			.Write( 0x48, 0x02 ).Read( 0x48, 0xF5, 0x80 ).Stop()
+			.Start().Data( 0x23 << 1, false ).Stop();
+	}
+
+	static HardwareInfo StandInInfo()
+	{
+		using (Board board = new Board( "127.0.0.1", Board.GetSchedulerIpPort(), "" )) {
+			return board.ListOfBoards[0];
+		}
+	}
+
+	static DorlenexTraceValueList Values( TraceBuilder trace, HardwareInfo hwinfo )
+	{
+		return new DorlenexTraceValueList( trace.Parsed, new DorlenexMap(), hwinfo, 100 );
+	}
+
+	[Fact]
+	public void SavedTraceOpensReadOnlyWithTheSameMessages()
+	{
+		TraceBuilder trace = SmallTrace();
+		HardwareInfo hwinfo = StandInInfo();
+		string file = TempFile( ".i2cl" );
+		System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
+		try {
+			TraceData2I2cl writer = new TraceData2I2cl();
+			writer.HardwareInfo = hwinfo;
+			writer.TracerMessageList = trace.Msgs;
+			writer.AdcDataList = new AdcDataList();
+			writer.TestpinDataList = new InputTestpinsMessageList();
+			writer.DorlenexMap = new DorlenexMap().Serialization;
+			writer.Write( file );
+
+			using (TracerFunctionWindow window = TracerFunctionWindow.CreateFromTraceData( file )) {
+				window.Show();
+				PumpUntil( () => window.HardwareInfo != null );
+				Pump( 300 );
+
+				Assert.True( window.ViewOnly );
+				Assert.Equal( hwinfo.SerialNumber, window.HardwareInfo.SerialNumber );
+				Assert.Equal( Count( trace.Msgs ), Count( window.TracerMessages ) );
+				for (int i = 0; i < trace.Msgs.Count; i++) {
+					Assert.Equal( trace.Msgs[i].type, window.TracerMessages[i].type );
+					Assert.Equal( trace.Msgs[i].data.data, window.TracerMessages[i].data.data );
+					Assert.Equal( trace.Msgs[i].timestamp, window.TracerMessages[i].timestamp );
+				}
+				// read-only: no capture can start in it
+				Assert.NotEqual( MenuItemStatus.EnableState.ENABLED, window.MenuStatus.m_tracer_menu_items[LocalMenuItemStatus.TracerMenuItems.START].ItemState );
+			}
+		} finally {
+			File.Delete( file );
+		}
+	}
+
+	static string Export( TraceDataExportBase export, DorlenexTraceValueList values, string ext )
+	{
+		string file = TempFile( ext );
+		try {
+			export.DorlenexTraceValueList = values;
+			export.TracerMode = TraceDataExportBase.DataMode.RAW;
+			export.StartIndex = 0;
+			export.StopIndex = values.Count - 1;
+			export.OutputMessageNumber = true;
+			export.OutputFlags = true;
+			export.OutputAddress = true;
+			export.OutputAbsoluteTime = true;
+			export.OutputIdleTime = true;
+			export.OutputMessageTime = true;
+			export.OutputLength = true;
+			export.OutputData = true;
+			export.I2cAddressesAsHex = true;
+			export.DataAsHex = true;
+			export.Write( file );
+			return File.ReadAllText( file );
+		} finally {
+			File.Delete( file );
+		}
+	}
+
+	[Fact]
+	public void CsvExportHasALineASubMessage()
+	{
+		DorlenexTraceValueList values = Values( SmallTrace(), StandInInfo() );
+		TraceData2Csv csv = new TraceData2Csv();
+		csv.Separator = ";";
+		string text = Export( csv, values, ".csv" );
+
+		string[] lines = text.Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+		// a head line, then the write, the write and read of the repeated start, the NACKed address
+		Assert.Equal( 5, lines.Length );
+		Assert.StartsWith( "No;", lines[0] );
+		Assert.Contains( ";TX;", lines[1] );
+		Assert.Contains( "\"0x50\"", lines[1] );
+		Assert.EndsWith( ";3;\"10 11 22\"", lines[1] );
+		Assert.StartsWith( "1;1;OK;RX;", lines[3] );
+		Assert.EndsWith( ";2;\"F5 80\"", lines[3] );
+		Assert.StartsWith( "2;0;ADDR;", lines[4] );
+		Assert.Contains( "\"0x23\"", lines[4] );
+	}
+
+	[Fact]
+	public void HtmlExportIsATableOfTheMessages()
+	{
+		DorlenexTraceValueList values = Values( SmallTrace(), StandInInfo() );
+		string text = Export( new TraceData2Html(), values, ".html" );
+
+		Assert.Contains( "<html", text.ToLowerInvariant() );
+		Assert.Contains( "</table>", text.ToLowerInvariant() );
+		Assert.Contains( "0x50", text );
+		Assert.Contains( "0x48", text );
+		Assert.Contains( "F5", text );
+	}
+
+	[Fact]
+	public void AsciiExportListsTheMessages()
+	{
+		DorlenexTraceValueList values = Values( SmallTrace(), StandInInfo() );
+		string text = Export( new TraceData2Ascii(), values, ".txt" );
+
+		Assert.Contains( "0x50", text );
+		Assert.Contains( "0x23", text );
+		Assert.Contains( "F5", text );
+	}
+
+	[Fact]
+	public void FindRuleOnAnAddressFindsItsMessages()
+	{
+		TraceBuilder trace = SmallTrace();
+		// the rule as the find rule dialog's address page stores it
+		FindAddress address = new FindAddress();
+		address.Address = new I2cAddress( 0x48, false );
+		address.Status = FindRuleBase.ByteStatus.ACK_NACK;
+		ConfigurationStorage address_rule = new ConfigurationStorage( "FindRuleInputAddress", new Version( 1, 0 ) );
+		address_rule.Values["num_of_address_rules"] = 1;
+		address_rule.Values["address_rule_0"] = address.Configuration;
+		FindRuleNode rule = new FindRuleNode();
+		rule.FindRuleConfig = address_rule;
+		FindRuleRootNode folder = new FindRuleRootNode();
+		folder.LogicOperator = FindRuleBase.LogicOperatorType.AND;
+
+		TreeNode root = new TreeNode();
+		TreeNode folder_node = new TreeNode( "Rules" ) { Tag = folder.Configuration, Checked = true };
+		folder_node.Nodes.Add( new TreeNode( "Address" ) { Tag = rule.Configuration, Checked = true } );
+		root.Nodes.Add( folder_node );
+
+		FindSequence pattern = new FindSequence();
+		pattern.Messages = new FindRuleApiFormat().GetFindSequences( root.Nodes );
+		TraceDataFind find = new TraceDataFind();
+		find.Messages = trace.Parsed;
+		find.FindPattern = pattern;
+
+		int first = find.Find( 0, TraceDataFind.Direction.FORWARD );
+		Assert.Equal( 1, first );
+		Assert.Equal( -1, find.Find( first + 1, TraceDataFind.Direction.FORWARD ) );
+		Assert.Equal( 1, find.Find( 2, TraceDataFind.Direction.BACKWARD ) );
+	}
+
+	[Fact]
+	public void TimeViewMapsTimestampsToPositionsAndBack()
+	{
+		TraceBuilder trace = SmallTrace();
+		using (Form host = new Form())
+		using (TimeViewerControl view = new TimeViewerControl()) {
+			host.ClientSize = new Size( 800, 300 );
+			view.Dock = DockStyle.Fill;
+			host.Controls.Add( view );
+			view.TracerMessageList = trace.Msgs;
+			view.ParsedTracerMessageList = trace.Parsed;
+			view.AdcDataList = new AdcDataList();
+			view.InputTestpinsMessageList = new InputTestpinsMessageList();
+			view.HardwareInfo = StandInInfo();
+			host.Show();
+			Pump( 200 );
+			view.ZoomAll();
+
+			ulong first = trace.Msgs[0].timestamp, last = trace.Msgs[trace.Msgs.Count - 1].timestamp;
+			int x_first = view.PositionOf( first ), x_last = view.PositionOf( last );
+			Assert.InRange( x_first, view.LabelWidth, view.LabelWidth + view.DataWidth );
+			Assert.InRange( x_last, x_first + 1, view.LabelWidth + view.DataWidth );
+			// at this zoom one pixel is 2^-zoom timestamps
+			ulong per_pixel = view.Zoomfactor >= 0 ? 1UL : 1UL << -view.Zoomfactor;
+			Assert.InRange( view.TimestampAt( x_last ), last - per_pixel, last + per_pixel );
+
+			// zooming in shows half the timestamps, still around the middle of the view (the view
+			// stays inside the trace)
+			ulong span = view.VisibleEndTimestamp - view.VisibleStartTimestamp;
+			ulong middle = view.VisibleStartTimestamp + span / 2;
+			((ToolStripButton)FindItem( view, "m_btn_zoom_in" )).PerformClick();
+			Assert.Equal( span / 2, view.VisibleEndTimestamp - view.VisibleStartTimestamp, 2.0 );
+			Assert.InRange( middle, view.VisibleStartTimestamp, view.VisibleEndTimestamp );
+
+			// a selection from another view brings its timestamp into view
+			view.SetSelection( this, new TracerOutputControl.SelectionEventArgs( first ) );
+			Assert.True( view.PositionOf( first ) >= view.LabelWidth );
+			Assert.Equal( first, view.SelectedTimestamp );
+		}
+	}
+
+	static ToolStripItem FindItem( Control control, string name )
+	{
+		foreach (Control c in control.Controls) {
+			ToolStrip strip = c as ToolStrip;
+			if (strip != null && strip.Items.ContainsKey( name )) return strip.Items[name];
+		}
+		return null;
+	}
+
+	[Fact]
+	public void StatisticsCountTheMessagesOfEachAddress()
+	{
+		TraceBuilder trace = SmallTrace();
+		StatisticViewerData statistic = new StatisticViewerData( trace.Parsed, StandInInfo(), new MatrixScreen() );
+		statistic.OnlyCompleteMessages = false;
+		statistic.AutoAddData = true;
+		statistic.ReadMessages();
+
+		using (MemoryStream stream = new MemoryStream()) {
+			statistic.Export( stream, StatisticViewerData.EStatisticExportType.CSV, ";", "", StatisticViewerConfigColumnList.EColumnListType.EXPORT );
+			string text = System.Text.Encoding.UTF8.GetString( stream.ToArray() ).TrimStart( '\uFEFF' );
+			string[] lines = text.Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+			// address, errors, sub-messages, bytes
+			Assert.Equal( new[] { "Address;Errors;Sub Messages;Bytes", "0x50;0;1;3", "0x48;0;2;3", "0x23;1;1;0", "All;1;4;6" }, lines );
+		}
+		using (MemoryStream stream = new MemoryStream()) {
+			statistic.Export( stream, StatisticViewerData.EStatisticExportType.ASCII, "", "", StatisticViewerConfigColumnList.EColumnListType.EXPORT );
+			string text = System.Text.Encoding.UTF8.GetString( stream.ToArray() ).TrimStart( '\uFEFF' );
+			Assert.Contains( "| 0x48 (7bit) |      0 |            2 |     3 |", text );
+		}
+	}
+
+	[Fact]
+	public void PrintOfTheTimeViewDrawsThePagesItCounts()
+	{
+		TraceBuilder trace = new TraceBuilder();
+		for (int i = 0; i < 200; i++) trace.Write( 0x50, (byte)i, 0x11, 0x22 ).Stop();
+		using (Form host = new Form())
+		using (TimeViewerControl view = new TimeViewerControl()) {
+			host.ClientSize = new Size( 800, 300 );
+			view.Dock = DockStyle.Fill;
+			host.Controls.Add( view );
+			view.TracerMessageList = trace.Msgs;
+			view.ParsedTracerMessageList = trace.Parsed;
+			view.AdcDataList = new AdcDataList();
+			view.InputTestpinsMessageList = new InputTestpinsMessageList();
+			view.HardwareInfo = StandInInfo();
+			host.Show();
+			Pump( 200 );
+
+			// the print dialog's page of the time view, as its preview drives it (page images
+			// instead of a printer: none is installed here)
+			TimeViewerConfigPrintControl config = (TimeViewerConfigPrintControl)view.PrintConfigControl;
+			Rectangle margins = new Rectangle( 100, 100, 650, 900 );
+			// a finer resolution than the dialog's default: one timestamp a pixel
+			config.PreviewConfig.Values["zoomfactor"] = 0;
+			int expected = view.CalculateNumberOfPages( config.PreviewConfig, margins );
+			Assert.True( expected > 1 );
+
+			config.PreviewBeginPrint( new System.Drawing.Printing.PrintEventArgs() );
+			int pages = 0;
+			bool more = true;
+			while (more) {
+				Assert.True( pages < 100 );
+				using (Bitmap page = new Bitmap( 850, 1100 ))
+				using (Graphics g = Graphics.FromImage( page )) {
+					g.Clear( Color.White );
+					var e = new System.Drawing.Printing.PrintPageEventArgs( g, margins, new Rectangle( 0, 0, 850, 1100 ), null );
+					config.PreviewPrintPage( e );
+					more = e.HasMorePages;
+					pages++;
+					// the time scale and frame strips are drawn inside the margins
+					int ink = 0;
+					for (int y = margins.Top; y < margins.Top + 120; y += 2)
+						for (int x = margins.Left; x < margins.Right; x += 2)
+							if (page.GetPixel( x, y ).ToArgb() != Color.White.ToArgb()) ink++;
+					Assert.True( ink > 100, "page " + pages + " is empty" );
+				}
+			}
+			config.PreviewEndPrint( new System.Drawing.Printing.PrintEventArgs() );
+			Assert.Equal( expected, pages );
+		}
+	}
+
+	[Fact]
+	public void TimeViewExportWritesTheImagesItCounts()
+	{
+		TraceBuilder trace = new TraceBuilder();
+		for (int i = 0; i < 200; i++) trace.Write( 0x50, (byte)i, 0x11, 0x22 ).Stop();
+		string file = TempFile( ".png" );
+		using (Form host = new Form())
+		using (TimeViewerControl view = new TimeViewerControl()) {
+			host.ClientSize = new Size( 800, 300 );
+			view.Dock = DockStyle.Fill;
+			host.Controls.Add( view );
+			view.TracerMessageList = trace.Msgs;
+			view.ParsedTracerMessageList = trace.Parsed;
+			view.AdcDataList = new AdcDataList();
+			view.InputTestpinsMessageList = new InputTestpinsMessageList();
+			view.HardwareInfo = StandInInfo();
+			host.Show();
+			Pump( 200 );
+			view.ZoomAll();
+			// two steps in: the trace takes two to four widths of the view, more than one image
+			view.Zoomfactor = view.Zoomfactor + 2;
+
+			TracerExportConfigControl control = view.TracerExportControl;
+			control.Path = file;
+			List<string> files = new List<string>();
+			try {
+				view.Export();
+				string dir = Path.GetDirectoryName( file ), name = Path.GetFileNameWithoutExtension( file );
+				files = Directory.GetFiles( dir, name + "*.png" ).OrderBy( f => f.Length ).ThenBy( f => f ).ToList();
+				Assert.InRange( files.Count, 2, 4 );
+				foreach (string f in files) {
+					using (Bitmap image = new Bitmap( f )) {
+						// the export's default width, the strips of the view as high
+						Assert.Equal( 1024, image.Width );
+						Assert.True( image.Height > 50 );
+					}
+				}
+			} finally {
+				foreach (string f in files) File.Delete( f );
+			}
+		}
+	}
+}
