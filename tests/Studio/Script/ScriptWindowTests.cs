@@ -15,7 +15,8 @@ public class ScriptWindowTests
 			values.SourceCode = source;
 			window.ScriptValues = values;
 			window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.ScriptMenuItems.START, LocalMenuItemStatus.TopMenuItems.SCRIPT ) );
-			while (window.IsRunning) {
+			DateTime timeout = DateTime.Now.AddSeconds( 60 );
+			while (window.IsRunning && DateTime.Now < timeout) {
 				Application.DoEvents();
 			}
 			Application.DoEvents();
