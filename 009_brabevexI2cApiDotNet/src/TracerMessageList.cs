@@ -60,7 +60,8 @@ namespace brabevex.I2cApi.DotNet
 
 		public int Count { get { return m_msgs.Count; } }
 
-		public int FirstElementIndex { get { return m_first; } }
+		/// -1 when the list is empty
+		public int FirstElementIndex { get { return m_msgs.Count == 0 ? -1 : m_first; } }
 
 		public int LastElementIndex { get { return m_first + m_msgs.Count - 1; } }
 
@@ -111,7 +112,7 @@ namespace brabevex.I2cApi.DotNet
 		}
 
 		public void Clear() {
-			m_first += m_msgs.Count;
+			m_first = 0;
 			m_msgs.Clear();
 			m_start_refs.Clear();
 			m_combined_start_refs.Clear();

@@ -242,16 +242,16 @@ namespace brabevex.I2cStudio
 		{
 			// Overwrites the stored settings, so every later check compares against these values
 			// instead of the board's.
-			m_bus_type = hardware_values.BusTypeSMB;
+			m_bus_type = hardware_values.BusType;
 			m_high_level_threshold = hardware_values.HighLevelThreshold;
 			m_low_level_threshold = hardware_values.LowLevelThreshold;
 			m_termination_scl = hardware_values.TerminationScl;
 			m_termination_sda = hardware_values.TerminationSda;
-			m_testpin_acknowledge = hardware_values.AckActivatesTestpin;
-			m_testpin_error = hardware_values.ErrorActivatesTestpin;
-			m_testpin_not_acknowledge = hardware_values.NackActivatesTestpin;
-			m_testpin_start = hardware_values.StartActivatesTestpin;
-			m_testpin_stop = hardware_values.StopActivatesTestpin;
+			m_testpin_acknowledge = hardware_values.AckActivatesOutputTestpin;
+			m_testpin_error = hardware_values.ErrorActivatesOutputTestpin;
+			m_testpin_not_acknowledge = hardware_values.NackActivatesOutputTestpin;
+			m_testpin_start = hardware_values.StartActivatesOutputTestpin;
+			m_testpin_stop = hardware_values.StopActivatesOutputTestpin;
 		}
 
 		/// <summary>
@@ -263,21 +263,21 @@ namespace brabevex.I2cStudio
 		{
 			// Vcc supply is not part of this comparison, and neither is anything else outside
 			// HardwareValues. The first difference returns false.
-			if(m_bus_type != loaded_hardware_values.BusTypeSMB) return false;
+			if(m_bus_type != loaded_hardware_values.BusType) return false;
 
 			if(m_high_level_threshold != loaded_hardware_values.HighLevelThreshold) return false;
 	
 			if(m_low_level_threshold != loaded_hardware_values.LowLevelThreshold) return false;
 
-			if(m_testpin_acknowledge != loaded_hardware_values.AckActivatesTestpin) return false;
+			if(m_testpin_acknowledge != loaded_hardware_values.AckActivatesOutputTestpin) return false;
 
-			if(m_testpin_error != loaded_hardware_values.ErrorActivatesTestpin) return false;
+			if(m_testpin_error != loaded_hardware_values.ErrorActivatesOutputTestpin) return false;
 
-			if(m_testpin_not_acknowledge != loaded_hardware_values.NackActivatesTestpin) return false;
+			if(m_testpin_not_acknowledge != loaded_hardware_values.NackActivatesOutputTestpin) return false;
 	
-			if(m_testpin_start != loaded_hardware_values.StartActivatesTestpin) return false;
+			if(m_testpin_start != loaded_hardware_values.StartActivatesOutputTestpin) return false;
 
-			if(m_testpin_stop != loaded_hardware_values.StopActivatesTestpin) return false;
+			if(m_testpin_stop != loaded_hardware_values.StopActivatesOutputTestpin) return false;
 
 			if(m_termination_scl != loaded_hardware_values.TerminationScl) return false;
 

@@ -11,7 +11,6 @@ using System.Web; // HttpUtilty
 using System.Runtime.Serialization.Formatters.Soap; // SoapFormat
 
 using ICSharpCode.SharpZipLib.Zip;
-using brabevex.MagicLocalLibrary;
 
 namespace brabevex.I2cStudio
 {

@@ -1,4 +1,3 @@
-using Microsoft.Vsa;
 using Microsoft.Win32;
 using System;
 using System.Windows.Forms;

@@ -14,20 +14,25 @@ namespace brabevex.I2cStudio
         /// </summary>
         public bool StatusValid { get; set; }
 
+        int m_height;
+
         /// <summary>
         /// Size of the line: the sum of the cell widths and the highest cell (0 without graphics).
         /// </summary>
         public Size GetSize(Graphics grfx)
         {
-            return GetLineSize(grfx);
+            Size size = GetLineSize(grfx);
+            if (grfx != null)
+                m_height = size.Height;
+            return size;
         }
 
+        /// <summary>
+        /// Height of the line as GetSize measured it last.
+        /// </summary>
         public int GetHeight()
         {
-            int height = 0;
-            for (int i = 0; i <= GetMaxCell(); i++)
-                height = Math.Max(height, m_Cells[i].Height);
-            return height;
+            return m_height;
         }
 
         public Rectangle GetRect()

@@ -1301,7 +1301,7 @@ namespace brabevex.I2cStudio
                     if (i == 0 || i > m_first_disp_line)
                     {
                         matrix_line.Position = new Point(0, line_offset_y);
-                        line_offset_y += matrix_line.GetHeight();
+                        line_offset_y += matrix_line.GetSize(grfx).Height;
                     }
                     else
                     {

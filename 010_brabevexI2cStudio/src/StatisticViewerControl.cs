@@ -851,7 +851,8 @@ namespace brabevex.I2cStudio
 
                     int graph_columns = m_statistic.GetColumnList(StatisticViewerConfigColumnList.EColumnListType.VISIBLE).GetMaxCreatedColumnList(StatisticViewerConfigColumnList.EGraphTextColumn.GRAPH_COLUMN);
 
-                    m_statistic_matrix.Draw(m_graph_matrix, new_size);
+                    // new data come in cells copied without their column widths: lay them out again
+                    m_statistic_matrix.Draw(m_graph_matrix, true);
 
                     // The first pass draws with no room kept for the scrollbar. If that layout
                     // needs scrolling and a graph column exists, the width is reserved and the

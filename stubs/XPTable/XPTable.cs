@@ -27,11 +27,23 @@ namespace XPTable.Models
 			Editable = true;
 		}
 
-		public string Text { get; set; }
-		public Image Image { get; set; }
-		public Font Font { get; set; }
+		string m_text;
+		Image m_image;
+		Font m_font;
+		internal Row Row;
+
+		/// <summary>A change of text, image or font redraws the table that shows the cell.</summary>
+		public string Text { get { return m_text; } set { m_text = value; Changed(); } }
+		public Image Image { get { return m_image; } set { m_image = value; Changed(); } }
+		public Font Font { get { return m_font; } set { m_font = value; Changed(); } }
 		public string ToolTipText { get; set; }
 		public bool Editable { get; set; }
+
+		void Changed()
+		{
+			if (Row != null && Row.Owner != null)
+				Row.Owner.Changed();
+		}
 	}
 
 	public class Row
@@ -39,8 +51,12 @@ namespace XPTable.Models
 		public Row(Cell[] cells)
 		{
 			Cells = new List<Cell>(cells);
+			foreach (Cell cell in cells)
+				cell.Row = this;
 			Index = -1;
 		}
+
+		internal TableModel Owner;
 
 		public List<Cell> Cells { get; private set; }
 		public int Index { get; internal set; }
@@ -57,6 +73,7 @@ namespace XPTable.Models
 		public new void Add(Row row)
 		{
 			row.Index = Count;
+			row.Owner = Owner;
 			base.Add(row);
 			Owner.Changed();
 		}

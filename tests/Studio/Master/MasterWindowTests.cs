@@ -67,75 +67,79 @@ public class MasterWindowTests
 		return new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
 	}
 
-	[Fact( Skip = "Flaky under Mono: the worker posts to the thread that made the first WindowsFormsSynchronizationContext of the test run" )]
+	[Fact]
 	public void ListWithAnI2cWriteAndReadShowsTheReadBytesInItsResults()
 	{
-		SimulatedAdapter.Boards[0].SetLicense( "master", true );
-		HardwareInfo hwinfo = StandInBoard();
-		try {
-			PostToThisThread();
-			using (MasterFunctionWindow window = new MasterFunctionWindow()) {
-				window.Document.Add( I2c( "Write", Tx( 0x20, 0xA1, 0xB2 ) ) );
-				MasterDataCommandSubmessage rx = new MasterDataCommandSubmessage( true, Slave );
-				rx.NumOfBytes = 2;
-				window.Document.Add( I2c( "Read", Tx( 0x20 ), rx ) );
-				window.SchedulerList = LocalScheduler();
-				window.HardwareInfo = hwinfo;
-				PumpUntil( () => window.MenuStatus.m_master_menu_items[LocalMenuItemStatus.MasterMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
+		Gui.Run( () => {
+			SimulatedAdapter.Boards[0].SetLicense( "master", true );
+			HardwareInfo hwinfo = StandInBoard();
+			try {
+				PostToThisThread();
+				using (MasterFunctionWindow window = new MasterFunctionWindow()) {
+					window.Document.Add( I2c( "Write", Tx( 0x20, 0xA1, 0xB2 ) ) );
+					MasterDataCommandSubmessage rx = new MasterDataCommandSubmessage( true, Slave );
+					rx.NumOfBytes = 2;
+					window.Document.Add( I2c( "Read", Tx( 0x20 ), rx ) );
+					window.SchedulerList = LocalScheduler();
+					window.HardwareInfo = hwinfo;
+					PumpUntil( () => window.MenuStatus.m_master_menu_items[LocalMenuItemStatus.MasterMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
 
-				window.StartMaster();
-				PumpUntil( () => !window.IsRunning );
+					window.StartMaster();
+					PumpUntil( () => !window.IsRunning );
 
-				Assert.Equal( 2, window.ResultView.Count );
-				MasterResultListItemI2c read = (MasterResultListItemI2c)window.ResultView[1];
-				Assert.Equal( MasterResultViewController.EIconType.OK, read.StatusIcon );
-				Assert.Equal( new byte[] { 0xA1, 0xB2 }, read.RxDataBytes[1] );
+					Assert.Equal( 2, window.ResultView.Count );
+					MasterResultListItemI2c read = (MasterResultListItemI2c)window.ResultView[1];
+					Assert.Equal( MasterResultViewController.EIconType.OK, read.StatusIcon );
+					Assert.Equal( new byte[] { 0xA1, 0xB2 }, read.RxDataBytes[1] );
+				}
+			} finally {
+				SimulatedAdapter.Boards[0].SetLicense( "master", false );
 			}
-		} finally {
-			SimulatedAdapter.Boards[0].SetLicense( "master", false );
-		}
+		} );
 	}
 
 	/// A slave that does not answer is an error the run may go on after, unless the options say
 	/// to stop on every error
-	[Theory( Skip = "Flaky under Mono: the worker posts to the thread that made the first WindowsFormsSynchronizationContext of the test run" )]
+	[Theory]
 	[InlineData( true, 0 )]
 	[InlineData( false, 1 )]
 	public void StopOnErrorDecidesWhetherTheListGoesOnAfterANack( bool stop_on_error, int runs_of_the_next_command )
 	{
-		SimulatedAdapter.Boards[0].SetLicense( "master", true );
-		try {
-			using (new Control()) {
-				MasterDataFolder document = new MasterDataFolder();
-				MasterDataCommandI2c nack = I2c( "No slave", Tx( 0x00 ) );
-				nack.CommandList[0].Address = new I2cAddress( 0x23, false );
-				document.Add( nack );
-				document.Add( I2c( "Write", Tx( 0x00 ) ) );
-				System.Collections.Generic.List<IMasterDocumentElement> elements = new System.Collections.Generic.List<IMasterDocumentElement>();
-				System.Collections.Generic.List<BasicApiCommand> commands = new System.Collections.Generic.List<BasicApiCommand>();
-				MasterExecutionList.FillCommandList( document, elements );
-				MasterExecutionList.CreateApiCommandList( commands, elements, null );
+		Gui.Run( () => {
+			SimulatedAdapter.Boards[0].SetLicense( "master", true );
+			try {
+				using (new Control()) {
+					MasterDataFolder document = new MasterDataFolder();
+					MasterDataCommandI2c nack = I2c( "No slave", Tx( 0x00 ) );
+					nack.CommandList[0].Address = new I2cAddress( 0x23, false );
+					document.Add( nack );
+					document.Add( I2c( "Write", Tx( 0x00 ) ) );
+					System.Collections.Generic.List<IMasterDocumentElement> elements = new System.Collections.Generic.List<IMasterDocumentElement>();
+					System.Collections.Generic.List<BasicApiCommand> commands = new System.Collections.Generic.List<BasicApiCommand>();
+					MasterExecutionList.FillCommandList( document, elements );
+					MasterExecutionList.CreateApiCommandList( commands, elements, null );
 
-				HardwareInfo hwinfo = StandInBoard();
-				MasterValues values = new MasterValues { StopOnError = stop_on_error };
-				values.MakeValidForHardware( hwinfo );
-				PostToThisThread();
-				MasterWorkerThread worker = new MasterWorkerThread( hwinfo, LocalScheduler() );
-				try {
-					bool stopped = false;
-					worker.MasterStopped += delegate { stopped = true; };
-					worker.MasterCommands = commands;
-					worker.StartMaster( values );
-					PumpUntil( () => stopped );
-				} finally {
-					worker.Dispose();
+					HardwareInfo hwinfo = StandInBoard();
+					MasterValues values = new MasterValues { StopOnError = stop_on_error };
+					values.MakeValidForHardware( hwinfo );
+					PostToThisThread();
+					MasterWorkerThread worker = new MasterWorkerThread( hwinfo, LocalScheduler() );
+					try {
+						bool stopped = false;
+						worker.MasterStopped += delegate { stopped = true; };
+						worker.MasterCommands = commands;
+						worker.StartMaster( values );
+						PumpUntil( () => stopped );
+					} finally {
+						worker.Dispose();
+					}
+					Assert.Equal( MasterResultViewController.EIconType.ADR_NACK, commands[0].ResultIcon );
+					Assert.Equal( runs_of_the_next_command, commands[1].LoopCount );
 				}
-				Assert.Equal( MasterResultViewController.EIconType.ADR_NACK, commands[0].ResultIcon );
-				Assert.Equal( runs_of_the_next_command, commands[1].LoopCount );
+			} finally {
+				SimulatedAdapter.Boards[0].SetLicense( "master", false );
 			}
-		} finally {
-			SimulatedAdapter.Boards[0].SetLicense( "master", false );
-		}
+		} );
 	}
 
 	[Fact]

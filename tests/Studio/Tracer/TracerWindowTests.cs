@@ -63,53 +63,55 @@ public class TracerWindowTests
 		}
 	}
 
-	[Fact( Skip = "Times out now and then under Mono: the worker posts to the thread that made the first WindowsFormsSynchronizationContext of the test run" )]
+	[Fact]
 	public void CaptureOnTheStandInBoardFillsTheViews()
 	{
-		SimulatedBoard sim = SimulatedAdapter.Boards[0];
-		sim.SetLicense( "tracer", true );
-		HardwareInfo hwinfo;
-		using (Board board = new Board( "127.0.0.1", Board.GetSchedulerIpPort(), "" )) {
-			hwinfo = board.ListOfBoards[0];
-		}
-		// the worker thread posts its changes to the window's thread, as in the studio
-		System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
-		try {
-			using (TracerFunctionWindow window = new TracerFunctionWindow()) {
-				window.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
-				window.HardwareInfo = hwinfo;
-				window.Show();
-				PumpUntil( () => window.MenuStatus.m_tracer_menu_items[LocalMenuItemStatus.TracerMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
-
-				window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.START, LocalMenuItemStatus.TopMenuItems.TRACER ) );
-				PumpUntil( () => sim.TracerEnabled );
-				BusWrite( sim, Slave, 0x10, 0x11, 0x22 );
-				BusWrite( sim, 0x23, 0x00 );
-				PumpUntil( () => Count( window.TracerMessages ) >= 9 );
-				window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.STOP, LocalMenuItemStatus.TopMenuItems.TRACER ) );
-				PumpUntil( () => !sim.TracerEnabled );
-				Pump( 500 );
-
-				TracerMessageList msgs = window.TracerMessages;
-				lock (msgs) {
-					Assert.Equal( TracerMessageType.MSG_FRAME_START, msgs[0].type );
-					Assert.Equal( (byte)(Slave << 1), msgs[1].data.data );
-					Assert.Equal( 0x22, msgs[4].data.data );
-					Assert.Equal( TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK, msgs[7].data.confirmation );
-				}
-
-				// the time view shows the whole capture
-				TimeViewerControl time_view = View<TimeViewerControl>( window );
-				time_view.ZoomAll();
-				Assert.True( time_view.VisibleStartTimestamp <= msgs[0].timestamp );
-				Assert.True( time_view.VisibleEndTimestamp >= msgs[msgs.Count - 1].timestamp );
-				using (Bitmap image = time_view.RenderVisible()) {
-					Assert.NotNull( image );
-				}
+		Gui.Run( () => {
+			SimulatedBoard sim = SimulatedAdapter.Boards[0];
+			sim.SetLicense( "tracer", true );
+			HardwareInfo hwinfo;
+			using (Board board = new Board( "127.0.0.1", Board.GetSchedulerIpPort(), "" )) {
+				hwinfo = board.ListOfBoards[0];
 			}
-		} finally {
-			sim.SetLicense( "tracer", false );
-		}
+			// the worker thread posts its changes to the window's thread, as in the studio
+			System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
+			try {
+				using (TracerFunctionWindow window = new TracerFunctionWindow()) {
+					window.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
+					window.HardwareInfo = hwinfo;
+					window.Show();
+					PumpUntil( () => window.MenuStatus.m_tracer_menu_items[LocalMenuItemStatus.TracerMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
+
+					window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.START, LocalMenuItemStatus.TopMenuItems.TRACER ) );
+					PumpUntil( () => sim.TracerEnabled );
+					BusWrite( sim, Slave, 0x10, 0x11, 0x22 );
+					BusWrite( sim, 0x23, 0x00 );
+					PumpUntil( () => Count( window.TracerMessages ) >= 9 );
+					window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.STOP, LocalMenuItemStatus.TopMenuItems.TRACER ) );
+					PumpUntil( () => !sim.TracerEnabled );
+					Pump( 500 );
+
+					TracerMessageList msgs = window.TracerMessages;
+					lock (msgs) {
+						Assert.Equal( TracerMessageType.MSG_FRAME_START, msgs[0].type );
+						Assert.Equal( (byte)(Slave << 1), msgs[1].data.data );
+						Assert.Equal( 0x22, msgs[4].data.data );
+						Assert.Equal( TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK, msgs[7].data.confirmation );
+					}
+
+					// the time view shows the whole capture
+					TimeViewerControl time_view = View<TimeViewerControl>( window );
+					time_view.ZoomAll();
+					Assert.True( time_view.VisibleStartTimestamp <= msgs[0].timestamp );
+					Assert.True( time_view.VisibleEndTimestamp >= msgs[msgs.Count - 1].timestamp );
+					using (Bitmap image = time_view.RenderVisible()) {
+						Assert.NotNull( image );
+					}
+				}
+			} finally {
+				sim.SetLicense( "tracer", false );
+			}
+		} );
 	}
 
 	/// A small trace: a write of two bytes to 0x50, a write and read at 0x48 and a NACKed address
@@ -132,41 +134,43 @@ public class TracerWindowTests
 		return new DorlenexTraceValueList( trace.Parsed, new DorlenexMap(), hwinfo, 100 );
 	}
 
-	[Fact( Skip = "Hangs now and then under Mono: the reader posts to the thread that made the first WindowsFormsSynchronizationContext of the test run" )]
+	[Fact]
 	public void SavedTraceOpensReadOnlyWithTheSameMessages()
 	{
-		TraceBuilder trace = SmallTrace();
-		HardwareInfo hwinfo = StandInInfo();
-		string file = TempFile( ".i2cl" );
-		System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
-		try {
-			TraceData2I2cl writer = new TraceData2I2cl();
-			writer.HardwareInfo = hwinfo;
-			writer.TracerMessageList = trace.Msgs;
-			writer.AdcDataList = new AdcDataList();
-			writer.TestpinDataList = new InputTestpinsMessageList();
-			writer.DorlenexMap = new DorlenexMap().Serialization;
-			writer.Write( file );
+		Gui.Run( () => {
+			TraceBuilder trace = SmallTrace();
+			HardwareInfo hwinfo = StandInInfo();
+			string file = TempFile( ".i2cl" );
+			System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
+			try {
+				TraceData2I2cl writer = new TraceData2I2cl();
+				writer.HardwareInfo = hwinfo;
+				writer.TracerMessageList = trace.Msgs;
+				writer.AdcDataList = new AdcDataList();
+				writer.TestpinDataList = new InputTestpinsMessageList();
+				writer.DorlenexMap = new DorlenexMap().Serialization;
+				writer.Write( file );
 
-			using (TracerFunctionWindow window = TracerFunctionWindow.CreateFromTraceData( file )) {
-				window.Show();
-				PumpUntil( () => window.HardwareInfo != null );
-				Pump( 300 );
+				using (TracerFunctionWindow window = TracerFunctionWindow.CreateFromTraceData( file )) {
+					window.Show();
+					PumpUntil( () => window.HardwareInfo != null );
+					Pump( 300 );
 
-				Assert.True( window.ViewOnly );
-				Assert.Equal( hwinfo.SerialNumber, window.HardwareInfo.SerialNumber );
-				Assert.Equal( Count( trace.Msgs ), Count( window.TracerMessages ) );
-				for (int i = 0; i < trace.Msgs.Count; i++) {
-					Assert.Equal( trace.Msgs[i].type, window.TracerMessages[i].type );
-					Assert.Equal( trace.Msgs[i].data.data, window.TracerMessages[i].data.data );
-					Assert.Equal( trace.Msgs[i].timestamp, window.TracerMessages[i].timestamp );
+					Assert.True( window.ViewOnly );
+					Assert.Equal( hwinfo.SerialNumber, window.HardwareInfo.SerialNumber );
+					Assert.Equal( Count( trace.Msgs ), Count( window.TracerMessages ) );
+					for (int i = 0; i < trace.Msgs.Count; i++) {
+						Assert.Equal( trace.Msgs[i].type, window.TracerMessages[i].type );
+						Assert.Equal( trace.Msgs[i].data.data, window.TracerMessages[i].data.data );
+						Assert.Equal( trace.Msgs[i].timestamp, window.TracerMessages[i].timestamp );
+					}
+					// read-only: no capture can start in it
+					Assert.NotEqual( MenuItemStatus.EnableState.ENABLED, window.MenuStatus.m_tracer_menu_items[LocalMenuItemStatus.TracerMenuItems.START].ItemState );
 				}
-				// read-only: no capture can start in it
-				Assert.NotEqual( MenuItemStatus.EnableState.ENABLED, window.MenuStatus.m_tracer_menu_items[LocalMenuItemStatus.TracerMenuItems.START].ItemState );
+			} finally {
+				File.Delete( file );
 			}
-		} finally {
-			File.Delete( file );
-		}
+		} );
 	}
 
 	static string Export( TraceDataExportBase export, DorlenexTraceValueList values, string ext )
@@ -326,10 +330,21 @@ public class TracerWindowTests
 	public void StatisticsCountTheMessagesOfEachAddress()
 	{
 		TraceBuilder trace = SmallTrace();
-		StatisticViewerData statistic = new StatisticViewerData( trace.Parsed, StandInInfo(), new MatrixScreen() );
+		MatrixScreen matrix = new MatrixScreen();
+		StatisticViewerData statistic = new StatisticViewerData( trace.Parsed, StandInInfo(), matrix );
 		statistic.OnlyCompleteMessages = false;
 		statistic.AutoAddData = true;
 		statistic.ReadMessages();
+
+		// the view draws a line an address, one under the other, the cells side by side
+		statistic.CheckCopyDataInMatrix();
+		using (Bitmap image = new Bitmap( 600, 300 ))
+		using (Graphics g = Graphics.FromImage( image )) {
+			matrix.ClientRect = new Rectangle( 0, 0, 600, 300 );
+			matrix.Draw( g, true );
+			Assert.InRange( matrix.GetLine( 2 ).GetRect().Y, matrix.GetLine( 1 ).GetRect().Y + 1, 300 );
+			Assert.InRange( matrix.GetLine( 1 ).GetCell( 1 ).Position.X, matrix.GetLine( 1 ).GetCell( 0 ).Position.X + 1, 600 );
+		}
 
 		using (MemoryStream stream = new MemoryStream()) {
 			statistic.Export( stream, StatisticViewerData.EStatisticExportType.CSV, ";", "", StatisticViewerConfigColumnList.EColumnListType.EXPORT );
@@ -438,5 +453,32 @@ public class TracerWindowTests
 				foreach (string f in files) File.Delete( f );
 			}
 		}
+	}
+
+	[Fact]
+	public void ClearEmptiesTheViews()
+	{
+		Gui.Run( () => {
+			HardwareInfo hwinfo = StandInInfo();
+			System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
+			using (TracerFunctionWindow window = new TracerFunctionWindow()) {
+				window.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
+				window.HardwareInfo = hwinfo;
+				window.Show();
+				TraceBuilder trace = SmallTrace();
+				lock (window.TracerMessages) {
+					for (int i = 0; i < trace.Msgs.Count; i++) window.TracerMessages.Add( trace.Msgs[i] );
+				}
+				foreach (TracerOutputControl view in window.OutputControls) view.TriggerTracerMessageList();
+				Pump( 800 );
+				Assert.Equal( 2, View<StatisticViewerControl>( window ).Statistic.GetMaxAddrLine() );
+
+				// the views' timers and parsers run over the emptied list
+				window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.TracerMenuItems.CLEAR, LocalMenuItemStatus.TopMenuItems.TRACER ) );
+				Pump( 1200 );
+				Assert.Equal( 0, Count( window.TracerMessages ) );
+				Assert.Equal( -1, View<StatisticViewerControl>( window ).Statistic.GetMaxAddrLine() );
+			}
+		} );
 	}
 }
