@@ -211,6 +211,9 @@ namespace brabevex.I2cStudio
                     return null;
                 command = new MasterDataCommandDorlenex(dorlenex_info);
                 command = (MasterDataCommandDorlenex)cls;
+                // The copy finds its mapped device through the folder that gave dorlenex_info;
+                // without it the explorer shows the pasted command as unmapped and disables it.
+                command.SetParentElement(document as MasterDataFolder ?? document.ParentFolder);
             }
             else if (cls is MasterDataCommandOutputTestpins)
             {

@@ -711,6 +711,11 @@ namespace brabevex.I2cStudio
                 {
                     MasterDataFolder document = new MasterDataFolder();
                     document.SetRootDorlenexInfo(m_dorlenex_info);
+                    // restored testpin conditions read their pin count from the board
+                    if (m_hwinfo != null)
+                    {
+                        document.SetRootHardwareInfo(m_hwinfo);
+                    }
                     document.Configuration = stored_document;
                     if (m_hardware_values != null)
                     {

@@ -235,4 +235,193 @@ public class MasterWindowTests
 			File.Delete( file );
 		}
 	}
+
+	/// The .dorlenex files shipped with the program (folder dorlenex beside the parts)
+	static string DorlenexDir()
+	{
+		DirectoryInfo dir = new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory );
+		while (!Directory.Exists( Path.Combine( dir.FullName, "dorlenex" ) )) dir = dir.Parent;
+		return Path.Combine( dir.FullName, "dorlenex" );
+	}
+
+	/// A master window with a DS1307 mapped at the memory slave's address; its commands are added
+	/// before the board is given
+	static MasterFunctionWindow WindowWithDs1307()
+	{
+		MasterFunctionWindow window = new MasterFunctionWindow();
+		window.DorlenexMap.DorlenexDirectories.Add( DorlenexDir() );
+		window.DorlenexMap.SetDorlenexFile( Slave, "ds1307.dorlenex" );
+		window.Document.DorlenexInfo.SetDorlenexMap( window.DorlenexMap );
+		window.SchedulerList = LocalScheduler();
+		return window;
+	}
+
+	static void Run( MasterFunctionWindow window )
+	{
+		PumpUntil( () => window.MenuStatus.m_master_menu_items[LocalMenuItemStatus.MasterMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
+		window.StartMaster();
+		PumpUntil( () => !window.IsRunning );
+	}
+
+	static MasterResultViewController.EIconType Result( MasterFunctionWindow window, int row )
+	{
+		return window.ResultView.GetBasicApiCommand( window.ResultView[row] ).ResultIcon;
+	}
+
+	static T Find<T>( Control control ) where T : Control
+	{
+		if (control is T) return (T)control;
+		foreach (Control child in control.Controls) {
+			T found = Find<T>( child );
+			if (found != null) return found;
+		}
+		return null;
+	}
+
+	/// Testpin and DORLENEX commands saved by the window open again (the testpin condition needs the
+	/// board's pin count while it is read) and run on the board
+	[Fact]
+	public void SavedTestpinAndDorlenexCommandsOpenAndRunOnTheBoard()
+	{
+		Gui.Run( () => {
+			SimulatedAdapter.Boards[0].SetLicense( "master", true );
+			SimulatedAdapter.Boards[0].SetLicense( "dorlenex", true );
+			string file = TempFile( ".i2cm" );
+			try {
+				PostToThisThread();
+				HardwareInfo hwinfo = StandInBoard();
+				using (MasterFunctionWindow window = WindowWithDs1307()) {
+					window.HardwareInfo = hwinfo;
+					MasterDataCommandOutputTestpins output = new MasterDataCommandOutputTestpins();
+					window.Document.Add( output );
+					output.SetTestpinOut( 0, BitState.HIGH );
+					output.SetTestpinOut( 1, BitState.LOW );
+					MasterDataCommandTestpinCondition condition = new MasterDataCommandTestpinCondition();
+					window.Document.Add( condition );
+					condition.SetTestpinIn( 0, BitState.LOW );
+					MasterDorlenexInfo info = window.Document.DorlenexInfo;
+					MappedDeviceDescription ds1307 = info.GetMappedDevice( 0 );
+					DorlenexValuePath seconds = null;
+					for (int i = 0; i < ds1307.ValueCount; i++) {
+						if (ds1307.GetValue( i ).ValueName == "value__seconds") seconds = ds1307.GetValue( i );
+					}
+					MasterDataCommandDorlenex set = new MasterDataCommandDorlenex( info );
+					window.Document.Add( set );
+					set.SetupDefaultValues( info, Slave, seconds, MasterDataCommandDorlenex.DIRECTION.SET );
+					MasterDataCommandDorlenex.StringList values = set.ValueContents;
+					values[set.SelectedValue] = "42";
+					set.ValueContents = values;
+					for (int i = 0; i < window.Document.Count; i++) window.Document[i].Enabled = true;
+					window.WorkspaceStatus.Filename = file;
+					window.WriteConfigurationToFile();
+				}
+				using (MasterFunctionWindow window = new MasterFunctionWindow()) {
+					window.DorlenexMap.DorlenexDirectories.Add( DorlenexDir() );
+					window.SchedulerList = LocalScheduler();
+					window.HardwareInfo = hwinfo;
+					window.WorkspaceStatus.Filename = file;
+					window.ReadConfigurationFromFile();
+					Run( window );
+
+					Assert.Equal( new[] { true, false }, SimulatedAdapter.Boards[0].OutputTestpinLevels );
+					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 0 ) );
+					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 1 ) );
+					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 2 ) );
+					Assert.Equal( 42, SimulatedAdapter.Boards[0].Memory[0] );
+				}
+			} finally {
+				File.Delete( file );
+				SimulatedAdapter.Boards[0].OutputTestpinLevels[0] = false;
+				SimulatedAdapter.Boards[0].SetLicense( "master", false );
+				SimulatedAdapter.Boards[0].SetLicense( "dorlenex", false );
+			}
+		} );
+	}
+
+	/// Ctrl+C and Ctrl+V in the explorer put a copy of a DORLENEX command after it, mapped and
+	/// enabled as the original, so it runs with the list
+	[Fact]
+	public void PastedDorlenexCommandRunsLikeTheCopiedOne()
+	{
+		Gui.Run( () => {
+			SimulatedAdapter.Boards[0].SetLicense( "master", true );
+			SimulatedAdapter.Boards[0].SetLicense( "dorlenex", true );
+			try {
+				PostToThisThread();
+				using (MasterFunctionWindow window = WindowWithDs1307()) {
+					MasterDataCommandDorlenex get = new MasterDataCommandDorlenex( window.Document.DorlenexInfo );
+					window.Document.Add( get );
+					get.Enabled = true;
+					window.HardwareInfo = StandInBoard();
+					window.Show();
+					MasterExplorer explorer = Find<MasterExplorer>( window );
+					TreeView tree = Find<TreeView>( explorer );
+					tree.SelectedNode = tree.Nodes[0].Nodes[0];
+					System.Reflection.MethodInfo key = typeof( MasterExplorer ).GetMethod( "ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance );
+					Message down = Message.Create( IntPtr.Zero, 0x100, IntPtr.Zero, IntPtr.Zero );
+					key.Invoke( explorer, new object[] { down, Keys.Control | Keys.C } );
+					key.Invoke( explorer, new object[] { down, Keys.Control | Keys.V } );
+
+					Assert.Equal( 2, window.Document.Count );
+					Assert.IsType<MasterDataCommandDorlenex>( window.Document[1] );
+					Assert.True( tree.Nodes[0].Nodes[1].Checked );
+					Run( window );
+					Assert.Equal( 2, window.ResultView.Count );
+					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 1 ) );
+				}
+			} finally {
+				SimulatedAdapter.Boards[0].SetLicense( "master", false );
+				SimulatedAdapter.Boards[0].SetLicense( "dorlenex", false );
+			}
+		} );
+	}
+
+	/// File > Print draws the results of the last run page by page until every command is printed
+	[Fact]
+	public void PrintOfTheResultsGoesOnToTheNextPageUntilTheLastCommand()
+	{
+		Gui.Run( () => {
+			SimulatedAdapter.Boards[0].SetLicense( "master", true );
+			try {
+				PostToThisThread();
+				using (MasterFunctionWindow window = new MasterFunctionWindow()) {
+					for (int i = 0; i < 40; i++) window.Document.Add( I2c( "Write " + i, Tx( 0x00, (byte)i ) ) );
+					window.SchedulerList = LocalScheduler();
+					window.HardwareInfo = StandInBoard();
+					Run( window );
+
+					// the window's own print handlers, as its PrintDocument calls them (Mono's
+					// PrintDocument needs an installed printer), drawing into page bitmaps
+					System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+					Func<string, System.Reflection.MethodInfo> handler = name => typeof( MasterFunctionWindow ).GetMethod( name, flags );
+					handler( "m_print_document_BeginPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
+					System.Collections.Generic.List<int> inked_rows = new System.Collections.Generic.List<int>();
+					System.Drawing.Printing.PrintPageEventArgs page;
+					do {
+						using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap( 850, 1100 ))
+						using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage( bitmap )) {
+							graphics.Clear( System.Drawing.Color.White );
+							page = new System.Drawing.Printing.PrintPageEventArgs( graphics, new System.Drawing.Rectangle( 50, 50, 750, 1000 ), new System.Drawing.Rectangle( 0, 0, 850, 1100 ), null );
+							handler( "m_print_document_PrintPage" ).Invoke( window, new object[] { null, page } );
+							// lowest row with ink in the name column
+							int lowest = 0;
+							for (int y = 0; y < 1100; y++) {
+								for (int x = 82; x < 260; x++) {
+									if (bitmap.GetPixel( x, y ).R < 128) { lowest = y; break; }
+								}
+							}
+							inked_rows.Add( lowest );
+						}
+					} while (page.HasMorePages && inked_rows.Count < 10);
+					handler( "m_print_document_EndPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
+
+					Assert.Equal( 2, inked_rows.Count );
+					Assert.True( inked_rows[0] > 900, "the first page is full" );
+					Assert.True( inked_rows[1] > 100, "the second page holds the rest" );
+				}
+			} finally {
+				SimulatedAdapter.Boards[0].SetLicense( "master", false );
+			}
+		} );
+	}
 }
