@@ -303,8 +303,8 @@ namespace brabevex.I2cApi.DotNet
 		}
 
 		/// <summary>
-		/// The first frame after the start is the address frame; its bit 0 is the R/W bit. A
-		/// high-speed master code (00001xxx) has no direction.
+		/// The first frame after the start is the address frame; its bit 0 is the R/W bit (a
+		/// high-speed master code 00001xxx is a write).
 		/// </summary>
 		private void ParseDirection(ParsedTraceData parsed_data)
 		{
@@ -313,7 +313,7 @@ namespace brabevex.I2cApi.DotNet
 				return;
 
 			TracerMessage msg = m_msgs[m_pos_start + 1];
-			if(msg.type != TracerMessageType.MSG_FRAME_DATA || (msg.data.data & 0xF8) == 0x08)
+			if(msg.type != TracerMessageType.MSG_FRAME_DATA)
 				return;
 
 			parsed_data.data_direction = ((msg.data.data & 0x01) == 0)
@@ -323,14 +323,16 @@ namespace brabevex.I2cApi.DotNet
 
 		/// <summary>
 		/// 7-bit addresses come from the address frame, 10-bit addresses (prefix 11110xx) from
-		/// ParseAddress10BitTx; the reserved addresses 11111xx are invalid.
+		/// ParseAddress10BitTx; the reserved addresses 11111xx are invalid; a high-speed master
+		/// code (00001xxx) is no address.
 		/// </summary>
 		private void ParseAddress(ParsedTraceData parsed_data)
 		{
 			parsed_data.i2c_address = new I2cAddress(0, false);
 			parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE;
 			parsed_data.i2c_address_complete = ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING;
-			if(parsed_data.data_direction == ParsedTraceData.DataDirection.DIRECTION_UNKNOWN)
+			if(parsed_data.data_direction == ParsedTraceData.DataDirection.DIRECTION_UNKNOWN ||
+				(m_msgs[m_pos_start + 1].data.data & 0xF8) == 0x08)
 				return;
 
 			TracerMessage msg = m_msgs[m_pos_start + 1];
@@ -408,8 +410,8 @@ namespace brabevex.I2cApi.DotNet
 		}
 
 		/// <summary>
-		/// A combined message that begins with a high-speed master code (00001xxx) runs in high
-		/// speed after the master code; the master code itself is sent in full speed.
+		/// A combined message that begins with a high-speed master code (00001xxx) is a high-speed
+		/// message, the master code's own transfer included.
 		/// </summary>
 		private void ParseSpeed(ParsedTraceData parsed_data)
 		{
@@ -419,7 +421,7 @@ namespace brabevex.I2cApi.DotNet
 				return;
 			}
 			parsed_data.speed = ParsedTraceData.BusSpeed.FULL_SPEED;
-			if(m_pos_combined_start == m_pos_start || m_pos_combined_start + 1 > m_msgs.LastElementIndex)
+			if(m_pos_combined_start + 1 > m_msgs.LastElementIndex)
 				return;
 			TracerMessage msg = m_msgs[m_pos_combined_start + 1];
 			if(msg.type == TracerMessageType.MSG_FRAME_DATA && (msg.data.data & 0xF8) == 0x08)

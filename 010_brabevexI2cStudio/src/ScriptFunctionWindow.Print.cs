@@ -20,7 +20,10 @@ namespace brabevex.I2cStudio
             {
                 m_script_printing = new ScriptPrinting();
             }
-            m_script_printing.Configuration = m_script_values.PrintConfig;
+            if (m_script_values.PrintConfig != null)
+            {
+                m_script_printing.Configuration = m_script_values.PrintConfig;
+            }
             m_script_printing.Print(m_txt_source.Lines, m_workspace_status.Filename);
             m_script_values.PrintConfig = m_script_printing.Configuration;
             UpdateWriteConfigurationNecessary(this, EventArgs.Empty);

@@ -94,6 +94,33 @@ public class NegativeTesterTests
 	}
 
 	[Fact]
+	public void HighSpeedCaseFindsTheMasterCodeAndPasses()
+	{
+		// high speed: each transfer is traced behind a master code message (TX, HS, no address)
+		NegativeTesterTestCase data = Testcase( "NegativeTesterTestCaseMasterData", "hs" );
+		data.Configuration.HighSpeedEnabled = true;
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+		config.HighSpeedMasterCode = 0x0A;
+
+		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
+		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
+		try {
+			using (BoardRemote remote = new BoardRemote()) {
+				NegativeTesterControl.Run( remote, new[] { data }, config, remote.ListOfBoards[0], () => false );
+			}
+		} finally {
+			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
+			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
+		}
+
+		string report = File.ReadAllText( Path.Combine( config.ReportDirectory, "01_master_data.html" ) );
+		Assert.Contains( "0x0A", report );
+		Assert.DoesNotContain( "Direction:", report );
+		Assert.Equal( NegativeTesterTestCase.Result.Success, data.TestResult );
+	}
+
+	[Fact]
 	public void RunWithoutNegativeTesterLicenceFailsEachCase()
 	{
 		NegativeTesterTestCase speed = Testcase( "NegativeTesterTestCaseMasterSpeed", "speed" );

@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using brabevex.I2cStudio;
 using Xunit;
@@ -55,5 +58,56 @@ public class ScriptWindowTests
 			Assert.Equal( "public class A { public static void Main() { } }", window.ScriptValues.SourceCode );
 			Assert.False( window.WriteConfigurationNecessary );
 		}
+	}
+
+	[Fact]
+	public void PrintOfAScriptDrawsItsLinesOnAsManyPagesAsTheyNeed()
+	{
+		string[] lines = Enumerable.Range( 0, 200 ).Select( i => "Console.WriteLine(" + i + ");" ).ToArray();
+		Gui.Run( () => {
+			ScriptPrinting printing = new ScriptPrinting();
+			// the print dialog closes itself after its message here (no printer is installed),
+			// or is cancelled: a timer closes the modal forms
+			using (Timer closer = new Timer()) {
+				closer.Interval = 200;
+				closer.Tick += (sender, e) => {
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where( f => f.Modal ).ToList()) form.Close();
+				};
+				closer.Start();
+				using (ScriptFunctionWindow window = new ScriptFunctionWindow()) {
+					ScriptValues values = new ScriptValues();
+					values.SourceCode = String.Join( "\r\n", lines );
+					window.ScriptValues = values;
+					Assert.Equal( MenuItemStatus.EnableState.ENABLED, window.MenuStatus.m_file_menu_items[LocalMenuItemStatus.FileMenuItems.PRINT].ItemState );
+					window.MenuItemClicked( new LocalItemClickedEventArgs( LocalMenuItemStatus.FileMenuItems.PRINT, LocalMenuItemStatus.TopMenuItems.FILE ) );
+				}
+				printing.Print( lines, "script.i2cs" );
+			}
+
+			// the pages as the document's print handlers draw them (page images instead of a printer)
+			Rectangle margins = new Rectangle( 100, 100, 650, 900 );
+			int per_page;
+			using (Font font = new Font( "Lucida Console", 9, FontStyle.Regular )) per_page = margins.Height / font.Height;
+			printing.BeginPrint( printing, new PrintEventArgs() );
+			int pages = 0;
+			bool more = true;
+			while (more) {
+				Assert.True( pages < 100 );
+				using (Bitmap page = new Bitmap( 850, 1100 ))
+				using (Graphics g = Graphics.FromImage( page )) {
+					g.Clear( Color.White );
+					PrintPageEventArgs e = new PrintPageEventArgs( g, margins, new Rectangle( 0, 0, 850, 1100 ), null );
+					printing.PrintPage( printing, e );
+					more = e.HasMorePages;
+					pages++;
+					int ink = 0;
+					for (int y = margins.Top; y < margins.Top + 40; y++)
+						for (int x = margins.Left; x < margins.Left + 100; x++)
+							if (page.GetPixel( x, y ).ToArgb() != Color.White.ToArgb()) ink++;
+					Assert.True( ink > 20, "page " + pages + " has no lines" );
+				}
+			}
+			Assert.Equal( (lines.Length + per_page - 1) / per_page, pages );
+		} );
 	}
 }
