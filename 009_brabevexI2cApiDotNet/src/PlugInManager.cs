@@ -519,7 +519,8 @@ namespace brabevex.I2cApi.DotNet
     /// Interprets a message with the plug-in registered for its address: the SMBus command if
     /// the plug-in knows one, else the complete or combined transfer.
     /// </summary>
-    /// <returns>The interpretation as RTF text, or null if no plug-in is registered for the address.</returns>
+    /// <returns>The interpretation as RTF text, or null if no plug-in is registered for the address
+    /// or the plug-in cannot interpret the message.</returns>
     public String InterpretData(int index)
     {
       ParsedTraceData trace_data = this.m_parsed_msgs[index] as ParsedTraceData;
@@ -538,16 +539,25 @@ namespace brabevex.I2cApi.DotNet
       }
       this.m_rtf_box.Clear();
 
-      SmbTracerMessage smb_msg = this.InterpretSmbData(index);
-      if (smb_msg != null)
+      try
       {
-        plugin.m_plugin.InterpretData(smb_msg, this.m_rtf_box);
+        SmbTracerMessage smb_msg = this.InterpretSmbData(index);
+        if (smb_msg != null)
+        {
+          plugin.m_plugin.InterpretData(smb_msg, this.m_rtf_box);
+        }
+        else
+        {
+          TracerMessageList msgs = this.m_parsed_msgs.GetTracerMessageList();
+          int combined_index = msgs.CombinedStartReferences.GetLowerBound(msgs.StartReferences[index]);
+          plugin.m_plugin.InterpretData(this.m_parsed_msgs.GetCompleteMessage(combined_index), this.m_rtf_box);
+        }
       }
-      else
+      catch (System.InvalidCastException)
       {
-        TracerMessageList msgs = this.m_parsed_msgs.GetTracerMessageList();
-        int combined_index = msgs.CombinedStartReferences.GetLowerBound(msgs.StartReferences[index]);
-        plugin.m_plugin.InterpretData(this.m_parsed_msgs.GetCompleteMessage(combined_index), this.m_rtf_box);
+        // The plug-ins cast a message to the type their device gives its command; off-spec traffic
+        // (a quick command, a write to a read-only register) has no interpretation.
+        return null;
       }
       return this.m_rtf_box.Rtf;
     }

@@ -62,4 +62,19 @@ public class StudioDorlenexTests
 		map.SetPlugInFile( addr, "" );
 		Assert.Equal( "Unknown IC", ((DorlenexTraceFormatter.PlugInMessageError)formatter.GetPlugInMsg( 0 )[0]).error_description );
 	}
+
+	[Fact]
+	public void PlugInThatCannotInterpretATransferGivesUnknownIc()
+	{
+		DorlenexMap map = new DorlenexMap();
+		map.PlugInDirectories.Add( Shipped( "010_brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
+		I2cAddress addr = new I2cAddress( 0x0B, false );
+		map.SetPlugInFile( addr, map.GetPlugInFiles( null ).Cast<DorlenexMap.Device>().Single( d => d.name == "Smart Battery Data" ).dorlenex_file );
+		// SMBus write word to the battery's Voltage (0x09), a register the plug-in only reads
+		ParsedTracerMessageList parsed = new TraceBuilder().Write( 0x0B, 0x09, 0x34, 0x12 ).Stop().Parsed;
+		HardwareInfo hwinfo = new HardwareInfo();
+		hwinfo.adc = true;   // without the analog licence the plug-in only writes its licence notice
+		DorlenexTraceFormatter formatter = new DorlenexTraceFormatter( new DorlenexTraceValueList( parsed, map, hwinfo, 100 ), 100 );
+		Assert.Equal( "Unknown IC", ((DorlenexTraceFormatter.PlugInMessageError)formatter.GetPlugInMsg( 0 )[0]).error_description );
+	}
 }
