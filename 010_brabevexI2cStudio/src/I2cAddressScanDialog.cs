@@ -69,14 +69,34 @@ namespace brabevex.I2cStudio
 			set { m_maps_other_windows = value; }
 		}
 
-		private bool DorlenexLicense
+		private bool DorlenexLicense { get; set; }
+
+		/// <summary>
+		/// The board's DORLENEX licence. A window that shows a saved trace has no board: a connected
+		/// board's licence counts, as when the window reads the trace.
+		/// </summary>
+		private bool ReadDorlenexLicense()
 		{
-			get { return (m_hwinfo == null) || ((m_hwinfo.SoftwareLicenses != null) && m_hwinfo.SoftwareLicenses.Dorlenex); }
+			if (m_hwinfo != null)
+				return (m_hwinfo.SoftwareLicenses != null) && m_hwinfo.SoftwareLicenses.Dorlenex;
+			using (BoardRemote remote = new BoardRemote())
+			{
+				if (SchedulerList != null)
+					remote.SchedulerList = SchedulerList;
+				foreach (HardwareInfo info in remote.ListOfBoards)
+				{
+					if ((info.BoardType != BoardType.NEGATIVE_TESTER) && info.SoftwareLicenses.Dorlenex)
+						return true;
+				}
+			}
+			return false;
 		}
 
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
+
+			DorlenexLicense = ReadDorlenexLicense();
 
 			m_cmb_dorlenex.Enabled = DorlenexLicense;
 			m_cmb_plugin.Enabled = DorlenexLicense;

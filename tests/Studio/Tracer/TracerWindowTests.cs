@@ -481,4 +481,27 @@ public class TracerWindowTests
 			}
 		} );
 	}
+
+	/// A saved trace has no board: assigning DORLENEX files and plug-ins to its addresses needs a
+	/// connected board with the DORLENEX licence
+	[Fact]
+	public void AssigningFilesInASavedTraceNeedsAConnectedBoardsLicence()
+	{
+		Gui.Run( () => {
+			foreach (bool licence in new[] { false, true }) {
+				SimulatedAdapter.Boards[0].SetLicense( "dorlenex", licence );
+				try {
+					using (I2cAddressScanDialog dialog = new I2cAddressScanDialog()) {
+						dialog.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
+						dialog.DorlenexMap = new DorlenexMap();
+						dialog.Show();
+						ComboBox files = (ComboBox)typeof( I2cAddressScanDialog ).GetField( "m_cmb_dorlenex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic ).GetValue( dialog );
+						Assert.Equal( licence, files.Enabled );
+					}
+				} finally {
+					SimulatedAdapter.Boards[0].SetLicense( "dorlenex", false );
+				}
+			}
+		} );
+	}
 }
