@@ -331,12 +331,13 @@ namespace brabevex.I2cApi.DotNet
 			parsed_data.i2c_address = new I2cAddress(0, false);
 			parsed_data.i2c_address_status = ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NOT_AVAILABLE;
 			parsed_data.i2c_address_complete = ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING;
-			if(parsed_data.data_direction == ParsedTraceData.DataDirection.DIRECTION_UNKNOWN ||
-				(m_msgs[m_pos_start + 1].data.data & 0xF8) == 0x08)
+			if(parsed_data.data_direction == ParsedTraceData.DataDirection.DIRECTION_UNKNOWN)
 				return;
 
 			TracerMessage msg = m_msgs[m_pos_start + 1];
 			byte address_data = msg.data.data;
+			if((address_data & 0xF8) == 0x08)
+				return;
 			if((address_data & 0xF8) == 0xF0)
 			{
 				ParseAddress10BitTx(parsed_data.i2c_address,

@@ -396,23 +396,16 @@ public class MasterWindowTests
 					Func<string, System.Reflection.MethodInfo> handler = name => typeof( MasterFunctionWindow ).GetMethod( name, flags );
 					handler( "m_print_document_BeginPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
 					System.Collections.Generic.List<int> inked_rows = new System.Collections.Generic.List<int>();
-					System.Drawing.Printing.PrintPageEventArgs page;
-					do {
-						using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap( 850, 1100 ))
-						using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage( bitmap )) {
-							graphics.Clear( System.Drawing.Color.White );
-							page = new System.Drawing.Printing.PrintPageEventArgs( graphics, new System.Drawing.Rectangle( 50, 50, 750, 1000 ), new System.Drawing.Rectangle( 0, 0, 850, 1100 ), null );
-							handler( "m_print_document_PrintPage" ).Invoke( window, new object[] { null, page } );
-							// lowest row with ink in the name column
-							int lowest = 0;
-							for (int y = 0; y < 1100; y++) {
-								for (int x = 82; x < 260; x++) {
-									if (bitmap.GetPixel( x, y ).R < 128) { lowest = y; break; }
-								}
+					PrintedPages.Draw( new System.Drawing.Rectangle( 50, 50, 750, 1000 ), page => handler( "m_print_document_PrintPage" ).Invoke( window, new object[] { null, page } ), ( bitmap, number ) => {
+						// lowest row with ink in the name column
+						int lowest = 0;
+						for (int y = 0; y < 1100; y++) {
+							for (int x = 82; x < 260; x++) {
+								if (bitmap.GetPixel( x, y ).R < 128) { lowest = y; break; }
 							}
-							inked_rows.Add( lowest );
 						}
-					} while (page.HasMorePages && inked_rows.Count < 10);
+						inked_rows.Add( lowest );
+					}, 10 );
 					handler( "m_print_document_EndPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
 
 					Assert.Equal( 2, inked_rows.Count );

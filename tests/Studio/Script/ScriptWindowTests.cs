@@ -89,24 +89,13 @@ public class ScriptWindowTests
 			int per_page;
 			using (Font font = new Font( "Lucida Console", 9, FontStyle.Regular )) per_page = margins.Height / font.Height;
 			printing.BeginPrint( printing, new PrintEventArgs() );
-			int pages = 0;
-			bool more = true;
-			while (more) {
-				Assert.True( pages < 100 );
-				using (Bitmap page = new Bitmap( 850, 1100 ))
-				using (Graphics g = Graphics.FromImage( page )) {
-					g.Clear( Color.White );
-					PrintPageEventArgs e = new PrintPageEventArgs( g, margins, new Rectangle( 0, 0, 850, 1100 ), null );
-					printing.PrintPage( printing, e );
-					more = e.HasMorePages;
-					pages++;
-					int ink = 0;
-					for (int y = margins.Top; y < margins.Top + 40; y++)
-						for (int x = margins.Left; x < margins.Left + 100; x++)
-							if (page.GetPixel( x, y ).ToArgb() != Color.White.ToArgb()) ink++;
-					Assert.True( ink > 20, "page " + pages + " has no lines" );
-				}
-			}
+			int pages = PrintedPages.Draw( margins, e => printing.PrintPage( printing, e ), ( page, number ) => {
+				int ink = 0;
+				for (int y = margins.Top; y < margins.Top + 40; y++)
+					for (int x = margins.Left; x < margins.Left + 100; x++)
+						if (page.GetPixel( x, y ).ToArgb() != Color.White.ToArgb()) ink++;
+				Assert.True( ink > 20, "page " + number + " has no lines" );
+			} );
 			Assert.Equal( (lines.Length + per_page - 1) / per_page, pages );
 		} );
 	}

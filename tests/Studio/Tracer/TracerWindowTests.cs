@@ -388,25 +388,14 @@ public class TracerWindowTests
 			Assert.True( expected > 1 );
 
 			config.PreviewBeginPrint( new System.Drawing.Printing.PrintEventArgs() );
-			int pages = 0;
-			bool more = true;
-			while (more) {
-				Assert.True( pages < 100 );
-				using (Bitmap page = new Bitmap( 850, 1100 ))
-				using (Graphics g = Graphics.FromImage( page )) {
-					g.Clear( Color.White );
-					var e = new System.Drawing.Printing.PrintPageEventArgs( g, margins, new Rectangle( 0, 0, 850, 1100 ), null );
-					config.PreviewPrintPage( e );
-					more = e.HasMorePages;
-					pages++;
-					// the time scale and frame strips are drawn inside the margins
-					int ink = 0;
-					for (int y = margins.Top; y < margins.Top + 120; y += 2)
-						for (int x = margins.Left; x < margins.Right; x += 2)
-							if (page.GetPixel( x, y ).ToArgb() != Color.White.ToArgb()) ink++;
-					Assert.True( ink > 100, "page " + pages + " is empty" );
-				}
-			}
+			int pages = PrintedPages.Draw( margins, config.PreviewPrintPage, ( page, number ) => {
+				// the time scale and frame strips are drawn inside the margins
+				int ink = 0;
+				for (int y = margins.Top; y < margins.Top + 120; y += 2)
+					for (int x = margins.Left; x < margins.Right; x += 2)
+						if (page.GetPixel( x, y ).ToArgb() != Color.White.ToArgb()) ink++;
+				Assert.True( ink > 100, "page " + number + " is empty" );
+			} );
 			config.PreviewEndPrint( new System.Drawing.Printing.PrintEventArgs() );
 			Assert.Equal( expected, pages );
 		}
