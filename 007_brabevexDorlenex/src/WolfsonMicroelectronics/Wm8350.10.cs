@@ -234,6 +234,13 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             __TransferDataTx(idx);
         }
         /// <summary>
+        /// The form the properties call with a UInt64; a field holds at most 32 bits.
+        /// </summary>
+        void __SetValueUInt(int idx, string id, UInt64 value)
+        {
+            __SetValueUInt(idx, id, (UInt32)value);
+        }
+        /// <summary>
         /// Same as the unsigned getter, except the field is decoded as a signed value. The caller
         /// chooses the signed or unsigned form for each field.
         /// </summary>

@@ -1,6 +1,3 @@
-using DorlenexIControls;
-using i2capi_dotnet_net40; // I2CDevClass
-
 namespace brabevex.Dorlenex.WolfsonMicroelectronics
 {
     public partial class Wm8350

@@ -1,6 +1,5 @@
 namespace brabevex.Dorlenex.WolfsonMicroelectronics {
     using System;
-    using brabevex.common.registers;
     
     
     /// <summary>WM8350 Asymmetric Precision Power Management Subsystem with Advanced Battery Charger, 12-Channel White LED Driver and Audio CODEC for Portable Applications.</summary>

@@ -1,6 +1,4 @@
 using System;
-using brabevex.i2capi;
-using brabevex.Rwa.Generic;
 
 namespace brabevex.Dorlenex.WolfsonMicroelectronics
 {
