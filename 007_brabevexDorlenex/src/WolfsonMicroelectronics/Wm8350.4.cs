@@ -3,7 +3,6 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
 
 public partial class Wm8350
 {
-	public enum TypeInputControlIn1lp { Disable = 0, Enable = 1};
 	/// <summary>
 	/// Each property reads or writes one named field of a numbered register. The key string must
 	/// match the field name exactly, or a different field, or none, is reached. Enum values pass
@@ -11,111 +10,84 @@ public partial class Wm8350
 	/// </summary>
 	public TypeInputControlIn1lp InputControlIN1LPENA { get { return (TypeInputControlIn1lp)(byte)__GetValueUInt(55, "value__input_control_in1lp_ena"); } set { __SetValueUInt(55, "value__input_control_in1lp_ena", (byte)value); } }
 
-	public enum TypeIn3ControlIn3r { Disable = 0, Enable = 1};
 	/// <summary>
 	/// Register 56 holds four fields: the IN3R and IN3L enables and their short flags. Each
 	/// property names a single field.
 	/// </summary>
 	public TypeIn3ControlIn3r IN3ControlIN3RENA { get { return (TypeIn3ControlIn3r)(byte)__GetValueUInt(56, "value__in3_control_in3r_ena"); } set { __SetValueUInt(56, "value__in3_control_in3r_ena", (byte)value); } }
 
-	public enum TypeIn3ControlIn3rShort { NeedSense = 0, Shortened = 1};
 	public TypeIn3ControlIn3rShort IN3ControlIN3RSHORT { get { return (TypeIn3ControlIn3rShort)(byte)__GetValueUInt(56, "value__in3_control_in3r_short"); } set { __SetValueUInt(56, "value__in3_control_in3r_short", (byte)value); } }
 
-	public enum TypeIn3ControlIn3l { Disable = 0, Enable = 1};
 	public TypeIn3ControlIn3l IN3ControlIN3LENA { get { return (TypeIn3ControlIn3l)(byte)__GetValueUInt(56, "value__in3_control_in3l_ena"); } set { __SetValueUInt(56, "value__in3_control_in3l_ena", (byte)value); } }
 
-	public enum TypeIn3ControlIn3lShort { NeedSense = 0, Shortened = 1};
 	public TypeIn3ControlIn3lShort IN3ControlIN3LSHORT { get { return (TypeIn3ControlIn3lShort)(byte)__GetValueUInt(56, "value__in3_control_in3l_short"); } set { __SetValueUInt(56, "value__in3_control_in3l_short", (byte)value); } }
 
-	public enum TypeMicBiasEna { Disable = 0, Enable = 1};
 	public TypeMicBiasEna MICBiasMICBENA { get { return (TypeMicBiasEna)(byte)__GetValueUInt(57, "value__mic_bias_micb_ena"); } set { __SetValueUInt(57, "value__mic_bias_micb_ena", (byte)value); } }
 
 	/// <summary>
 	/// The members carry the implicit values X = 0, D = 1, E = 2 and F = 3. Reordering them changes
 	/// the value written to the field.
 	/// </summary>
-	public enum TypeMicBiasSel { X=0, D, E, F };
 	public TypeMicBiasSel MICBiasMICBSEL { get { return (TypeMicBiasSel)(byte)__GetValueUInt(57, "value__mic_bias_micb_sel"); } set { __SetValueUInt(57, "value__mic_bias_micb_sel", (byte)value); } }
 
-	public enum TypeMicBiasDet { MicNotDetected = 0, MicDetect = 1};
 	public TypeMicBiasDet MICBiasMICDETENA { get { return (TypeMicBiasDet)(byte)__GetValueUInt(57, "value__mic_bias_mic_det_ena"); } set { __SetValueUInt(57, "value__mic_bias_mic_det_ena", (byte)value); } }
 
 	/// <summary>
 	/// Thr0Db is 0 and Thr60Db is 1. Only these two values are defined for this field.
 	/// </summary>
-	public enum TypeMicBiasThreshold { Thr0Db = 0, Thr60Db = 1};
 	public TypeMicBiasThreshold MICBiasMCDTHR { get { return (TypeMicBiasThreshold)(byte)__GetValueUInt(57, "value__mic_bias_mcdthr"); } set { __SetValueUInt(57, "value__mic_bias_mcdthr", (byte)value); } }
 
-	public enum TypeMicBiasThresholdMic { Thr0Db = 0, Thr60Db = 1};
 	public TypeMicBiasThresholdMic MICBiasMCDSCTHR { get { return (TypeMicBiasThresholdMic)(byte)__GetValueUInt(57, "value__mic_bias_mcdscthr"); } set { __SetValueUInt(57, "value__mic_bias_mcdscthr", (byte)value); } }
 
-	public enum TypeOutputControlOut4Vroi { Disable = 0, Enable = 1};
 	public TypeOutputControlOut4Vroi OutputControlOUT4VROI { get { return (TypeOutputControlOut4Vroi)(byte)__GetValueUInt(58, "value__output_control_out4_vroi"); } set { __SetValueUInt(58, "value__output_control_out4_vroi", (byte)value); } }
 
-	public enum TypeOutputControlOut3Vroi { Disable = 0, Enable = 1};
 	public TypeOutputControlOut3Vroi OutputControlOUT3VROI { get { return (TypeOutputControlOut3Vroi)(byte)__GetValueUInt(58, "value__output_control_out3_vroi"); } set { __SetValueUInt(58, "value__output_control_out3_vroi", (byte)value); } }
 
-	public enum TypeOutputControlOut2Vroi { Disable = 0, Enable = 1};
 	public TypeOutputControlOut2Vroi OutputControlOUT2VROI { get { return (TypeOutputControlOut2Vroi)(byte)__GetValueUInt(58, "value__output_control_out2_vroi"); } set { __SetValueUInt(58, "value__output_control_out2_vroi", (byte)value); } }
 
-	public enum TypeOutputControlOut1Vroi { Disable = 0, Enable = 1};
 	public TypeOutputControlOut1Vroi OutputControlOUT1VROI { get { return (TypeOutputControlOut1Vroi)(byte)__GetValueUInt(58, "value__output_control_out1_vroi"); } set { __SetValueUInt(58, "value__output_control_out1_vroi", (byte)value); } }
 
-	public enum TypeOutputControlDrain { NormalOperation = 0, Drain = 1};
 	/// <summary>
 	/// This field key ends with a trailing underscore, and the same spelling is used in the getter
 	/// and the setter. Both must be changed together.
 	/// </summary>
 	public TypeOutputControlDrain OutputControlOUTPUTDRAINENA { get { return (TypeOutputControlDrain)(byte)__GetValueUInt(58, "value__output_control_output_drain_ena_"); } set { __SetValueUInt(58, "value__output_control_output_drain_ena_", (byte)value); } }
 
-	public enum TypeOutputControlOut2Fb { ExtRes = 0, Internal = 1};
 	public TypeOutputControlOut2Fb OutputControlOUT2FB { get { return (TypeOutputControlOut2Fb)(byte)__GetValueUInt(58, "value__output_control_out2_fb"); } set { __SetValueUInt(58, "value__output_control_out2_fb", (byte)value); } }
 
-	public enum TypeOutputControlOut1Fb { ExtRes = 0, Internal = 1};
 	public TypeOutputControlOut1Fb OutputControlOUT1FB { get { return (TypeOutputControlOut1Fb)(byte)__GetValueUInt(58, "value__output_control_out1_fb"); } set { __SetValueUInt(58, "value__output_control_out1_fb", (byte)value); } }
 
-	public enum TypeJackDetectJdl { Disable = 0, Enable = 1};
 	public TypeJackDetectJdl JackDetectJDLENA { get { return (TypeJackDetectJdl)(byte)__GetValueUInt(59, "value__jack_detect_jdl_ena"); } set { __SetValueUInt(59, "value__jack_detect_jdl_ena", (byte)value); } }
 
-	public enum TypeJackDetectJdr { Disable = 0, Enable = 1};
 	public TypeJackDetectJdr JackDetectJDRENA { get { return (TypeJackDetectJdr)(byte)__GetValueUInt(59, "value__jack_detect_jdr_ena"); } set { __SetValueUInt(59, "value__jack_detect_jdr_ena", (byte)value); } }
 
-	public enum TypeAntiPopPop { Off = 0, On = 1};
 	/// <summary>
 	/// Anti-pop on or off is a single field in register 60, beside four DIS_OP_LN fields.
 	/// </summary>
 	public TypeAntiPopPop AntiPopANTIPOP { get { return (TypeAntiPopPop)(byte)__GetValueUInt(60, "value__anti_pop_anti_pop"); } set { __SetValueUInt(60, "value__anti_pop_anti_pop", (byte)value); } }
 
-	public enum TypeAntiPopLn4 { Disable = 0, Enable = 1};
 	public TypeAntiPopLn4 AntiPopDISOPLN4 { get { return (TypeAntiPopLn4)(byte)__GetValueUInt(60, "value__anti_pop_dis_op_ln4"); } set { __SetValueUInt(60, "value__anti_pop_dis_op_ln4", (byte)value); } }
 
-	public enum TypeAntiPopLn3 { Disable = 0, Enable = 1};
 	public TypeAntiPopLn3 AntiPopDISOPLN3 { get { return (TypeAntiPopLn3)(byte)__GetValueUInt(60, "value__anti_pop_dis_op_ln3"); } set { __SetValueUInt(60, "value__anti_pop_dis_op_ln3", (byte)value); } }
 
-	public enum TypeAntiPopLn2 { Disable = 0, Enable = 1};
 	public TypeAntiPopLn2 AntiPopDISOPLN2 { get { return (TypeAntiPopLn2)(byte)__GetValueUInt(60, "value__anti_pop_dis_op_ln2"); } set { __SetValueUInt(60, "value__anti_pop_dis_op_ln2", (byte)value); } }
 
-	public enum TypeAntiPopLn1 { Disable = 0, Enable = 1};
 	public TypeAntiPopLn1 AntiPopDISOPLN1 { get { return (TypeAntiPopLn1)(byte)__GetValueUInt(60, "value__anti_pop_dis_op_ln1"); } set { __SetValueUInt(60, "value__anti_pop_dis_op_ln1", (byte)value); } }
 
-	public enum TypeLeftInputEna { Disable = 0, Enable = 1};
 	public TypeLeftInputEna LeftInputINLENA { get { return (TypeLeftInputEna)(byte)__GetValueUInt(61, "value__left_input_inl_ena"); } set { __SetValueUInt(61, "value__left_input_inl_ena", (byte)value); } }
 
-	public enum TypeLeftInputMute { Mute = 0, Unmute = 1};
 	/// <summary>
 	/// Writing 0 selects Mute and writing 1 selects Unmute, so a field reset to 0 leaves the input
 	/// muted.
 	/// </summary>
 	public TypeLeftInputMute LeftInputINLMUTE { get { return (TypeLeftInputMute)(byte)__GetValueUInt(61, "value__left_input_inl_mute"); } set { __SetValueUInt(61, "value__left_input_inl_mute", (byte)value); } }
 
-	public enum TypeLeftInputZc { NextZero = 0, StepImmediately = 1};
 	/// <summary>
 	/// A value of 0 means a volume change waits for the next zero crossing. A value of 1 applies
 	/// the change at once.
 	/// </summary>
 	public TypeLeftInputZc LeftInputINLZC { get { return (TypeLeftInputZc)(byte)__GetValueUInt(61, "value__left_input_inl_zc"); } set { __SetValueUInt(61, "value__left_input_inl_zc", (byte)value); } }
 
-	public enum TypeLeftInputVu { RightInLeft = 0, LeftInRight = 1};
 	/// <summary>
 	/// The meaning of this bit is given by the enum names RightInLeft = 0 and LeftInRight = 1. The
 	/// value is written unchanged.
@@ -131,13 +103,10 @@ public partial class Wm8350
 	/// </summary>
 	public double LeftInputINLVOL { get { uint bits = __GetValueUInt(61, "value__left_input_inl_vol"); return (double)(-12 + (0.75 * bits)); } set { __SetValueUInt(61, "value__left_input_inl_vol", (uint)(((value - (double)-12) / 0.75))); } }
 
-	public enum TypeRightInputEna { Disable = 0, Enable = 1};
 	public TypeRightInputEna RightInputINRENA { get { return (TypeRightInputEna)(byte)__GetValueUInt(62, "value__right_input_inr_ena"); } set { __SetValueUInt(62, "value__right_input_inr_ena", (byte)value); } }
 
-	public enum TypeRightInputMute { Mute = 0, Unmute = 1};
 	public TypeRightInputMute RightInputINRMUTE { get { return (TypeRightInputMute)(byte)__GetValueUInt(62, "value__right_input_inr_mute"); } set { __SetValueUInt(62, "value__right_input_inr_mute", (byte)value); } }
 
-	public enum TypeRightInputZc { NextZero = 0, StepImmediately = 1};
 	public TypeRightInputZc RightInputINRZC { get { return (TypeRightInputZc)(byte)__GetValueUInt(62, "value__right_input_inr_zc"); } set { __SetValueUInt(62, "value__right_input_inr_zc", (byte)value); } }
 
 	/// <summary>
@@ -154,147 +123,107 @@ public partial class Wm8350
 	/// </summary>
 	public double RightInputINRVOL { get { uint bits = __GetValueUInt(62, "value__right_input_inr_vol"); return (double)(-12 + (0.75 * bits)); } set { __SetValueUInt(62, "value__right_input_inr_vol", (uint)(((value - (double)-12) / 0.75))); } }
 
-	public enum TypeLeftMixerMixoutl { Disable = 0, Enable = 1};
 	public TypeLeftMixerMixoutl LeftMixerMIXOUTLENA { get { return (TypeLeftMixerMixoutl)(byte)__GetValueUInt(63, "value__left_mixer_mixoutl_ena"); } set { __SetValueUInt(63, "value__left_mixer_mixoutl_ena", (byte)value); } }
 
 	/// <summary>
 	/// Value 0 is named DifferentialConnectionMixOut and value 1 adds the right DAC to the left
 	/// mixer output.
 	/// </summary>
-	public enum TypeLeftMixerDacr { DifferentialConnectionMixOut = 0, AddDACRightToMixOut = 1};
 	public TypeLeftMixerDacr LeftMixerDACRTOMIXOUTL { get { return (TypeLeftMixerDacr)(byte)__GetValueUInt(63, "value__left_mixer_dacr_to_mixoutl"); } set { __SetValueUInt(63, "value__left_mixer_dacr_to_mixoutl", (byte)value); } }
 
-	public enum TypeLeftMixerDacl { DifferentialConnectionMixOut = 0, AddDACLeftToMixOut = 1};
 	public TypeLeftMixerDacl LeftMixerDACLTOMIXOUTL { get { return (TypeLeftMixerDacl)(byte)__GetValueUInt(63, "value__left_mixer_dacl_to_mixoutl"); } set { __SetValueUInt(63, "value__left_mixer_dacl_to_mixoutl", (byte)value); } }
 
-	public enum TypeLeftMixerIn3l { NormalOperation = 0, AddInput3LeftToMixOut = 1};
 	public TypeLeftMixerIn3l LeftMixerIN3LTOMIXOUTL { get { return (TypeLeftMixerIn3l)(byte)__GetValueUInt(63, "value__left_mixer_in3l_to_mixoutl"); } set { __SetValueUInt(63, "value__left_mixer_in3l_to_mixoutl", (byte)value); } }
 
-	public enum TypeLeftMixerInr { NormalOperation = 0, AddInputRightToMixOut = 1};
 	public TypeLeftMixerInr LeftMixerINRTOMIXOUTL { get { return (TypeLeftMixerInr)(byte)__GetValueUInt(63, "value__left_mixer_inr_to_mixoutl"); } set { __SetValueUInt(63, "value__left_mixer_inr_to_mixoutl", (byte)value); } }
 
-	public enum TypeLeftMixerInl { NormalOperation = 0, AddInputLeftToMixOut = 1};
 	public TypeLeftMixerInl LeftMixerINLTOMIXOUTL { get { return (TypeLeftMixerInl)(byte)__GetValueUInt(63, "value__left_mixer_inl_to_mixoutl"); } set { __SetValueUInt(63, "value__left_mixer_inl_to_mixoutl", (byte)value); } }
 
-	public enum TypeRightMixerMixoutr { Disable = 0, Enable = 1};
 	public TypeRightMixerMixoutr RightMixerMIXOUTRENA { get { return (TypeRightMixerMixoutr)(byte)__GetValueUInt(64, "value__right_mixer_mixoutr_ena"); } set { __SetValueUInt(64, "value__right_mixer_mixoutr_ena", (byte)value); } }
 
-	public enum TypeRightMixerDacr { DifferentialConnectionMixOut = 0, AddDACRightToMixOut = 1};
 	public TypeRightMixerDacr RightMixerDACRTOMIXOUTR { get { return (TypeRightMixerDacr)(byte)__GetValueUInt(64, "value__right_mixer_dacr_to_mixoutr"); } set { __SetValueUInt(64, "value__right_mixer_dacr_to_mixoutr", (byte)value); } }
 
-	public enum TypeRightMixerDacl { DifferentialConnectionMixOut = 0, AddDACLeftToMixOut = 1};
 	public TypeRightMixerDacl RightMixerDACLTOMIXOUTR { get { return (TypeRightMixerDacl)(byte)__GetValueUInt(64, "value__right_mixer_dacl_to_mixoutr"); } set { __SetValueUInt(64, "value__right_mixer_dacl_to_mixoutr", (byte)value); } }
 
-	public enum TypeRightMixerIn3r { NormalOperation = 0, AddInput3RightToMixOut = 1};
 	public TypeRightMixerIn3r RightMixerIN3RTOMIXOUTR { get { return (TypeRightMixerIn3r)(byte)__GetValueUInt(64, "value__right_mixer_in3r_to_mixoutr"); } set { __SetValueUInt(64, "value__right_mixer_in3r_to_mixoutr", (byte)value); } }
 
-	public enum TypeRightMixerInr { NormalOperation = 0, AddInputRightToMixOut = 1};
 	public TypeRightMixerInr RightMixerINRTOMIXOUTR { get { return (TypeRightMixerInr)(byte)__GetValueUInt(64, "value__right_mixer_inr_to_mixoutr"); } set { __SetValueUInt(64, "value__right_mixer_inr_to_mixoutr", (byte)value); } }
 
-	public enum TypeRightMixerInl { NormalOperation = 0, AddInputLeftToMixOut = 1};
 	public TypeRightMixerInl RightMixerINLTOMIXOUTR { get { return (TypeRightMixerInl)(byte)__GetValueUInt(64, "value__right_mixer_inl_to_mixoutr"); } set { __SetValueUInt(64, "value__right_mixer_inl_to_mixoutr", (byte)value); } }
 
-	public enum TypeOut3MixerEna { Disable = 0, Enable = 1};
 	public TypeOut3MixerEna OUT3MixerOUT3ENA { get { return (TypeOut3MixerEna)(byte)__GetValueUInt(65, "value__out3_mixer_out3_ena"); } set { __SetValueUInt(65, "value__out3_mixer_out3_ena", (byte)value); } }
 
-	public enum TypeOut3MixerDacl { DifferentialConnectionMixOut = 0, AddDACLeftToMixOut = 1};
 	public TypeOut3MixerDacl OUT3MixerDACLTOOUT3 { get { return (TypeOut3MixerDacl)(byte)__GetValueUInt(65, "value__out3_mixer_dacl_to_out3"); } set { __SetValueUInt(65, "value__out3_mixer_dacl_to_out3", (byte)value); } }
 
-	public enum TypeOut3MixerMixinl { NormalOperation = 0, AddLeftMixerInputLeftToMixOut = 1};
 	public TypeOut3MixerMixinl OUT3MixerMIXINLTOOUT3 { get { return (TypeOut3MixerMixinl)(byte)__GetValueUInt(65, "value__out3_mixer_mixinl_to_out3"); } set { __SetValueUInt(65, "value__out3_mixer_mixinl_to_out3", (byte)value); } }
 
-	public enum TypeOut3MixerOut4 { NormalOperation = 0, SubtractOUT4FromOUT3 = 1};
 	/// <summary>
 	/// Value 1 subtracts OUT4 from OUT3 as named. Value 0 leaves normal operation.
 	/// </summary>
 	public TypeOut3MixerOut4 OUT3MixerOUT4TOOUT3 { get { return (TypeOut3MixerOut4)(byte)__GetValueUInt(65, "value__out3_mixer_out4_to_out3"); } set { __SetValueUInt(65, "value__out3_mixer_out4_to_out3", (byte)value); } }
 
-	public enum TypeOut3MixerMixoutl { NormalOperation = 0, AddLeftMixerOutputLeftToOut3 = 1};
 	public TypeOut3MixerMixoutl OUT3MixerMIXOUTLTOOUT3 { get { return (TypeOut3MixerMixoutl)(byte)__GetValueUInt(65, "value__out3_mixer_mixoutl_to_out3"); } set { __SetValueUInt(65, "value__out3_mixer_mixoutl_to_out3", (byte)value); } }
 
-	public enum TypeOut4MixerEna { Disable = 0, Enable = 1};
 	public TypeOut4MixerEna OUT4MixerOUT4ENA { get { return (TypeOut4MixerEna)(byte)__GetValueUInt(66, "value__out4_mixer_out4_ena"); } set { __SetValueUInt(66, "value__out4_mixer_out4_ena", (byte)value); } }
 
-	public enum TypeOut4MixerDacr { DifferentialConnectionMixOut = 0, AddDACRightToMixOut = 1};
 	public TypeOut4MixerDacr OUT4MixerDACRTOOUT4 { get { return (TypeOut4MixerDacr)(byte)__GetValueUInt(66, "value__out4_mixer_dacr_to_out4"); } set { __SetValueUInt(66, "value__out4_mixer_dacr_to_out4", (byte)value); } }
 
-	public enum TypeOut4MixerDacl { DifferentialConnectionMixOut = 0, AddDACLeftToMixOut = 1};
 	public TypeOut4MixerDacl OUT4MixerDACLTOOUT4 { get { return (TypeOut4MixerDacl)(byte)__GetValueUInt(66, "value__out4_mixer_dacl_to_out4"); } set { __SetValueUInt(66, "value__out4_mixer_dacl_to_out4", (byte)value); } }
 
-	public enum TypeOut4MixerOut4 { NormalOperation = 0, AttenuateOUT3 = 1};
 	/// <summary>
 	/// Value 1 is named AttenuateOUT3 even though this field sits in the OUT4 mixer register 66.
 	/// </summary>
 	public TypeOut4MixerOut4 OUT4MixerOUT4ATTN { get { return (TypeOut4MixerOut4)(byte)__GetValueUInt(66, "value__out4_mixer_out4_attn"); } set { __SetValueUInt(66, "value__out4_mixer_out4_attn", (byte)value); } }
 
-	public enum TypeOut4MixerMixinr { NormalOperation = 0, AddRightMixerInputRightToMixOut = 1};
 	public TypeOut4MixerMixinr OUT4MixerMIXINRTOOUT4 { get { return (TypeOut4MixerMixinr)(byte)__GetValueUInt(66, "value__out4_mixer_mixinr_to_out4"); } set { __SetValueUInt(66, "value__out4_mixer_mixinr_to_out4", (byte)value); } }
 
-	public enum TypeOut4MixerMixoutr { NormalOperation = 0, AddMixOutRightMixerOutputRightRightToOut4 = 1};
 	public TypeOut4MixerMixoutr OUT4MixerMIXOUTRTOOUT4 { get { return (TypeOut4MixerMixoutr)(byte)__GetValueUInt(66, "value__out4_mixer_mixoutr_to_out4"); } set { __SetValueUInt(66, "value__out4_mixer_mixoutr_to_out4", (byte)value); } }
 
-	public enum TypeOut4MixerMixoutl { NormalOperation = 0, AddRightMixerOutputLeftToOut4 = 1};
 	public TypeOut4MixerMixoutl OUT4MixerMIXOUTLTOOUT4 { get { return (TypeOut4MixerMixoutl)(byte)__GetValueUInt(66, "value__out4_mixer_mixoutl_to_out4"); } set { __SetValueUInt(66, "value__out4_mixer_mixoutl_to_out4", (byte)value); } }
 
-	public enum TypeOutputLeftIn3l { Mute = 0, Volume6DB = 1};
 	/// <summary>
 	/// This field has two states, Mute = 0 and a 6 dB setting = 1. It is not a continuous volume.
 	/// </summary>
 	public TypeOutputLeftIn3l OutputLeftIN3LMIXOUTLVOL { get { return (TypeOutputLeftIn3l)(byte)__GetValueUInt(67, "value__output_left_in3l_mixoutl_vol"); } set { __SetValueUInt(67, "value__output_left_in3l_mixoutl_vol", (byte)value); } }
 
-	public enum TypeOutputLeftInr { Mute = 0, InputLeft = 1};
 	/// <summary>
 	/// Despite the field name, the enum for value 1 is named InputLeft. Only the number is written.
 	/// </summary>
 	public TypeOutputLeftInr OutputLeftINRMIXOUTLVOL { get { return (TypeOutputLeftInr)(byte)__GetValueUInt(67, "value__output_left_inr_mixoutl_vol"); } set { __SetValueUInt(67, "value__output_left_inr_mixoutl_vol", (byte)value); } }
 
-	public enum TypeOutputLeftInl { Mute = 0, InputLeft = 1};
 	public TypeOutputLeftInl OutputLeftINLMIXOUTLVOL { get { return (TypeOutputLeftInl)(byte)__GetValueUInt(67, "value__output_left_inl_mixoutl_vol"); } set { __SetValueUInt(67, "value__output_left_inl_mixoutl_vol", (byte)value); } }
 
-	public enum TypeOutputRightIn3r { Mute = 0, Volume6DB = 1};
 	public TypeOutputRightIn3r OutputRightIN3RMIXOUTRVOL { get { return (TypeOutputRightIn3r)(byte)__GetValueUInt(68, "value__output_right_in3r_mixoutr_vol"); } set { __SetValueUInt(68, "value__output_right_in3r_mixoutr_vol", (byte)value); } }
 
-	public enum TypeOutputRightInr { Mute = 0, InputRight = 1};
 	public TypeOutputRightInr OutputRightINRMIXOUTRVOL { get { return (TypeOutputRightInr)(byte)__GetValueUInt(68, "value__output_right_inr_mixoutr_vol"); } set { __SetValueUInt(68, "value__output_right_inr_mixoutr_vol", (byte)value); } }
 
-	public enum TypeOutputRightInl { Mute = 0, InputRight = 1};
 	public TypeOutputRightInl OutputRightINLMIXOUTRVOL { get { return (TypeOutputRightInl)(byte)__GetValueUInt(68, "value__output_right_inl_mixoutr_vol"); } set { __SetValueUInt(68, "value__output_right_inl_mixoutr_vol", (byte)value); } }
 
 	/// <summary>
 	/// The mixer input volumes are two-step fields where 0 is 0 dB and 1 is -6 dB, so a larger
 	/// value means a lower level.
 	/// </summary>
-	public enum TypeMixerVolumeLIn3l { _0dB = 0, _m6dB = 1};
 	public TypeMixerVolumeLIn3l MixerVolumeLIN3LMIXINLVOL { get { return (TypeMixerVolumeLIn3l)(byte)__GetValueUInt(69, "value__mixer_volume_l_in3l_mixinl_vol"); } set { __SetValueUInt(69, "value__mixer_volume_l_in3l_mixinl_vol", (byte)value); } }
 
-	public enum TypeMixerVolumeLIn2l { _0dB = 0, _m6dB = 1};
 	public TypeMixerVolumeLIn2l MixerVolumeLIN2LMIXINLVOL { get { return (TypeMixerVolumeLIn2l)(byte)__GetValueUInt(69, "value__mixer_volume_l_in2l_mixinl_vol"); } set { __SetValueUInt(69, "value__mixer_volume_l_in2l_mixinl_vol", (byte)value); } }
 
-	public enum TypeMixerVolumeLInl { _0dB = 0, _m6dB = 1};
 	public TypeMixerVolumeLInl MixerVolumeLINLMIXINLVOL { get { return (TypeMixerVolumeLInl)(byte)__GetValueUInt(69, "value__mixer_volume_l_inl_mixinl_vol"); } set { __SetValueUInt(69, "value__mixer_volume_l_inl_mixinl_vol", (byte)value); } }
 
-	public enum TypeMixerVolumeRIn3r { _0dB = 0, _m6dB = 1};
 	public TypeMixerVolumeRIn3r MixerVolumeRIN3RMIXINRVOL { get { return (TypeMixerVolumeRIn3r)(byte)__GetValueUInt(70, "value__mixer_volume_r_in3r_mixinr_vol"); } set { __SetValueUInt(70, "value__mixer_volume_r_in3r_mixinr_vol", (byte)value); } }
 
-	public enum TypeMixerVolumeRIn2r { _0dB = 0, _m6dB = 1};
 	public TypeMixerVolumeRIn2r MixerVolumeRIN2RMIXINRVOL { get { return (TypeMixerVolumeRIn2r)(byte)__GetValueUInt(70, "value__mixer_volume_r_in2r_mixinr_vol"); } set { __SetValueUInt(70, "value__mixer_volume_r_in2r_mixinr_vol", (byte)value); } }
 
-	public enum TypeMixerVolumeRInr { _0dB = 0, _m6dB = 1};
 	public TypeMixerVolumeRInr MixerVolumeRINRMIXINRVOL { get { return (TypeMixerVolumeRInr)(byte)__GetValueUInt(70, "value__mixer_volume_r_inr_mixinr_vol"); } set { __SetValueUInt(70, "value__mixer_volume_r_inr_mixinr_vol", (byte)value); } }
 
-	public enum TypeOut1lVolumeEna { Disable = 0, Enable = 1};
 	public TypeOut1lVolumeEna OUT1LVolumeOUT1LENA { get { return (TypeOut1lVolumeEna)(byte)__GetValueUInt(71, "value__out1l_volume_out1l_ena"); } set { __SetValueUInt(71, "value__out1l_volume_out1l_ena", (byte)value); } }
 
-	public enum TypeOut1lVolumeMute { Mute = 0, Unmute = 1};
 	/// <summary>
 	/// Writing 0 mutes OUT1L and writing 1 unmutes it.
 	/// </summary>
 	public TypeOut1lVolumeMute OUT1LVolumeOUT1LMUTE { get { return (TypeOut1lVolumeMute)(byte)__GetValueUInt(71, "value__out1l_volume_out1l_mute"); } set { __SetValueUInt(71, "value__out1l_volume_out1l_mute", (byte)value); } }
 
-	public enum TypeOut1lVolumeZc { NextZero = 0, StepImmediately = 1};
 	public TypeOut1lVolumeZc OUT1LVolumeOUT1LZC { get { return (TypeOut1lVolumeZc)(byte)__GetValueUInt(71, "value__out1l_volume_out1l_zc"); } set { __SetValueUInt(71, "value__out1l_volume_out1l_zc", (byte)value); } }
 
-	public enum TypeOut1lVolumeVu { RightInLeft = 0, LeftInRight = 1};
 	public TypeOut1lVolumeVu OUT1LVolumeOUT1VU { get { return (TypeOut1lVolumeVu)(byte)__GetValueUInt(71, "value__out1l_volume_out1_vu"); } set { __SetValueUInt(71, "value__out1l_volume_out1_vu", (byte)value); } }
 
 
@@ -307,13 +236,10 @@ public partial class Wm8350
 	/// </summary>
 	public double OUT1LVolumeOUT1LVOL { get { uint bits = __GetValueUInt(71, "value__out1l_volume_out1l_vol"); return (double)(-57 + (1 * bits)); } set { __SetValueUInt(71, "value__out1l_volume_out1l_vol", (uint)(((value - (double)-57) * (1 / 1)))); } }
 
-	public enum TypeOut1rVolumeEna { Disable = 0, Enable = 1};
 	public TypeOut1rVolumeEna OUT1RVolumeOUT1RENA { get { return (TypeOut1rVolumeEna)(byte)__GetValueUInt(72, "value__out1r_volume_out1r_ena"); } set { __SetValueUInt(72, "value__out1r_volume_out1r_ena", (byte)value); } }
 
-	public enum TypeOut1rVolumeMute { Mute = 0, Unmute = 1};
 	public TypeOut1rVolumeMute OUT1RVolumeOUT1RMUTE { get { return (TypeOut1rVolumeMute)(byte)__GetValueUInt(72, "value__out1r_volume_out1r_mute"); } set { __SetValueUInt(72, "value__out1r_volume_out1r_mute", (byte)value); } }
 
-	public enum TypeOut1rVolumeZc { NextZero = 0, StepImmediately = 1};
 	public TypeOut1rVolumeZc OUT1RVolumeOUT1RZC { get { return (TypeOut1rVolumeZc)(byte)__GetValueUInt(72, "value__out1r_volume_out1r_zc"); } set { __SetValueUInt(72, "value__out1r_volume_out1r_zc", (byte)value); } }
 
 	/// <summary>
@@ -328,16 +254,12 @@ public partial class Wm8350
 	/// </summary>
 	public double OUT1RVolumeOUT1RVOL { get { uint bits = __GetValueUInt(72, "value__out1r_volume_out1r_vol"); return (double)(-57 + (1 * bits)); } set { __SetValueUInt(72, "value__out1r_volume_out1r_vol", (uint)(((value - (double)-57) * (1 / 1)))); } }
 
-	public enum TypeOut2lVolumeEna { Disable = 0, Enable = 1};
 	public TypeOut2lVolumeEna OUT2LVolumeOUT2LENA { get { return (TypeOut2lVolumeEna)(byte)__GetValueUInt(73, "value__out2l_volume_out2l_ena"); } set { __SetValueUInt(73, "value__out2l_volume_out2l_ena", (byte)value); } }
 
-	public enum TypeOut2lVolumeMute { Mute = 0, Unmute = 1};
 	public TypeOut2lVolumeMute OUT2LVolumeOUT2LMUTE { get { return (TypeOut2lVolumeMute)(byte)__GetValueUInt(73, "value__out2l_volume_out2l_mute"); } set { __SetValueUInt(73, "value__out2l_volume_out2l_mute", (byte)value); } }
 
-	public enum TypeOut2lVolumeZc { NextZero = 0, StepImmediately = 1};
 	public TypeOut2lVolumeZc OUT2LVolumeOUT2LZC { get { return (TypeOut2lVolumeZc)(byte)__GetValueUInt(73, "value__out2l_volume_out2l_zc"); } set { __SetValueUInt(73, "value__out2l_volume_out2l_zc", (byte)value); } }
 
-	public enum TypeOut2lVolumeVu { RightInLeft = 0, LeftInRight = 1};
 	public TypeOut2lVolumeVu OUT2LVolumeOUT2VU { get { return (TypeOut2lVolumeVu)(byte)__GetValueUInt(73, "value__out2l_volume_out2_vu"); } set { __SetValueUInt(73, "value__out2l_volume_out2_vu", (byte)value); } }
 
 
@@ -347,23 +269,18 @@ public partial class Wm8350
 	/// </summary>
 	public double OUT2LVolumeOUT2LVOL { get { uint bits = __GetValueUInt(73, "value__out2l_volume_out2l_vol"); return (double)(-57 + (1 * bits)); } set { __SetValueUInt(73, "value__out2l_volume_out2l_vol", (uint)(((value - (double)-57) * (1 / 1)))); } }
 
-	public enum TypeOut2rVolumeEna { Disable = 0, Enable = 1};
 	public TypeOut2rVolumeEna OUT2RVolumeOUT2RENA { get { return (TypeOut2rVolumeEna)(byte)__GetValueUInt(74, "value__out2r_volume_out2r_ena"); } set { __SetValueUInt(74, "value__out2r_volume_out2r_ena", (byte)value); } }
 
-	public enum TypeOut2rVolumeMute { Mute = 0, Unmute = 1};
 	public TypeOut2rVolumeMute OUT2RVolumeOUT2RMUTE { get { return (TypeOut2rVolumeMute)(byte)__GetValueUInt(74, "value__out2r_volume_out2r_mute"); } set { __SetValueUInt(74, "value__out2r_volume_out2r_mute", (byte)value); } }
 
-	public enum TypeOut2rVolumeZc { NextZero = 0, StepImmediately = 1};
 	public TypeOut2rVolumeZc OUT2RVolumeOUT2RZC { get { return (TypeOut2rVolumeZc)(byte)__GetValueUInt(74, "value__out2r_volume_out2r_zc"); } set { __SetValueUInt(74, "value__out2r_volume_out2r_zc", (byte)value); } }
 
 	/// <summary>
 	/// Value 1 selects the inverted output. The mute of that inverted path is a separate field in
 	/// register 74.
 	/// </summary>
-	public enum TypeOut2rVolumeInv { Normal = 0, Inverted = 1};
 	public TypeOut2rVolumeInv OUT2RVolumeOUT2INV { get { return (TypeOut2rVolumeInv)(byte)__GetValueUInt(74, "value__out2r_volume_out2_inv"); } set { __SetValueUInt(74, "value__out2r_volume_out2_inv", (byte)value); } }
 
-	public enum TypeOut2rVolumeInvMute { NotMuted = 0, Muted = 1};
 	/// <summary>
 	/// Here 1 means Muted, which is the reverse of the Mute = 0 convention used by the other mute
 	/// fields.
