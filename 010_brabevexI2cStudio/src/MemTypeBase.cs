@@ -37,10 +37,9 @@ namespace brabevex.I2cStudio
             // Get an default instance for SubField class
             SubField addSub = new SubField(m_reg_values);
             // addSub (created just above) and subS01 are configured and added over and over, one
-            // block per field, while the other instances here are added once each. A property that
-            // a block does not assign keeps whatever the block above left on that same object, so
-            // moving, deleting or inserting a block can change the settings of the fields after
-            // it. The order of the blocks is also the order in which the fields are added.
+            // block per field, while the other instances here are added once each. AddSubField sets
+            // the object back to a new field's settings, so a property that a block does not assign
+            // has its default. The order of the blocks is also the order in which the fields are added.
             SubFieldUtilizedBytes lutSUBP = new SubFieldUtilizedBytes(m_reg_values);
             SubFieldTotalBytes ltSTB = new SubFieldTotalBytes(m_reg_values);
             SubFieldSplit subS01 = new SubFieldSplit(m_reg_values);
@@ -111,8 +110,6 @@ namespace brabevex.I2cStudio
             addSub.ValueType = SubField.EValueType.Integer;
             addSub.DisplayType = SubField.EDisplayType.ComboBox;
             addSub.DefineBits(62, 0, 8);
-            // Nothing later sets this back to false on addSub, so every later addSub field is
-            // still added with it true.
             addSub.DisplayDefTextOnly = true;
             // 16 and 17 are 0x10 and 0x11. As the labels show, the high nibble carries the major
             // revision and the low nibble the minor revision.

@@ -37,14 +37,7 @@ namespace brabevex.I2cStudio
 
         public SubField()
         {
-            Name = string.Empty;
-            Description = string.Empty;
-            DescriptionShort = string.Empty;
-            Unit = string.Empty;
-            MultValue = 1;
-            MinValue = double.MinValue;
-            MaxValue = double.MaxValue;
-            FieldLen = 1;
+            Reset();
         }
 
         public SubField(int[] reg_values) : this()
@@ -169,6 +162,27 @@ namespace brabevex.I2cStudio
         public void ClearListBoxTexts()
         {
             m_texts.Clear();
+        }
+
+        /// <summary>
+        /// Sets every setting back to that of a new field, so the object can be set up for the next field.
+        /// </summary>
+        public void Reset()
+        {
+            Name = Description = DescriptionShort = Unit = string.Empty;
+            ValueType = EValueType.Integer;
+            DisplayType = EDisplayType.ListBox;
+            MultValue = 1;
+            MinValue = double.MinValue;
+            MaxValue = double.MaxValue;
+            OffsetVal = 0;
+            FieldLen = 1;
+            DisplayDefTextOnly = false;
+            DefaultValue = 0;
+            m_reg = m_bit_ofs = m_bit_ofs_2 = m_bit_len_2 = 0;
+            m_bit_len = 8;
+            m_texts.Clear();
+            m_mult_values.Clear();
         }
 
         #endregion

@@ -87,29 +87,22 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// Adds a copy of the field to the last group, so the same object can be set up and
-        /// added again for the next field: it keeps its settings, but its list texts go with the
-        /// field added.
+        /// Adds a copy of the field to the last group and resets the field, so the same object can
+        /// be set up and added again for the next field: no setting of one field goes on to the next.
         /// </summary>
         protected void AddSubField(SubField subfield)
         {
-            m_groups[m_groups.Count - 1].SubFields.Add(subfield.Clone(m_reg_values));
-            subfield.ClearListBoxTexts();
+            AddSubField(m_groups.Count - 1, subfield, this);
         }
 
         /// <summary>
-        /// Adds a copy of the field to group index; missing groups up to it are made with the names
-        /// of the template's groups.
+        /// Adds a copy of the field to group index and resets the field; missing groups up to it are
+        /// made with the names of the template's groups.
         /// </summary>
         protected void AddSubField(int group, SubField subfield, SubFieldGroups subfield_groups)
         {
-            while (m_groups.Count <= group)
-            {
-                Group template = subfield_groups.m_groups[m_groups.Count];
-                AddGroup(template.Name, template.Description);
-            }
-            m_groups[group].SubFields.Add(subfield.Clone(m_reg_values));
-            subfield.ClearListBoxTexts();
+            AddCopy(group, subfield, subfield_groups);
+            subfield.Reset();
         }
 
         /// <summary>
@@ -117,7 +110,17 @@ namespace brabevex.I2cStudio
         /// </summary>
         protected void AddSubFieldFromList(int group, int index, SubFieldGroups subfield_groups)
         {
-            AddSubField(group, subfield_groups.GetSubField(group, index), subfield_groups);
+            AddCopy(group, subfield_groups.GetSubField(group, index), subfield_groups);
+        }
+
+        private void AddCopy(int group, SubField subfield, SubFieldGroups subfield_groups)
+        {
+            while (m_groups.Count <= group)
+            {
+                Group template = subfield_groups.m_groups[m_groups.Count];
+                AddGroup(template.Name, template.Description);
+            }
+            m_groups[group].SubFields.Add(subfield.Clone(m_reg_values));
         }
 
         public SubField GetSubField(int group, int index)

@@ -83,7 +83,10 @@ public class ToolsTests
 		int[] spd = new int[JedecSpd.SPD_SIZE];
 		spd[1] = 8;		// 256 bytes
 		spd[2] = 8;		// DDR2 SDRAM
+		spd[6] = 64;		// module data width
 		spd[9] = 0x3D;		// cycle time 3 + 0.75 ns
+		spd[17] = 8;		// banks
+		spd[27] = 0x32;		// tRP 12 + 0.5 ns
 		int[] read;
 		using (Board board = OpenBoard()) {
 			JedecSpd.WriteToBoard( board, spd );
@@ -95,6 +98,12 @@ public class ToolsTests
 		Assert.Equal( JedecSpd.Checksum( read ), read[63] );
 		Assert.Equal( "256", type.GetSubField( 0, 1 ).GetCurrentValue() );
 		Assert.Equal( "3.75", type.GetSubField( 4, 0 ).GetCurrentValue() );
+		// no setting of a field built before (Ranks' offset, Height's maximum, an access time's scale) goes on to these
+		Assert.Equal( "64", type.GetSubField( 2, 7 ).GetCurrentValue() );
+		Assert.True( type.GetSubField( 2, 7 ).IsValueValid() );
+		Assert.Equal( "8", type.GetSubField( 2, 14 ).GetCurrentValue() );
+		Assert.Equal( "12.5", type.GetSubField( 4, 7 ).GetCurrentValue() );
+		Assert.True( type.GetSubField( 4, 7 ).IsValueValid() );
 		Assert.Null( JedecSpd.CreateMemoryType( 0x0B, read ) );
 	}
 
