@@ -154,7 +154,7 @@ namespace brabevex.I2cApi.DotNet
 			return new Board(ip_address, ip_port, password);
 		}
 
-		/// Takes a copy of the list; the local scheduler is always in it
+		/// Takes a copy of the list (the local scheduler is always in it) and tells that the schedulers changed
 		private void SetSchedulerList(Schedulers schedulers)
 		{
 			m_schedulers = (Schedulers)schedulers.Clone();
@@ -167,6 +167,10 @@ namespace brabevex.I2cApi.DotNet
 			if (!local)
 			{
 				m_schedulers.Insert(0, new Scheduler("127.0.0.1", Board.GetSchedulerIpPort(), ""));
+			}
+			if (SchedulerStatusChanged != null)
+			{
+				SchedulerStatusChanged(this, EventArgs.Empty);
 			}
 		}
 	}

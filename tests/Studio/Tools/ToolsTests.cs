@@ -159,6 +159,27 @@ public class ToolsTests
 	}
 
 	[Fact]
+	public void RemovedSchedulersLeaveTheSettingsListAtOnce()
+	{
+		BoardRemote.Schedulers schedulers = new BoardRemote.Schedulers();
+		schedulers.Add( new BoardRemote.Scheduler( "host2", 3000, "a" ) );
+		schedulers.Add( new BoardRemote.Scheduler( "host3", 3000, "b" ) );
+		using (SchedulerSettingsDialog dialog = new SchedulerSettingsDialog()) {
+			dialog.SchedulerList = schedulers;
+			dialog.Show();
+			ListView list = Field<ListView>( dialog, "m_lv_status" );
+			Assert.Equal( new[] { "", "host2", "3000", "a" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select( item => item.Text ) );
+
+			list.Items[0].Selected = true;
+			Field<Button>( dialog, "m_btn_remove" ).PerformClick();
+			Assert.Equal( new[] { "host3" }, list.Items.Cast<ListViewItem>().Select( item => item.SubItems[1].Text ) );
+			Field<Button>( dialog, "m_btn_remove_all" ).PerformClick();
+			Assert.Empty( list.Items );
+			dialog.Close();
+		}
+	}
+
+	[Fact]
 	public void RegistrationListsNoLicenceOfTheStandInAndStoresTheCodesWritten()
 	{
 		HardwareInfo info;
