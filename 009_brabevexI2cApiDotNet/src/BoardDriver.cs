@@ -147,6 +147,7 @@ namespace brabevex.I2cApi.DotNet
 			info.software_licenses.labview = sim.HasLicense( "labview" );
 			info.software_licenses.flasher = sim.HasLicense( "flasher" );
 			info.software_licenses.dorlenex = sim.HasLicense( "dorlenex" );
+			info.required_service_contract_date = RequiredServiceContract;
 			info.termination = (uint[])sim.Terminations.Clone();
 			info.low_level_threshold = (byte[])sim.LowLevelThresholds.Clone();
 			info.high_level_threshold = (byte[])sim.HighLevelThresholds.Clone();

@@ -9,10 +9,11 @@ namespace brabevex.I2cApi.DotNet
 		/// A board object on the local scheduler (127.0.0.1, its IP port, no password)
 		public Board() : this( "127.0.0.1", GetSchedulerIpPort(), "" ) {}
 
-		/// Date up to which a board's service contract must run for this version; the stand-in
-		/// driver requires none, as the hardware info of its boards reports
-		/// (HardwareInfo.RequiredServiceContract).
-		public DateTime RequiredServiceContract { get { return DateTime.MinValue; } }
+		/// Date up to which a board's service contract must run for this version: the day this
+		/// build of the API was made, as its version gives it (AssemblyInfo.cs: the build number
+		/// counts the days since 1 January 2000); the hardware info of every board reports the
+		/// same date (HardwareInfo.RequiredServiceContract).
+		public DateTime RequiredServiceContract { get { return new DateTime( 2000, 1, 1 ).AddDays( SchedulerVersion.Build ); } }
 
 		/// Version of the scheduler the board is attached to: the local scheduler runs in this API
 		public Version SchedulerVersion { get { return typeof( Board ).Assembly.GetName().Version; } }

@@ -111,11 +111,41 @@ public class SpineTests
 					TreeNode contracted = tree.Nodes[0].Nodes[1];
 					Assert.Single(contracted.Nodes);
 					Assert.Equal("Master", contracted.Nodes[0].Text);
+
+					// A contract that ended before the date this version requires is expired: shown, not selectable.
+					info = (HardwareInfo) info.Clone();
+					info.ServiceContract.Master = info.RequiredServiceContract.AddDays(-1);
+					Call(dialog, "AddSubItem", info);
+					Assert.False((bool) Call(dialog, "IsNodeSelectable", tree.Nodes[0].Nodes[2].Nodes[0]));
 				}
 				finally
 				{
 					Call(dialog, "OnClosed", EventArgs.Empty);
 				}
+			}
+		});
+	}
+
+	[Fact]
+	public void RegistrationDialogListsTheFeaturesOfABoardWithoutContractAsNotAvailable()
+	{
+		OnSta(() =>
+		{
+			using (LicenseDialog dialog = new LicenseDialog())
+			using (Board board = new Board())
+			{
+				Call(dialog, "OnLoad", EventArgs.Empty);
+				HardwareInfo info = board.ListOfBoards[0];
+				Call(dialog, "FillListView", info);
+				ListView list = (ListView) typeof(LicenseDialog).GetField("m_listview_licenses", Private).GetValue(dialog);
+				Assert.Equal(6, list.Items.Count);
+				foreach (ListViewItem item in list.Items)
+				{
+					Assert.Equal("not_available", item.ImageKey);
+				}
+				// The date this version requires, as the dialog reads it from the API and the board reports it.
+				Label required = (Label) typeof(LicenseDialog).GetField("m_lbl_req_license", Private).GetValue(dialog);
+				Assert.EndsWith(" " + info.RequiredServiceContract.ToShortDateString() + ".", required.Text);
 			}
 		});
 	}
