@@ -70,24 +70,9 @@ namespace brabevex.I2cApi.DotNet
 					m_data[i] = new ArrayListByte();
 				else if (type is DorlenexDevice.TypeInt || type is DorlenexDevice.TypeAscii)
 				{
-					ArrayList regs = new ArrayList();
-					foreach (DictionaryEntry entry in val.Device.registers)
-					{
-						DorlenexDevice.Register reg = entry.Value as DorlenexDevice.Register;
-						DorlenexTraceRegisterData reg_data = new DorlenexTraceRegisterData();
-						reg_data.reg_dorlenex = reg;
-						int width = (reg.format == DorlenexDevice.Register.Format.WORD) ? 2 :
-							((reg.format == DorlenexDevice.Register.Format.BYTE || reg.format == DorlenexDevice.Register.Format.SEND_RECV_BYTE) ? 1 : 4);
-						for (int b = 0; b < width; b++)
-						{
-							int shift = (val.Device.bus_type == DorlenexDevice.BusType.SMB) ? 8 * b : 8 * (width - 1 - b);
-							reg_data.data.Add(reg.por_available ? (byte)(reg.por >> shift) : (byte)0);
-						}
-						regs.Add(reg_data);
-					}
 					ulong raw;
 					int bits;
-					DorlenexValueBits.Gather(val.DorlenexValue, regs, null, out raw, out bits);
+					DorlenexValueBits.Gather(val.DorlenexValue, DorlenexValueBits.PorRegisters(val.Device), null, out raw, out bits);
 					UInt32 data = DorlenexValueBits.Decode(val.DorlenexValue, type, raw, bits);
 					if (type is DorlenexDevice.TypeInt)
 						m_data[i] = data;
@@ -194,6 +179,31 @@ namespace brabevex.I2cApi.DotNet
 					involved.Add(Involved(reg.reg, src.start_byte, src.start_bit, stop_byte, stop_bit));
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// The registers of a device as a read would give them right after power-on: their por
+		/// values (0 where none is given), with the bytes in bus order (SMBus: low byte first,
+		/// I2C: high byte first).
+		/// </summary>
+		public static ArrayList PorRegisters(DorlenexDevice device)
+		{
+			ArrayList regs = new ArrayList();
+			foreach (DictionaryEntry entry in device.registers)
+			{
+				DorlenexDevice.Register reg = entry.Value as DorlenexDevice.Register;
+				DorlenexTraceRegisterData reg_data = new DorlenexTraceRegisterData();
+				reg_data.reg_dorlenex = reg;
+				int width = (reg.format == DorlenexDevice.Register.Format.WORD) ? 2 :
+					((reg.format == DorlenexDevice.Register.Format.BYTE || reg.format == DorlenexDevice.Register.Format.SEND_RECV_BYTE) ? 1 : 4);
+				for (int b = 0; b < width; b++)
+				{
+					int shift = (device.bus_type == DorlenexDevice.BusType.SMB) ? 8 * b : 8 * (width - 1 - b);
+					reg_data.data.Add(reg.por_available ? (byte)(reg.por >> shift) : (byte)0);
+				}
+				regs.Add(reg_data);
+			}
+			return regs;
 		}
 
 		/// <summary>

@@ -100,6 +100,34 @@ public class DorlenexTests
 	}
 
 	[Fact]
+	public void PowerOnValueWrittenBackGivesThePorBytes()
+	{
+		I2cAddress slave = new I2cAddress( SimulatedAdapter.SlaveAddress, false );
+		DorlenexMap map = new DorlenexMap();
+		map.DorlenexDirectories.Add( DorlenexDir() );
+		map.SetDorlenexFile( slave, "ds75.dorlenex" );
+		SimulatedAdapter.Boards[0].Memory[2] = SimulatedAdapter.Boards[0].Memory[3] = 0xFF;
+		SimulatedAdapter.Boards[0].SetLicense( "dorlenex", true );
+		try {
+			using (Board board = new Board( "127.0.0.1", Board.GetSchedulerIpPort(), "" )) {
+				board.Open( board.ListOfBoards[0] );
+				DorlenexMaster master = new DorlenexMaster( board, map );
+				foreach (DorlenexMaster.ValueGroups.ValueGroup group in master.GetValueGroups( slave )) {
+					if (group[0].Id != "value__t_hyst") continue;
+					// THYST's por 0x4B00 (75 degC) is 4B 00 on the bus, as the master window presets it
+					Assert.Equal( 0x4B00UL, group[0].Por );
+					DorlenexMasterMessageTx msg = new DorlenexMasterMessageTx( slave, group );
+					msg.set_DataAsInt( "value__t_hyst", (int)group[0].Por );
+					master.TransferData( msg );
+				}
+				Assert.Equal( new byte[] { 0x4B, 0x00 }, new[] { SimulatedAdapter.Boards[0].Memory[2], SimulatedAdapter.Boards[0].Memory[3] } );
+			}
+		} finally {
+			SimulatedAdapter.Boards[0].SetLicense( "dorlenex", false );
+		}
+	}
+
+	[Fact]
 	public void TracedWriteAndReadDecodeIntoRegisterNameAndValue()
 	{
 		DorlenexMap map = new DorlenexMap();
