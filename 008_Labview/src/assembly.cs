@@ -261,9 +261,11 @@ public class Labview
                     }
                     if (m_task is TaskClose)
                     {
-                        // Close does no work here. Leaving the loop sends control to the finally
-                        // block, which closes the backend after this request is signalled.
+                        // Leaving the loop sends control to the finally block, which closes the
+                        // backend after this request is signalled. The bridge is marked closed
+                        // before that signal, so a request right after Close fails.
                         end = true;
+                        m_thread = null;
                     }
                     if (m_task is TaskIsOpen)
                     {
@@ -349,8 +351,8 @@ public class Labview
     {
         lock (this)
         {
-            // The worker clears m_thread in its finally block once its loop ends. Any request
-            // after that fails here instead of waiting on an event that will never be set.
+            // The worker clears m_thread before it signals Close (and in its finally block). Any
+            // request after that fails here instead of waiting on an event that will never be set.
             if (m_thread == null)
             {
                 throw new LabviewException("I2C board has been closed.");

@@ -1,5 +1,7 @@
 extern alias labview;
 using System;
+using System.Reflection;
+using System.Threading.Tasks;
 using brabevex.I2cApi.Cpp;
 using Xunit;
 using LabviewBridge = labview::Labview;
@@ -58,6 +60,23 @@ public class LabviewTests : IDisposable
 		finally {
 			// the board's tracer keeps recording until it is switched off
 			m_labview.Tracer( false );
+		}
+	}
+
+	[Fact]
+	public void CallRightAfterCloseFailsInsteadOfWaiting()
+	{
+		Sim.SetLicense( "labview", true );
+		LabviewBridge labview = new LabviewBridge();
+		labview.Open( labview::BoardType.DUMMY, Sim.SerialNumber, "127.0.0.1", 0, "", labview::LptPort.OFF );
+		// Closing the board stops its tracer, which locks the tracer's record: holding that lock
+		// keeps the worker in its last steps after it has released Close's caller.
+		object trace = typeof( SimulatedBoard ).GetField( "m_trace", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( Sim );
+		lock (trace) {
+			labview.Close();
+			Task<bool> call = Task.Run( () => labview.IsOpen );
+			AggregateException e = Assert.Throws<AggregateException>( () => call.Wait( 10000 ) );
+			Assert.IsType<LabviewException>( e.InnerException );
 		}
 	}
 
