@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using brabevex.I2cApi.DotNet;
 using static brabevex.I2cApi.DotNet.PlugInInterface;
@@ -33,7 +34,7 @@ namespace brabevex
 					I2cAddressRange range = new I2cAddressRange(new I2cAddress(0x50, false), new I2cAddress(0x50, false));
 					ArrayList allowed_addresses = new ArrayList();
 					allowed_addresses.Add(range);		
-					return new Device("VESA", "E-EDID", "VESA E-EDID 1.3 (DDC)", allowed_addresses, DeviceType.EEPROM); 
+					return new Device("VESA", "E-EDID", "VESA E-EDID 1.3 (DDC)", allowed_addresses, DeviceType.DEVICE_TYPE_MEMORY_EEPROM); 
 				}
 			}
 		
@@ -97,7 +98,7 @@ namespace brabevex
 		   {
 			DrawCategory("\nBasic Display Parameters/Features");
 			// Every non-analog value is treated as digital, and then only the DFP flag is shown.
-			if(ParsedEedid.VideoInputDefinition.AnalogDigitalSignalLevel == VideoInputDefinitionData.AnalogDigitalEnum.ANALOG)
+			if(ParsedEedid.VideoInputDefinition.AnalogDigitalSignalLevel == VideoInputDefinitionData.AnalogDigitalSignalLevelEnum.ANALOG)
 			{
 				DrawEntry("Signal Level", "Analog");
 				// A value outside these cases prints no Signal Level Standard line. The other
@@ -435,7 +436,7 @@ namespace brabevex
 					buf.Add(data.data[i+1]);
 				}
 		
-				ParsedEedid = new VesaData(buf);
+				ParsedEedid = new VesaData(buf.ToArray());
 				Parse();
 	
 			}
@@ -465,7 +466,7 @@ namespace brabevex
 				buf.Add(data.data[i]);
 			}
 		
-			ParsedEedid = new VesaData(buf);
+			ParsedEedid = new VesaData(buf.ToArray());
 			Parse();
 		   }
 		
@@ -488,11 +489,11 @@ namespace brabevex
 			for(int i=0; i<data.Count; i++)
 			{
 				ParsedTraceData traceData = (ParsedTraceData)data[i];
-				if (traceData.data_direction == ParsedTraceData.DataDirection.Tx)
+				if (traceData.data_direction == ParsedTraceData.DataDirection.DIRECTION_TX)
 				{
 					InterpretDataTx(traceData);
 				}		
-				else if (traceData.data_direction == ParsedTraceData.DataDirection.Rx)
+				else if (traceData.data_direction == ParsedTraceData.DataDirection.DIRECTION_RX)
 				{
 		    			InterpretDataRx(traceData);
 				}
