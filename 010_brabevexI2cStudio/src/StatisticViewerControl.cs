@@ -258,8 +258,11 @@ namespace brabevex.I2cStudio
         {
             if (!m_prevent_update_scroll)
             {
+                int first_line = m_statistic_matrix.FirstDisplayLine;
                 m_statistic_matrix.FirstDisplayLine = scr_position.Value - 1;
-                UpdateMatrix(true, false);
+                // One redraw a change of the first line: Mono's scrollbar sets its value again
+                // after this handler, and a redraw for a line that did not move would set it back.
+                if (m_statistic_matrix.FirstDisplayLine != first_line) UpdateMatrix(true, false);
             }
         }
 

@@ -444,22 +444,51 @@ public class TracerWindowTests
 		}
 	}
 
+	/// A tracer window on the stand-in board whose views show the small trace
+	static TracerFunctionWindow WindowWithSmallTrace()
+	{
+		System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
+		TracerFunctionWindow window = new TracerFunctionWindow();
+		window.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
+		window.HardwareInfo = StandInInfo();
+		window.Show();
+		TraceBuilder trace = SmallTrace();
+		lock (window.TracerMessages) {
+			for (int i = 0; i < trace.Msgs.Count; i++) window.TracerMessages.Add( trace.Msgs[i] );
+		}
+		foreach (TracerOutputControl view in window.OutputControls) view.TriggerTracerMessageList();
+		Pump( 800 );
+		return window;
+	}
+
+	/// Mono's scrollbar sets its value once more after the view's handler has set it: the view
+	/// redraws once a change and does not chase it (the studio froze when the tab showed)
+	[Fact]
+	public void StatisticViewShowsWithoutChasingItsScrollBar()
+	{
+		Gui.Run( () => {
+			using (TracerFunctionWindow window = WindowWithSmallTrace()) {
+				StatisticViewerControl view = View<StatisticViewerControl>( window );
+				ScrollBar bar = (ScrollBar)view.Controls["scr_position"];
+				int changes = 0;
+				// past 50 changes the view's own guard ends the loop, so that the test ends
+				bar.ValueChanged += ( s, e ) => {
+					if (++changes > 50) typeof( StatisticViewerControl ).GetField( "m_prevent_update_scroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic ).SetValue( view, true );
+				};
+				((TabControl)view.Parent.Parent).SelectedTab = (TabPage)view.Parent;
+				// a resize lays the scrollbar out again, as closing a dialog over the window does
+				window.Height += 40;
+				Pump( 800 );
+				Assert.InRange( changes, 0, 50 );
+			}
+		} );
+	}
+
 	[Fact]
 	public void ClearEmptiesTheViews()
 	{
 		Gui.Run( () => {
-			HardwareInfo hwinfo = StandInInfo();
-			System.Threading.SynchronizationContext.SetSynchronizationContext( new WindowsFormsSynchronizationContext() );
-			using (TracerFunctionWindow window = new TracerFunctionWindow()) {
-				window.SchedulerList = new BoardRemote.Schedulers { new BoardRemote.Scheduler( "127.0.0.1", Board.GetSchedulerIpPort(), "" ) };
-				window.HardwareInfo = hwinfo;
-				window.Show();
-				TraceBuilder trace = SmallTrace();
-				lock (window.TracerMessages) {
-					for (int i = 0; i < trace.Msgs.Count; i++) window.TracerMessages.Add( trace.Msgs[i] );
-				}
-				foreach (TracerOutputControl view in window.OutputControls) view.TriggerTracerMessageList();
-				Pump( 800 );
+			using (TracerFunctionWindow window = WindowWithSmallTrace()) {
 				Assert.Equal( 2, View<StatisticViewerControl>( window ).Statistic.GetMaxAddrLine() );
 
 				// the views' timers and parsers run over the emptied list
