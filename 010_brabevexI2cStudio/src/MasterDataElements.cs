@@ -881,18 +881,18 @@ namespace brabevex.I2cStudio
             }
 
             
-            // Besides the stored values, the cached device description is compared. Two commands
-            // with equal values differ when only one of them has looked its device up.
-            if (m_device_description != null)
+            // Besides the stored values, the device description is compared, looked up where the
+            // command has not done so yet (as after opening a file).
+            if (DeviceDescription != null)
             {
-                if (!m_device_description.Equals(other.m_device_description))
+                if (!DeviceDescription.Equals(other.DeviceDescription))
                 {
                     return false;
                 }
             }
             else
             {
-                if (m_device_description != other.m_device_description)
+                if (other.DeviceDescription != null)
                 {
                     return false;
                 }

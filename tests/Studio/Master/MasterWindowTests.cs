@@ -148,7 +148,7 @@ public class MasterWindowTests
 		string file = TempFile( ".i2cm" );
 		try {
 			MasterDataFolder saved;
-			using (MasterFunctionWindow window = new MasterFunctionWindow()) {
+			using (MasterFunctionWindow window = WindowWithDs1307()) {
 				MasterDataFolder folder = new MasterDataFolder();
 				folder.Name = "Sequence";
 				window.Document.Add( folder );
@@ -161,12 +161,14 @@ public class MasterWindowTests
 				MasterDataCommandPause pause = new MasterDataCommandPause();
 				pause.DelayAsDecimal = 0.25m;
 				window.Document.Add( pause );
+				window.Document.Add( new MasterDataCommandDorlenex( window.Document.DorlenexInfo ) );
 				window.WorkspaceStatus.Filename = file;
 				window.WriteConfigurationToFile();
 				Assert.False( window.WriteConfigurationNecessary );
 				saved = window.Document;
 			}
 			using (MasterFunctionWindow window = new MasterFunctionWindow()) {
+				window.DorlenexMap.DorlenexDirectories.Add( DorlenexDir() );
 				window.WorkspaceStatus.Filename = file;
 				window.ReadConfigurationFromFile();
 
