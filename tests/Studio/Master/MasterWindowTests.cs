@@ -378,6 +378,55 @@ public class MasterWindowTests
 		} );
 	}
 
+	/// Draws the printed pages of the results through the window's own print handlers, as its
+	/// PrintDocument calls them (Mono's PrintDocument needs an installed printer)
+	static void PrintResults( MasterFunctionWindow window, Action<System.Drawing.Bitmap, int> check )
+	{
+		System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+		Func<string, System.Reflection.MethodInfo> handler = name => typeof( MasterFunctionWindow ).GetMethod( name, flags );
+		handler( "m_print_document_BeginPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
+		PrintedPages.Draw( new System.Drawing.Rectangle( 50, 50, 750, 1000 ), page => handler( "m_print_document_PrintPage" ).Invoke( window, new object[] { null, page } ), check, 10 );
+		handler( "m_print_document_EndPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
+	}
+
+	/// The result row of an output testpin command shows the level each pin was set to (the
+	/// values are icons: green for a level set as asked)
+	[Fact]
+	public void OutputTestpinResultsShowTheLevelOfEachPin()
+	{
+		Gui.Run( () => {
+			SimulatedAdapter.Boards[0].SetLicense( "master", true );
+			try {
+				PostToThisThread();
+				using (MasterFunctionWindow window = new MasterFunctionWindow()) {
+					MasterDataCommandOutputTestpins output = new MasterDataCommandOutputTestpins();
+					window.Document.Add( output );
+					output.SetTestpinOut( 0, BitState.HIGH );
+					output.SetTestpinOut( 1, BitState.LOW );
+					output.Enabled = true;
+					window.SchedulerList = LocalScheduler();
+					window.HardwareInfo = StandInBoard();
+					Run( window );
+
+					int green = 0;
+					PrintResults( window, ( page, number ) => {
+						for (int y = 0; y < page.Height; y++) {
+							for (int x = 0; x < page.Width; x++) {
+								System.Drawing.Color c = page.GetPixel( x, y );
+								if (c.G > 200 && c.R < 200 && c.B < 200) green++;
+							}
+						}
+					} );
+					// two pin levels, each an icon of some 12 x 16 pixels
+					Assert.True( green > 200, green + " green pixels" );
+				}
+			} finally {
+				SimulatedAdapter.Boards[0].OutputTestpinLevels[0] = false;
+				SimulatedAdapter.Boards[0].SetLicense( "master", false );
+			}
+		} );
+	}
+
 	/// File > Print draws the results of the last run page by page until every command is printed
 	[Fact]
 	public void PrintOfTheResultsGoesOnToTheNextPageUntilTheLastCommand()
@@ -392,13 +441,8 @@ public class MasterWindowTests
 					window.HardwareInfo = StandInBoard();
 					Run( window );
 
-					// the window's own print handlers, as its PrintDocument calls them (Mono's
-					// PrintDocument needs an installed printer), drawing into page bitmaps
-					System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-					Func<string, System.Reflection.MethodInfo> handler = name => typeof( MasterFunctionWindow ).GetMethod( name, flags );
-					handler( "m_print_document_BeginPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
 					System.Collections.Generic.List<int> inked_rows = new System.Collections.Generic.List<int>();
-					PrintedPages.Draw( new System.Drawing.Rectangle( 50, 50, 750, 1000 ), page => handler( "m_print_document_PrintPage" ).Invoke( window, new object[] { null, page } ), ( bitmap, number ) => {
+					PrintResults( window, ( bitmap, number ) => {
 						// lowest row with ink in the name column
 						int lowest = 0;
 						for (int y = 0; y < 1100; y++) {
@@ -407,8 +451,7 @@ public class MasterWindowTests
 							}
 						}
 						inked_rows.Add( lowest );
-					}, 10 );
-					handler( "m_print_document_EndPrint" ).Invoke( window, new object[] { null, new System.Drawing.Printing.PrintEventArgs() } );
+					} );
 
 					Assert.Equal( 2, inked_rows.Count );
 					Assert.True( inked_rows[0] > 900, "the first page is full" );
