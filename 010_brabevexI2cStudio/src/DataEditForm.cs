@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Text;
-using brabevex.Miscellaneous;
 
 namespace brabevex.I2cStudio
 {

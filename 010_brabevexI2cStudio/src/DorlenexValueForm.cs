@@ -22,7 +22,7 @@ namespace brabevex.I2cStudio
 		private System.Windows.Forms.Panel m_col1_panel;
 		private System.Windows.Forms.Panel m_col2_panel;
 		private System.Windows.Forms.ComboBox m_numeric_value_combo_box;
-		private System.Windows.Forms.NumericUpDown m_numeric_value_up_down;
+		private System.Windows.Forms.TextBox m_numeric_value_up_down;
 		private System.Windows.Forms.TextBox m_string_value_text_box;
 		private System.Windows.Forms.TextBox	m_character_value_text_box;
 		private System.Windows.Forms.Label	m_info_text_label;
@@ -74,7 +74,7 @@ namespace brabevex.I2cStudio
 			this.m_col0_panel = new System.Windows.Forms.Panel();
 			this.m_col1_panel = new System.Windows.Forms.Panel();
 			this.m_col2_panel = new System.Windows.Forms.Panel();
-			this.m_numeric_value_up_down = new System.Windows.Forms.NumericUpDown();
+			this.m_numeric_value_up_down = new System.Windows.Forms.TextBox();
 			this.m_numeric_value_combo_box = new System.Windows.Forms.ComboBox();
 			this.m_string_value_text_box = new System.Windows.Forms.TextBox();
 			this.m_character_value_text_box = new System.Windows.Forms.TextBox();

@@ -17,7 +17,7 @@ using WeifenLuo.WinFormsUI.Docking;
 
 namespace brabevex.I2cStudio
 {
-    public class Framework : Form
+    public partial class Framework : Form
     {
         [DllImport("user32", EntryPoint="SendMessage", CharSet = CharSet.Auto)]
         static extern IntPtr SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam);

@@ -6,13 +6,10 @@ using brabevex.I2cApi.DotNet;
 
 namespace brabevex.I2cStudio
 {
+	using ELptName = Framework.ELptName;
+
 	public class LptDialog: System.Windows.Forms.Form
    {
-      /// <summary>
-      /// LPT_ERROR only marks a failed or invalid selection and has no radio button.
-      /// </summary>
-      public enum ELptName { NO_LPT, LPT1, LPT2, LPT3, LPT_ERROR }
-
       #region fields
       // additional variables
       private ELptName m_lptName;

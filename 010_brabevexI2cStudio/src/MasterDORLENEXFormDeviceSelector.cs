@@ -1,7 +1,7 @@
 #region Namespaces
 using System.Drawing;
 using System.Windows.Forms;
-using brabevex.I2cApi.DotNet.Board;
+using static brabevex.I2cApi.DotNet.Board;
 #endregion
 namespace brabevex.I2cStudio  {
 	/// <summary>

@@ -154,7 +154,7 @@ namespace brabevex.I2cStudio
         {
           // Kept as a clone so Cancel and Reset can restore the testcase as it was when the dialog
           // opened.
-          m_old_testcase = (NegativeTesterTestCase)value.Clone();
+          m_old_testcase = (NegativeTesterTestCase)value.Clone(null);
           c = m_current_control.Testcase.Configuration;
         }
         else
@@ -236,7 +236,7 @@ namespace brabevex.I2cStudio
       {
         // Assign a clone so m_old_testcase is never handed out and can restore again later. The
         // button's DialogResult.Cancel then closes the dialog.
-        m_current_control.Testcase = (NegativeTesterTestCase)m_old_testcase.Clone();
+        m_current_control.Testcase = (NegativeTesterTestCase)m_old_testcase.Clone(null);
       }
     }
 
@@ -246,7 +246,7 @@ namespace brabevex.I2cStudio
       // current testcase.
       if(m_old_testcase != null)
       {
-        m_current_control.Testcase = (NegativeTesterTestCase)m_old_testcase.Clone();
+        m_current_control.Testcase = (NegativeTesterTestCase)m_old_testcase.Clone(null);
       }
 
       SetControlsConfig( m_current_control.Testcase.Configuration);
@@ -296,7 +296,7 @@ namespace brabevex.I2cStudio
 
             if(old_control != null)
             {
-              old_testcase = (NegativeTesterTestCase)old_control.Testcase.Clone();
+              old_testcase = (NegativeTesterTestCase)old_control.Testcase.Clone(null);
             }
 
             // List index i and m_test_controls[i] refer to the same type, as InitConfigControls
@@ -320,7 +320,7 @@ namespace brabevex.I2cStudio
             // so nothing done during the switch changes it.
             if(old_control != null)
             {
-              old_control.Testcase = (NegativeTesterTestCase)old_testcase.Clone();
+              old_control.Testcase = (NegativeTesterTestCase)old_testcase.Clone(null);
             }
           }
           else

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using brabevex.I2cApi.DotNet;
+using brabevex.I2cStudio.TimeViewer;
 
 namespace brabevex.I2cStudio
 {

@@ -229,7 +229,7 @@ namespace brabevex.I2cStudio
         for(int i = 0; i < allBoards.Count; i++)
         {
           HardwareInfo hw_i2cstudio = allBoards[i];
-          if(hw_i2cstudio.board_type != BoardType.battery)
+          if(hw_i2cstudio.board_type != BoardType.UNKNOWN)
           {
             str.Append("serial_number[");
             str.Append(boardCounter);

@@ -28,5 +28,13 @@ namespace brabevex.I2cStudio
 
 		[DllImport("gdi32.dll")]
 		public static extern bool DeleteEnhMetaFile(IntPtr hemf);
+
+		/// <summary>
+		/// The system's default beep, which the data edit control sounds on a key it does not take.
+		/// </summary>
+		public static void Beep()
+		{
+			System.Media.SystemSounds.Beep.Play();
+		}
 	}
 }

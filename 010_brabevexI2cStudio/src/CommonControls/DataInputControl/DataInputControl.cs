@@ -48,7 +48,7 @@ namespace brabevex.I2cStudio.CommonControls.DataInputControl
 				if(m_bit_width == value) return;
 
 				m_bit_width = value;
-				m_binary_input_dialog.BitWidth = value;
+				m_binary_input_dialog.BitWidth = (brabevex.I2cStudio.DataBitWidth)value;
 				InitDataFields();
 				UpdateTextBox();
 			}
@@ -285,7 +285,7 @@ namespace brabevex.I2cStudio.CommonControls.DataInputControl
 			m_valid_keys_list.Add(Keys.OemQuestion);
 
 			m_binary_input_dialog = new DataInputDialog();
-			m_binary_input_dialog.BitWidth = m_bit_width;
+			m_binary_input_dialog.BitWidth = (brabevex.I2cStudio.DataBitWidth)m_bit_width;
 
 			InitDontCare();
 			UpdateTextBox();
@@ -607,7 +607,7 @@ namespace brabevex.I2cStudio.CommonControls.DataInputControl
 						m_dont_care_mask_uint = m_binary_input_dialog.DontCareMaskUInt;
 						break;
 				}
-				this.Format = m_binary_input_dialog.Format;
+				this.Format = (DataFormat)m_binary_input_dialog.Format;
 				UpdateTextBox();
 				if(DataInputChanged != null) DataInputChanged(this, null);
 			}

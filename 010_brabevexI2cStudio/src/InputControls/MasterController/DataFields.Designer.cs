@@ -8,8 +8,8 @@ namespace brabevex.I2cStudio.InputControls.MasterController
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.GroupBox groupBox3;
-		private brabevex.I2cStudio.InputControls.MasterController.DataInputControl dataInputControl1;
-		private brabevex.I2cStudio.InputControls.MasterController.DataInputControl dataInputControl2;
+		private brabevex.I2cStudio.CommonControls.DataInputControl.DataInputControl dataInputControl1;
+		private brabevex.I2cStudio.CommonControls.DataInputControl.DataInputControl dataInputControl2;
 		private System.Windows.Forms.TextBox textBox1;
 		private System.ComponentModel.Container components = null;
 
@@ -34,9 +34,9 @@ namespace brabevex.I2cStudio.InputControls.MasterController
 		private void InitializeComponent()
 		{
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.dataInputControl1 = new brabevex.I2cStudio.InputControls.MasterController.DataInputControl();
+			this.dataInputControl1 = new brabevex.I2cStudio.CommonControls.DataInputControl.DataInputControl();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.dataInputControl2 = new brabevex.I2cStudio.InputControls.MasterController.DataInputControl();
+			this.dataInputControl2 = new brabevex.I2cStudio.CommonControls.DataInputControl.DataInputControl();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.groupBox1.SuspendLayout();
@@ -57,10 +57,10 @@ namespace brabevex.I2cStudio.InputControls.MasterController
 			// 
 			// dataInputControl1
 			// 
-			this.dataInputControl1.BitWidth = brabevex.I2cStudio.InputControls.MasterController.DataBitWidth.BitWidth_16;
+			this.dataInputControl1.BitWidth = brabevex.I2cStudio.CommonControls.DataInputControl.DataBitWidth.BitWidth_16;
 			this.dataInputControl1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.dataInputControl1.EnableDontCare = false;
-			this.dataInputControl1.Format = brabevex.I2cStudio.InputControls.MasterController.DataFormat.Hexadecimal;
+			this.dataInputControl1.Format = brabevex.I2cStudio.CommonControls.DataInputControl.DataFormat.Hexadecimal;
 			this.dataInputControl1.Location = new System.Drawing.Point(3, 16);
 			this.dataInputControl1.Name = "dataInputControl1";
 			this.dataInputControl1.Size = new System.Drawing.Size(72, 21);
@@ -79,10 +79,10 @@ namespace brabevex.I2cStudio.InputControls.MasterController
 			// 
 			// dataInputControl2
 			// 
-			this.dataInputControl2.BitWidth = brabevex.I2cStudio.InputControls.MasterController.DataBitWidth.BitWidth_8;
+			this.dataInputControl2.BitWidth = brabevex.I2cStudio.CommonControls.DataInputControl.DataBitWidth.BitWidth_8;
 			this.dataInputControl2.Dock = System.Windows.Forms.DockStyle.Left;
 			this.dataInputControl2.EnableDontCare = false;
-			this.dataInputControl2.Format = brabevex.I2cStudio.InputControls.MasterController.DataFormat.Hexadecimal;
+			this.dataInputControl2.Format = brabevex.I2cStudio.CommonControls.DataInputControl.DataFormat.Hexadecimal;
 			this.dataInputControl2.Location = new System.Drawing.Point(3, 16);
 			this.dataInputControl2.Name = "dataInputControl2";
 			this.dataInputControl2.Size = new System.Drawing.Size(52, 21);

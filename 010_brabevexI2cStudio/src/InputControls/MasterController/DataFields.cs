@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using brabevex.I2cStudio.InputControls.MasterController;
+using brabevex.I2cStudio.CommonControls.DataInputControl;
 
 namespace brabevex.I2cStudio.InputControls.MasterController
 {
