@@ -187,13 +187,14 @@ namespace brabevex.I2cApi.Cpp
 			return crc;
 		}
 
-		// ARP commands (SMBus 2.0): 0x01 prepare, 0x02 reset, 0x03 get UDID, 0x04 assign address
+		// ARP commands (SMBus 2.0): 0x01 prepare, 0x02 reset, 0x03 get UDID, 0x04 assign address;
+		// directed to the slave's address: address << 1 reset, (address << 1) | 1 get UDID
 		void ArpReceive( byte data ) {
 			if (!m_have_command) { m_command = data; m_have_command = true; } else { m_arp_rx.Add( data ); }
 		}
 
 		byte ArpTransmit() {
-			if (m_command != 0x03 || m_arp_resolved) { return 0xFF; }
+			if ((m_command != 0x03 || m_arp_resolved) && m_command != ((m_slave_address << 1) | 1)) { return 0xFF; }
 			int i = m_arp_tx++;
 			if (i == 0) { return 17; }
 			if (i <= 16) { return Udid[i - 1]; }
@@ -201,7 +202,7 @@ namespace brabevex.I2cApi.Cpp
 		}
 
 		void ArpCommit() {
-			if (m_command == 0x01 || m_command == 0x02) {
+			if (m_command == 0x01 || m_command == 0x02 || m_command == m_slave_address << 1) {
 				m_arp_resolved = false;
 			} else if (m_command == 0x04 && m_arp_rx.Count == 18 && m_arp_rx[0] == 17) {
 				for (int i = 0; i < 16; ++i) {

@@ -134,6 +134,12 @@ public class AdapterJobsTests
 				Assert.Null( arp.GetUdid() );
 				Assert.Equal( new byte[] { 0x5A }, WriteAndReadBack( board, assigned, 0x01, 0x5A ) );
 				Assert.Throws<ExceptionMasterAddress>( () => board.Master.TransferData( new MasterMessageRx( Slave, 1 ) ) );
+				// the directed commands reach the device at the address it was given
+				SmbArpMaster.Udid directed = new SmbArpMaster.Udid();
+				arp.GetUdid( assigned, directed );
+				Assert.Equal( udid.RawUdid, directed.RawUdid );
+				arp.ResetDevice( assigned );
+				Assert.NotNull( arp.GetUdid() );
 			} finally {
 				arp.AssignAddress( udid, Slave );
 			}
