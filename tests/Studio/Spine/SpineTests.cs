@@ -127,30 +127,6 @@ public class SpineTests
 	}
 
 	[Fact]
-	public void RegistrationDialogListsTheFeaturesOfABoardWithoutContractAsNotAvailable()
-	{
-		OnSta(() =>
-		{
-			using (LicenseDialog dialog = new LicenseDialog())
-			using (Board board = new Board())
-			{
-				Call(dialog, "OnLoad", EventArgs.Empty);
-				HardwareInfo info = board.ListOfBoards[0];
-				Call(dialog, "FillListView", info);
-				ListView list = (ListView) typeof(LicenseDialog).GetField("m_listview_licenses", Private).GetValue(dialog);
-				Assert.Equal(6, list.Items.Count);
-				foreach (ListViewItem item in list.Items)
-				{
-					Assert.Equal("not_available", item.ImageKey);
-				}
-				// The date this version requires, as the dialog reads it from the API and the board reports it.
-				Label required = (Label) typeof(LicenseDialog).GetField("m_lbl_req_license", Private).GetValue(dialog);
-				Assert.EndsWith(" " + info.RequiredServiceContract.ToShortDateString() + ".", required.Text);
-			}
-		});
-	}
-
-	[Fact]
 	public void ForwardedAndDroppedFilesOpenByTheirExtensionAndSaveAllWritesThem()
 	{
 		string dir = TempDir();

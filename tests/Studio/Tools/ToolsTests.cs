@@ -188,12 +188,16 @@ public class ToolsTests
 			board.StoreLicenseData( new byte[] { 0x01, 0x02, 0x03 }, true );
 		}
 		using (LicenseDialog dialog = new LicenseDialog()) {
+			dialog.GetType().GetMethod( "OnLoad", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( dialog, new object[] { EventArgs.Empty } );
 			dialog.GetType().GetMethod( "FillListView", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( dialog, new object[] { info } );
 			ListView list = Field<ListView>( dialog, "m_listview_licenses" );
 
 			Assert.Equal( new[] { "Master", "Master High-Speed", "Tracer", "ADC", "Negative Tester", "Labview" },
 				list.Items.Cast<ListViewItem>().Select( item => item.SubItems[1].Text ) );
 			Assert.All( list.Items.Cast<ListViewItem>(), item => Assert.Equal( "Feature not available", item.SubItems[2].Text ) );
+			// no contract is older than the date this version requires, which the dialog shows as the board reports it
+			Assert.All( list.Items.Cast<ListViewItem>(), item => Assert.Equal( "not_available", item.ImageKey ) );
+			Assert.EndsWith( " " + info.RequiredServiceContract.ToShortDateString() + ".", Field<Label>( dialog, "m_lbl_req_license" ).Text );
 		}
 		Assert.Equal( new byte[] { 0x01, 0x02, 0x03 }, Sim.StoredLicenseData.Last() );
 		Assert.False( Sim.HasLicense( "master" ) );
