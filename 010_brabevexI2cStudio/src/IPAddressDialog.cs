@@ -643,7 +643,7 @@ namespace brabevex.I2cStudio
 			m_schedulers_list = (I2cApi.DotNet.BoardRemote.Schedulers)schedulers_list_org.Clone();
 			m_schedulers_list_org = (I2cApi.DotNet.BoardRemote.Schedulers)m_schedulers_list.Clone();
 			m_board_remote_obj = new I2cApi.DotNet.BoardRemote();
-			m_board_remote_obj.OnSchedulerStatusChanged += new brabevex.I2cApi.DotNet.BoardRemote.EventHandler(m_board_remote_obj_OnSchedulerStatusChanged);
+			m_board_remote_obj.SchedulerStatusChanged += new EventHandler(m_board_remote_obj_OnSchedulerStatusChanged);
 		}
 
 		private void InitDialog()
@@ -664,7 +664,7 @@ namespace brabevex.I2cStudio
 		/// thread, and it needs a window handle, which is why nothing is done before the form is
 		/// created.
 		/// </summary>
-		private void m_board_remote_obj_OnSchedulerStatusChanged(I2cApi.DotNet.BoardRemote board_remote)
+		private void m_board_remote_obj_OnSchedulerStatusChanged(object sender, EventArgs e)
 		{
 			if(!Created)
 			{
@@ -1171,7 +1171,7 @@ namespace brabevex.I2cStudio
 				// m_schedulers_list.
 				item.Tag = m_schedulers_list[loop];
 
-				String status = m_schedulers_list[loop].status;
+				String status = m_schedulers_list[loop].Status;
 				String remote_address = m_schedulers_list[loop].remote_address;
 
 				// "OK" maps to image 0, m_connecting_board to image 2, and any other status to
