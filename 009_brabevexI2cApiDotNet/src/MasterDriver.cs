@@ -21,7 +21,8 @@ namespace brabevex.I2cApi.DotNet
 			public bool ContinueMaster { get; set; }
 		}
 
-		/// Raised after each message of a list, like OnTransferDataStatus
+		/// Raised after each message of a list, like OnTransferDataStatus, with the bytes of the list
+		/// done so far (address bytes counted) and those of the whole list
 		public event EventHandler<TransferDataStatusEventArgs> TransferDataStatus;
 
 		unsafe internal Master( CMaster *master ) {
@@ -51,6 +52,10 @@ namespace brabevex.I2cApi.DotNet
 		/// ExceptionMasterIncompleteTx when it does not acknowledge all bytes sent.
 		unsafe public void TransferData( MasterMessageList msgs ) {
 			SimulatedBoard bus = m_master->Sim;
+			uint pos = 0, max = 0;
+			for (int i = 0; i < msgs.Count; ++i) {
+				max += Positions( msgs, i );
+			}
 			try {
 				for (int i = 0; i < msgs.Count; ++i) {
 					MasterMessage msg = msgs.GetItemAsMasterMessage( i );
@@ -75,7 +80,8 @@ namespace brabevex.I2cApi.DotNet
 							++tx.BytesTransferred;
 						}
 					}
-					if (!TriggerTransferDataStatus( (uint)i + 1, (uint)msgs.Count )) {
+					pos += Positions( msgs, i );
+					if (!TriggerTransferDataStatus( pos, max )) {
 						break;
 					}
 				}
@@ -119,6 +125,15 @@ namespace brabevex.I2cApi.DotNet
 				continue_master = continue_master && e.ContinueMaster;
 			}
 			return continue_master;
+		}
+
+		/// Bytes of message i in the position of TransferDataStatus: its data bytes and its address
+		/// bytes, two for a 10 bit address unless it repeats the 10 bit address of the message before
+		private static uint Positions( MasterMessageList msgs, int i ) {
+			MasterMessage msg = msgs.GetItemAsMasterMessage( i );
+			MasterMessageRx rx = msg as MasterMessageRx;
+			bool repeated = i > 0 && msg.Address == msgs.GetItemAsMasterMessage( i - 1 ).Address;
+			return (msg.Address.IsTenBitAddress && !repeated ? 2u : 1u) + (rx != null ? rx.NumberOfBytes : (uint)msg.Data.Count);
 		}
 
 		/// Sends the address byte(s) of a 7 or 10 bit address; true when acknowledged

@@ -82,6 +82,10 @@ public class MasterWindowTests
 					window.Document.Add( I2c( "Read", Tx( 0x20 ), rx ) );
 					window.SchedulerList = LocalScheduler();
 					window.HardwareInfo = hwinfo;
+					window.Size = new System.Drawing.Size( 1000, 600 );
+					window.Show();
+					string last_row = null;
+					Find<AdvancedLister>( window ).RowNeeded += ( sender, e ) => { if (e.Row.Index == 1) last_row = RowTexts( e.Row ); };
 					PumpUntil( () => window.MenuStatus.m_master_menu_items[LocalMenuItemStatus.MasterMenuItems.START].ItemState == MenuItemStatus.EnableState.ENABLED );
 
 					window.StartMaster();
@@ -91,6 +95,11 @@ public class MasterWindowTests
 					MasterResultListItemI2c read = (MasterResultListItemI2c)window.ResultView[1];
 					Assert.Equal( MasterResultViewController.EIconType.OK, read.StatusIcon );
 					Assert.Equal( new byte[] { 0xA1, 0xB2 }, read.RxDataBytes[1] );
+					// the last row, drawn again after the run, shows the bytes its messages transferred
+					last_row = null;
+					window.Refresh();
+					PumpUntil( () => last_row != null );
+					Assert.Equal( "Read 0x50 Data 20  Length 1/1 Bytes 0x50 Data A1 B2  Length 2/2 Bytes 1", last_row );
 				}
 			} finally {
 				SimulatedAdapter.Boards[0].SetLicense( "master", false );
@@ -268,6 +277,18 @@ public class MasterWindowTests
 	static MasterResultViewController.EIconType Result( MasterFunctionWindow window, int row )
 	{
 		return window.ResultView.GetBasicApiCommand( window.ResultView[row] ).ResultIcon;
+	}
+
+	/// The texts a row of the result lister draws, in the order drawn
+	static string RowTexts( AdvListerRow row )
+	{
+		System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+		System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+		foreach (object item in (IEnumerable)typeof( AdvListerRow ).GetField( "m_items", flags ).GetValue( row )) {
+			string text = (string)item.GetType().GetField( "Text" ).GetValue( item );
+			if (!string.IsNullOrEmpty( text )) texts.Add( text );
+		}
+		return string.Join( " ", texts );
 	}
 
 	static T Find<T>( Control control ) where T : Control
