@@ -93,6 +93,11 @@ public class DorlenexTests
 				Assert.Equal( -10.5, ds75.THYST );
 				// the register holds the value MSB first, as the chip sends it
 				Assert.Equal( new byte[] { 0xF5, 0x80 }, new[] { SimulatedAdapter.Boards[0].Memory[2], SimulatedAdapter.Boards[0].Memory[3] } );
+				// the DS1307 keeps its time in BCD: 45 s is 0x45 in the seconds register
+				Ds1307 rtc = new Ds1307( board, slave, DorlenexDir() );
+				rtc.Seconds = 45;
+				Assert.Equal( 0x45, SimulatedAdapter.Boards[0].Memory[0] );
+				Assert.Equal( 45, rtc.Seconds );
 			}
 		} finally {
 			SimulatedAdapter.Boards[0].SetLicense( "dorlenex", false );

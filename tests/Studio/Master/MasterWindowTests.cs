@@ -329,7 +329,7 @@ public class MasterWindowTests
 					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 0 ) );
 					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 1 ) );
 					Assert.Equal( MasterResultViewController.EIconType.OK, Result( window, 2 ) );
-					Assert.Equal( 42, SimulatedAdapter.Boards[0].Memory[0] );
+					Assert.Equal( 0x42, SimulatedAdapter.Boards[0].Memory[0] );   // seconds are BCD
 				}
 			} finally {
 				File.Delete( file );
