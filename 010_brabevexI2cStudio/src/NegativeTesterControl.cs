@@ -414,6 +414,8 @@ namespace brabevex.I2cStudio
             {
                 m_uc_config.SetTestcase(m_testcases[m_lst_testcases.SelectedIndices[0]]);
             }
+            // the configuration takes edits only once a test case is set: it is there for the selected one alone
+            m_uc_config.Parent = (m_lst_testcases.SelectedIndices.Count > 0) ? m_split.Panel2 : null;
         }
 
         private void m_uc_config_ConfigChanged(object sender, EventArgs e)
@@ -440,6 +442,7 @@ namespace brabevex.I2cStudio
             if (disposing)
             {
                 m_timer.Dispose();
+                m_uc_config.Dispose();
                 if (m_run_thread != null && m_state == State.RUNNING)
                 {
                     m_state = State.STOPPING;
@@ -468,7 +471,6 @@ namespace brabevex.I2cStudio
             this.m_split.Name = "m_split";
             this.m_split.Panel1.Controls.Add(this.m_lst_testcases);
             this.m_split.Panel1.Controls.Add(this.m_pnl_buttons);
-            this.m_split.Panel2.Controls.Add(this.m_uc_config);
             this.m_split.Size = new System.Drawing.Size(900, 600);
             this.m_split.SplitterDistance = 280;
             // 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using brabevex.I2cApi.Cpp;
 using brabevex.I2cApi.DotNet;
 using brabevex.I2cStudio;
@@ -58,6 +60,24 @@ public class NegativeTesterTests
 			Assert.Equal( new byte[] { 0x10, 0x11, 0x12 }, testcases[0].Configuration.MasterTransmitterData.ByteArray );
 			Assert.False( window.WriteConfigurationNecessary );
 		}
+	}
+
+	[Fact]
+	public void WindowWithoutTestCaseCloses()
+	{
+		// Mono validates every box of a closing window; the studio logs what that throws, as log does here
+		ThreadExceptionEventHandler log = ( sender, e ) => { };
+		Gui.Run( () => {
+			Application.ThreadException += log;
+			try {
+				NegativeTesterFunctionWindow window = new NegativeTesterFunctionWindow();
+				window.Show();
+				window.Close();
+				Assert.True( window.IsDisposed );
+			} finally {
+				Application.ThreadException -= log;
+			}
+		} );
 	}
 
 	[Fact]
