@@ -152,6 +152,8 @@ namespace brabevex.I2cStudio
             Controls.Add(m_txt_value);
             Controls.Add(m_lbl_name);
             Height = m_txt_value.Height;
+            // the docked children give no preferred height: an auto-sized row gets the text box's at least
+            MinimumSize = new System.Drawing.Size(0, m_txt_value.Height);
         }
 
         public MasterDataCommandDorlenex Command { get; set; }

@@ -361,8 +361,8 @@ public class MasterWindowTests
 		} );
 	}
 
-	/// Ctrl+C and Ctrl+V in the explorer put a copy of a DORLENEX command after it, mapped and
-	/// enabled as the original, so it runs with the list
+	/// The editor of a DORLENEX command shows every value of its group; Ctrl+C and Ctrl+V in the
+	/// explorer put a copy of the command after it, mapped and enabled as the original, so it runs with the list
 	[Fact]
 	public void PastedDorlenexCommandRunsLikeTheCopiedOne()
 	{
@@ -380,6 +380,10 @@ public class MasterWindowTests
 					MasterExplorer explorer = Find<MasterExplorer>( window );
 					TreeView tree = Find<TreeView>( explorer );
 					tree.SelectedNode = tree.Nodes[0].Nodes[0];
+					// its editor shows the Seconds group: CH and Seconds, each in a row as high as its text box at least
+					Control rows = Find<DorlenexInputMask>( window ).Parent;
+					Assert.Equal( 2, rows.Controls.Count );
+					foreach (Control row in rows.Controls) Assert.InRange( row.Height, Find<TextBox>( row ).Height, rows.Height );
 					System.Reflection.MethodInfo key = typeof( MasterExplorer ).GetMethod( "ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance );
 					Message down = Message.Create( IntPtr.Zero, 0x100, IntPtr.Zero, IntPtr.Zero );
 					key.Invoke( explorer, new object[] { down, Keys.Control | Keys.C } );
