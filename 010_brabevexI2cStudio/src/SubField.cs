@@ -181,7 +181,7 @@ namespace brabevex.I2cStudio
             DefaultValue = 0;
             m_reg = m_bit_ofs = m_bit_ofs_2 = m_bit_len_2 = 0;
             m_bit_len = 8;
-            m_texts.Clear();
+            ClearListBoxTexts();
             m_mult_values.Clear();
         }
 
