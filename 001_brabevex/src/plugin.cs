@@ -578,6 +578,7 @@ public sealed class PlugIn : PlugInInterface
         if(!m_addr_pnt_valid) {
             return;
         }
+        m_addr_pnt_valid = false;
 
         List<byte> adata = new List<byte>();
 

@@ -457,6 +457,7 @@ namespace brabevex
 			{
 				return;
 			}
+			AddrPntValid = false;
 		
 			ArrayListByte buf = new ArrayListByte();
 			// Only the first 128 bytes are used. Any extension bytes read in the same transaction
