@@ -1455,7 +1455,7 @@ namespace brabevex.I2cStudio
         private double BinaryFraction2Double(ushort val, byte length)
         {
             double ret = 0;
-            for (int i = length - 1; i > 0; i--)
+            for (int i = length - 1; i >= 0; i--)
             {
                 if ((val & (1 << i)) != 0)
                 {
@@ -1476,7 +1476,7 @@ namespace brabevex.I2cStudio
                 throw new System.ArgumentException();
             double tmp = val;
             int ret = 0;
-            for (int i = length - 1; i > 0; i--)
+            for (int i = length - 1; i >= 0; i--)
             {
                 if (tmp >= Math.Pow(0.5, (length - i)))
                 {

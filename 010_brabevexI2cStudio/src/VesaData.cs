@@ -328,7 +328,7 @@ namespace brabevex.I2cStudio
         {
             double r = 0;
 
-            for (int i = length - 1; i > 0; --i)
+            for (int i = length - 1; i >= 0; --i)
                 if (0 != (val & (1 << i)))
                     r += Math.Pow(0.5, (double)(length - i));
 
@@ -347,7 +347,7 @@ namespace brabevex.I2cStudio
             double t = val;
             int r = 0;
 
-            for (int i = length - 1; i > 0; i--)
+            for (int i = length - 1; i >= 0; i--)
                 if (t >= Math.Pow(0.5, (double)(length - i)))
                 {
                     t -= Math.Pow(0.5, (double)(length - i));

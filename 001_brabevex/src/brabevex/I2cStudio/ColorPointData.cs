@@ -92,7 +92,7 @@ namespace brabevex.I2cStudio
         {
             double res = 0.0;
 
-            for(int i = length - 1; i > 0; --i) {
+            for(int i = length - 1; i >= 0; --i) {
                 if((val & 1 << i) != 0) {
                     res += Math.Pow(0.5, length - i);
                 }
@@ -113,7 +113,7 @@ namespace brabevex.I2cStudio
             double int_val      = val;
             UInt16 res         = 0;
 
-            for(int i = length - 1; i > 0; --i) {
+            for(int i = length - 1; i >= 0; --i) {
                 if(int_val >= Math.Pow(0.5, length - i)) {
                     int_val -= Math.Pow(0.5, length - i);
                     res     |= (UInt16)(1 << i);
