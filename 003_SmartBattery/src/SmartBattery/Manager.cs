@@ -514,9 +514,9 @@ namespace SmartBattery
 
          if (msg.Type == SmbTracerMessage.MessageType.READ_WORD)
          {
-            // The text here maps a 0 bit to "AC: present" and a 1 bit to "AC: not present".
+            // The text here maps a 0 bit to "AC: not present" and a 1 bit to "AC: present".
             OutputBit (msg, 0, 9,
-               "AC Present", "AC: present", "AC: not present",
+               "AC Present", "AC: not present", "AC: present",
 					result);
          }
          else
