@@ -105,7 +105,7 @@ internal sealed class Tmp100
         // Alert states depends on the Polarity bit, bit 2.
         if (msg.Type == SmbTracerMessage.MessageType.WRITE_BYTE)
               m_formatter.OutputValueAsBits(msg, 7, 7,     "One-Shot", "false", "true");
-        else if ((msg.data_byte & 4) == 0)
+        else if ((msg.data_byte & 4) != 0)
               m_formatter.OutputValueAsBits(msg, 7, 7,     "Alert",   "T < T_Low", "T >= T_High");
         else
               m_formatter.OutputValueAsBits(msg, 7, 7,     "Alert",   "T >= T_High", "T < T_Low");
