@@ -584,9 +584,9 @@ public class Adp5520
     {
         get
         {
-            // This field is read through group 0, the device mode message, not through group 35
-            // where the other level 2 key release bits are read.
-            return (TypeKrIntStat)__GetValueUInt(0, "value__key_release_interrupt_status_2_kr_i_istat");
+            // This field is read through group 35, together with the other level 2 key release
+            // bits.
+            return (TypeKrIntStat)__GetValueUInt(35, "value__key_release_interrupt_status_2_kr_i_istat");
         }
     }
 
