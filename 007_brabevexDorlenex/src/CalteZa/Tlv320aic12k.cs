@@ -329,18 +329,18 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 		}
 		/// <summary>
-		/// This field is in slot 0 with the control 1 fields, unlike the other Control2 fields,
-		/// which use slot 1. So it is read and written with control 1 in one transfer.
+		/// This field is in slot 1 with the other Control2 fields. So it is read and written
+		/// with control 2 in one transfer.
 		/// </summary>
 		public TypeControl2Host Control2HPC
 		{
 			get
 			{
-				return (TypeControl2Host) __GetValueUInt(0, "value__control2_hpc");
+				return (TypeControl2Host) __GetValueUInt(1, "value__control2_hpc");
 			}
 			set
 			{
-				__SetValueUInt(0, "value__control2_hpc", (uint) value);
+				__SetValueUInt(1, "value__control2_hpc", (uint) value);
 			}
 		}
 		public TypeControl2Turbo Control2TURBO
