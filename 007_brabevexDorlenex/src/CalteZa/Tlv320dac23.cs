@@ -166,8 +166,8 @@ namespace brabevex.Dorlenex.CalteZa
         }
 
         public enum TypePowerDownOut : byte {
-            OutputsOff = 0x00,
-            OutputsOn = 0x01,
+            OutputsOff = 0x01,
+            OutputsOn = 0x00,
         }
 
         public enum TypePowerDownDac : byte {
