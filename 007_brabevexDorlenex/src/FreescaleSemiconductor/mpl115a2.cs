@@ -67,8 +67,8 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
 
         public double C12Coefficient
         {
-            // Scaled by 1/8192, the same as B1, e.g. a raw value of 4096 gives 0.5.
-            get { return __GetValueInt( 5, "value__c12_coefficient" ) * ( 1.0 / 8192.0 ); }
+            // Scaled by 1/4194304 (2^22), e.g. a raw value of 4096 gives 1/1024.
+            get { return __GetValueInt( 5, "value__c12_coefficient" ) * ( 1.0 / 4194304.0 ); }
         }
 
         /// <summary>
