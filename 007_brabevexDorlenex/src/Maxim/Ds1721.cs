@@ -240,13 +240,18 @@ namespace brabevex.Dorlenex.Maxim
 		private void __TriggerValueEmpty(int idx)
 		{
           // No data is changed. The command slot's current buffer is sent or queued.
+          // A queued start or stop replaces a queued entry of the other command.
+          if (m_tx_auto_flush == false)
+          {
+              m_tx_flush_needed[idx == 4 ? 5 : 4] = false;
+          }
           __TransferDataTx(idx);
 		} // __TriggerValueEmpty
 
 		public void Flush()
 		{
-			// Slots go out in index order. A queued stop in slot 5 goes after a queued start in
-			// slot 4, whatever order the calls came in.
+			// Slots go out in index order. Only the latest of a queued start in slot 4 and a
+			// queued stop in slot 5 remains queued.
 			for (int idx = 0; idx < m_tx_flush_needed.Length; idx++)
 			{
 				if (m_tx_flush_needed[idx] == true)

@@ -365,6 +365,9 @@ namespace brabevex.Dorlenex.Maxim
         /// <param name="idx">Index of the message holders</param>
         private void                __TriggerValueEmpty(int idx)
         {
+            // A queued start (index 0) or stop (index 1) replaces a queued entry of the other command.
+            if (idx < 2 && false == this.m_tx_auto_flush)
+                m_tx_flush_needed[1 - idx] = false;
             this.__TransferDataTx(idx);
         }
         #endregion
