@@ -1352,13 +1352,13 @@ namespace brabevex.Dorlenex.Maxim
         }
 
         /// <summary>
-        /// Member 0 is SBIASAlwaysOn and member 1 is the synchronized mode. This is the reverse of
-        /// the 1/0 table above, and the cast writes the member's position.
+        /// SBIASAlwaysOn is code 1 and the synchronized mode is code 0, as in the 1/0 table
+        /// above, and the cast writes the member's value.
         /// </summary>
         public enum TypeAlcControl1Sbias : byte
         {
-            SBIASAlwaysOn,
-            SBIASMeasurementCycleIsSynchronized
+            SBIASAlwaysOn = 1,
+            SBIASMeasurementCycleIsSynchronized = 0
         }
 
 
