@@ -196,7 +196,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       // The unsigned remote reading has a finer scale of 1/32 degree, so a raw value of 800 gives
       // 25.0. The signed and unsigned fields share slot 7.
-      get { return ((double)__GetValueInt(7, "value__remote_1_temperature__unsigned"))/32; }
+      get { return ((double)__GetValueUInt(7, "value__remote_1_temperature__unsigned"))/32; }
     }
     
     public double Remote2TemperatureSigned
@@ -207,7 +207,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     
     public double Remote2TemperatureUnsigned
     {
-      get { return ((double)__GetValueInt(8, "value__remote_2_temperature__unsigned"))/32; }
+      get { return ((double)__GetValueUInt(8, "value__remote_2_temperature__unsigned"))/32; }
     }
     
     public byte ManufacturerID
