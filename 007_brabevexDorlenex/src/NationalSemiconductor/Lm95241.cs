@@ -311,9 +311,9 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       get
       {
-        // Read through get_DataAsInt despite the unsigned name. Steps are 1/32 degree, so a raw
+        // Read through get_DataAsUInt. Steps are 1/32 degree, so a raw
         // 1600 gives 50.0.
-        return (double)__GetValueInt(7, "value__remote_1_temperature__unsigned") * 0.03125;
+        return (double)__GetValueUInt(7, "value__remote_1_temperature__unsigned") * 0.03125;
       }
     }
     
@@ -329,7 +329,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       get
       {
-        return (double)__GetValueInt(8, "value__remote_2_temperature__unsigned") * 0.03125;
+        return (double)__GetValueUInt(8, "value__remote_2_temperature__unsigned") * 0.03125;
       }
     }
     
