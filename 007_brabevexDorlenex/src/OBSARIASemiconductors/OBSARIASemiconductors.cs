@@ -387,9 +387,9 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         }
         public enum TypeConversionRate : byte
         {
-            ConversionsPerSecond10 = 0,
-            ConversionsPerSecond0125 = 1,
-            ConversionsPerSecond1 = 2,
+            ConversionsPerSecond10 = 2,
+            ConversionsPerSecond0125 = 0,
+            ConversionsPerSecond1 = 1,
             ConversionsPerSecond30 = 3,
         }
         /// <summary>
