@@ -81,8 +81,8 @@ public class Pmbus
   //------------------------------------------------------------------------------
   public enum TypeCapabilitySmbalert: byte
   {	// BEGIN enum TypeCapabilitySmbalert
-		Supported                                              = 0, // = 0x00, "SMBALERT pin is provided by the device"
-		NotSupported                                           = 1, // = 0x01, ""
+		Supported                                              = 1, // = 0x01, "SMBALERT pin is provided by the device"
+		NotSupported                                           = 0, // = 0x00, ""
 	}	// END enum TypeCapabilitySmbalert
 
   //------------------------------------------------------------------------------
@@ -648,7 +648,7 @@ public class Pmbus
 
   public Pmbus.TypeCapabilitySmbalert CAPABILITYSMBALERT
   {	// BEGIN CAPABILITYSMBALERT
-    // Here 0 means the pin is provided and 1 means it is not.
+    // Here 1 means the pin is provided and 0 means it is not.
     get { return (Pmbus.TypeCapabilitySmbalert)(byte)__GetValueUInt(17, "value__capability_smbalert"); }
   }	// END CAPABILITYSMBALERT
 
