@@ -50,7 +50,7 @@ public class M41t64 {
   
   public enum TypeRpt : byte {
     OncePerYear = 0,
-    OncePerMonth = 22,
+    OncePerMonth = 16,
     OncePerDay = 24,
     OncePerHour = 28,
     OncePerMinute = 30,
