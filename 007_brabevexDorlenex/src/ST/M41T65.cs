@@ -31,7 +31,7 @@ public class M41t65 {
   
   public enum TypeRpt : byte {
     OncePerYear = 0,
-    OncePerMonth = 22,
+    OncePerMonth = 16,
     OncePerDay = 24,
     OncePerHour = 28,
     OncePerMinute = 30,
