@@ -28,7 +28,7 @@ namespace brabevex.Dorlenex.ST
         public enum TypeRpt : byte
         {
             OncePerYear = 0,
-            OncePerMonth = 22,
+            OncePerMonth = 16,
             OncePerDay = 24,
             OncePerHour = 28,
             OncePerMinute = 30,
