@@ -354,7 +354,7 @@ namespace brabevex.Dorlenex.ST
 		public Touch TOUCHBYTEHCH9 { get { return (Touch)__GetValueUInt(85, "value__touch_byte_h_ch9"); } }
 		public Touch TOUCHBYTEHCH10 { get { return (Touch)__GetValueUInt(85, "value__touch_byte_h_ch10"); } }
 		public Touch TOUCHBYTEHCH11 { get { return (Touch)__GetValueUInt(85, "value__touch_byte_h_ch11"); } }
-		public byte INTPENDINGA21 { get { return (byte)__GetValueUInt(85, "value__int_pending_a21"); } }
+		public byte INTPENDINGA21 { get { return (byte)__GetValueUInt(86, "value__int_pending_a21"); } }
 		public byte INTPENDINGEOC { get { return (byte)__GetValueUInt(86, "value__int_pending_eoc"); } }
 		public byte INTPENDINGI2A { get { return (byte)__GetValueUInt(86, "value__int_pending_i2a"); } }
 		public byte INTPENDINGTouch { get { return (byte)__GetValueUInt(86, "value__int_pending_touch"); } }
