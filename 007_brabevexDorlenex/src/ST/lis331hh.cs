@@ -802,7 +802,7 @@ namespace brabevex.Dorlenex.ST
     {
       get
       {
-        return (IntSrc)(byte)__GetValueUInt(19, "value__int2_src_z2");
+        return (IntSrc)(byte)__GetValueUInt(19, "value__int2_src_zl");
       }
     }
     public IntSrc INT2SRCYH
