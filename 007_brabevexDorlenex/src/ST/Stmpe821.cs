@@ -279,9 +279,9 @@ namespace brabevex.Dorlenex.ST
         public byte CALINTERVAL              { get { return (byte)     __GetValueUInt(20, "value__cal_interval"          ); }        set {     __SetValueUInt(20, "value__cal_interval"          , value); __TransferDataTx(20); } }
         public byte INTEGRATIONTIME          { get { return (byte)     __GetValueUInt(21, "value__integration_time"      ); }        set {     __SetValueUInt(21, "value__integration_time"      , value); __TransferDataTx(21); } }
         /// <summary>
-        /// Shares group 21 with INTEGRATIONTIME, so a write to either sends both cached values.
+        /// Shares group 22 with the other CTRL fields, so a write to any of them sends all their cached values.
         /// </summary>
-        public byte CTRLHDCU                 { get { return (byte)     __GetValueUInt(21, "value__ctrl_hdc_u"            ); }        set {     __SetValueUInt(21, "value__ctrl_hdc_u"            , value); __TransferDataTx(21); } }
+        public byte CTRLHDCU                 { get { return (byte)     __GetValueUInt(22, "value__ctrl_hdc_u"            ); }        set {     __SetValueUInt(22, "value__ctrl_hdc_u"            , value); __TransferDataTx(22); } }
         public byte CTRLF2A                  { get { return (byte)     __GetValueUInt(22, "value__ctrl_f2a"              ); }        set {     __SetValueUInt(22, "value__ctrl_f2a"              , value); __TransferDataTx(22); } }
         public byte CTRLHDCC                 { get { return (byte)     __GetValueUInt(22, "value__ctrl_hdc_c"            ); }        set {     __SetValueUInt(22, "value__ctrl_hdc_c"            , value); __TransferDataTx(22); } }
         public byte CTRLHOLD                 { get { return (byte)     __GetValueUInt(22, "value__ctrl_hold"             ); }        set {     __SetValueUInt(22, "value__ctrl_hold"             , value); __TransferDataTx(22); } }

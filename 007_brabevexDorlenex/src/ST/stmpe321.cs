@@ -584,11 +584,11 @@ namespace brabevex.Dorlenex.ST
 		{
 			get 
 			{
-				return (byte)__GetValueUInt(21, "value__ctrl_hdc_u");  
+				return (byte)__GetValueUInt(22, "value__ctrl_hdc_u");  
 			}
 			set 
 			{
-				__SetValueUInt(21, "value__ctrl_hdc_u", value);  
+				__SetValueUInt(22, "value__ctrl_hdc_u", value);  
 			}
 		}
 
