@@ -997,13 +997,12 @@ namespace brabevex.Dorlenex.ST
 		{
 			get
 			{
-				// This field is in message 37, the FIFO_TH group, not in message 38 with the other
-				// FIFO_CTRL_STA fields. A write sends the current FIFOTH image along with it.
-				return (byte)__GetValueUInt(37, "value__fifo_ctrl_sta_fifo_reset");
+				// This field is in message 38 with the other FIFO_CTRL_STA fields.
+				return (byte)__GetValueUInt(38, "value__fifo_ctrl_sta_fifo_reset");
 			}
 			set
 			{
-				__SetValueUInt(37, "value__fifo_ctrl_sta_fifo_reset", value);
+				__SetValueUInt(38, "value__fifo_ctrl_sta_fifo_reset", value);
 			}
 		}
 		public byte FIFOCTRLSTAFIFOOFLOW

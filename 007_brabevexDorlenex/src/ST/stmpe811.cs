@@ -430,8 +430,8 @@ namespace brabevex.Dorlenex.ST
 
         public byte FIFOSTAFIFORESET
         {
-            get { return (byte)this.__GetValueUInt(37, "value__fifo_sta_fifo_reset"); }
-            set { this.__SetValueUInt(37, "value__fifo_sta_fifo_reset", (uint) value); }
+            get { return (byte)this.__GetValueUInt(38, "value__fifo_sta_fifo_reset"); }
+            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_reset", (uint) value); }
         }
 
         public byte FIFOSTAFIFOOFLOW
