@@ -260,8 +260,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics {
             set { __SetValueUInt(100, "value__generic_comparator_dcmp2_ena", (Byte) value); }
         }
         public TypeGenericComparatorDcmp1 GenericComparatorDCMP0ENA {
-            get { return (TypeGenericComparatorDcmp1) __GetValueUInt(100, "value__generic_comparator_dcmp0_ena"); }
-            set { __SetValueUInt(100, "value__generic_comparator_dcmp0_ena", (Byte) value); }
+            get { return (TypeGenericComparatorDcmp1) __GetValueUInt(100, "value__generic_comparator_dcmp1_ena"); }
+            set { __SetValueUInt(100, "value__generic_comparator_dcmp1_ena", (Byte) value); }
         }
         /// <summary>
         /// Register 101 is the first of four identical comparator registers. Each one has a source
