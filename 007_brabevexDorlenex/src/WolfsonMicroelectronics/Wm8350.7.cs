@@ -297,12 +297,10 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             get { uint interm = __GetValueUInt(115, "value__power_check_pccmp_off_thr"); return (2.9 + (100E-3 * interm)); }
             // The cast to uint truncates toward zero, so the code is rounded down, never to the
             // nearest step. 3.25 V gives (0.35 / 0.1) = 3.5, which writes code 3 and reads back as
-            // 3.2 V. Because 0.1 is not exact in binary, a value that should land on a step can
-            // come out just under it and drop one code. Pass a value a little above the wanted
-            // step, or round before calling, if the exact step matters. Nothing in this setter
+            // 3.2 V. Nothing in this setter
             // limits the code to the field's width, and a value below 2.9 V gives a negative
             // quotient whose uint cast carries no meaningful code.
-            set { __SetValueUInt(115, "value__power_check_pccmp_off_thr", (uint)((value - 2.9) / 100E-3)); }
+            set { __SetValueUInt(115, "value__power_check_pccmp_off_thr", (uint)(double)(((decimal)value - 2.9m) / 100E-3m)); }
         }
 
         public double PowerCheckPCCMPONTHR
@@ -311,8 +309,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             // thresholds compare directly. An equal code means an equal voltage.
             get { uint interm = __GetValueUInt(115, "value__power_check_pccmp_on_thr"); return (2.9 + (100E-3 * interm)); }
             // Truncates toward zero exactly like the off-threshold setter, with the same rounding
-            // and below-offset caveats. 3.0 V gives a quotient just over 1 and writes code 1.
-            set { __SetValueUInt(115, "value__power_check_pccmp_on_thr", (uint)((value - 2.9) / 100E-3)); }
+            // and below-offset caveats. 3.0 V gives a quotient of 1 and writes code 1.
+            set { __SetValueUInt(115, "value__power_check_pccmp_on_thr", (uint)(double)(((decimal)value - 2.9m) / 100E-3m)); }
         }
 
         public TypeDcdc1ControlCap DCDC1ControlDC1CAP
@@ -342,7 +340,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             // 18 and reads back as 1.3 V. A value below 0.85 V yields a negative quotient with no
             // meaningful code. Round the requested voltage to a 25 mV step before setting if the
             // readback must match.
-            set { __SetValueUInt(116, "value__dcdc1_control_dc1_vsel", (uint)((value - 0.85) / 25E-3)); }
+            set { __SetValueUInt(116, "value__dcdc1_control_dc1_vsel", (uint)(double)(((decimal)value - 0.85m) / 25E-3m)); }
         }
 
         /// <summary>
@@ -386,7 +384,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             get { uint interm = __GetValueUInt(118, "value__dcdc1_low_power_dc1_vimg"); return (0.85 + (25E-3 * interm)); }
             // Truncates to the lower 25 mV step, just like DC1VSEL. A value under 0.85 V gives no
             // meaningful code.
-            set { __SetValueUInt(118, "value__dcdc1_low_power_dc1_vimg", (uint)((value - 0.85) / 25E-3)); }
+            set { __SetValueUInt(118, "value__dcdc1_low_power_dc1_vimg", (uint)(double)(((decimal)value - 0.85m) / 25E-3m)); }
         }
 
         /// <summary>
@@ -466,7 +464,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             // DC3 uses the same scale as DC1: 0.85 V plus 25 mV per code.
             get { uint interm = __GetValueUInt(121, "value__dcdc3_control_dc3_vsel"); return (0.85 + (25E-3 * interm)); }
             // Truncates toward zero, so an in-between voltage lands on the step below it.
-            set { __SetValueUInt(121, "value__dcdc3_control_dc3_vsel", (uint)((value - 0.85) / 25E-3)); }
+            set { __SetValueUInt(121, "value__dcdc3_control_dc3_vsel", (uint)(double)(((decimal)value - 0.85m) / 25E-3m)); }
         }
 
         public TypeDcdc3TimeoutsErract DCDC3TimeoutsDC3ERRACT
@@ -504,7 +502,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             // DC3 image voltage uses the same scale as DC3VSEL, 0.85 V plus 25 mV per code.
             get { uint interm = __GetValueUInt(123, "value__dcdc3_low_power_dc3_vimg"); return (0.85 + (25E-3 * interm)); }
             // Truncates toward zero. Requests below 0.85 V give no meaningful code.
-            set { __SetValueUInt(123, "value__dcdc3_low_power_dc3_vimg", (uint)((value - 0.85) / 25E-3)); }
+            set { __SetValueUInt(123, "value__dcdc3_low_power_dc3_vimg", (uint)(double)(((decimal)value - 0.85m) / 25E-3m)); }
         }
 
         public TypeDcdc4ControlDisovp DCDC4ControlDC4DISOVP
@@ -523,9 +521,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
         {
             // DC4 uses the same 0.85 V plus 25 mV scale as DC1 and DC3.
             get { uint interm = __GetValueUInt(124, "value__dcdc4_control_dc4_vsel"); return (0.85 + (25E-3 * interm)); }
-            // Truncates toward zero. 1.2 V gives (0.35 / 0.025) = 14, reading back as 1.2 V only
-            // if the quotient does not come out just under 14.
-            set { __SetValueUInt(124, "value__dcdc4_control_dc4_vsel", (uint)((value - 0.85) / 25E-3)); }
+            // Truncates toward zero. 1.2 V gives (0.35 / 0.025) = 14, reading back as 1.2 V.
+            set { __SetValueUInt(124, "value__dcdc4_control_dc4_vsel", (uint)(double)(((decimal)value - 0.85m) / 25E-3m)); }
         }
 
         public TypeDcdc4TimeoutsErract DCDC4TimeoutsDC4ERRACT
@@ -563,7 +560,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             // DC4 image voltage shares the DC4VSEL scale.
             get { uint interm = __GetValueUInt(126, "value__dcdc4_low_power_dc4_vimg"); return (0.85 + (25E-3 * interm)); }
             // Truncates toward zero, like the other voltage setters in this class.
-            set { __SetValueUInt(126, "value__dcdc4_low_power_dc4_vimg", (uint)((value - 0.85) / 25E-3)); }
+            set { __SetValueUInt(126, "value__dcdc4_low_power_dc4_vimg", (uint)(double)(((decimal)value - 0.85m) / 25E-3m)); }
         }
 
         public TypeDcdc5ControlMode DCDC5ControlDC5MODE

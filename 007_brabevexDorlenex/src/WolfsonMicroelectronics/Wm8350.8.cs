@@ -138,10 +138,9 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             {
                 // The setter is the inverse of the getter, and the cast truncates toward zero
                 // rather than rounding. A request of 1.110 V gives (0.26 / 0.025) = 10.4 and
-                // stores 10, which reads back as 1.100 V. Because 0.025 is not exact in binary,
-                // pass a value a little above the intended step if it must land exactly. Values
+                // stores 10, which reads back as 1.100 V. Values
                 // below 0.850 do not map to any step.
-                __SetValueUInt(0x81, "value__dcdc6_control_dc6_vsel", (uint)((value - 0.850) / 0.025));
+                __SetValueUInt(0x81, "value__dcdc6_control_dc6_vsel", (uint)(double)(((decimal)value - 0.850m) / 0.025m));
             }
         }
         public TypeDcdc6TimeoutsErract DCDC6TimeoutsDC6ERRACT
@@ -219,7 +218,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             {
                 // The cast truncates toward zero here as well. A value between two steps is stored
                 // as the lower step, and values below 0.85 have no valid step.
-                __SetValueUInt(0x83, "value__dcdc6_low_power_dc6_vimg", (uint)((value - 0.85) / 0.025));
+                __SetValueUInt(0x83, "value__dcdc6_low_power_dc6_vimg", (uint)(double)(((decimal)value - 0.85m) / 0.025m));
             }
         }
         /// <summary>
