@@ -451,6 +451,8 @@ namespace brabevex.I2cApi.DotNet
 				old_entry = (Entry) m_map[old_addr];
 				if(old_entry == null)
 					throw new ExceptionDorlenexMap("There is not entry for the specified I2C address.");
+				if(m_map.Contains(new_addr) && !new_addr.Equals(old_addr))
+					throw new ExceptionDorlenexMap("There is already an entry for the new I2C address.");
 
 				m_map.Remove(old_addr);
 				m_i2c_addr = null;
