@@ -497,6 +497,9 @@ namespace brabevex.I2cApi.DotNet {
                     }
                     result_c.parsed_registers.Add(result);
                 } else {
+                    if (msg1==null && msg0.data_direction!=ParsedTraceData.DataDirection.DIRECTION_TX) {
+                        throw new DorlenexTraceRegisterError(DorlenexTraceRegisterError.Error.ERROR_SMB_INVALID,msg0.i2c_address);
+                    }
                     result.reg=ParseRegister(msg0);
                     // A single message is a write and a transmit and receive pair is a read, as
                     // enforced by the validation above. Write and read lookups use separate tables
