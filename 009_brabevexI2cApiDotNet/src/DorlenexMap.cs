@@ -123,12 +123,14 @@ namespace brabevex.I2cApi.DotNet
             }
 
             /// <summary>
-            /// Any stored type name is resolved to SerializationData itself, so data written under
-            /// another assembly name still loads into this class.
+            /// The stored type name of SerializationData is resolved to this class, so data written
+            /// under another assembly name still loads into it. Other types use the default binding.
             /// </summary>
             public override System.Type BindToType(String assembly_name, String type_name)
             {
-                return this.GetType();
+                if (type_name == this.GetType().FullName)
+                    return this.GetType();
+                return null;
             }
         }
 

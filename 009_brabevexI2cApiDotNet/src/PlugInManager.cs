@@ -168,12 +168,13 @@ namespace brabevex.I2cApi.DotNet
       /// </summary>
       /// <param name="assembly_name">Specifies the <see cref="T:System.Reflection.Assembly"/> name of the serialized object.</param>
       /// <param name="type_name">Specifies the <see cref="T:System.Type"/> name of the serialized object.</param>
-      /// <returns>The type of a <see cref="PlugInManager.SerializationData"/> object.</returns>
+      /// <returns>The type of a <see cref="PlugInManager.SerializationData"/> object, or null to use the default binding.</returns>
       public override Type BindToType(string assembly_name, string type_name)
       {
-        // Every serialized type name is bound to this class, so the stream reloads as
-        // SerializationData no matter which assembly or version wrote it.
-        return this.GetType();
+        // The serialized type name of this class is bound to this class, so the stream reloads as
+        // SerializationData no matter which assembly or version wrote it. Other types use the default binding.
+        if (type_name == this.GetType().FullName) { return this.GetType(); }
+        return null;
       }
     }
 
