@@ -16,8 +16,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.tx_direction = this.tx_direction;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.QUICK_COMMAND; 
+		public override MessageType Type { 
+			get { return MessageType.QUICK_COMMAND; } 
 		}
 	};
 	#endregion
@@ -31,8 +31,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_byte = this.data_byte;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.SEND_BYTE; 
+		public override MessageType Type { 
+			get { return MessageType.SEND_BYTE; } 
 		}
 	};
 	#endregion
@@ -44,8 +44,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_byte = this.data_byte;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.RECEIVE_BYTE; 
+		public override MessageType Type { 
+			get { return MessageType.RECEIVE_BYTE; } 
 		}
 	};
 	#endregion
@@ -61,8 +61,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_byte = this.data_byte;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.WRITE_BYTE; 
+		public override MessageType Type { 
+			get { return MessageType.WRITE_BYTE; } 
 		}
 	};
 	#endregion
@@ -76,8 +76,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_byte = this.data_byte;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.READ_BYTE; 
+		public override MessageType Type { 
+			get { return MessageType.READ_BYTE; } 
 		}
 	};
 	#endregion
@@ -91,8 +91,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_word = this.data_word;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.WRITE_WORD; 
+		public override MessageType Type { 
+			get { return MessageType.WRITE_WORD; } 
 		}
 	};
 	#endregion
@@ -106,8 +106,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_word = this.data_word;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.READ_WORD; 
+		public override MessageType Type { 
+			get { return MessageType.READ_WORD; } 
 		}
 	};
 	#endregion
@@ -125,8 +125,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.result_word = this.result_word;
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.PROCESS_CALL; 
+		public override MessageType Type { 
+			get { return MessageType.PROCESS_CALL; } 
 		}
 	};
 	#endregion
@@ -150,8 +150,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data = (ArrayListByte) this.data.Clone();
 			return r;	
 		}
-		public override MessageType get_Type() { 
-			return MessageType.BLOCK_WRITE; 
+		public override MessageType Type { 
+			get { return MessageType.BLOCK_WRITE; } 
 		}
 	};
 	#endregion
@@ -168,8 +168,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data = (ArrayListByte) this.data.Clone();
 			return r;
 		}
-		public override MessageType get_Type() { 
-			return MessageType.BLOCK_READ; 
+		public override MessageType Type { 
+			get { return MessageType.BLOCK_READ; } 
 		}
 	};
 	#endregion
@@ -194,8 +194,8 @@ namespace brabevex.I2cApi.DotNet {
 			r.data_result = (ArrayListByte) this.data_result.Clone();
 			return r;
 		}
-		public override MessageType get_Type() { 
-			return MessageType.BLOCK_WRITE_READ_PROCESS_CALL; 
+		public override MessageType Type { 
+			get { return MessageType.BLOCK_WRITE_READ_PROCESS_CALL; } 
 		}
 	};
 	#endregion
