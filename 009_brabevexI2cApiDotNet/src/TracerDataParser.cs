@@ -180,8 +180,8 @@ namespace brabevex.I2cApi.DotNet
 					tmp = (ushort)((address_data & 0x06) << 7);
 					addr.SetAddress(tmp, true);
 
-					msg2 = m_msgs[message_start + 2];
-					if(msg2.type == TracerMessageType.MSG_FRAME_DATA)
+					if(message_start + 2 <= m_msgs.LastElementIndex &&
+						(msg2 = m_msgs[message_start + 2]).type == TracerMessageType.MSG_FRAME_DATA)
 					{
 						address_data = msg2.data.data;
 						complete = ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_COMPLETE;
