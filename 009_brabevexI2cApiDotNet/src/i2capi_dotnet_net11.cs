@@ -456,10 +456,10 @@ namespace brabevex.I2cApi.DotNet
                 int k = 0;
                 while ((k < msgs.Count))
                 {
-                    ParsedTraceData next_msg = ((ParsedTraceData)(msgs[k]));
+                    ParsedTraceData next_msg = msgs[k] as ParsedTraceData;
                     // This is a plain equality test: comparing the result against address_match
                     // (true) leaves it unchanged.
-                    if ((next_msg.i2c_address == i2c_addr == address_match))
+                    if (((next_msg != null) && (next_msg.i2c_address == i2c_addr == address_match)))
                     {
                         found = true;
                         break;
@@ -483,8 +483,8 @@ namespace brabevex.I2cApi.DotNet
                 int k = 0;
                 while ((k < msgs.Count))
                 {
-                    ParsedTraceData next_msg = ((ParsedTraceData)(msgs[k]));
-                    if ((next_msg.i2c_address == i2c_addr == address_match))
+                    ParsedTraceData next_msg = msgs[k] as ParsedTraceData;
+                    if (((next_msg != null) && (next_msg.i2c_address == i2c_addr == address_match)))
                     {
                         try
                         {
