@@ -384,6 +384,7 @@ internal sealed partial class DorlenexMasterRx {
 					break;
 				case DorlenexDevice.Register.Format.EMPTY:
 					// nothing was transmitted
+					data = new ArrayListByte();
 					break;
 				case DorlenexDevice.Register.Format.SEND_RECV_BYTE:
 					data = msg_list.GetItemAsMasterMessage(0).Data;
@@ -396,8 +397,7 @@ internal sealed partial class DorlenexMasterRx {
 					data = msg_list.GetItemAsMasterMessage(1).Data;
 					break;
 			}
-			// For EMPTY, data keeps the value from the previous register in the loop, or null if
-			// it is the first.
+			// For EMPTY, data is an empty list.
 			result.Add(dorlenex_reg, data);
 		}
 		return result;
@@ -461,10 +461,9 @@ internal sealed partial class DorlenexMasterRx {
 			DorlenexDevice.Register reg_md = dorlenex_device.registers[source.reg] as DorlenexDevice.Register;
 			ArrayListByte reg_data = regs[reg_md] as ArrayListByte;
 			uint stop_byte;
-			// An empty reply gives stop_byte 0, so a source starting at byte 0 still reads
-			// reg_data[0] and fails on the empty list.
+			// An empty reply adds no bits.
 			if (reg_data.Count == 0)
-				stop_byte = 0;
+				goto null_source;
 			else
 				stop_byte = Math.Min((uint) (reg_data.Count - 1), source.stop_byte);
 			switch(reg_md.format) {
@@ -539,7 +538,7 @@ internal sealed partial class DorlenexMasterRx {
 			ArrayListByte reg_data = regs[reg_md] as ArrayListByte;
 			uint stop_byte;
 			if (reg_data.Count == 0)
-				stop_byte = 0;
+				goto null_source;
 			else
 				stop_byte = Math.Min((uint) (reg_data.Count - 1), source.stop_byte);
 			switch(reg_md.format) {
