@@ -2511,7 +2511,8 @@ namespace brabevex.I2cStudio
                         //adc settings are changed under tracer activity, so the tracer needs to be stopped to update those settings
                         if (this.m_tracer_started_by_adc_manual)
                         {
-                            this.StopAdc(this, null);
+                            this.m_tracer_started_by_adc_manual = false;
+                            this.StopTracer(this, null);
                         }
 
                         //activate buttons
