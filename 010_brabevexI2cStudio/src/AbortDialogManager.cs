@@ -312,7 +312,18 @@ namespace brabevex.I2cStudio
 		{
 			if (m_close_request)
 			{
-				m_dialog.Close();
+				if (m_dialog.Visible)
+				{
+					m_dialog.Close();
+				}
+				else
+				{
+					lock(this)
+					{
+						m_close_request = false;
+						m_begin_close_request = false;
+					}
+				}
 			}
 		}
 	}
