@@ -113,11 +113,11 @@ namespace brabevex.I2cStudio
                 path.Append(" ");
 
                 raw_val_prev = raw_val;
-                // A path is written only when x reaches 255, 511, 767 and so on. The first path
-                // has 255 segments and each later one has 256.
-                if (x % 256 == 255)
+                // A path is written when x reaches 255, 511, 767 and so on, and at the last sample.
+                // The first path has up to 255 segments and each later one up to 256.
+                if (x % 256 == 255 || x == data.Length - 1)
                 {
-                    // we only export a path with 256 samples, which is enough to draw one signal state
+                    // we export a path with up to 256 samples, which is enough to draw one signal state
                     m_xml_writer.WriteStartElement("path");
                     m_xml_writer.WriteAttributeString("stroke", "black");
                     m_xml_writer.WriteAttributeString("stroke-width", "1");
