@@ -332,12 +332,12 @@ namespace brabevex.I2cStudio
                 return false;
             }
 
-            if (this.DataTrigger != v.DataTrigger)
+            if (!this.DataTrigger.Equals(v.DataTrigger))
             {
                 return false;
             }
 
-            if (this.DataTriggerDontCare != v.DataTriggerDontCare)
+            if (!this.DataTriggerDontCare.Equals(v.DataTriggerDontCare))
             {
                 return false;
             }
