@@ -59,8 +59,11 @@ namespace brabevex.I2cStudio
         public override Size GetPreferredSize(Size proposedSize)
         {
             // Reading Handle creates the window handle if it does not exist yet.
-            Graphics draw = Graphics.FromHwnd(this.Handle);
-            SizeF s = draw.MeasureString(m_text,this.Font,new SizeF(),StringFormat.GenericDefault);
+            SizeF s;
+            using (Graphics draw = Graphics.FromHwnd(this.Handle))
+            {
+                s = draw.MeasureString(m_text,this.Font,new SizeF(),StringFormat.GenericDefault);
+            }
             // The text size is truncated and padded by 6 pixels, so 33.7 x 13.2 becomes 39 x 19.
             Size e = new Size((int)s.Width+6,(int)s.Height+6);
             return e;
@@ -68,8 +71,11 @@ namespace brabevex.I2cStudio
 
         public Size GetPreferredSize(int width,int height)
         {
-            Graphics draw = Graphics.FromHwnd(this.Handle);
-            SizeF s = draw.MeasureString(m_text, this.Font, new SizeF(), StringFormat.GenericDefault);
+            SizeF s;
+            using (Graphics draw = Graphics.FromHwnd(this.Handle))
+            {
+                s = draw.MeasureString(m_text, this.Font, new SizeF(), StringFormat.GenericDefault);
+            }
             Size e = new Size((int)s.Width + 6, (int)s.Height + 6);
             // The result is never smaller than the requested size: text needing 39 x 19 with a
             // request of 80 x 20 gives 80 x 20.
@@ -147,6 +153,7 @@ namespace brabevex.I2cStudio
         public void UpdateLabel()
         {
             bool init = false;
+            Bitmap oldImage = null;
             // Handle the start up
             if ((this.Width <= 0) || (this.Height <= 0)) { return; }
             // The docked picture can still be empty while the control already has a size.
@@ -157,6 +164,8 @@ namespace brabevex.I2cStudio
             {
                 // A new bitmap is made only on a size change; otherwise the same one is redrawn
                 // and the picture is invalidated to repaint it.
+                if (m_graphics != null) { m_graphics.Dispose(); }
+                oldImage = m_image;
                 m_image = new Bitmap(m_picture.Width, m_picture.Height);
                 m_graphics = Graphics.FromImage(m_image);
                 init = true;
@@ -184,6 +193,7 @@ namespace brabevex.I2cStudio
             if (init)
             {
                 m_picture.Image = m_image;
+                if (oldImage != null) { oldImage.Dispose(); }
             }
             else
             {
