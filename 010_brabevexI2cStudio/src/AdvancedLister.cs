@@ -671,7 +671,7 @@ namespace brabevex.I2cStudio
                 }
             }
             graph.DrawRectangle(this.m_pen, 0, 0, margin.Width, this.Font.Height + 4);
-            graph.SetClip(new RectangleF(0, this.Font.Height + 4, graph.VisibleClipBounds.Width, graph.VisibleClipBounds.Height - (this.Font.Height + 4)));
+            graph.SetClip(new RectangleF(0, this.Font.Height + 4, margin.Width, margin.Height - (this.Font.Height + 4)));
             graph.TranslateTransform(0, this.Font.Height + 4);
             // DrawRectangle covers one pixel more than its height, so the border uses Font.Height
             // + 5 rows. For example, a font height of 13 gives a 17-pixel band, and 18 rows are
