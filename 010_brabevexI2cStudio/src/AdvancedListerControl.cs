@@ -508,6 +508,7 @@ namespace brabevex.I2cStudio
                 {
                     element = m_parser.CreateElement();
                     element.SelectEvent += m_select_handler;
+                    element.DoubleClickEvent += m_double_click_select_handler;
                     element.VirtualX = m_current_element_location_x;
                     element.VirtualY = positionY;
                     UpdateElement(element, firstIndex + i);
@@ -1166,7 +1167,7 @@ namespace brabevex.I2cStudio
             m_lock_scroll_events = false;
             if (m_buffering)
             {
-                UpdateElements();
+                UpdateElementsBufferOn();
             }
             else
             {
@@ -1192,6 +1193,7 @@ namespace brabevex.I2cStudio
             if (m_special_vscrollbar.ElementCount > 0)
             {
                 m_special_vscrollbar.ElementCount = 0;
+                m_selected_list.Clear();
                 m_selected_element_index = -1;
             }
             m_lock_scroll_events = false;
@@ -1252,13 +1254,13 @@ namespace brabevex.I2cStudio
                     long remaining = this.Height;
                     for (int j = i; j >= 0; j--)
                     {
-                        remaining -= element.VirtualHeight;
                         element = (ListerElement)sorted[j];
+                        remaining -= element.VirtualHeight;
                         // remaining turns negative once the summed heights exceed the control
                         // height. That negative overshoot is passed as the top offset.
                         if (remaining < 0L)
                         {
-                            m_special_vscrollbar.SetNewTopElement(j, remaining);
+                            m_special_vscrollbar.SetNewTopElement(element.Index, remaining);
                             return;
                         }
                     }
