@@ -591,9 +591,9 @@ namespace brabevex.I2cStudio
 			{
 				
 				CalculateNewLastPosition();
-				if (m_curr_top_index > m_last_top_index ||
-				    (m_curr_top_index == m_last_top_index &&
-				    m_curr_top_position < m_last_top_position))
+				if (element_index > m_last_top_index ||
+				    (element_index == m_last_top_index &&
+				    element_position < m_last_top_position))
 				{
 					element_index = m_last_top_index;
 					element_position = m_last_top_position;
@@ -654,15 +654,14 @@ namespace brabevex.I2cStudio
 				long neg_offset;
 				if (m_max_pixel_mode == true)
 				{
-					// Sums heights of rows before element_index; the do loop always counts row 0,
-					// so index 0 adds one row height.
+					// Sums heights of rows before element_index; index 0 adds no row height.
 					int i = 0;
 					
-					do
+					while (i < element_index)
 					{
 						new_pixel_offset += OnScrollbarGetElementHeightEvent(i);
 						i++;
-					} while (i < element_index);
+					}
 					
 					new_pixel_offset += element_position;
 					if (new_pixel_offset < 0)
