@@ -377,6 +377,7 @@ namespace brabevex.I2cStudio
 							}
 							else
 							{
+								str1 = "";
 								if ( board.SchedulerIpAddress == ListOfBoards[k].ip_address )
 								{
 									if (sch_adr != LOCAL_HOST)
