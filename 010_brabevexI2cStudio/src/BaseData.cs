@@ -572,8 +572,9 @@ namespace brabevex.I2cStudio {
             sField.DescriptionShort = "Minimum Active to Precharge Time (tRAS)";
             sField.Description = "This field specifies the minimum active/precharge time.";
             sField.Unit = "ns";
-            // The plain object still carries the settings of the CAS latency block, including
-            // DisplayType eListBox and the option texts for 0 to 8, unless DefineBits resets them.
+            sField.DisplayType = SubField.enmDisplayType.eField;
+            // The plain object still carries the other settings of the CAS latency block, including
+            // the option texts for 0 to 8, unless DefineBits resets them.
             sField.DefineBits(30, 0, 8); // Byte 30
             sField.MinValue = 1;
             base.AddSubField(sField);
@@ -741,8 +742,8 @@ namespace brabevex.I2cStudio {
             sField.Description = "This field specifies the relock time of PLLs on the clock inputs.";
             sField.ValueType = SubField.enmValueType.eFloat;
             sField.Unit = "µs";
-            // MultValue is still 0.01 from the skew fields above, since this block does not set
-            // it.
+            // MultValue is set back to 1 after the 0.01 left by the skew fields above.
+            sField.MultValue = 1;
             sField.DefineBits(46, 0, 8); // Byte 46
             sField.MinValue = 1;
             base.AddSubField(sField);
