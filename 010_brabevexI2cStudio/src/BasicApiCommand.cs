@@ -314,6 +314,7 @@ namespace brabevex.I2cStudio
         public void InitializeCommand()
         {
             ReconnectionRequested = false;
+            StopExecutionNow = false;
 
             SetCommandState(ECommandExecutionState.IN_PROGRESS);
             PrepareForExecution();
