@@ -502,7 +502,6 @@ namespace brabevex.I2cStudio
 				{
 					m_gui_list.Items.Add(CreateBoardString(info));
 				}
-			}// END lock (m_lock)
 
 			// Wenn in der m_hwinfo_list kein Listenelement vorhanden ist, sollte die GUI-ListBox auch disabled werden.
 			if (m_hwinfo_list.Count == 0)
@@ -540,6 +539,7 @@ namespace brabevex.I2cStudio
 					}
 				}
 			}
+			}// END lock (m_lock)
 		}
 
 		/// <summary>
@@ -623,6 +623,8 @@ namespace brabevex.I2cStudio
 
 		public void SelectBoard(HardwareInfo hwinfo)
 		{
+			lock (m_lock)
+			{
 			if (hwinfo == null)
 			{	// Spezialfall: Wenn kein Element ausgewählt werden soll, muss lediglich der Index auf -1 gesetzt werden.
 				// A request to clear the selection is ignored while boards are listed.
@@ -672,6 +674,7 @@ namespace brabevex.I2cStudio
 				// serial alone still leaves the full HardwareInfo selected.
 				m_selected_hwinfo = m_hwinfo_list[hwinfo_list_index];
 			}
+			}// END lock (m_lock)
 		}
 
 
