@@ -391,8 +391,8 @@ namespace brabevex.I2cStudio
             // The row moves opposite to the window so SelectedIndex keeps pointing at the same
             // entry. For example, start 0 and row 2 scrolled to 3 gives row -1. Such a row lies
             // outside 0..MAX_LIST_BOX, and then no row is highlighted.
-            m_index_list_box -= (m_vsb_bits.Value - m_start_pos_list_box);
-            m_start_pos_list_box = m_vsb_bits.Value;
+            m_index_list_box -= (e.NewValue - m_start_pos_list_box);
+            m_start_pos_list_box = e.NewValue;
             UpdateByteListBox();
         }
 
@@ -426,6 +426,7 @@ namespace brabevex.I2cStudio
                 m_byte.SelectionStart = 0;
                 m_byte.SelectionLength = 2;
                 m_byte.Focus();
+                InitSelectionBitsListBox();
                 UpdateByteListBox();
 
                 m_enable_update_events = true;
@@ -454,6 +455,7 @@ namespace brabevex.I2cStudio
                 f_new = new BitCondition(BitCondition.EBitConditionType.ACK_SEND, null);
                 f_bit_list.Add(f_new);
                 m_opt_receive.Focus();
+                InitSelectionBitsListBox();
                 UpdateByteListBox();
                 m_current_control_ConfigChanged(sender, e);
                 m_enable_update_events = true;
@@ -503,6 +505,15 @@ namespace brabevex.I2cStudio
             // Get the reference to the Bit List
             List<BitCondition> f_bit_list = m_current_value.BitConditionList;
             f_total_bit_list = f_bit_list.Count - 1; // -1 => Index from 1
+
+            // A shorter list (e.g. after a hex edit) pulls the window back inside it; the selected
+            // entry stays selected.
+            int f_max_start = Math.Max(f_total_bit_list - MAX_LIST_BOX, 0);
+            if (m_start_pos_list_box > f_max_start)
+            {
+                m_index_list_box += m_start_pos_list_box - f_max_start;
+                m_start_pos_list_box = f_max_start;
+            }
 
             // Update the items of the Potential Conditions for each Byte-Bit
             InitConditionComboBox();
@@ -569,7 +580,7 @@ namespace brabevex.I2cStudio
             }
             if (f_index_selected > f_total_bit_list)
             {
-                m_index_list_box = f_total_bit_list;
+                m_index_list_box = f_total_bit_list - m_start_pos_list_box;
             }
 
             // Set the max index per total elements
@@ -583,6 +594,7 @@ namespace brabevex.I2cStudio
             m_vsb_bits.Value = 0;            // First set defaults
             m_vsb_bits.Minimum = 0;
             m_vsb_bits.Maximum = f_max_bits_index;
+            m_vsb_bits.Value = Math.Min(m_start_pos_list_box, f_max_bits_index);
 
             // Select
             SelectLineByteListBox(m_index_list_box);
@@ -637,9 +649,9 @@ namespace brabevex.I2cStudio
                 // Update bit data indexes
                 string f_bit_text = "";
 
-                if (i <= f_total_bit_list)
+                if (i + m_start_pos_list_box <= f_total_bit_list)
                 {
-                    BitCondition.EBitConditionType f_bit_condition = f_bit_list[i].CurrentBitCondition;
+                    BitCondition.EBitConditionType f_bit_condition = f_bit_list[i + m_start_pos_list_box].CurrentBitCondition;
 
                     // Labels number bits, not entries. In receive mode a RECEIVE_BYTE row covers
                     // eight bits, so with start 0 the rows read "0..7", "08", "09" and so on. Rows
@@ -841,8 +853,8 @@ namespace brabevex.I2cStudio
                 {
                     // Get each combobox and extrac data
                     ComboBox f_bit_control = GetComboBoxBit(i);
-                    // Every visible combo needs a selected item here.
-                    string f_current_text = f_bit_control.SelectedItem.ToString();
+                    // Every visible combo is read by its text here.
+                    string f_current_text = f_bit_control.Text;
 
                     BitCondition f_current_data = new BitCondition();
 
