@@ -34,6 +34,7 @@ namespace brabevex.I2cStudio
 
         private Boolean m_dont_care;
         private Boolean m_was_active;
+        private Boolean m_redrawing;
         private Boolean m_hex_allowed;
         private Boolean m_dec_allowed;
         private Boolean m_bin_allowed;
@@ -255,17 +256,18 @@ namespace brabevex.I2cStudio
         
         private void ChangeData()
         {
+            m_redrawing = true;
             if (this.m_dont_care == false)
             {
-                // Assigning Text raises TextChanged, which parses the new text and can raise
-                // ValueChanged before OnByteInputChanged below does. A '-' in the text makes that
-                // parse fail, so a partial mask survives the redraw.
+                // Assigning Text raises TextChanged. The redraw flag makes that handler skip the
+                // parse, so the stored value and mask are kept as they are.
                 m_txt_byte.Text = CalcByteOutput(m_format, 0xFF, m_byte);
             }
             else
             {
                 m_txt_byte.Text = CalcByteOutput(m_format, m_dont_care_mask, m_byte);
             }
+            m_redrawing = false;
 
             OnByteInputChanged();
         }
@@ -946,7 +948,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void m_txt_byte_TextChanged(object sender, EventArgs e)
         {
-            if (ValueChanged != null)
+            if (ValueChanged != null && m_redrawing == false)
             {
                 // The text is parsed into the temporary fields, and those fields are committed
                 // only on success. ParseTempByteInput never calls ChangeData, because writing Text

@@ -39,6 +39,7 @@ namespace brabevex.I2cStudio
         /// only clears it instead of reopening the popup.
         /// </summary>
         private bool m_was_active;
+        private bool m_redrawing;
 
         private bool m_hex_allowed;
         private bool m_dec_allowed;
@@ -236,10 +237,11 @@ namespace brabevex.I2cStudio
         }
         /// <summary>
         /// Rewrites the text from m_value and the mask. The text change fires TextChanged, which
-        /// can raise ValueChanged once more besides the call below.
+        /// skips its parse during the redraw, so value and mask are kept as they are.
         /// </summary>
         private void ChangeData()
         {
+            m_redrawing = true;
             if (!m_dont_care)
             {
                 // With don't-care disabled the mask is rendered as all ones, so no X appears.
@@ -249,6 +251,7 @@ namespace brabevex.I2cStudio
             {
                 this.m_txt_word.Text = CalcValueOutput(m_format, m_dont_care_mask, m_value);
             }
+            m_redrawing = false;
 
             OnValueChanged();
         }
@@ -928,7 +931,7 @@ namespace brabevex.I2cStudio
         {
             // Live parsing runs only when ValueChanged has listeners. Without listeners, typed
             // text reaches m_value only on Leave.
-            if (ValueChanged != null)
+            if (ValueChanged != null && m_redrawing == false)
             {
                 // Text with '-' or with decimal digits mixed with X fails, leaving value and mask
                 // as they were. All-X decimal text gives value 0.

@@ -31,6 +31,7 @@ namespace brabevex.I2cStudio
 
         private bool m_dont_care;
         private bool m_was_active;
+        private bool m_redrawing;
         private bool m_hex_allowed;
         private bool m_dec_allowed;
         private bool m_bin_allowed;
@@ -297,6 +298,7 @@ namespace brabevex.I2cStudio
 
         private void ChangeData()
         {
+            m_redrawing = true;
             if (m_dont_care)
             {
                 m_txt_word.Text = CalcValueOutput(m_format, m_dont_care_mask, m_value);
@@ -305,6 +307,7 @@ namespace brabevex.I2cStudio
             {
                 m_txt_word.Text = CalcValueOutput(m_format, 0xFFFFFFFFFFFFFFFF, m_value);
             }
+            m_redrawing = false;
 
             OnValueChanged();
         }
@@ -992,9 +995,9 @@ namespace brabevex.I2cStudio
 
             // ParseTempValueInput must not write the text, since that would raise TextChanged
             // again from inside this handler. When nobody subscribes, typed text is only taken
-            // over on Leave. ChangeData also lands here after it sets the text, so a subscriber
-            // can get the same value twice.
-            if (ValueChanged != null && ParseTempValueInput(m_txt_word.Text))
+            // over on Leave. ChangeData's own redraw is skipped here, so value and mask stay as
+            // they are.
+            if (ValueChanged != null && m_redrawing == false && ParseTempValueInput(m_txt_word.Text))
             {
 
                 m_value = m_temp_value;

@@ -29,6 +29,7 @@ namespace brabevex.I2cStudio
         //private bool-variables
         private bool m_dont_care;
         private bool m_was_active;
+        private bool m_redrawing;
         private bool m_hex_allowed;
         private bool m_dec_allowed;
         private bool m_bin_allowed;
@@ -128,12 +129,14 @@ namespace brabevex.I2cStudio
 
         private void ChangeData()
         {
-            // Setting Text also raises TextChanged, which re-parses the shown text and can report
-            // a second time. Text holding '-' fails that re-parse, so a partial mask is kept.
+            // Setting Text also raises TextChanged. The redraw flag makes that handler skip the
+            // parse, so the stored value and mask are kept as they are.
+            m_redrawing = true;
             if (!m_dont_care)
                 m_txt_word.Text = CalcWordOutput(m_format, TransactionEntry.DONT_CARE_ALL, m_word);
             else
                 m_txt_word.Text = CalcWordOutput(m_format, m_dont_care_mask, m_word);
+            m_redrawing = false;
             this.OnWordInputChanged();
         }
 
@@ -622,7 +625,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void m_txt_word_TextChanged(object sender, EventArgs e)
         {
-            if (ValueChanged != null && ParseTempWordInput(m_txt_word.Text) == true)
+            if (ValueChanged != null && m_redrawing == false && ParseTempWordInput(m_txt_word.Text) == true)
             {
                 m_word = m_temp_word;
                 m_dont_care_mask = m_temp_dont_care_mask;
