@@ -157,6 +157,7 @@ namespace brabevex.I2cStudio
             m_trace_data_find = new TraceDataFind();
 
             m_cache = new LinkedList<int>();
+            m_cache_size = cache_size;
             m_cache_cancel = false;
             m_cache_cancel_lock = new object();
             m_is_caching = false;
@@ -1395,18 +1396,24 @@ namespace brabevex.I2cStudio
             // direction.
             CacheRefillDirection = direction;
             StartIndex(direction, index);
+
+            bool do_find_run;
+            lock (m_cache)
+            {
+                do_find_run = CheckCacheContent(ref do_new_run_work);
+            }
             
             // With an idle worker, a run starts only when the cache check asks for more hits.
             if (!m_background_worker.IsBusy)
             {
-                if (CheckCacheContent(ref do_new_run_work))
+                if (do_find_run)
                 {
                     m_background_worker.RunWorkerAsync();
                 }
             }
             else // m_background_worker.IsBusy == true
             {
-                if (CheckCacheContent(ref do_new_run_work))
+                if (do_find_run)
                 {                   
                     // continue refill in same direction
                     if (CacheRefillDirection == CacheProgressDirection)
