@@ -681,7 +681,7 @@ namespace brabevex.I2cStudio
                     signals[0] = new BusSignal(true, true, 1);
                     signals[1] = new BusSignal(false, true, 1);
                     signals[2] = new BusSignal(false, true, 1);
-                    BitCondition bc = new BitCondition(BitCondition.EBitConditionType.P, signals);
+                    BitCondition bc = new BitCondition(BitCondition.EBitConditionType.S, signals);
                     this.m_bit_condition_list.Add(bc);
                     return;
                 }
@@ -727,7 +727,7 @@ namespace brabevex.I2cStudio
                     signals[2] = new BusSignal(first_bit, true, length);
                     signals[3] = new BusSignal(first_bit, true, length);
 
-                    BitCondition bc = new BitCondition(BitCondition.EBitConditionType.NACK, signals);
+                    BitCondition bc = new BitCondition(i == 8 ? BitCondition.EBitConditionType.NACK : (first_bit ? BitCondition.EBitConditionType.HIGH : BitCondition.EBitConditionType.LOW), signals);
                     this.m_bit_condition_list.Add(bc);
 
 
