@@ -22,7 +22,8 @@ namespace brabevex.I2cStudio
 	                        hEMFClip = Win32.CopyEnhMetaFile(hEMF, new IntPtr(0));
 	                        if(!hEMFClip.Equals(new IntPtr(0)))
 	                        {
-	                                if(Win32.OpenClipboard(hWnd) && Win32.EmptyClipboard())
+	                                bool bOpened = Win32.OpenClipboard(hWnd);
+	                                if(bOpened && Win32.EmptyClipboard())
 	                                {
 	                                        IntPtr hRes = Win32.SetClipboardData((uint)Win32.CF_ENHMETAFILE, hEMFClip);
 	                                        // Success only if the clipboard accepted exactly this
@@ -30,6 +31,8 @@ namespace brabevex.I2cStudio
 	                                        bResult = hRes.Equals(hEMFClip);
 	                                        Win32.CloseClipboard();
 	                                }
+	                                else if(bOpened)
+	                                        Win32.CloseClipboard();
 				}
 	                        Win32.DeleteEnhMetaFile(hEMF);
 	                }

@@ -25,8 +25,8 @@ public class ClipboardMetafileHelper
                     {
                         IntPtr hRes = Win32.SetClipboardData(14 /*CF_ENHMETAFILE*/, hEMF2);
                         bResult = hRes.Equals(hEMF2);
-                        Win32.CloseClipboard();
                     }
+                    Win32.CloseClipboard();
                 }
             }
             Win32.DeleteEnhMetaFile(hEMF);
