@@ -610,7 +610,8 @@ namespace brabevex.I2cStudio.CommonControls
 				{
 					// The caret is held right after the prefix, so typed digits always land after
 					// "0x".
-					if( this.m_txt_data_byte.SelectionStart <= HEX_PREFIX.Length )
+					if( this.m_txt_data_byte.SelectionStart <= HEX_PREFIX.Length ||
+						(keyData & Keys.KeyCode) == Keys.Home )
 					{ 
 						this.m_txt_data_byte.SelectionStart = HEX_PREFIX.Length;
 						return true;

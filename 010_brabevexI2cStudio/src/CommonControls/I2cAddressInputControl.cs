@@ -726,7 +726,8 @@ namespace brabevex.I2cStudio.CommonControls
 				{
 					if(m_txt_address.Focused)
 					{
-						if(m_txt_address.SelectionStart <= HEX_PREFIX.Length)
+						if(m_txt_address.SelectionStart <= HEX_PREFIX.Length ||
+						   (int)keyData == (int)System.Windows.Forms.Keys.Home)
 						{
 							m_txt_address.SelectionStart = HEX_PREFIX.Length;
 							return true;
