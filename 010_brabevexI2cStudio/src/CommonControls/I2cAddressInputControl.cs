@@ -393,6 +393,10 @@ namespace brabevex.I2cStudio.CommonControls
 				}
 				else
 				{
+					if(i2cAddressText.StartsWith(HEX_PREFIX))
+					{
+						i2cAddressText = i2cAddressText.Substring(HEX_PREFIX.Length);
+					}
 					i2cAddress = System.Convert.ToUInt16(i2cAddressText);
 				}
 			}
@@ -415,7 +419,6 @@ namespace brabevex.I2cStudio.CommonControls
 			try
 			{
 				m_i2cAddressDialog.StartPosition = FormStartPosition.CenterScreen;
-				m_i2cAddressDialog.TenBitAddress = m_i2cAddress.IsTenBitAddress;
 				if(m_i2cAddress != null)
 				{
 					m_i2cAddressDialog.I2cAddress = m_i2cAddress.Address;
@@ -424,6 +427,7 @@ namespace brabevex.I2cStudio.CommonControls
 				{
 					m_i2cAddress = new I2cAddress(0x50, false);
 				}
+				m_i2cAddressDialog.TenBitAddress = m_i2cAddress.IsTenBitAddress;
 
 				if(DialogResult.OK == m_i2cAddressDialog.ShowDialog())
 				{
@@ -755,7 +759,7 @@ namespace brabevex.I2cStudio.CommonControls
 				tenBitAddress = true;
 			}
 
-			if(tenBitAddress != m_i2cAddress.IsTenBitAddress)
+			if(m_i2cAddress != null && tenBitAddress != m_i2cAddress.IsTenBitAddress)
 			{
 				try
 				{
