@@ -718,9 +718,15 @@ namespace brabevex.I2cStudio.CommonControls
 				OnTimestampInputValueChangedEvent();
 				return;
 			}
-			// The box has already been trimmed and is non-empty, and key filtering lets only
-			// digits in. MaxLength keeps the value at three digits or fewer.
-			number = Convert.ToUInt16(curr_tc.Text);
+			// The box has already been trimmed and is non-empty. Text that is not a plain number,
+			// for example pasted text, is reset to 0. MaxLength keeps the value at three digits or fewer.
+			ushort parsed;
+			if (!UInt16.TryParse(curr_tc.Text, out parsed))
+			{
+				curr_tc.Text = "0";
+				parsed = 0;
+			}
+			number = parsed;
 			// Only minutes and seconds are clamped. Hours and the sub-second fields are bounded
 			// only by their MaxLength of 3.
 			if ( curr_tc.Name == "m_txt_min" || curr_tc.Name == "m_txt_s" )
