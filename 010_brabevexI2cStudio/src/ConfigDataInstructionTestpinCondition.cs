@@ -83,6 +83,14 @@ namespace brabevex.I2cStudio
                 // A new list is assigned through the setter, so the change raises
                 // ConfigurationChanged.
                 this.TestpinIn = tmp;
+                while (this.TimeoutEnabled.Count < num)
+                {
+                    this.TimeoutEnabled.Add(false);
+                }
+                while (this.TimeoutAsDecimal.Count < num)
+                {
+                    this.TimeoutAsDecimal.Add(MINIMUM);
+                }
             }
         }
 
