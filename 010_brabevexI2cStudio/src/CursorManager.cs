@@ -334,6 +334,7 @@ namespace brabevex.I2cStudio
             // Cursor n takes colour n and number n, counting from 0, so at most three cursors
             // exist, one per colour.
             CursorItem an_cursor = new CursorItem(m_win_control, m_convertor, (Color) m_cursor_color_list[m_cursor_list.Count], m_cursor_list.Count, m_start_ts, Cursor_height, m_x_start_coord, m_x_end_coord, m_y_start_coord, m_hw_time_base);
+            an_cursor.FirstTracedTimestamp = m_first_traced_ts;
             an_cursor.BringToFront();
             // Cursor moves reach subscribers of CrsManagerMoveEvent through this handler.
             an_cursor.CursorMoveEvent += new System.EventHandler<EventArgsCursorMove>(cursor_item_CursorMoveEvent);

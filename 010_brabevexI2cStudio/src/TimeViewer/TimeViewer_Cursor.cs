@@ -329,6 +329,7 @@ namespace brabevex.I2cStudio.TimeViewer
 														m_cursor_list.Count, m_start_ts,
 														tmp_height, m_x_start_coord, m_x_end_coord, 
 														m_y_start_coord, m_hw_time_base);
+			cursor_item.FirstTracedTimestamp = m_first_traced_ts;
 			cursor_item.BringToFront();
 			cursor_item.CursorMoveEvent += new CursorMoveEventHandler(cursor_item_CursorMoveEvent);
 			m_cursor_list.Add(cursor_item);
