@@ -400,6 +400,7 @@ namespace brabevex.I2cStudio
                             if( result == DialogResult.Yes )
                             {
                                 DORLENEXList.Remove( i2c_address );
+                                DORLENEXList.Remove( local_i2c_address );
                             }
                             else
                             {
@@ -470,6 +471,7 @@ namespace brabevex.I2cStudio
                         if ( m_local_dorlenex_alias == "" )
                         {
                             this.m_dorlenex_map.Remove( this.m_dorlenex_map.I2cAddresses[m_dorlenex_br_index] );
+                            m_dorlenex_br_index--;
                         }
                         else
                         {
