@@ -354,10 +354,19 @@ namespace brabevex.I2cStudio
 
 		private void RestoreItemSelection()
 		{
-			// The filtered list can be shorter than when the index was saved, so the index is
-			// bounds-checked first.
-			if (m_selection.Index != int.MaxValue && m_selection.Index < m_listView_DorlenexDevices.Items.Count)
-				m_listView_DorlenexDevices.Items[m_selection.Index].Selected = true; 
+			// Indices shift when the filtered list changes, so the stored device is found again
+			// by its dorlenex_file.
+			if (m_selection.Index == int.MaxValue || m_selection.Device == null)
+				return;
+			for (int i = 0; i < m_listView_DorlenexDevices.Items.Count; i++)
+			{
+				if (((Device)m_listView_DorlenexDevices.Items[i].Tag).dorlenex_file == m_selection.Device.dorlenex_file)
+				{
+					m_listView_DorlenexDevices.Items[i].Selected = true;
+					return;
+				}
+			}
+			m_selection.Index = int.MaxValue;
 		}
 
 		private ArrayList GetSortedDeviceList(I2cAddress i2c_address)
@@ -635,13 +644,20 @@ namespace brabevex.I2cStudio
 		{
 			// The map is shared under this lock; the rescan result replaces the cached device
 			// list.
-			lock (m_lock_dorlenex_map)
+			try
 			{
-				m_dorlenex_devices = m_dorlenex_map.GetDorlenexFiles(m_dorlenex_errors);
+				lock (m_lock_dorlenex_map)
+				{
+					m_dorlenex_devices = m_dorlenex_map.GetDorlenexFiles(m_dorlenex_errors);
+				}
+				CheckDORLENEXErrors();
+				GetAvailableDorlenexFiles();
+				RestoreItemSelection();
 			}
-			CheckDORLENEXErrors();
-			GetAvailableDorlenexFiles();
-			RestoreItemSelection();
+			catch (Exception ie)
+			{
+				Framework.ExceptionHandler(ie, null, "DORLENEXManagerI2cAddressInputDialog", "m_button_Rescan_Click", Framework.EExceptionPriority.LOW);
+			}
 		}
 
 		private void m_checkBox_EnableDorlenexDevices_CheckedChanged(object sender, System.EventArgs e)
@@ -731,6 +747,8 @@ namespace brabevex.I2cStudio
 			// The stored value and ten-bit flag are updated as a side effect, so call this once
 			// per event. For example, 0x50 switching from seven-bit to ten-bit still counts as a
 			// change.
+			if (m_userControl_i2cAddressInputControl.GetI2cAddress() == null)
+				return false;
 			if (m_current_i2c_address_value != m_userControl_i2cAddressInputControl.GetI2cAddress().Address)
 			{
 				this.m_current_i2c_address_value = m_userControl_i2cAddressInputControl.GetI2cAddress().Address;
