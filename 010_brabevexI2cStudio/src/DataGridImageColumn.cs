@@ -50,14 +50,14 @@ namespace brabevex.I2cStudio
 
         protected override void Paint(System.Drawing.Graphics g, System.Drawing.Rectangle bounds, System.Windows.Forms.CurrencyManager source, int rowNum, System.Drawing.Brush backBrush, System.Drawing.Brush foreBrush, bool alignToRight)
         {
+            // The background is filled first so an empty or smaller image leaves no old pixels
+            // behind.
+            g.FillRectangle(backBrush, bounds);
             try
             {
                 DataRowView view = (DataRowView)source.Current;
-                Image image = (Image) this.GetColumnValueAtRow(source, rowNum);
+                Image image = this.GetColumnValueAtRow(source, rowNum) as Image;
 
-                // The background is filled first so an empty or smaller image leaves no old pixels
-                // behind.
-                g.FillRectangle(backBrush, bounds);
                 if (image != null)
                 {
                     // The image is drawn at full size from the cell's top-left corner; larger
