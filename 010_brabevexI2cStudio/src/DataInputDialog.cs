@@ -795,7 +795,7 @@ namespace brabevex.I2cStudio
 							// With Shift, the selection runs from just after the prefix to the old
 							// caret or selection end. In "0x1A3F" with the caret at 5, the result
 							// is start 2 and length 3.
-							int selection_end = m_txt_hex.SelectionLength;
+							int selection_end = m_txt_hex.SelectionStart + m_txt_hex.SelectionLength - HEX_PREFIX.Length;
 
 							if(selection_end == 0)
 							{
@@ -803,7 +803,7 @@ namespace brabevex.I2cStudio
 							}
 							
 							m_txt_hex.SelectionStart = HEX_PREFIX.Length;
-							m_txt_hex.SelectionLength = selection_end;
+							m_txt_hex.SelectionLength = Math.Max(0, selection_end);
 						}
 						else
 						{
@@ -1127,9 +1127,9 @@ namespace brabevex.I2cStudio
 				m_txt_hex.SelectionStart = selection_start;
 			}
 
-			// An emptied box gets its prefix back so the Substring below always has the prefix to
-			// skip.
-			if(text.Length == 0)
+			// A box shorter than the prefix gets its prefix back so the Substring below always has
+			// the prefix to skip.
+			if(m_txt_hex.Text.Length < HEX_PREFIX.Length)
 			{
 				m_txt_hex.Text = HEX_PREFIX;
 				m_txt_hex.SelectionStart = m_txt_hex.Text.Length;
