@@ -525,7 +525,7 @@ namespace brabevex.I2cStudio{
                 return;
             }
 
-            // every return path below must call MutexExit, as there is no try/finally here
+            // the early return below calls MutexExit itself; otherwise the finally block releases it
             m_parsed_msgs.MutexEnter();
 
             //array empty?
@@ -540,6 +540,7 @@ namespace brabevex.I2cStudio{
             // selection is not echoed back as a new event
             m_changing_selection = true;
 
+            try{
             Debug.Assert(m_msg_index >= 0 && m_msg_index < m_parsed_msgs.Count);
 
             //update view
@@ -574,9 +575,12 @@ namespace brabevex.I2cStudio{
                 m_textbox_data.SelectionLength = 0;
             }
 
-            m_parsed_msgs.MutexExit();
+            }
+            finally{
+                m_parsed_msgs.MutexExit();
 
-            m_changing_selection = false;
+                m_changing_selection = false;
+            }
         }
 
         /// <summary>
