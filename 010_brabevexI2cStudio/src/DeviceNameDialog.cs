@@ -87,7 +87,7 @@ namespace brabevex.I2cStudio
 				{
 					// Every row the grid reports as selected is deleted, not just the current one,
 					// and only after the user answers Yes.
-					for (int i = 0;i<tblDeviceEntries.Rows.Count; i++)
+					for (int i = tblDeviceEntries.Rows.Count - 1; i >= 0; i--)
 					{
 						if (grdDevices.IsSelected(i))
 						{
