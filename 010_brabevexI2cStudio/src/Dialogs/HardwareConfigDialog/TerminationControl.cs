@@ -119,6 +119,8 @@ namespace brabevex.I2cStudio.Dialogs.HardwareConfigDialog {
             if (m_hwinfo != null) {
                 m_cmb_termination_scl.BeginUpdate();
                 m_cmb_termination_sda.BeginUpdate();
+                m_cmb_termination_scl.Items.Clear();
+                m_cmb_termination_sda.Items.Clear();
 
                 switch (this.TerminationType) {
                     case TERMINATION_TYPE.RESISTOR: {
