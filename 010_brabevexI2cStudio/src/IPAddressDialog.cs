@@ -741,9 +741,18 @@ namespace brabevex.I2cStudio
 				}
 			}
 
-			// The key filter lets only digits through, so the text parses. Values are clamped to
-			// 223 or 255 only on Leave.
-			ip_value = Convert.ToUInt16(txt_box.Text);
+			// The key filter lets only digits through; pasted text that is not a number empties
+			// the box. Values are clamped to 223 or 255 only on Leave.
+			try
+			{
+				ip_value = Convert.ToUInt16(txt_box.Text);
+			}
+			catch (Exception)
+			{
+				txt_box.Text = "";
+				m_lock_txt_changes = false;
+				return;
+			}
 
 			if (txt_box.Name.ToString() == "m_txt_ip_1") ParseCurrIPAdr(ip_value, 1);
 			else if (txt_box.Name.ToString() == "m_txt_ip_2") ParseCurrIPAdr(ip_value, 2);

@@ -660,9 +660,18 @@ namespace brabevex.I2cStudio.Dialogs
 					m_txt_ip_4.Focus();
 				}
 			}
-			// MaxLength 3 and the digits-only key filter keep the text within UInt16, so this
-			// conversion cannot overflow; range limits are applied later on Leave.
-			l_ip_value = Convert.ToUInt16(l_txt_ip.Text);
+			// MaxLength 3 and the digits-only key filter keep typed text within UInt16; pasted
+			// text that is not a number empties the box. Range limits are applied later on Leave.
+			try
+			{
+				l_ip_value = Convert.ToUInt16(l_txt_ip.Text);
+			}
+			catch (Exception)
+			{
+				l_txt_ip.Text = "";
+				m_lock_txt_changes = false;
+				return;
+			}
 			if (l_txt_ip.Name.ToString() == "m_txt_ip_1")
 			{
 				ParseCurrIPAdr(l_ip_value, 1);
@@ -726,10 +735,11 @@ namespace brabevex.I2cStudio.Dialogs
 
 		private void m_txt_password_Leave(object sender, System.EventArgs e)
 		{			
-            // Waits until the text handler releases the flag; the flag is set and cleared on the
+            // Skipped while a text handler holds the flag; the flag is set and cleared on the
             // UI thread.
-            while (m_lock_txt_changes)
+            if (m_lock_txt_changes)
             {
+                return;
             }
 			m_curr_password = m_txt_password.Text;
 			CheckAddRemoveButtons();
@@ -1575,6 +1585,10 @@ namespace brabevex.I2cStudio.Dialogs
 					{							
 						m_ht_ip_adr_status_list[m_dummy_board.remote_address] = m_connecting_board;
 						UpdateListViewList();
+						if (index > 0)
+						{
+							m_lst_status.Items[index-1].Selected = true;
+						}
 					}
 					else
 					{
@@ -1653,8 +1667,9 @@ namespace brabevex.I2cStudio.Dialogs
 
 		private void m_txt_dns_name_Leave(object sender, System.EventArgs e)
 		{
-            while (m_lock_txt_changes)
+            if (m_lock_txt_changes)
             {
+                return;
             }
 			CheckAddRemoveButtons();
 		}
