@@ -38,13 +38,17 @@ namespace brabevex.I2cStudio.Dialogs
 				{
 					m_value = m_maximum;
 				}
+				else if(value < m_minimum)
+				{
+					m_value = m_minimum;
+				}
 				else
 				{
 					m_value = value;
 				}
 				// Ranges that fit in int map one tick to one unit; larger ones scale into
 				// 0..Int32.MaxValue.
-				if ( (m_value-m_minimum) < Int32.MaxValue )
+				if ( (m_maximum-m_minimum) < Int32.MaxValue )
 				{
 					base.Value = (int)(m_value - m_minimum);
 				}
@@ -73,6 +77,7 @@ namespace brabevex.I2cStudio.Dialogs
 				}
 				// The base track bar always starts at 0 and holds the offset from LargeMinimum.
 				base.Minimum = 0;
+				LargeMaximum = m_maximum;
 			}
 		}
 		
