@@ -873,13 +873,13 @@ namespace brabevex.I2cStudio {
          if (String.IsNullOrEmpty(txt) == true) {
             return;
          }
-         long start = String2Long(txt);
+         long start = String2LongRow(row, txt);
 
          txt = (string)row.Cells[m_txt_stop.Index].Value;
          if (String.IsNullOrEmpty(txt) == true) {
             return;
          }
-         long stop = String2Long(txt);
+         long stop = String2LongRow(row, txt);
 
          // When the bounds cross, the bound the user did not touch is moved onto the one just
          // edited. Example: with stop 255, entering start 300 sets stop to 300.
@@ -930,6 +930,21 @@ namespace brabevex.I2cStudio {
 
          row.Cells[m_cmb_width.Index].Value = width;
          row.Cells[m_cmb_signed.Index].Value = signed;
+      }
+
+      /// <summary>
+      /// Converts a start/stop string to a long, reading hex text as two's complement in signed rows.
+      /// </summary>
+      /// <param name="row">Windows.Forms.DataGridViewRow.</param>
+      /// <param name="str">String.</param>
+      /// <returns>Signend long value.</returns>
+      private long String2LongRow(DataGridViewRow row, string str) {
+         long value = String2Long(str);
+         if (str.StartsWith("0x") == true && value >= 0 && value <= uint.MaxValue &&
+             m_cmb_text[(int)CMB_TEXT.SIGNED].Equals(row.Cells[m_cmb_signed.Index].Value)) {
+            return unchecked((int)(uint)value);
+         }
+         return value;
       }
 
       /// <summary>
@@ -1218,7 +1233,12 @@ namespace brabevex.I2cStudio {
          }
 
          // Convert to Dorlenex device type int
-         DorlenexDevice.TypeInt type_int = DataGridViewRow2DorlenexDeviceTypeInt(row);
+         DorlenexDevice.TypeInt type_int;
+         try {
+            type_int = DataGridViewRow2DorlenexDeviceTypeInt(row);
+         } catch {
+            return;
+         }
 
          // Only calculate formula?
          if (String.IsNullOrEmpty(type_int.Formula) == true) {
