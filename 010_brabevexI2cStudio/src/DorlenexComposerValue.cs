@@ -555,7 +555,7 @@ namespace brabevex.I2cStudio
 			// Only interested in the header column (first column) for drag&drop.
 			if (e.Button != MouseButtons.Left) { return; }
 			// Column -1 is the row header; dragging only starts there.
-			if (e.ColumnIndex != -1) { return; }
+			if (e.ColumnIndex != -1 || e.RowIndex < 0) { return; }
 
 			// Don't move the last row, it is the place holder for the next data set.
 			DataGridViewRow row = m_data_grid_view.Rows [e.RowIndex];
