@@ -30,8 +30,8 @@ namespace brabevex.I2cStudio
 
         private List<DORLENEXDeviceEntry> m_global_device_list = new List<DORLENEXDeviceEntry>();
         /// <summary>
-        /// Not index-aligned with the other lists before Set runs: UpdateDeviceList fills it with
-        /// all known files, and InitList clears it and refills it one entry per address.
+        /// Index-aligned with the other lists: InitList clears it and refills it one entry per address.
+        /// UpdateDeviceList fills the separate cache m_global_device_list with all known files.
         /// </summary>
         private List<DORLENEXDeviceEntry> m_device_list = new List<DORLENEXDeviceEntry>();
         private List<I2cAddress> m_i2c_addresses = new List<I2cAddress>();
@@ -56,9 +56,8 @@ namespace brabevex.I2cStudio
 		public DORLENEXList(DorlenexMap dorlenex_map, List<DORLENEXDeviceEntry> device_list)
 		{
 			m_dorlenex_map = dorlenex_map;
-			// This field is always initialised above, so this branch always runs and
-			// UpdateDeviceList is never reached here.
-			if (m_global_device_list != null)
+			// Without a given device list the files are scanned instead.
+			if (device_list != null)
 			{
 			   m_global_device_list = CloneList(device_list);
 			}
@@ -207,7 +206,7 @@ namespace brabevex.I2cStudio
 
         /// <summary>
         /// Rebuilds the lists from the map. The device list is refreshed only for the first address
-        /// when reset_list is set, so the file scan runs at most once per call.
+        /// when reset_list is set, so the file scan runs only while that address is read.
         /// </summary>
         public void InitList(bool reset_list)
         {
@@ -230,7 +229,7 @@ namespace brabevex.I2cStudio
 				for (int i = 0; i < i2c_addresses.Count; i++)
 				{
 					I2cAddress i2c_address = i2c_addresses[i];
-					DORLENEXDeviceEntry device = GetDorlenexDeviceInfo(i2c_address, reset_list);
+					DORLENEXDeviceEntry device = GetDeviceInfo(i2c_address, reset_list);
 					string alias = GetAddressAlias(i2c_address);
 					Set(i2c_address, device, alias);
 					if (reset_list) reset_list = false;
@@ -319,8 +318,8 @@ namespace brabevex.I2cStudio
 		private static string[] m_plugin_standard_file = {"battery.dll", "charger.dll", "pcf8570.dll"};
 		private static string[] m_plugin_standard_alias = {"Smart Battery Data", "Smart Battery Charger", "PCF 8570"};
 		/// <summary>
-		/// Shared by all instances and never cleared here, so errors build up across calls and each
-		/// later UpdateDeviceList rethrows them.
+		/// Shared by all instances; UpdateDeviceList clears it once the collected errors have been
+		/// reported.
 		/// </summary>
 		private static List<string> m_errors = new List<string>();
 		
@@ -566,12 +565,12 @@ namespace brabevex.I2cStudio
 			{
 				dorlenex_file = "";
 			}
-			for(int j=0; j < m_device_list.Count; j++)
+			for(int j=0; j < m_global_device_list.Count; j++)
 			{
-				DORLENEXDeviceEntry device = m_device_list[j];
-				if(device != null && dorlenex_file == m_device_list[j].Device.file)
+				DORLENEXDeviceEntry device = m_global_device_list[j];
+				if(device != null && dorlenex_file == m_global_device_list[j].Device.file)
 				{
-					return m_device_list[j];
+					return m_global_device_list[j];
 				}
 			}
 			return null;      	
@@ -596,12 +595,12 @@ namespace brabevex.I2cStudio
 				// Unlike the DORLENEX lookup, a map error here is passed on to the caller.
 				throw e1;
 			}
-			for(int j=0; j < m_device_list.Count; j++)
+			for(int j=0; j < m_global_device_list.Count; j++)
 			{
-				DORLENEXDeviceEntry device = m_device_list[j];
-				if(device != null && plugin_file == m_device_list[j].Device.file)
+				DORLENEXDeviceEntry device = m_global_device_list[j];
+				if(device != null && plugin_file == m_global_device_list[j].Device.file)
 				{
-					return m_device_list[j];
+					return m_global_device_list[j];
 				}
 			}
 			return null;      	
@@ -638,16 +637,16 @@ namespace brabevex.I2cStudio
     			{
     				return;
     			}
-    			m_device_list.Clear();
+    			m_global_device_list.Clear();
                 DORLENEXList.DEVICE_TYPE device_type = DORLENEXList.DEVICE_TYPE.DORLENEX;
     			foreach(DorlenexMap.Device device in dorlenex_list)
     			{
-                    m_device_list.Add(new DORLENEXDeviceEntry(device, device_type));
+                    m_global_device_list.Add(new DORLENEXDeviceEntry(device, device_type));
     			}
                 device_type = DORLENEXList.DEVICE_TYPE.PLUGIN;
                 foreach (DorlenexMap.Device device in plugin_list)
                 {
-                    m_device_list.Add(new DORLENEXDeviceEntry(device, device_type));
+                    m_global_device_list.Add(new DORLENEXDeviceEntry(device, device_type));
                 }
 		    }
 
@@ -658,6 +657,7 @@ namespace brabevex.I2cStudio
 				{
 					ErrorMessage.Append(s+"\n");
 				}
+				m_errors.Clear();
 				throw new DORLENEXException(ErrorMessage.ToString());
 			}
 		}
