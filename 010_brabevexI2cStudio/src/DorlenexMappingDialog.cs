@@ -642,6 +642,8 @@ namespace brabevex.I2cStudio
 		{
 			// The cached value and 10-bit flag are refreshed whenever either differs, so a second
 			// call with the same input returns false.
+			if (m_usercontrol_i2c_address_input.GetI2cAddress() == null) { return false; }
+
 			if (m_current_i2c_address_value != m_usercontrol_i2c_address_input.GetI2cAddress().Address)
 			{
 				m_current_i2c_address_value = m_usercontrol_i2c_address_input.GetI2cAddress().Address;
