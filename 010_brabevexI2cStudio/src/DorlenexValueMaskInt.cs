@@ -259,7 +259,9 @@ namespace brabevex.I2cStudio
 					}
 				}
 
-				if (value_count < value.StopRangeU)
+				long range = (long)value.StopRangeU - (long)value.StartRangeU + 1;
+
+				if (value_count < range)
 				{
 					retval = true;
 				}
