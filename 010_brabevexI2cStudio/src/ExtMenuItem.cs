@@ -166,7 +166,7 @@ namespace brabevex.I2cStudio
                 Keys key = (Keys)this.Shortcut;
                 // (char)9 is a tab, which separates the shortcut text for measuring. The converter
                 // gives the key name, such as "Ctrl+S".
-                menuItemText = menuItemText + (char)9 + ((EnumConverter)TypeDescriptor.GetConverter(typeof(Keys))).ConvertToString(key);
+                menuItemText = menuItemText + (char)9 + TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString(key);
             }
             return menuItemText;
         }
@@ -180,11 +180,12 @@ namespace brabevex.I2cStudio
         {
             base.OnMeasureItem(e);
             StringFormat stringFormat = new StringFormat();
-            // m_image is dereferenced here, so any item built without an image throws while it is
-            // being measured.
-            if (m_image.Height > m_font.Height)
+            // An item built without an image is measured from its text alone.
+            int imageHeight = m_image != null ? m_image.Height : 0;
+            int imageWidth = m_image != null ? m_image.Width : 0;
+            if (imageHeight > m_font.Height)
             {
-                e.ItemHeight = m_image.Height;
+                e.ItemHeight = imageHeight;
             }
             else
             {
@@ -193,7 +194,7 @@ namespace brabevex.I2cStudio
             // Width is the text plus shortcut, with a layout width of at most 1000, plus the image
             // width and a 5-pixel gap. Text is drawn after IMAGE_BUFFER_SIZE, so the two widths
             // can differ.
-            e.ItemWidth = (int)e.Graphics.MeasureString(AppendShortcut(), m_font, 1000, stringFormat).Width + m_image.Width + SBUFFER_WIDTH;
+            e.ItemWidth = (int)e.Graphics.MeasureString(AppendShortcut(), m_font, 1000, stringFormat).Width + imageWidth + SBUFFER_WIDTH;
             stringFormat.Dispose();
         }
 
@@ -291,6 +292,10 @@ namespace brabevex.I2cStudio
 
         private void DrawImage(Image menuImage, Rectangle bounds)
         {
+            if (menuImage == null)
+            {
+                return;
+            }
             if (this.Enabled != true)
             {
                 // Disabled images are drawn at their own size, while enabled ones are scaled to
