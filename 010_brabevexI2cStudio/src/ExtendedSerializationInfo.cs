@@ -782,9 +782,16 @@ namespace brabevex.I2cStudio
       private ArrayList GetOutputControlSize()
       {
          // The count is read through GetUInt32, so it goes through the renaming fallbacks, for
-         // example "m_numberOfControls" in version 2.0. Any failure there propagates out of this
-         // method.
-         uint number_of_controls = GetUInt32("m_number_of_controls");
+         // example "m_numberOfControls" in version 2.0. A missing count is treated as zero.
+         uint number_of_controls = 0;
+         try
+         {
+            number_of_controls = GetUInt32("m_number_of_controls");
+         }
+         catch (SerializationException)
+         {
+            number_of_controls = 0;
+         }
          ArrayList size_of_controls = new ArrayList();
 
          //special case for number of controls: there is no m_number_of_controls for first version
