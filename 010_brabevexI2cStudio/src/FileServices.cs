@@ -799,6 +799,7 @@ namespace brabevex.I2cStudio {
 
             try {
                 fs = this.OpenWrite();
+                fs.SetLength(0);
 
                 for (int i = 0; i < data.Count; i++) {
                     fs.WriteByte(data[i]);
