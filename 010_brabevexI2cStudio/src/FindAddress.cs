@@ -84,14 +84,14 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// Address and RuleHeader are cloned through their own Clone, so both must be set before
-        /// calling.
+        /// Address and RuleHeader are cloned through their own Clone; RuleHeader must be set before
+        /// calling, and a null Address stays null.
         /// </summary>
         public object Clone()
         {
             return new FindAddress
             {
-                Address = ( I2cAddress )Address.Clone(),
+                Address = Address == null ? null : ( I2cAddress )Address.Clone(),
                 RuleHeader = ( FindRuleHeader )RuleHeader.Clone(),
                 RuleType = RuleType,
                 Status = Status
