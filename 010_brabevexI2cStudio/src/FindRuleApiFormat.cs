@@ -67,7 +67,7 @@ namespace brabevex.I2cStudio
             {
                 if (time_rule_nodes[i].Checked)
                 {
-                    configurations = GetTestpinRule(time_rule_nodes[i]);
+                    configurations.AddRange(GetTestpinRule(time_rule_nodes[i]));
                 }
             }
 
