@@ -53,7 +53,7 @@ namespace brabevex.I2cStudio
             // m_tlp_main
             // 
             resources.ApplyResources(this.m_tlp_main, "m_tlp_main");
-            this.m_tlp_main.Controls.Add(this.m_tlp_buttons, 0, 0);
+            this.m_tlp_main.Controls.Add(this.m_tlp_buttons, 1, 0);
             this.m_tlp_main.Controls.Add(this.m_tlp_find_data_byte, 0, 0);
             this.m_tlp_main.Controls.Add(this.m_grp_byte_find_rules, 2, 0);
             this.m_tlp_main.Name = "m_tlp_main";
