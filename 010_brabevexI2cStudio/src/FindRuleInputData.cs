@@ -273,7 +273,8 @@ namespace brabevex.I2cStudio
             {
                 // Values above Int32.MaxValue are clamped, so "3000000000" becomes "2147483647"
                 // and Convert.ToInt32 in the add handler can parse it.
-                if (Convert.ToInt64(input) > Int32.MaxValue)
+                long value;
+                if (!Int64.TryParse(input, out value) || value > Int32.MaxValue)
                 {
                     input = Int32.MaxValue.ToString();
                 }
