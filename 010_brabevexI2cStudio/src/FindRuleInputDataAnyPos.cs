@@ -105,11 +105,12 @@ namespace brabevex.I2cStudio
         /// </summary>
         private ConfigurationStorage GetConfiguration()
         {
-            // Empty hex input keeps the previous pattern list, which is then written out again.
+            // Empty hex input yields an empty pattern list, which is then written out.
             if (m_hex_input_byte_pattern == null)
             {
                 throw new NullReferenceException("GetConfiguration: HexInputControl object is null.");
             }
+            m_find_data_any_pos_pattern.Clear();
             if (m_hex_input_byte_pattern.ValueAsContainer.Count > 0)
             {
                 m_find_data_any_pos_pattern.Clear();
@@ -242,11 +243,16 @@ namespace brabevex.I2cStudio
         private void m_hex_input_byte_pattern_ValueChanged(object sender,
             HexInputControl.EventArgsHexListInput e)
         {
-            // Empty input raises neither event, so availability stays at the last reported value.
+            // Empty input reports the change and marks the rule as unavailable.
             if (e.m_byte_list.Count > 0)
             {
                 this.OnConfigurationUpdate();
                 this.OnFindRuleAvailable(true);
+            }
+            else
+            {
+                this.OnConfigurationUpdate();
+                this.OnFindRuleAvailable(false);
             }
         }
         #endregion
