@@ -471,15 +471,30 @@ namespace brabevex.I2cStudio
             }
 
            
-            // Stored as the combo index cast to TxRx. Restore casts it back to an index, so the
-            // value round-trips only through the index.
-            m_configuration.Values["direction"] = (FindRuleDorlenexRegister.TxRx)m_cbx_direction.SelectedIndex; 
+            // Stored as the TxRx value whose display text is selected. Restore looks that text up
+            // in the direction list to find the index.
+            m_configuration.Values["direction"] = GetSelectedDirection(); 
             m_configuration.Values["pec"] = (FindRuleDorlenexRegister.PecType)m_cbx_pec.SelectedIndex;
             m_configuration.Values["id"] = GetComboBoxId();
 
             // The getter returns this cached object until a control change sets the flag again.
             this.m_configuration_changed = false;
             return m_configuration;
+        }
+
+        /// <summary>
+        /// Returns the TxRx value whose display text is selected in the direction combo box.
+        /// </summary>
+        private FindRuleDorlenexRegister.TxRx GetSelectedDirection()
+        {
+            foreach (FindRuleDorlenexRegister.TxRx direction in Enum.GetValues(typeof(FindRuleDorlenexRegister.TxRx)))
+            {
+                if (m_cbx_direction.SelectedItem != null && FormatDirectionString(direction.ToString()) == m_cbx_direction.SelectedItem.ToString())
+                {
+                    return direction;
+                }
+            }
+            return FindRuleDorlenexRegister.TxRx.NotTransmissible;
         }
 
         /// <summary>
@@ -602,7 +617,9 @@ namespace brabevex.I2cStudio
         private void InitializeComboBoxDorlenexAlias()
         {
             // The address list and the combo are appended in lockstep, so combo index i always
-            // refers to m_i2c_address_list[i]. Neither is cleared first.
+            // refers to m_i2c_address_list[i]. Both are cleared first.
+            m_cbx_dorlenex_alias.Items.Clear();
+            m_i2c_address_list.Clear();
             foreach (I2cAddress addr in m_dorlenex_addr_dict.Keys)
             {
                 DorlenexDevice dorlenex = m_dorlenex_addr_dict[addr];
@@ -640,9 +657,8 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// The dictionary survives across calls, and Dictionary.Add throws ArgumentException for an
-        /// address it already holds. Assigning a map whose addresses are already present therefore
-        /// throws.
+        /// The dictionary survives across calls and is cleared before it is filled from the given
+        /// map.
         /// </summary>
         private void InitializeDorlenexAddrDict(DorlenexMap dorlenex_map)
         {
@@ -650,6 +666,7 @@ namespace brabevex.I2cStudio
             {
                 m_dorlenex_addr_dict = new Dictionary<I2cAddress, DorlenexDevice>();
             }
+            m_dorlenex_addr_dict.Clear();
 
             // Addresses without a file description are skipped, so the alias list can be shorter
             // than the map's address list.
@@ -745,7 +762,7 @@ namespace brabevex.I2cStudio
                 // Must come after the register selection. Rebuilding the register list recreates
                 // the direction items and resets their index to 0, which would overwrite an
                 // earlier value.
-                m_cbx_direction.SelectedIndex = (int)configuration.GetValueWithDefault<FindRuleDorlenexRegister.TxRx>("direction", FindRuleDorlenexRegister.TxRx.NotTransmissible);
+                m_cbx_direction.SelectedIndex = m_cbx_direction.Items.IndexOf(FormatDirectionString(configuration.GetValueWithDefault<FindRuleDorlenexRegister.TxRx>("direction", FindRuleDorlenexRegister.TxRx.NotTransmissible).ToString()));
                 m_cbx_pec.SelectedIndex = (int)configuration.GetValueWithDefault<FindRuleDorlenexRegister.PecType>("pec", FindRuleDorlenexRegister.PecType.PecIgnored);
                
                 

@@ -406,10 +406,12 @@ namespace brabevex.I2cStudio
 
         /// <summary>
         /// m_i2c_address_list and the alias combo items are appended in step, so a combo index is
-        /// also a list index. Nothing is cleared first.
+        /// also a list index. Both are cleared first.
         /// </summary>
         private void InitializeComboBoxDorlenexAlias()
         {
+            m_cbx_dorlenex_alias.Items.Clear();
+            m_i2c_address_list.Clear();
             foreach (I2cApi.DotNet.I2cAddress i2c_address in m_dorlenex_addr_dict.Keys)
             {
                 I2cApi.DotNet.DorlenexDevice dorlenex_device = m_dorlenex_addr_dict[i2c_address];
@@ -427,8 +429,8 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// Addresses without a file description are skipped and never reach the alias list. Entries
-        /// are only added, and Dictionary.Add throws for an address that is already present.
+        /// Addresses without a file description are skipped and never reach the alias list. The
+        /// dictionary is cleared before it is filled from the given map.
         /// </summary>
         private void InitializeDorlenexAddrDict(I2cApi.DotNet.DorlenexMap dorlenex_map)
         {
@@ -437,6 +439,7 @@ namespace brabevex.I2cStudio
             {
                 m_dorlenex_addr_dict = new Dictionary<I2cApi.DotNet.I2cAddress, I2cApi.DotNet.DorlenexDevice>();
             }
+            m_dorlenex_addr_dict.Clear();
 
             foreach (I2cApi.DotNet.I2cAddress i2c_address in m_dorlenex_map.I2cAddresses)
             {
