@@ -445,7 +445,7 @@ namespace brabevex.I2cStudio
 
 			brabevex.I2cApi.DotNet.I2cAddress i2c_addr = GetDorlenexAliasI2cAddress();
             m_configuration.Values["i2c_address"] = i2c_addr;
-            m_configuration.Values["dorlenex_file"] = StripOffDirectoryInfo(m_dorlenex_map.GetDorlenexFile(i2c_addr));
+            m_configuration.Values["dorlenex_file"] = (null == i2c_addr) ? string.Empty : StripOffDirectoryInfo(m_dorlenex_map.GetDorlenexFile(i2c_addr));
             
             m_configuration.Values["max_bytes_data"] = m_hic_data.MaximumBytes;
             m_configuration.Values["min_bytes_data"] = m_hic_data.MinimumBytes;
@@ -526,11 +526,11 @@ namespace brabevex.I2cStudio
         /// <returns></returns>
         private I2cAddress GetDorlenexAliasI2cAddress()
         {
-            if (m_cbx_dorlenex_alias.SelectedIndex < m_i2c_address_list.Count)
+            if (m_cbx_dorlenex_alias.SelectedIndex >= 0 && m_cbx_dorlenex_alias.SelectedIndex < m_i2c_address_list.Count)
             {
                 return m_i2c_address_list[m_cbx_dorlenex_alias.SelectedIndex];
             }
-            // Null when the alias index lies beyond the address list.
+            // Null when no alias is selected or the index lies beyond the address list.
             return null;
         }
 

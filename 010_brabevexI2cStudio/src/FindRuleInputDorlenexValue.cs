@@ -358,7 +358,7 @@ namespace brabevex.I2cStudio
             m_configuration.Values["rule_type"] = RuleType;
             I2cAddress i2c_address = GetDorlenexAliasI2cAddress();
             m_configuration.Values["i2c_address"] = i2c_address;
-            m_configuration.Values["dorlenex_file"] = StripOffDirectoryInfo(m_dorlenex_map.GetDorlenexFile(i2c_address));
+            m_configuration.Values["dorlenex_file"] = (null == i2c_address) ? string.Empty : StripOffDirectoryInfo(m_dorlenex_map.GetDorlenexFile(i2c_address));
             m_configuration.Values["value_raw_max"] = m_ivim_value_raw_max.Configuration;
             m_configuration.Values["value_raw_min"] = m_ivim_value_raw_min.Configuration;
             m_configuration.Values["direction"] = this.GetComboBoxDirection();
@@ -396,7 +396,7 @@ namespace brabevex.I2cStudio
 
         private I2cApi.DotNet.I2cAddress GetDorlenexAliasI2cAddress()
         {
-            if (m_cbx_dorlenex_alias.SelectedIndex < m_i2c_address_list.Count)
+            if (m_cbx_dorlenex_alias.SelectedIndex >= 0 && m_cbx_dorlenex_alias.SelectedIndex < m_i2c_address_list.Count)
             {
                 return m_i2c_address_list[m_cbx_dorlenex_alias.SelectedIndex];
             }
@@ -605,9 +605,12 @@ namespace brabevex.I2cStudio
                     SetDorlenexAliasI2cAddress(i2c_address_conf);
                     this.InitializeComboBoxDorlenexValue();
                     SetComboBoxId(configuration.GetValueWithDefault<string>("id", string.Empty));
-                    string direction = this.FormatDirectionString(
+                    I2cApi.DotNet.FindRuleDorlenexValue.TxRx stored_direction =
                         configuration.GetValueWithDefault<I2cApi.DotNet.FindRuleDorlenexValue.TxRx>("direction",
-                            I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Tx).ToString());
+                            I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Tx);
+                    string direction = this.FormatDirectionString(
+                        I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Rx == stored_direction ? "RX" :
+                        I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Tx == stored_direction ? "TX" : "TX_RX");
 
                     if (m_cbx_direction.Items.Contains(direction))
                     {
