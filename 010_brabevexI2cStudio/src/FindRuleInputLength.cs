@@ -216,7 +216,8 @@ namespace brabevex.I2cStudio
 			}
 
 			// check if the input is too big
-			if (input != string.Empty && Convert.ToInt64(input) > int.MaxValue)
+			Int64 parsed;
+			if (input != string.Empty && (!Int64.TryParse(input, out parsed) || parsed > int.MaxValue))
 			{
 				input = int.MaxValue.ToString();
 			}
