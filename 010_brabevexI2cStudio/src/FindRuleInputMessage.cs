@@ -370,7 +370,7 @@ namespace brabevex.I2cStudio
       // 0, 2 and 1 give 3, and names ending in 1 and 2 give 0.
       uint next_free_position = 0;
       uint current_pos = 0;
-      System.Text.RegularExpressions.Regex pos_reg = new System.Text.RegularExpressions.Regex("[0-9]");
+      System.Text.RegularExpressions.Regex pos_reg = new System.Text.RegularExpressions.Regex("^[0-9]+$");
       List<uint> indices = new List<uint>();
       if (m_lv_submessages.Items.Count == 0)
       {
