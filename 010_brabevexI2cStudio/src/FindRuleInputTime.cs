@@ -330,6 +330,9 @@ namespace brabevex.I2cStudio
 
             }
 
+            if (digits == string.Empty)
+                digits = "0";
+
             //Get the unit
             string s_result = string.Empty;
             double factor = 1;
@@ -514,7 +517,7 @@ namespace brabevex.I2cStudio
                             // The lowest bit frequency bounds the longest byte time, so this field
                             // drives the maximum timestamp. It is converted only when the parsed
                             // text differs from the text the field held on entering.
-                            m_user_timestamp_input_max.Timestamp = CalcTimestamp(value_max);
+                            m_user_timestamp_input_max.Timestamp = (value_max == 0) ? ulong.MaxValue : CalcTimestamp(value_max);
                             m_timestamp_update = false;
                         }
                     }
@@ -567,7 +570,7 @@ namespace brabevex.I2cStudio
                             m_timestamp_update = true;
                             // The highest bit frequency bounds the shortest byte time, so this
                             // field drives the minimum timestamp.
-                            m_user_timestamp_input_min.Timestamp = CalcTimestamp(value_max);
+                            m_user_timestamp_input_min.Timestamp = (value_max == 0) ? ulong.MaxValue : CalcTimestamp(value_max);
                             m_timestamp_update = false;
                         }
                     }
