@@ -450,7 +450,7 @@ namespace brabevex.I2cStudio
 		private void m_tv_find_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
 			ConfigurationStorage config = (ConfigurationStorage)e.Node.Tag;
-			if (config != null)
+			if ((config != null) && (e.Label != null))
 			{
 				// A find rule keeps its name in two places, node_name on the node and rulename in
 				// its rule header. Both are updated so that a later edit, which resets the node
@@ -894,7 +894,7 @@ namespace brabevex.I2cStudio
 			uint index = 0;
 			uint rule_index = 0;
 			// create regular expression to match numbers
-			System.Text.RegularExpressions.Regex digits_exp = new System.Text.RegularExpressions.Regex("[0-9]");
+			System.Text.RegularExpressions.Regex digits_exp = new System.Text.RegularExpressions.Regex("^[0-9]+$");
 			List<uint> index_list = new List<uint>();
 			// iterate over all nodes within the treeview
 			foreach (TreeNode node in tree_nodes)
@@ -1878,7 +1878,7 @@ namespace brabevex.I2cStudio
 				{
 					m_redo_list.RemoveAt(0);
 				}
-				m_redo_list.Add(this.Configuration);
+				m_redo_list.Add((ConfigurationStorage)this.Configuration.Clone());
 			}
 			catch (Exception)
 			{
@@ -1920,7 +1920,7 @@ namespace brabevex.I2cStudio
 				{
 					m_undo_list.RemoveAt(0);
 				}
-				m_undo_list.Add(this.Configuration);
+				m_undo_list.Add((ConfigurationStorage)this.Configuration.Clone());
 			}
 			catch (Exception)
 			{
