@@ -26,7 +26,7 @@ namespace brabevex.I2cStudio.FunctionWindows.Master.OldFileFormatParser
             // Reset the property value using the GetValue method.
             try { m_name = info.GetString("m_name"); } catch (SerializationException) { m_name = "Unknown"; }
             try { m_enabled = info.GetBoolean("m_enabled"); } catch (SerializationException) { m_enabled = false; }
-            try { m_folder_content = (IMasterDocumentElement[])info.GetValue("m_folder_content", typeof(IMasterDocumentElement[])); } catch (SerializationException) { m_folder_content = null; }
+            try { m_folder_content = (IMasterDocumentElement[])info.GetValue("m_folder_content", typeof(IMasterDocumentElement[])); } catch (SerializationException) { m_folder_content = new MasterDataCommandI2c[0]; }
             try { m_expanded = info.GetBoolean("m_expanded"); } catch (SerializationException) { m_expanded = true; }
         }
 
