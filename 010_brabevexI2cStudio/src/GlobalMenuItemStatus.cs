@@ -398,10 +398,10 @@ namespace brabevex.I2cStudio
 
         public override int GetHashCode()
         {
-            return m_top_menu_items.GetHashCode() ^
-                    m_file_menu_items.GetHashCode() ^ m_options_menu_items.GetHashCode() ^
-                    m_tools_menu_items.GetHashCode() ^ m_help_menu_items.GetHashCode() ^
-                    m_language_menu_items.GetHashCode();
+            return m_top_menu_items.Count ^
+                    (m_file_menu_items.Count << 4) ^ (m_options_menu_items.Count << 8) ^
+                    (m_tools_menu_items.Count << 12) ^ (m_help_menu_items.Count << 16) ^
+                    (m_language_menu_items.Count << 20);
         }
     }
 }

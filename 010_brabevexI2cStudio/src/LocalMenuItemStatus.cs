@@ -140,10 +140,10 @@ namespace brabevex.I2cStudio
 
         public override int GetHashCode()
         {
-            // XOR of the eight dictionary hashes. Reordering the terms gives the same value.
-            return m_top_menu_items.GetHashCode() ^ m_file_menu_items.GetHashCode() ^ m_edit_menu_items.GetHashCode() ^
-                   m_tracer_menu_items.GetHashCode() ^ m_master_menu_items.GetHashCode() ^ m_script_menu_items.GetHashCode() ^ 
-                   m_neg_tester_menu_items.GetHashCode() ^ m_adc_menu_items.GetHashCode();
+            // XOR of the eight dictionary sizes, so instances that are equal by content hash alike.
+            return m_top_menu_items.Count ^ (m_file_menu_items.Count << 4) ^ (m_edit_menu_items.Count << 8) ^
+                   (m_tracer_menu_items.Count << 12) ^ (m_master_menu_items.Count << 16) ^ (m_script_menu_items.Count << 20) ^ 
+                   (m_neg_tester_menu_items.Count << 24) ^ (m_adc_menu_items.Count << 28);
         }
 
 
