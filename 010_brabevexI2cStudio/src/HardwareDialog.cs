@@ -1180,7 +1180,7 @@ namespace brabevex.I2cStudio
             // Items are added in reverse list order. The index mapping in
             // m_combobox_i2cvcc_supply_SelectedIndexChanged depends on this order, so change both
             // together.
-            for (int i = hardware_info.i2c_vcc_supply.Count - 1; i >= 0; i--)
+            for (int i = (hardware_info.i2c_vcc_supply != null ? hardware_info.i2c_vcc_supply.Count : 0) - 1; i >= 0; i--)
             {
                 // A supply value of 0 is shown as the OFF entry instead of a voltage string.
                 // SelectI2cVccSupply uses the same rule to pick the item.
@@ -1198,7 +1198,7 @@ namespace brabevex.I2cStudio
 
         private void SelectI2cVccSupply(HardwareInfo hardware_info)
         {
-            if (hardware_info.i2c_vcc_supply.Count > 0)
+            if (hardware_info.i2c_vcc_supply != null && hardware_info.i2c_vcc_supply.Count > 0)
             {
                 if (m_i2c_vcc_supply != 0)
                 {
@@ -1274,11 +1274,11 @@ namespace brabevex.I2cStudio
 
             // Values go to the board in this order: termination, thresholds, test pins, bus type,
             // supply voltage. Each step catches its own API exception and reports it.
-            write_back_result = WriteBackTermination(hardware_dialog, board);
-            write_back_result = WriteBackVoltageThresholds(hardware_dialog, board);
-            write_back_result = WriteBackTestpins(hardware_dialog, board);
-            write_back_result = WriteBackBusType(hardware_dialog, board);
-            write_back_result = WriteBackI2cVccSupply(hardware_dialog, board);
+            write_back_result &= WriteBackTermination(hardware_dialog, board);
+            write_back_result &= WriteBackVoltageThresholds(hardware_dialog, board);
+            write_back_result &= WriteBackTestpins(hardware_dialog, board);
+            write_back_result &= WriteBackBusType(hardware_dialog, board);
+            write_back_result &= WriteBackI2cVccSupply(hardware_dialog, board);
 
             return write_back_result;
         }
@@ -1474,7 +1474,7 @@ namespace brabevex.I2cStudio
 
         private bool WriteBackI2cVccSupply(HardwareDialog hardware_dialog, Board board)
         {
-            if (hardware_dialog.m_board_values.BoardHardwareInfo.i2c_vcc_supply.Count > 0)
+            if (hardware_dialog.m_board_values.BoardHardwareInfo.i2c_vcc_supply != null && hardware_dialog.m_board_values.BoardHardwareInfo.i2c_vcc_supply.Count > 0)
             {
                 hardware_dialog.m_board_values.HardwareValues.I2cVccSupply = hardware_dialog.m_i2c_vcc_supply;
 
