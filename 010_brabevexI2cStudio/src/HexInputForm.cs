@@ -889,8 +889,9 @@ namespace brabevex.I2cStudio
             Copy();
             m_undo_saved_hex_string=m_txt_hex.Text;
             m_undo_need_save_string=false;
-            m_txt_hex.UpdateText(DeleteHexText(m_txt_hex.Text, ref crs_start, crs_end), crs_start);
+            m_txt_hex.UpdateText(crs_end==0 ? DeleteHexText(m_txt_hex.Text, ref crs_start, crs_end) : DeleteHexPreText(m_txt_hex.Text, ref crs_start, crs_end), crs_start);
             m_undo_saved_crs_start=crs_start;
+            UpdateFromHexChange();
         }
         private int Paste(Point cursor_location)
         { // Paste Section. Ctrl+V
