@@ -710,7 +710,7 @@ namespace brabevex.I2cStudio
 
 			if(tmp_str.Length==0) tmp_str	= "0";
 
-			tmp_adr							= Convert.ToUInt16(tmp_str, 16);
+			try { tmp_adr					= Convert.ToUInt16(tmp_str, 16); } catch(Exception) { tmp_adr = m_i2c_address; }
 			
 			m_i2c_address					= tmp_adr;
 			
@@ -742,9 +742,9 @@ namespace brabevex.I2cStudio
 			
 			if(tmp_str.Length==0) tmp_str = "0";
 			
-			// Only digit keys reach this field and MaxLength limits its length, so the conversion
-			// only sees short decimal strings.
-			tmp_adr = Convert.ToUInt16(tmp_str,10);
+			// Text pasted with the clipboard keys may hold other characters, so text that does
+			// not parse keeps the current address.
+			if(!ushort.TryParse(tmp_str, out tmp_adr)) tmp_adr = m_i2c_address;
 			
 			m_i2c_address	= tmp_adr;
 			
@@ -774,7 +774,7 @@ namespace brabevex.I2cStudio
 			
 			if(tmp_str.Length==0) tmp_str = "0";
 			
-			tmp_adr = Convert.ToUInt16(tmp_str,10);
+			if(!ushort.TryParse(tmp_str, out tmp_adr)) tmp_adr = (ushort) (m_i2c_address << 1);
 			
 			// The 8-bit value drops the read/write bit. Example: 0xA1 or 161 becomes 0x50, so an
 			// odd value loses its lowest bit.
@@ -806,7 +806,7 @@ namespace brabevex.I2cStudio
 
 			if(tmp_str.Length==0) tmp_str	= "0";
 
-			tmp_adr					= Convert.ToUInt16(tmp_str, 16);
+			try { tmp_adr			= Convert.ToUInt16(tmp_str, 16); } catch(Exception) { tmp_adr = (ushort) (m_i2c_address << 1); }
 			
 			m_i2c_address			= (ushort) (tmp_adr >> 1);
 			
@@ -872,7 +872,11 @@ namespace brabevex.I2cStudio
 			// address unchanged.
 			if(tmp_address == null) return;
 			
+			ushort tmp_old_address = m_old_i2c_address;
+			bool tmp_old_10_bit = m_old_10_bit;
 			SetI2CAddress(tmp_address.Address,tmp_address.IsTenBitAddress);
+			m_old_i2c_address = tmp_old_address;
+			m_old_10_bit = tmp_old_10_bit;
 		}//m_alias_input_I2cAddressChanged
 		
 		/// <summary>
@@ -1075,13 +1079,13 @@ namespace brabevex.I2cStudio
 			if(m_txt_i2c_hex.Focused || m_txt_8bit_hex.Focused)
 			{
 				// Control combinations pass through so that clipboard keys keep working. Shift is
-				// dropped except with X; together with the letter keys below, this allows only the
-				// hex digits A..F, in either case, and 0..9.
+				// dropped except with the letters A..F; together with the letter keys below, this
+				// allows only the hex digits A..F, in either case, and 0..9.
 				if((keyData & Keys.Control) == Keys.Control)
 					return base.ProcessCmdKey(ref msg, keyData);
 				if((keyData & Keys.Shift) == Keys.Shift)
 				{
-					if((keyData & Keys.KeyCode) == Keys.X)
+					if(m_valid_keys_list.Contains(keyData & Keys.KeyCode))
 						return base.ProcessCmdKey(ref msg, keyData);
 					return true;
 				}
