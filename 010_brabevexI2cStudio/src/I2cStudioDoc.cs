@@ -105,9 +105,9 @@ namespace brabevex.I2cStudio
                     value = this.m_default_file_path;
                 }
                 this.m_path = value;
-                // The relative path is built from the two default paths, not from the value just
+                // The relative path is built from the default workspace path and the value just
                 // set.
-                this.RelativePath = ToolMethods.BuildRelativePath(m_default_workspace_path, m_default_file_path);
+                this.RelativePath = ToolMethods.BuildRelativePath(m_default_workspace_path, value);
             }
             get { return this.m_path; }
         }
