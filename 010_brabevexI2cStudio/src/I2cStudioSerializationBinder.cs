@@ -35,9 +35,9 @@ namespace brabevex.I2cStudio
             {
                 assembly_str = m_i2capi_full_name;
             }
-            else if (m_other_full_names.ContainsKey(assembly_name))
+            else if (m_other_full_names.ContainsKey(assembly_name.Split(',')[0].Trim()))
             {
-                assembly_str = m_other_full_names[assembly_name];
+                assembly_str = m_other_full_names[assembly_name.Split(',')[0].Trim()];
             }
             else
             {

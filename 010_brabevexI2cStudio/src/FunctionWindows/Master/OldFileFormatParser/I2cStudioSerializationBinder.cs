@@ -38,9 +38,9 @@ namespace brabevex.I2cStudio.FunctionWindows.Master.OldFileFormatParser
 			{
 				full_name = m_i2capi_full_name;
 			}
-			else if (m_other_full_names.ContainsKey(assembly_name))
+			else if (m_other_full_names.ContainsKey(assembly_name.Split(',')[0].Trim()))
 			{
-				full_name = m_other_full_names[assembly_name];
+				full_name = m_other_full_names[assembly_name.Split(',')[0].Trim()];
 			}
 			else
 			{
