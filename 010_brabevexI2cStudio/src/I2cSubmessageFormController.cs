@@ -169,10 +169,15 @@ namespace brabevex.I2cStudio
         {
             get { return m_command; }
 
-            // Every row is unbound and parked first, so even setting the same or a null command
-            // leaves the panel empty.
+            // Setting the command already shown keeps its rows; otherwise every row is unbound and
+            // parked first, so a null command leaves the panel empty.
             set
             {
+                if (value != null && m_command == value)
+                {
+                    return;
+                }
+
                 // put all wrong forms out of panel
                 while (m_controller.Count > 0)
                 {
@@ -191,8 +196,7 @@ namespace brabevex.I2cStudio
                     return;
                 }
 
-                // Reached after the panel has been emptied, so assigning the current command again
-                // returns with no rows shown.
+                // The current command is already handled before the panel is emptied.
                 if (m_command == value)
                 {
                     return;
