@@ -195,9 +195,14 @@ namespace brabevex.I2cStudio
 			//
 			// Evaluate the found file content to be only one data block
 			//
+			if( data_records.Count < 1 )
+			{
+				LoadError = FILE_FORMAT_ERROR;
+				return;
+			}
 			Debug.Assert( data_records.Count >= 1 );
-			// Only the first record is kept and any further records are dropped. The assert runs
-			// in debug builds only; an empty list makes the indexer throw.
+			// Only the first record is kept and any further records are dropped. An empty list
+			// is reported as a format error.
 			this.FileContent = data_records[0].DataBuffer.ByteArray;
 		}
 
