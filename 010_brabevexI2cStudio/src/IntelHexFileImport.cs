@@ -56,7 +56,7 @@ namespace brabevex.I2cStudio
 			this.NoOfDataBytes = source.NoOfDataBytes;
 			this.Address = source.Address;
 			this.RecordType = source.RecordType;
-			this.DataBuffer = (ArrayListByte)source.DataBuffer;
+			this.DataBuffer = (ArrayListByte)source.DataBuffer.Clone( );
 		}
 
 		public UInt16 Address { get; set; }
