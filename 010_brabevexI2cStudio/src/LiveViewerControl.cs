@@ -250,6 +250,23 @@ namespace brabevex.I2cStudio
 
         public void SetDorlenexMap(DorlenexMap dorlenex_map)
         {
+            if (m_dorlenex_map != dorlenex_map)
+            {
+                if (m_dorlenex_map != null)
+                {
+                    m_dorlenex_map.MappingChanged -= new EventHandler(m_dorlenex_map_Changed);
+                }
+                if (m_lv_value_parser != null)
+                {
+                    m_lv_value_parser.Dispose();
+                    m_lv_value_parser = null;
+                }
+                if (dorlenex_map != null && m_quick_view_list != null)
+                {
+                    dorlenex_map.MappingChanged -= new EventHandler(m_dorlenex_map_Changed);
+                    dorlenex_map.MappingChanged += new EventHandler(m_dorlenex_map_Changed);
+                }
+            }
             m_dorlenex_map = dorlenex_map;
             Init();
             InitDorlenexDeviceView();
@@ -896,6 +913,7 @@ namespace brabevex.I2cStudio
             this.InitXPTable();
             this.InitDorlenexDeviceView();
 
+            m_dorlenex_map.MappingChanged -= new EventHandler(m_dorlenex_map_Changed);
             m_dorlenex_map.MappingChanged += new EventHandler(m_dorlenex_map_Changed);
             m_update_xp_table_timer.Start();
 
