@@ -59,7 +59,7 @@ namespace brabevex.I2cStudio
                 lv_value_item.val_status = LiveViewerValueItem.STATUS.UNKNOWN;
                 // A duplicate value id throws ArgumentException from Dictionary.Add.
                 m_curr_lv_dorlenex_value_list.Add(value.Id, lv_value_item);
-                m_old_lv_dorlenex_value_list.Add(value.Id, lv_value_item);
+                m_old_lv_dorlenex_value_list.Add(value.Id, (LiveViewerValueItem)lv_value_item.Clone());
             }
         }
         public void AddDorlenexDeviceValue(I2cAddress address, DorlenexMap dorlenex_map, string value_id)
@@ -94,6 +94,7 @@ namespace brabevex.I2cStudio
         {
             // Locks are taken current then old, the same order UpdateCurrentList uses. Only the
             // references are swapped; no items are copied.
+            lock (this)
             lock (m_curr_lv_dorlenex_value_list)
             {
                 lock (m_old_lv_dorlenex_value_list)
@@ -113,6 +114,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         public void UpdateCurrentList()
         {
+            lock (this)
             lock (m_curr_lv_dorlenex_value_list)
             {
                 lock (m_old_lv_dorlenex_value_list)
@@ -129,6 +131,9 @@ namespace brabevex.I2cStudio
                             m_curr_lv_dorlenex_value_list[lv_item.val_id].val_ascii = lv_item.val_ascii;
                             m_curr_lv_dorlenex_value_list[lv_item.val_id].val_empty = lv_item.val_empty;
                             m_curr_lv_dorlenex_value_list[lv_item.val_id].val_complete = lv_item.val_complete;
+                            m_curr_lv_dorlenex_value_list[lv_item.val_id].val_array = lv_item.val_array;
+                            m_curr_lv_dorlenex_value_list[lv_item.val_id].val_out_of_range = lv_item.val_out_of_range;
+                            m_curr_lv_dorlenex_value_list[lv_item.val_id].val_error_type = lv_item.val_error_type;
                             m_curr_lv_dorlenex_value_list[lv_item.val_id].val_status = LiveViewerValueItem.STATUS.NEW;
                             lv_item.val_status = LiveViewerValueItem.STATUS.OLD;
                             m_has_changed = true;
@@ -190,7 +195,7 @@ namespace brabevex.I2cStudio
                         lv_value_item.val_status = LiveViewerValueItem.STATUS.UNKNOWN;
                         lv_value_item.val_direction = value.DirectionOfValue;
                         m_curr_lv_dorlenex_value_list.Add(value.Id, lv_value_item);
-                        m_old_lv_dorlenex_value_list.Add(value.Id, lv_value_item);
+                        m_old_lv_dorlenex_value_list.Add(value.Id, (LiveViewerValueItem)lv_value_item.Clone());
                         break;
                     }
                 }
@@ -414,7 +419,7 @@ namespace brabevex.I2cStudio
 
       public override int GetHashCode()
       {
-          return (int)val_type | (int)val_direction | (int)val_status | val_ascii | val_int | (int)val_uint | (val_id.GetHashCode() | val_string.GetHashCode() | val_ascii.GetHashCode() | val_name.GetHashCode());
+          return (int)val_type | (int)val_direction | (int)val_status | val_ascii | val_int | (int)val_uint | (val_id.GetHashCode() | (val_string == null ? 0 : val_string.GetHashCode()) | val_ascii.GetHashCode() | val_name.GetHashCode());
       }
     }
 }
