@@ -93,18 +93,21 @@ namespace brabevex.I2cStudio
 
         public Dictionary<string, LiveViewerValueItem> GetLiveList(I2cAddress address)
         {
-            if (m_dorlenex_map.Contains(address))
+            if (m_dorlenex_map.Contains(address) && m_dorlenex_map.GetDorlenexFileDescription(address) != null)
             {
-                // Rebuilding recreates the lists of every address, not only the missing one.
-                if (!m_live_view_list.ContainsKey(address))
+                lock (m_live_view_list)
                 {
-                    FillLiveViewList();
+                    // Rebuilding recreates the lists of every address, not only the missing one.
+                    if (!m_live_view_list.ContainsKey(address))
+                    {
+                        FillLiveViewList();
+                    }
+                    LiveViewDorlenexValueLists value_list = m_live_view_list[address]; 
+                    // Reading resets the changed flag, so HasChanged reports only changes made since
+                    // the last read. The caller gets a copy, not the parser's dictionary.
+                    value_list.m_has_changed = false;
+                    return GenericContainerClone.DictionaryClone<string, LiveViewerValueItem>(value_list.m_curr_lv_dorlenex_value_list);
                 }
-                LiveViewDorlenexValueLists value_list = m_live_view_list[address]; 
-                // Reading resets the changed flag, so HasChanged reports only changes made since
-                // the last read. The caller gets a copy, not the parser's dictionary.
-                value_list.m_has_changed = false;
-                return GenericContainerClone.DictionaryClone<string, LiveViewerValueItem>(value_list.m_curr_lv_dorlenex_value_list);
             }
             return null;
         }
@@ -160,10 +163,13 @@ namespace brabevex.I2cStudio
             // Starting again from 0 scans the whole trace. Every list is rebuilt with UNKNOWN
             // items and flagged so HasChanged reports true.
             m_last_parsed_element_index = 0;
-            FillLiveViewList();
-            foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+            lock (m_live_view_list)
             {
-                lv_iv.m_has_changed = true;
+                FillLiveViewList();
+                foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+                {
+                    lv_iv.m_has_changed = true;
+                }
             }
         }
         /// <summary>
@@ -171,15 +177,18 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void FillLiveViewList()
         {
-            m_live_view_list.Clear();
-            LiveViewDorlenexValueLists lv_iv;
-            foreach (I2cAddress address in m_dorlenex_map.I2cAddresses)
+            lock (m_live_view_list)
             {
-                // file found 
-                if (m_dorlenex_map.GetDorlenexFileDescription(address) != null)
+                m_live_view_list.Clear();
+                LiveViewDorlenexValueLists lv_iv;
+                foreach (I2cAddress address in m_dorlenex_map.I2cAddresses)
                 {
-                    lv_iv = new LiveViewDorlenexValueLists(address, m_dorlenex_map);
-                    m_live_view_list.Add(address, lv_iv);
+                    // file found 
+                    if (m_dorlenex_map.GetDorlenexFileDescription(address) != null)
+                    {
+                        lv_iv = new LiveViewDorlenexValueLists(address, m_dorlenex_map);
+                        m_live_view_list.Add(address, lv_iv);
+                    }
                 }
             }
         }
@@ -526,9 +535,12 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void ExchangeLiveViewLists()
         {
-            foreach(LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+            lock (m_live_view_list)
             {
-               lv_iv.ExchangeLists();
+                foreach(LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+                {
+                   lv_iv.ExchangeLists();
+                }
             }
         }
         /// <summary>
@@ -536,9 +548,12 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void UpdateLiveViewLists()
         {
-            foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+            lock (m_live_view_list)
             {
-                lv_iv.UpdateCurrentList();
+                foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+                {
+                    lv_iv.UpdateCurrentList();
+                }
             }
         }
 
@@ -547,21 +562,27 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void ClearOldLiveViewLists()
         {
-            foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+            lock (m_live_view_list)
             {
-                lv_iv.ClearOldList();;
-                // Cleared here; UpdateCurrentList sets it again when a value is copied.
-                lv_iv.m_has_changed = false;
+                foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+                {
+                    lv_iv.ClearOldList();;
+                    // Cleared here; UpdateCurrentList sets it again when a value is copied.
+                    lv_iv.m_has_changed = false;
+                }
             }
         }
         private bool CompletlyUpdate()
         {
-            foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+            lock (m_live_view_list)
             {
-               if ( !lv_iv.CompletelyUpdated()) 
-               {
-                   return false;
-               }
+                foreach (LiveViewDorlenexValueLists lv_iv in m_live_view_list.Values)
+                {
+                   if ( !lv_iv.CompletelyUpdated()) 
+                   {
+                       return false;
+                   }
+                }
             }
             return true;
         }
