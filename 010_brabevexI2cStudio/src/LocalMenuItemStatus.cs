@@ -174,6 +174,13 @@ namespace brabevex.I2cStudio
             m_file_menu_items.Add(LocalMenuItemStatus.FileMenuItems.PRINT, new MenuItemStatus(false, MenuItemStatus.EnableState.VISIBLE));
 
 
+            //edit menu item
+            // ENABLED, unlike the other sub-menu entries: no window sets these, and Copy and Paste
+            // stay usable as they were while the dictionary was missing.
+            m_edit_menu_items = new Dictionary<EditMenuItems, MenuItemStatus>();
+            m_edit_menu_items.Add(LocalMenuItemStatus.EditMenuItems.COPY, new MenuItemStatus(false, MenuItemStatus.EnableState.ENABLED));
+            m_edit_menu_items.Add(LocalMenuItemStatus.EditMenuItems.PASTE, new MenuItemStatus(false, MenuItemStatus.EnableState.ENABLED));
+
             //tracer menu item
             m_tracer_menu_items = new Dictionary<TracerMenuItems, MenuItemStatus>();
             m_tracer_menu_items.Add(LocalMenuItemStatus.TracerMenuItems.START, new MenuItemStatus(false, MenuItemStatus.EnableState.VISIBLE));
