@@ -118,10 +118,11 @@ namespace brabevex.I2cStudio
 					
 					string	theUrl	= Framework.m_url_feedback_form;
 
-					string theData	= "theMessage=" + this.m_textbox_log.Text + 
-						"&theEmail=" + m_reply_address + "&sent=1";
+					// The values are encoded here, so GetPage is told not to encode the body again.
+					string theData	= "theMessage=" + System.Web.HttpUtility.UrlEncode(this.m_textbox_log.Text) + 
+						"&theEmail=" + System.Web.HttpUtility.UrlEncode(m_reply_address) + "&sent=1";
 
-					string h = ToolMethods.GetPage( theUrl, theData, true );
+					string h = ToolMethods.GetPage( theUrl, theData, true, true );
 
 					// The upload counts as sent only when the response contains this exact marker;
 					// any other page, including an empty one, is logged and reported as a failure.

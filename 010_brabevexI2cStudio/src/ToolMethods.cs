@@ -355,8 +355,9 @@ namespace brabevex.I2cStudio
     /// <param name="url">Url of the server which provides the post method</param>
     /// <param name="payload">String of the post data</param>
     /// <param name="UseIEProxySettings"></param>
+    /// <param name="payload_encoded">True if the payload is already URL-encoded and is sent as it is.</param>
     /// <returns>post result as string</returns>
-    static public string GetPage(string url, string payload, bool UseIEProxySettings)
+    static public string GetPage(string url, string payload, bool UseIEProxySettings, bool payload_encoded = false)
     {
       System.Net.WebResponse response = null;
       string strresult = "";
@@ -380,7 +381,8 @@ namespace brabevex.I2cStudio
         {
           int start = 0, index;
 
-          while (start < payload.Length)
+          if (payload_encoded) sb.Append(payload);
+          while (!payload_encoded && start < payload.Length)
           {
             index = payload.IndexOfAny(delimiters, start);
 
