@@ -134,7 +134,7 @@ namespace brabevex.I2cStudio
 			
 			try 
 			{
-				if(m_BaseStream!=null)
+				if(m_BaseStream!=null && m_BaseStream.CanRead)
 				{
 					m_BaseStream.Flush();
 					m_BaseStream.Close();
