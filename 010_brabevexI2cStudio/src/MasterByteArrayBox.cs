@@ -40,6 +40,7 @@ namespace brabevex.I2cStudio
 
             // Copies the bytes so the clone and this box do not share one array.
             mbab.m_byte_array = (byte[])m_byte_array.Clone();
+            mbab.m_address_digit_count = m_address_digit_count;
 
             return mbab;
         }
@@ -219,7 +220,16 @@ namespace brabevex.I2cStudio
 
         private void DrawPrinter(DrawingContext context, Rectangle logical_area)
         {
+            if (context.Format.HideDetails)
+            {
+                int y_hide = logical_area.Y + GetPageBreakSpace(context, 0, logical_area.Y);
+                context.DrawString("...", logical_area.X, y_hide);
+                return;
+            }
+
             int values_per_line = GetValuesPerLine(context, logical_area.Width);
+            if (values_per_line == 0)
+                return;
             int filled_lines = m_byte_array.Length / values_per_line;
             int extra_values = m_byte_array.Length % values_per_line;
 
@@ -288,6 +298,8 @@ namespace brabevex.I2cStudio
 
             int width = logical_area.Width;
             int values_per_line = GetValuesPerLine(context, width);
+            if (values_per_line == 0)
+                return;
             int total_lines = (m_byte_array.Length + (values_per_line - 1)) / values_per_line;
 
             Rectangle r = context.Clip;
@@ -337,7 +349,7 @@ namespace brabevex.I2cStudio
             x += address_offset;
 
             // now draw the extra items;
-            for (int i = index; i < m_byte_array.Length && (i - index) <= values_per_line; i++)
+            for (int i = index; i < m_byte_array.Length && (i - index) < values_per_line; i++)
             {
                 context.DrawString(GetHexString(m_byte_array[i]), x, y);
                 x += context.FontSize.Width * 3;
