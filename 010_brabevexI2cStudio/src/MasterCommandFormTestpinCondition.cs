@@ -190,6 +190,13 @@ namespace brabevex.I2cStudio
                 return;
             }
 
+            // A command with fewer testpins than masks, e.g. none, is grown first, so every mask
+            // has an entry in the lists copied below.
+            for (int i = m_command_testpin_wait.TestpinCount; i < m_tlp_main.Controls.Count; i++)
+            {
+                m_command_testpin_wait.SetTestpinIn(i, ((TestpinConditionInputMask)m_tlp_main.Controls[i]).Status);
+            }
+
             // Copies are edited and then assigned back through the setters at the end. The command
             // receives new lists rather than having its own lists changed in place.
             BooleanList testpin_timout_enabled_old = (BooleanList)m_command_testpin_wait.TimeoutEnabled.Clone();
