@@ -1052,7 +1052,7 @@ namespace brabevex.I2cStudio
                             }
 
                             // check
-                            return dorlenex_info.IsAsciiValueValid(path, ((string)value)[0]);
+                            return ((string)value).Length > 0 && dorlenex_info.IsAsciiValueValid(path, ((string)value)[0]);
                         case MasterDorlenexInfo.VALUE_TYPE.TRIGGER:
                             return true;
                         default: return false;
