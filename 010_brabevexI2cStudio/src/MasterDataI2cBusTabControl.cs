@@ -1136,14 +1136,15 @@ namespace brabevex.I2cStudio
             catch (Exception exception)
             {
                 addComposerWarning("Error updating node params from current composer form.\n" + exception.Message);
+                returnValue = false;
             }
             finally
             {
                 // GetForm reports success through returnValue, and the dirty flags are set from
                 // it. On success they clear, so the next call skips the copy to the node. On
                 // failure they stay set, so the next call retries the whole copy. The catch for
-                // Exception does not touch returnValue, so an unexpected error still counts as
-                // success.
+                // Exception also sets returnValue to false, so an unexpected error counts as
+                // failure.
                 bMsgCompFormChanged = !returnValue;
                 bDataChanged = !returnValue;
                 bFormDataValid = returnValue;

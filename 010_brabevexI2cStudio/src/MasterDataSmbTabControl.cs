@@ -908,6 +908,7 @@ namespace brabevex.I2cStudio
 			{
 				Framework.MessageBoxShow(this, "Error updating node params from current composer form!\n" + ex.ToString() );
 				addComposerWarning( "Error updating node params from current composer form!\n" + ex.ToString() );
+				bReturn = false;
 			}
 			finally
 			{
