@@ -1048,6 +1048,7 @@ namespace brabevex.I2cStudio
 			catch (Exception e) 
 			{
 				addComposerWarning("Error updating node params from current composer form.\n" + e.Message);
+				no_error = false;
 			}
 			finally 
 			{
