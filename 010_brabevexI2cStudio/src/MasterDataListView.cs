@@ -20,7 +20,7 @@ namespace brabevex.I2cStudio
         private struct NMHDR
         {
             public IntPtr   hwndFrom;
-            public int      idFrom;
+            public IntPtr   idFrom;
             public int      code;
         };
 
@@ -288,9 +288,12 @@ namespace brabevex.I2cStudio
             set
             {
                 // Changing the font rebuilds all rows, so any data shown is lost. The character
-                // size is not measured again here.
+                // size is measured again here.
                 m_item_font = value;
+                CalculateFontSize();
+                CalculateNumberOfRows();
                 CreateEmptyEntries();
+                SetColumnsWidth();
             }
         }
 
@@ -301,7 +304,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys key_data)
         {
-            if ( ( key_data & Keys.Tab ) == Keys.Tab )
+            if ( ( key_data & Keys.KeyCode ) == Keys.Tab )
             {
                 return base.ProcessCmdKey(ref msg, key_data);
             }

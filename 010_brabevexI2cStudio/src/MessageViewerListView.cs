@@ -269,9 +269,12 @@ namespace brabevex.I2cStudio{
             }
             set{
                 m_item_font = value;
-                // rows are rebuilt so they use the new font; font size and row count are not
+                // rows are rebuilt so they use the new font; font size and row count are
                 // recalculated here
+                CalculateFontSize();
+                CalculateNumberOfRows();
                 CreateEmptyEntries();
+                SetColumnsWidth();
             }
         }
 
