@@ -688,6 +688,10 @@ namespace brabevex.I2cStudio
 			{
 				item.SubItems[5].Text = this.Data2String(msg);
 			}
+			else
+			{
+				item.SubItems[5].Text = "";
+			}
 		}
 		
 		private void ListViewFillItemError(int listview_pos, int msg_pos)
@@ -849,7 +853,7 @@ namespace brabevex.I2cStudio
 						{
 							m_scrollbar.Value = m_scrollbar.Value - value_diff;
 						}
-						else
+						else if (value_diff != 0)
 						{
 							m_scrollbar.Value = m_scrollbar.Minimum;
 						}
