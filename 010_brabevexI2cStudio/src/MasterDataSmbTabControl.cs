@@ -644,6 +644,7 @@ namespace brabevex.I2cStudio
 			this.btnSmbMsgViewSave.TabIndex = 8;
 			this.btnSmbMsgViewSave.Text = "&Save Data As...";
 			this.btnSmbMsgViewSave.Click += new System.EventHandler(this.btnSmbMsgViewSave_Click);
+			this.dlgSmbMsgViewSaveFile.FileOk += new System.ComponentModel.CancelEventHandler(this.dlgSmbMsgViewSaveFile_FileOk);
 			// 
 			// lblSmbMsgViewWarning
 			// 
@@ -872,11 +873,10 @@ namespace brabevex.I2cStudio
 										throw new FormatException("DataEdit: Invalid data format of item #" + i );
 									}
 									// Word values are split into bytes, lowest byte first.
-									// Marshal.SizeOf of an int is 4, so each value gives four
-									// bytes: 0x1234 becomes 0x34, 0x12, 0x00, 0x00.
+									// Each value gives two bytes: 0x1234 becomes 0x34, 0x12.
 									if(this.decSmbMsgCompData.NumberOfDigits>2)
 									{
-										for(int j=0; j<Marshal.SizeOf(dec); j++)
+										for(int j=0; j<2; j++)
 										{
 											msgLeaf.Data.Add((byte)((((int)dec)&(0xFF << j*8))>>j*8));
 										}

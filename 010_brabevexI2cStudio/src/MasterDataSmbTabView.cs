@@ -416,15 +416,15 @@ namespace brabevex.I2cStudio
 										throw new FormatException("DataEdit: Invalid data format of item #"+i);
 									}
 									// With more than two digits per element (word types), each
-									// value is split into Marshal.SizeOf(int) = 4 bytes, low byte
-									// first. For example, 0x1234 is stored as 0x34, 0x12, 0x00,
-									// 0x00. The shift binds tighter than the mask, so each pass
+									// value is split into 2 bytes, low byte first. For example,
+									// 0x1234 is stored as 0x34, 0x12. The shift binds tighter
+									// than the mask, so each pass
 									// masks one byte and then shifts it down. RedrawText
 									// reassembles values in the same byte order.
 									if(decSmbMsgCompData.NumberOfDigits > 2)
 									{
 										// Eight bits make a byte
-										for(intt valBytes = 0; valBytes < Marshal.SizeOf(byteData); valBytes++)
+										for(intt valBytes = 0; valBytes < 2; valBytes++)
 											leaf.Data.Add((byte)((byteData & 0xFF << valBytes*8) >> valBytes*8));
 									}
 									else
@@ -1292,9 +1292,9 @@ namespace brabevex.I2cStudio
             try
             {
                 intt itemsToRead = leaf.DataBytesEdited;
-                // Word types hold 4 stored bytes per value, low byte first, which is the reverse
-                // of the split in GetForm. For example, 8 stored bytes give 2 values.
-                intt numBytes = Marshal.SizeOf(itemsToRead);
+                // Word types hold 2 stored bytes per value, low byte first, which is the reverse
+                // of the split in GetForm. For example, 4 stored bytes give 2 values.
+                intt numBytes = 2;
 
 				if(this.decSmbMsgCompData.NumberOfDigits > 2)
 					itemsToRead = itemsToRead/numBytes;
@@ -1858,6 +1858,7 @@ namespace brabevex.I2cStudio
             this.btnSmbMsgViewSave.TabIndex = 8;
             this.btnSmbMsgViewSave.Text = "&Save Data As...";
             this.btnSmbMsgViewSave.Click += new System.EventHandler(this.btnSmbMsgViewSave_Click);
+            this.dlgSmbMsgViewSaveFile.FileOk += new System.ComponentModel.CancelEventHandler(this.dlgSmbMsgViewSaveFile_FileOk);
             // 
             // lblSmbMsgViewWarning
             // 
