@@ -836,11 +836,12 @@ namespace brabevex.I2cStudio
 								throw ex;
 							}
 						}
-						// With too many values the leaf data is left unchanged and only a warning
-						// is given.
+						// With too many values the leaf data is left unchanged, a warning is given
+						// and the store counts as failed.
 						if((numItems+numInFile) > maxDataCount)
 						{
 							addComposerWarning( "Number of data values exceeds limit." );
+							bReturn = false;
 						}
 						else
 						{

@@ -384,11 +384,11 @@ namespace brabevex.I2cStudio
 
 						// Edited values and file bytes together may not exceed maxDataCount. For
 						// example, 20 edited values plus a 13-byte file is 33 and is rejected. The
-						// leaf data stays untouched in that case, but the flags are still reset as
-						// a success.
+						// leaf data stays untouched in that case, and the store counts as failed.
 						if(decLength + intFileLen > maxDataCount)
 						{
 							addComposerWarning("Number of data values exceeds limit.");
+							retValue = false;
 						}
 						else
 						{
@@ -454,6 +454,7 @@ namespace brabevex.I2cStudio
 			{
 				Framework.MessageBoxShow(this, "Error updating node params from current composer form!\n"+ex);
 				addComposerWarning("Error updating node params from current composer form!\n"+ex);
+				retValue = false;
 			}
 			finally
 			{
