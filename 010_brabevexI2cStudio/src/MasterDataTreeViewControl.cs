@@ -758,6 +758,7 @@ namespace brabevex.I2cStudio
 			xmls.Serialize( stream, mnc );
 		} catch (Exception se) {
 			Framework.ExceptionHandler( se, "Master Error", "MasterDataControl", "SaveDocument()", Framework.EExceptionPriority.LOW );
+			return false;
 		} finally {
 			if (stream != null) stream.Close();
         }
