@@ -733,7 +733,7 @@ namespace brabevex.I2cStudio
             TreeNode target_node = m_treeview.GetNodeAt(pos);
             e.Effect = DragDropEffects.None;
 
-            if (target_node != null && dragged_element != null)
+            if (target_node != null && dragged_element != null && !ReadOnly)
             {
                 e.Effect = DragDropEffects.Move;
                 TreeNode node_to_move = FindTreeNode(dragged_element);
@@ -1339,7 +1339,7 @@ namespace brabevex.I2cStudio
                 }
             }
 
-            if ((key_pressed & Keys.KeyCode) == Keys.V && is_control)
+            if ((key_pressed & Keys.KeyCode) == Keys.V && is_control && !ReadOnly)
             {
                 if (TryPaste(m_treeview.SelectedNode, RelativeInsertPosition.AFTER))
                 {
@@ -1855,17 +1855,23 @@ namespace brabevex.I2cStudio
                                 }
                             case Keys.Up | Keys.Shift:
                                 {
-                                    MoveItemUpInTree(null, null);
+                                    if (!ReadOnly)
+                                    {
+                                        MoveItemUpInTree(null, null);
+                                    }
                                     break;
                                 }
                             case Keys.Down | Keys.Shift:
                                 {
-                                    MoveItemDownInTree(null, null);
+                                    if (!ReadOnly)
+                                    {
+                                        MoveItemDownInTree(null, null);
+                                    }
                                     break;
                                 }
                             case Keys.Delete:
                                 {
-                                    if (!CanRemoveTreeNode(m_treeview.SelectedNode))
+                                    if (!CanRemoveTreeNode(m_treeview.SelectedNode) || ReadOnly)
                                     {
                                         break;
                                     }
