@@ -109,7 +109,7 @@ namespace brabevex.I2cStudio
             this.SchedulerList = scheduler_list;
 
             InitializeComponent();
-            SetDialogLabel(board_values.BoardHardwareInfo);
+            if (board_values != null) SetDialogLabel(board_values.BoardHardwareInfo);
 
             // InitDialog fails only for null board values. The dialog then disposes itself, and
             // Destroyed tells the caller.
@@ -150,7 +150,7 @@ namespace brabevex.I2cStudio
             base.Dispose( disposing );
 
             // Release necessary references
-            m_board_values.WindowDialog = null;
+            if (m_board_values != null) m_board_values.WindowDialog = null;
         }
         #endregion destructor
 

@@ -112,7 +112,7 @@ namespace brabevex.I2cStudio
             // Designer controls
             InitializeComponent();
 
-            SetDialogLabel(board_values.BoardHardwareInfo);
+            if (board_values != null) SetDialogLabel(board_values.BoardHardwareInfo);
 
             if (!InitDialog(board_values))
             {
@@ -848,7 +848,7 @@ namespace brabevex.I2cStudio
                 components.Dispose();
             }
             base.Dispose(disposing);
-            m_board_values.WindowDialog = null;
+            if (m_board_values != null) m_board_values.WindowDialog = null;
         }
 
         #region Designer

@@ -318,7 +318,7 @@ namespace brabevex.I2cStudio
 			base.Dispose( disposing );
 			// This runs after base.Dispose, and also when the constructor bails out early with
 			// Dispose. In that case m_boardValues was never assigned, so it is null.
-			m_boardValues.WindowDialog = null;
+			if (m_boardValues != null) m_boardValues.WindowDialog = null;
 		}
 
 		#region Vom Designer generierter Code
