@@ -51,7 +51,7 @@ namespace brabevex.I2cStudio
 			int end_page = ((y + height) / m_page_height);
 			if (pos_page == end_page)
 			{
-				return (end_page) * m_page_height;
+				return (end_page + 1) * m_page_height;
 			}
 			else
 			{
