@@ -108,6 +108,7 @@ namespace brabevex.I2cStudio
             // The header height is the tallest visible label. With every column hidden, it becomes
             // 0.
             m_header.Height = header_height;
+            m_header.Width = w;
             m_header.ResumeLayout();
         }
 
