@@ -1702,7 +1702,7 @@ namespace brabevex.I2cStudio
                 return;
 
             m_result_list_item_selected = m_command_items[(int)e.Index].ResultListItem;
-            OnResultListItemDoubleClick();
+            OnResultListItemSelected();
         }
 
         private void m_advanced_lister_RowMouseDoubleClicked(object sender, AdvancedLister.RowMouseDoubleClickedEventArgs e)
