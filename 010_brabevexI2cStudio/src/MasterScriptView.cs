@@ -66,12 +66,12 @@ namespace brabevex.I2cStudio
                 {
                     MasterCellPainter painter = this.m_painter_matrix[i][j];
                     // Each painter is cloned through CreateDataClone, and empty cells stay null.
-                    // The clone's layout is left invalid because m_layout_invalid starts as false
-                    // and m_column_visibility starts empty, so it has to be recalculated before
-                    // use.
+                    // The clone's layout is marked invalid and m_column_visibility starts empty,
+                    // so it has to be recalculated before use.
                     new_grid.m_painter_matrix[i].Add(painter != null ? painter.CreateDataClone() : null);
                 }
             }
+            new_grid.m_layout_invalid = true;
             return new_grid;
         }
         public int RowWidth
