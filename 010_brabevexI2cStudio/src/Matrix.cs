@@ -208,7 +208,7 @@ namespace brabevex.I2cStudio
 			// is passed, even beyond the last row.
 			for(line_nummer=m_first_scroll_line+1;incY<=e_Y_end && (line_nummer<=max_line || m_full_fill);line_nummer++)
 			{
-				sh.X=m_client_rect_matrix.Y+MatrixRect.X;
+				sh.X=m_client_rect_matrix.X+MatrixRect.X;
 				sh.Y=m_client_rect_matrix.Y+MatrixRect.Y+incY;
 				if (line_nummer == m_first_scroll_line+1)
 				{
@@ -374,9 +374,9 @@ namespace brabevex.I2cStudio
 
 			for(line_nummer=m_first_scroll_line+1;incY<=e_Y_end && (line_nummer<=max_line || m_full_fill);line_nummer++)
 			{
-				sh.X=m_client_rect_matrix.Y+MatrixRect.X;
+				sh.X=m_client_rect_matrix.X+MatrixRect.X;
 				sh.Y=m_client_rect_matrix.Y+MatrixRect.Y + incY;
-				eh.X=m_client_rect_matrix.Y+MatrixRect.X+m_client_rect_matrix.Width;
+				eh.X=m_client_rect_matrix.X+MatrixRect.X+m_client_rect_matrix.Width;
 				eh.Y=sh.Y;
 				if(line_nummer>=0 && line_nummer<=max_line)
 				{

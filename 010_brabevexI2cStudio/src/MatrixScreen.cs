@@ -1093,7 +1093,7 @@ namespace brabevex.I2cStudio
             // until the client area is filled.
             for (int i = m_first_disp_line; y <= line_count && (i <= last_index || FullFill); i++)
             {
-                pos1.X = m_client_rect_matrix.Y + MatrixRect.X;
+                pos1.X = m_client_rect_matrix.X + MatrixRect.X;
                 pos1.Y = m_client_rect_matrix.Y + MatrixRect.Y + y;
                 pos2.X = m_client_rect_matrix.X + MatrixRect.X + m_client_rect_matrix.Width;
                 pos2.Y = pos1.Y;
