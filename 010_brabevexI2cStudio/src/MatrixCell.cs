@@ -2159,9 +2159,9 @@ namespace brabevex.I2cStudio
                 {
                     scale_10 = 0;
                 }
-                if (scale_10 > pre_unit_up.Length)
+                if (scale_10 >= pre_unit_up.Length)
                 {
-                    scale_10 = pre_unit_up.Length;
+                    scale_10 = pre_unit_up.Length - 1;
                 }
                 pre_unit = pre_unit_up[scale_10];
                 mult_10_value = scale_10 * 3;
@@ -2181,9 +2181,9 @@ namespace brabevex.I2cStudio
                 {
                     scale_10 = 0;
                 }
-                if (scale_10 > pre_unit_down.Length)
+                if (scale_10 >= pre_unit_down.Length)
                 {
-                    scale_10 = pre_unit_up.Length;
+                    scale_10 = pre_unit_down.Length - 1;
                 }
                 pre_unit = pre_unit_down[scale_10];
                 mult_10_value = -scale_10 * 3;
@@ -2598,9 +2598,9 @@ namespace brabevex.I2cStudio
                     value_float_actual = (value_float_actual / max_value_float) * graph_rect.Height;
                     pixelpos_cell.Y = graph_rect.Y + graph_rect.Height - (int)value_float_actual;
                     value_float_actual = (i);
-                    // With a single value number_values is 0, and the division gives an infinite
-                    // or NaN offset instead of an exception.
-                    value_float_actual = (value_float_actual / number_values) * graph_rect.Width;
+                    // With a single value number_values is 0, and the point is placed at the left
+                    // edge instead of dividing by zero.
+                    value_float_actual = (number_values > 0) ? (value_float_actual / number_values) * graph_rect.Width : 0;
                     pixelpos_cell.X = graph_rect.X + (int)value_float_actual;
                     grfx.DrawLine(pen_line, startpos, pixelpos_cell);
                     startpos.X = pixelpos_cell.X;
