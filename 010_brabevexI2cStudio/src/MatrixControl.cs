@@ -555,7 +555,7 @@ namespace brabevex.I2cStudio
                 int last = m_matrix_lines[max_line].GetMaxCell();
                 if (last >= 0)
                 {
-                    cell = m_matrix_lines[1].GetCell(last);
+                    cell = m_matrix_lines[max_line].GetCell(last);
                     int count = cell.GetNumberValues() - 1;
                     int index = 0;
                     for (int i = 0; i <= count; i++)
@@ -937,6 +937,7 @@ namespace brabevex.I2cStudio
                     // control is minimised.
                     if (m_pic_matrix.Width <= 0 || m_pic_matrix.Height <= 0)
                     {
+                        m_enable_update_events = true;
                         return;
                     }
                     int scroll_time_count = 0;
@@ -957,9 +958,15 @@ namespace brabevex.I2cStudio
 
                     // A new bitmap is made on every redraw, and ShowStatusText draws into it
                     // through m_graph.
+                    Bitmap old_image = m_image;
+                    Graphics old_graph = m_graph;
                     m_image = new Bitmap(m_pic_matrix.Width, m_pic_matrix.Height);
                     m_graph = Graphics.FromImage(m_image);
                     m_pic_matrix.Image = m_image;
+                    if (old_graph != null)
+                        old_graph.Dispose();
+                    if (old_image != null)
+                        old_image.Dispose();
 
                     m_matrix.ClientRect = new Rectangle(0, 0, m_pic_matrix.Width-4, m_pic_matrix.Size.Height);  //one pixel border
                     m_matrix.Draw(m_graph, update_function, ScrollLastLine);
