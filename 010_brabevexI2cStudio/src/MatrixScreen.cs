@@ -779,7 +779,7 @@ namespace brabevex.I2cStudio
                 // range contains pos.Y wins.
                 for (int ii = m_addr_line.Count - m_first_disp_line - 1, iimax = m_addr_line.Count - 1, ii_offs = 0; ii_offs <= ii; ii_offs++)
                 {
-                    int i = m_first_disp_line + ii_offs;
+                    int i = (ii_offs == 0) ? 0 : m_first_disp_line + ii_offs;
                     {
                         // search line
                         Rectangle rect = m_addr_line[i].GetRect();
@@ -950,7 +950,7 @@ namespace brabevex.I2cStudio
             if (number_columns <= 0) return false;
 
             // delete all lines and change only other line count
-            while (m_addr_line.Count >= number_lines)
+            while (m_addr_line.Count > number_lines)
             {
                 DeleteLastLine();
             }
