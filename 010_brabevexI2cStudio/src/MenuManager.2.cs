@@ -1523,9 +1523,8 @@ namespace brabevex.I2cStudio {
 
             if ((winPos = GetIndex(window_number)) >= 0)
             {
-                // Window 0 sets the flag in every table. The shared item and toolbar follow only
-                // when the last table in the container belongs to the active window, because i is
-                // stepped back to that last index.
+                // Window 0 sets the flag in every table. The shared item and toolbar follow
+                // whenever the active window has a table in the container.
                 if (window_number == 0)
                 {
                     int i;
@@ -1534,7 +1533,7 @@ namespace brabevex.I2cStudio {
                         // first change menu array of all elements
                         m_menu_container[i].Items[(int)menu_item].Enabled = item_state;
                     }
-                    if (m_active_window == m_menu_container[--i].WindowNumber)
+                    if (GetIndex(m_active_window) >= 0)
                     {
                         // now enable menu item in the entry table too
                         m_menu_table[(int)menu_item].MenuItem.Enabled = item_state;
