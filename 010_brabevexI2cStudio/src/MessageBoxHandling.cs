@@ -251,15 +251,15 @@ namespace brabevex.I2cStudio
 
 					// The casts assume the main window is a Form; any other IWin32Window throws,
 					// and the catch turns that into DialogResult.None.
-					if(((Form)m_main_form).IsAccessible)
+					if(!((Form)m_main_form).IsDisposed)
 					{
 						// Only the main form's thread may call MessageBox.Show; other threads
 						// marshal the call there.
 						if(((Form)m_main_form).InvokeRequired) // other thread
 						{
-							// The delegate targets this same method, so on the main thread it
-							// takes the direct MessageBox.Show branch below.
-							ShowMessageBoxDelegate method = new ShowMessageBoxDelegate(InsertMessageBox);
+							// The delegate targets ShowMessageBox, which shows the box on the
+							// main thread without taking the static lock.
+							ShowMessageBoxDelegate method = new ShowMessageBoxDelegate(ShowMessageBox);
 							IAsyncResult result = ((Form)m_main_form).BeginInvoke(method, 
 													new object[]{parent_form, text, caption, buttons, icon, default_button});
 							// Waits at most 250 ms. A dialog the user leaves open longer gives
@@ -332,7 +332,7 @@ namespace brabevex.I2cStudio
 		private DialogResult ShowMessageBox(IWin32Window owner, string text, string caption, 
 											MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
 		{
-			// Not called by InsertMessageBox, which shows the box itself.
+			// Invoked on the main thread through a delegate by InsertMessageBox for other threads.
 			return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
 		}
 	}
