@@ -365,9 +365,9 @@ namespace brabevex.I2cStudio
 			// Callers cannot tell a failure from a box that was never shown.
 			try
 			{
-				// The lock stays held while the box is open. Boxes from different threads
-				// therefore appear one at a time, and Constructor or Dispose wait until the box
-				// closes.
+				// The lock stays held while a box shown on this thread is open. A thread waiting
+				// for a queued box releases the lock during each wait, so the main thread is not
+				// blocked by it.
 				lock(lockInstance)
 				{
 					//check, if the mainForm still exists
@@ -379,9 +379,9 @@ namespace brabevex.I2cStudio
 					//get the parent form
 					IWin32Window parentForm = GetParentForm(owner);
 
-					// Nothing is shown unless the main form's IsAccessible property is true;
-					// otherwise the result is None.
-					if(((Form)m_mainForm).IsAccessible)
+					// Nothing is shown once the main form has been disposed; the result is
+					// then None.
+					if(!((Form)m_mainForm).IsDisposed)
 					{
 						// On the creating thread the box is shown directly and blocks until the
 						// user closes it.
@@ -403,9 +403,10 @@ namespace brabevex.I2cStudio
 								while(true)
 								{
 									// Each round waits up to 250 ms for the box to close, then
-									// sleeps 100 ms. A main form that stops being accessible is
-									// therefore noticed within about 350 ms.
-									if(result.AsyncWaitHandle.WaitOne(250, true))
+									// sleeps 100 ms. A main form that is disposed is therefore
+									// noticed within about 350 ms.
+									Monitor.Wait(lockInstance, 250);
+									if(result.IsCompleted)
 									{
 										// EndInvoke returns the box's result as an object. An
 										// exception thrown by ShowMessageBox surfaces here and
@@ -415,7 +416,7 @@ namespace brabevex.I2cStudio
 									else
 									{
 										//look if the main form exists
-										if(!((Form)m_mainForm).IsAccessible)
+										if(((Form)m_mainForm).IsDisposed)
 										{
 											// The queued call is not withdrawn, so the box may
 											// still appear. Its answer is then not returned to
