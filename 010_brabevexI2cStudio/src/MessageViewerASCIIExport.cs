@@ -1289,6 +1289,7 @@ namespace brabevex.I2cStudio
             do
             {
                 int width_minus = width; //Value width changed 
+                bool marker_added = false;
                 if (i + width > data_string.Length)
                 {
                     sub_data_string = data_string.Substring(i, data_string.Length - i);
@@ -1306,6 +1307,7 @@ namespace brabevex.I2cStudio
                     // newline, so the newline itself is not skipped.
                     sub_data_string = sub_data_string.Substring(0, sub_data_string.IndexOf("\n")) + next_new_line_char;
                     width_minus = sub_data_string.Length;
+                    marker_added = next_new_line_char.Length > 0;
                     sub_data_string = sub_data_string.PadRight(width, ' ');
                 }
                 else
@@ -1329,7 +1331,7 @@ namespace brabevex.I2cStudio
                 }
                 // The chunk ends mid-text, so the method tries to break at the last break
                 // character in the chunk. That character is dropped from the output.
-                if (sub_data_string[sub_data_string.Length - 1].ToString() != next_new_line_char && (i + width_minus) < data_string.Length)
+                if (!marker_added && sub_data_string[sub_data_string.Length - 1].ToString() != next_new_line_char && (i + width_minus) < data_string.Length)
                 {
 
                     last_forward_slash = sub_data_string.LastIndexOf(prev_new_line_char);

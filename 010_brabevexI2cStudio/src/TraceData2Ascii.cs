@@ -866,9 +866,11 @@ namespace brabevex.I2cStudio
 				}
 
 				int working_width;
+				bool marker_added = false;
 				if (sub_result.IndexOf("\n") != -1) {
 					sub_result = (sub_result.Substring(0, sub_result.IndexOf("\n")) + char_after_previous_word);
 					working_width = sub_result.Length;
+					marker_added = char_after_previous_word.Length > 0;
 					sub_result = sub_result.PadRight(width, ' ');
 				} else {
 					working_width = width;
@@ -882,7 +884,7 @@ namespace brabevex.I2cStudio
 					}
 				}
 
-				if (((sub_result[(sub_result.Length - 1)].ToString() != char_after_previous_word) && ((split_string_pos + working_width) < data_string.Length))) {
+				if (!marker_added && ((sub_result[(sub_result.Length - 1)].ToString() != char_after_previous_word) && ((split_string_pos + working_width) < data_string.Length))) {
 					last_whitespace_pos = sub_result.LastIndexOf(char_before_next_word);
 					if (last_whitespace_pos != -1) {
 						if ((split_string_pos + last_whitespace_pos) >= data_string.Length) {
@@ -927,15 +929,17 @@ namespace brabevex.I2cStudio
 					sub_result = data_string.Substring(split_string_pos, width);
 				}
 				int p_width;
+				bool marker_added = false;
 				if (sub_result.IndexOf("\n") != -1) {
 					sub_result = (sub_result.Substring(0, sub_result.IndexOf("\n")) + char_after_previous_word);
 					p_width = sub_result.Length;
+					marker_added = char_after_previous_word.Length > 0;
 					sub_result = sub_result.PadRight(width, ' ');
 				} else {
 					p_width = width;
 				}
 
-				if (((sub_result[(sub_result.Length - 1)].ToString() != char_after_previous_word) && ((split_string_pos + p_width) < data_string.Length))) {
+				if (!marker_added && ((sub_result[(sub_result.Length - 1)].ToString() != char_after_previous_word) && ((split_string_pos + p_width) < data_string.Length))) {
 					last_whitespace = sub_result.LastIndexOf(char_before_next_word);
 					if (last_whitespace != -1) {
 						if ((split_string_pos + last_whitespace) >= data_string.Length) {
