@@ -250,9 +250,8 @@ namespace brabevex.I2cStudio
 
             int cnt = 0;
             int activeitems = 0;
-            // The loop bound is the length of the array last read or assigned through
-            // ColumnsVisibleStatus.
-            for (int loop = 0; loop < m_columns_checked.Length; loop++)
+            // The loop bound is the number of items in the display submenu.
+            for (int loop = 0; loop < ((ToolStripMenuItem)(this.Items["m_men_itm_display"])).DropDownItems.Count; loop++)
             {
                 item = (ToolStripMenuItem)((ToolStripMenuItem)(this.Items["m_men_itm_display"])).DropDownItems[loop];
                 // Only items whose column can show are counted and re-enabled. Message time and
