@@ -292,7 +292,7 @@ namespace brabevex.I2cStudio
 					}
 					else
 					{
-						file.Write(this.WriteSep());
+						file.Write(this.WriteSep() + this.WriteSep() + this.WriteSep() + this.WriteSep());
 					}
 				}
 				if (this.m_output_address)
@@ -469,7 +469,7 @@ namespace brabevex.I2cStudio
 					}
 					else if (val_msg_error != null)
 					{
-						file.Write("\"" + val_msg_error.error_description + "\"" + this.WriteSep());
+						file.Write("\"" + val_msg_error.error_description + "\"" + this.WriteSep() + this.WriteSep());
 					}
 					else
 					{
@@ -556,7 +556,7 @@ namespace brabevex.I2cStudio
 					}
 					else if (plugin_msg_error != null)
 					{
-						file.Write("\"" + plugin_msg_error.error_description + "\"" + this.WriteSep());
+						file.Write("\"" + plugin_msg_error.error_description + "\"" + this.WriteSep() + this.WriteSep());
 					}
 					else
 					{
@@ -714,7 +714,7 @@ namespace brabevex.I2cStudio
 			DorlenexTraceFormatter.RegisterMessage reg = dorlenex_msg[index] as DorlenexTraceFormatter.RegisterMessage;
 			if (reg == null)
 			{
-				return all_temp = all_temp + this.WriteSep() + this.WriteSep();
+				return all_temp = all_temp + this.WriteSep();
 			}
 			all_temp += reg.pec_status;
 			all_temp += this.WriteSep();
@@ -752,7 +752,7 @@ namespace brabevex.I2cStudio
 		}
 
 		/// <summary>
-		/// A plug-in message only contributes its status. The two fields after it are empty.
+		/// A plug-in message only contributes its status. The flag fields after it are empty.
 		/// </summary>
 		private string PlugInsFlags2String(System.Collections.Generic.List<DorlenexTraceFormatter.PlugInMessageBase> plugins_msg_list, int index)
 		{
@@ -767,6 +767,10 @@ namespace brabevex.I2cStudio
 			}
 			all_temp = plugins_msg_list[index].status;
 			all_temp += this.WriteSep();
+			if (this.m_tracer_mode == MessageViewer2Control.TracerMode.REGISTER_MODE)
+			{
+				return all_temp = all_temp + this.WriteSep();
+			}
 			return all_temp = all_temp + this.WriteSep() + this.WriteSep();
 		}
 

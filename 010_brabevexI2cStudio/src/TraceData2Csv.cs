@@ -345,8 +345,7 @@ namespace brabevex.I2cStudio
             }
             else
             {
-                return result += CreateSep() +
-                                 CreateSep();
+                return result += CreateSep();
             }
 
             return result;
@@ -387,6 +386,11 @@ namespace brabevex.I2cStudio
         {
             if (msg != null)
             {
+                if (TracerMode == DataMode.REGISTER)
+                {
+                    return msg.status + CreateSep() +
+                           CreateSep();
+                }
                 return msg.status + CreateSep() +
                        CreateSep() +
                        CreateSep();
@@ -498,7 +502,10 @@ namespace brabevex.I2cStudio
                     }
                     else
                     {
-                        m_stream.Write(CreateSep());
+                        m_stream.Write(CreateSep() +
+                                       CreateSep() +
+                                       CreateSep() +
+                                       CreateSep());
                     }
                 }
 
@@ -739,7 +746,7 @@ namespace brabevex.I2cStudio
                     }
                     else if (submsgerr != null)
                     {
-                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep());
+                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep() + CreateSep());
                     }
                     else
                     {
@@ -858,7 +865,7 @@ namespace brabevex.I2cStudio
                     }
                     else if (submsgerr != null)
                     {
-                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep());
+                        m_stream.Write(String.Format("\"{0}\"", submsgerr.error_description) + CreateSep() + CreateSep());
                     }
                     else
                     {
