@@ -492,7 +492,7 @@ namespace brabevex.I2cStudio
             {
                 if (m_end_msg >= m_msgs.Count)
                 {
-                    m_end_msg = (m_msgs.Count - 1);
+                    m_end_msg = Math.Max(m_msgs.Count - 1, 0);
                 }
             }
             finally
@@ -526,7 +526,7 @@ namespace brabevex.I2cStudio
             // Raising Minimum also lifts a smaller Value up to it. This raises ValueChanged, which
             // stores the width in the configuration.
             m_nmr_line_width.Minimum = m_data_ascii_export.MinLineWidth;
-            if (m_nmr_line_width.Minimum < m_nmr_line_width.Value)
+            if (m_nmr_line_width.Value < m_nmr_line_width.Minimum)
             {
                 m_nmr_line_width.Value = m_nmr_line_width.Minimum;
             }
