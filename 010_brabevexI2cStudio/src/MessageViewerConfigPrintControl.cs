@@ -43,6 +43,7 @@ namespace brabevex.I2cStudio
             m_config_manager = new MessageViewerConfigurationManager(PreviewConfig, m_dic_column_modes);
             // Seeds the preview storage with the mode the viewer shows when the panel is built.
             m_config_manager.InitForPrint(m_tracer_mode);
+            Configuration = (ConfigurationStorage)PreviewConfig.Clone();
 
             // This runs after InitializeComponent, which sets Name to the class name. Moving it
             // earlier would lose the localized name.
@@ -145,6 +146,8 @@ namespace brabevex.I2cStudio
             {
                 case TraceDataExportBase.DataMode.RAW:
                     m_rd_raw_view.Checked = true;
+                    m_tracer_mode = TraceDataExportBase.DataMode.RAW;
+                    m_chk_data_length.Text = "Data Length";
                     InitRawModeControls();
                     break;
                 case TraceDataExportBase.DataMode.REGISTER:
