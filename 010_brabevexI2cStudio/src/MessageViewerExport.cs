@@ -544,7 +544,7 @@ namespace brabevex.I2cStudio
             m_num_start_msg.Maximum = m_end_msg;
             m_num_start_msg.Value = m_start_msg;
             m_num_end_msg.Minimum = m_start_msg;
-            m_num_end_msg.Maximum = (decimal)m_msgs.Count - 1;
+            m_num_end_msg.Maximum = Math.Max((decimal)m_msgs.Count - 1, 0m);
             m_num_end_msg.Value = m_end_msg;
             m_seperator = ",";
             InitCheckBoxes();
@@ -734,7 +734,7 @@ namespace brabevex.I2cStudio
             if( m_start_msg < 0 )
                 m_start_msg = 0;
             if( m_end_msg >= m_msgs.Count )
-                m_end_msg = m_msgs.Count - 1;
+                m_end_msg = Math.Max(m_msgs.Count - 1, 0);
         }
 
         /// <summary>
@@ -787,7 +787,8 @@ namespace brabevex.I2cStudio
                         break;
                 }
             }
-            m_cmb_format.SelectedIndex = 0;
+            if (m_cmb_format.Items.Count > 0)
+                m_cmb_format.SelectedIndex = 0;
             // With one item or fewer there is nothing to choose, so the combobox is disabled.
             if (m_cmb_format.Items.Count <= 1)
                 m_cmb_format.Enabled = false;
