@@ -641,10 +641,10 @@ namespace brabevex.I2cStudio
                     }
                     break;
                 case MessageViewer2Control.TracerMode.REGISTER_MODE:
-                    if (m_output_register) {
+                    // Register and Data are both emitted whenever either flag is set, matching
+                    // ParseRegMessage2Stream, which writes two cells under the same condition.
+                    if (m_output_register || m_output_data) {
                         output += BuildHeaderCell("Register");
-                    }
-                    if (m_output_data) {
                         output += BuildHeaderCell("Data");
                     }
                     break;
