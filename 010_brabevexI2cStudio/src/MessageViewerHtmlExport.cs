@@ -361,7 +361,7 @@ namespace brabevex.I2cStudio
                         // address, so rows inside a run that is already covered must not write
                         // another cell. addr_index starts at int.MinValue so the first valid sub
                         // message always opens a run.
-                        if (i > addr_index)
+                        if (i >= addr_index)
                         {
                             current_addr = dorlenex_msg_sub.i2c_addr + " " + dorlenex_msg_sub.i2c_addr_alias;
                             addr_index = i;
@@ -467,7 +467,7 @@ namespace brabevex.I2cStudio
 				{
                     if (dorlenex_msg_sub != null)
                     {
-                        if (i > addr_index)
+                        if (i >= addr_index)
                         {
                             current_addr = dorlenex_msg_sub.i2c_addr + " " + dorlenex_msg_sub.i2c_addr_alias;
                             addr_index = i;
@@ -506,17 +506,21 @@ namespace brabevex.I2cStudio
                 {
                     if (dorlenex_msg_sub != null)
                     {
-                        // Two cells are written here: register name with its value, then the data.
-                        // The error text spans both columns so the row keeps the same width.
-                        BuildCell((dorlenex_msg_sub.reg_name + " (" + dorlenex_msg_sub.reg_value + ")"), "registers", 0, 0, file);
-                        BuildCell(dorlenex_msg_sub.value, "data", 0, 0, file);
+                        // Each enabled column gets a cell: register name with its value, then the data.
+                        // The error text spans the enabled columns so the row keeps the same width.
+                        if (m_output_register)
+                            BuildCell((dorlenex_msg_sub.reg_name + " (" + dorlenex_msg_sub.reg_value + ")"), "registers", 0, 0, file);
+                        if (m_output_data)
+                            BuildCell(dorlenex_msg_sub.value, "data", 0, 0, file);
                     }
                     else if (dorlenex_msg_sub_error != null)
-                        BuildCell(dorlenex_msg_sub_error.error_description, "error_msg", 2, 0, file);
+                        BuildCell(dorlenex_msg_sub_error.error_description, "error_msg", (m_output_register && m_output_data) ? 2 : 0, 0, file);
                     else
                     {
-                        BuildCell("", file);
-                        BuildCell("", file);
+                        if (m_output_register)
+                            BuildCell("", file);
+                        if (m_output_data)
+                            BuildCell("", file);
                     }
                 }
 
@@ -568,7 +572,7 @@ namespace brabevex.I2cStudio
 				{
                     if (dorlenex_msg_sub != null)
                     {
-                        if (i > addr_index)
+                        if (i >= addr_index)
                         {
                             current_addr = dorlenex_msg_sub.i2c_addr + " " + dorlenex_msg_sub.i2c_addr_alias;
                             addr_index = i;
@@ -688,7 +692,7 @@ namespace brabevex.I2cStudio
                 {
                     if (plugin_msg_sub != null)
                     {
-                        if (i > addr_index)
+                        if (i >= addr_index)
                         {
                             current_addr = plugin_msg_sub.i2c_addr + " " + plugin_msg_sub.i2c_addr_alias;
                             addr_index = i;
@@ -896,7 +900,7 @@ namespace brabevex.I2cStudio
 			{
                 // Flag column counts per mode are raw 4, register 3 and value 4. Each
                 // *Flags2String method must write exactly that many cells. Plug-in rows reuse the
-                // register or value header, so they write three cells.
+                // register or value header, so they write three or four cells to match.
                 switch (m_tracer_mode)
                 {
                     case MessageViewer2Control.TracerMode.RAW_MODE:
@@ -1227,10 +1231,12 @@ namespace brabevex.I2cStudio
                 else
                 {
                     BuildCell(dorlenex_msg_base.status, "status", 0, 0, file);
-                    // Plug-in messages carry only a status, so the remaining two flag columns stay
-                    // blank. This matches the three flag headers written for register mode.
+                    // Plug-in messages carry only a status, so the remaining flag columns stay
+                    // blank. This matches the three register or four value flag headers.
                     BuildCell("", file);
                     BuildCell("", file);
+                    if (m_tracer_mode == MessageViewer2Control.TracerMode.VALUE_MODE)
+                        BuildCell("", file);
                 }
             }
         }
