@@ -30,6 +30,7 @@ namespace brabevex.I2cStudio
         private int     m_rows;
         private int[]   m_column_width;
         private bool    m_on_resize_busy;
+        private bool    m_key_down_raised;
 
         /// <summary>
         /// Each column starts 10 pixels wide and is then set to 2 characters. SetColumnsWidth gives
@@ -304,6 +305,8 @@ namespace brabevex.I2cStudio
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys key_data)
         {
+            m_key_down_raised = false;
+
             if ( ( key_data & Keys.KeyCode ) == Keys.Tab )
             {
                 return base.ProcessCmdKey(ref msg, key_data);
@@ -318,7 +321,21 @@ namespace brabevex.I2cStudio
             if ( ea.Handled )
                 return true;
 
+            m_key_down_raised = true;
             return base.ProcessCmdKey (ref msg, key_data);
+        }
+
+        /// <summary>
+        /// skips KeyDown when it was already raised for this key within ProcessCmdKey
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if ( m_key_down_raised )
+            {
+                m_key_down_raised = false;
+                return;
+            }
+            base.OnKeyDown(e);
         }
 
 

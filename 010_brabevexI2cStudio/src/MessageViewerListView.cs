@@ -13,6 +13,7 @@ namespace brabevex.I2cStudio{
         int m_rows;
         int[] m_column_width;
         bool m_on_resize_busy = false;
+        bool m_key_down_raised = false;
 
         public MessageViewerListView(string[] columns){
 
@@ -199,7 +200,7 @@ namespace brabevex.I2cStudio{
         /// </summary>
         private struct NMHDR{
             public System.IntPtr hwndFrom;
-            public int idFrom;
+            public System.IntPtr idFrom;
             public int code;
         }
 
@@ -282,6 +283,7 @@ namespace brabevex.I2cStudio{
         /// used for keys like enter, cursors, F5, home, delete
         /// </summary>
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys key_data){
+            m_key_down_raised = false;
 
             // Tab goes straight to normal focus handling and is never passed to OnKeyDown
             if (((key_data & Keys.KeyCode) == Keys.Tab)){
@@ -297,7 +299,19 @@ namespace brabevex.I2cStudio{
             if (args.Handled){
                 return true;
             }
+            m_key_down_raised = true;
             return base.ProcessCmdKey(ref msg, key_data);
+        }
+
+        /// <summary>
+        /// skips KeyDown when it was already raised for this key within ProcessCmdKey
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e){
+            if (m_key_down_raised){
+                m_key_down_raised = false;
+                return;
+            }
+            base.OnKeyDown(e);
         }
     }
 }
