@@ -1192,8 +1192,8 @@ namespace brabevex.I2cStudio
                     // Cuts at the newline and adds next_new_line_char as the marker.
                     // snippet_length is the number of characters that leave the input: the text
                     // plus one for the newline.
-                    actual_string = actual_string.Substring(0, actual_string.IndexOf("\n")) + next_new_line_char;
-                    snippet_length = actual_string.Length;
+                    snippet_length = actual_string.IndexOf("\n") + 1;
+                    actual_string = actual_string.Substring(0, snippet_length - 1) + next_new_line_char;
                     actual_string = actual_string.PadRight(actual_string_size, ' ');
                 }
                 else
@@ -1216,7 +1216,7 @@ namespace brabevex.I2cStudio
                 }
 
                 // find the forward break line character
-                if (actual_string[actual_string.Length - 1].ToString() != next_new_line_char && ptr + snippet_length < data_string.Length)
+                if (ptr + snippet_length < data_string.Length && data_string[ptr + snippet_length - 1] != '\n')
                 {
                     // find the last break line character
                     linebrk_pos = actual_string.LastIndexOf(prev_new_line_char);
