@@ -220,6 +220,8 @@ namespace brabevex.I2cStudio
                 }
             }
             DetachAPIThreadEvents();
+            m_terminate_cnt = 0;
+            m_close_terminate = false;
             TerminateAPIThread();
         }
 
@@ -287,8 +289,8 @@ namespace brabevex.I2cStudio
 
         /// <summary>
         /// Waits up to five 250 ms steps for the thread to confirm closing, then calls itself
-        /// again. When the shared counter reaches 5 the retries stop, and the counter is wound back
-        /// down on later calls.
+        /// again. When the shared counter reaches 5 the retries stop, and Close resets the counter
+        /// before each call.
         /// </summary>
         private void TerminateAPIThread()
         {
