@@ -169,10 +169,10 @@ namespace brabevex.I2cStudio
 				case MasterMessageSupport.ESmbMessageType.WRITE_WORD:
 					if((masterMessageData = getData()) != null)
 					{
-						// The minimum is the size of Int32, 4 bytes, while only the first 2 bytes
-						// go into the word; 2 or 3 bytes build nothing and more than 4 bring the
+						// The minimum is the size of UInt16, 2 bytes, which go into the word;
+						// fewer bytes build nothing and more than 2 bring the
 						// warning.
-						int lenghtOfuint = Marshal.SizeOf(Type.GetType("System.Int32"));
+						int lenghtOfuint = Marshal.SizeOf(Type.GetType("System.UInt16"));
 						if(masterMessageData.Count >= lenghtOfuint)
 						{
 							if(masterMessageData.Count > lenghtOfuint)
@@ -194,7 +194,7 @@ namespace brabevex.I2cStudio
 				case MasterMessageSupport.ESmbMessageType.PROCESS_CALL:
 					if((masterMessageData = getData()) != null)
 					{
-						int lenghtOfuint = Marshal.SizeOf(Type.GetType("System.Int32"));
+						int lenghtOfuint = Marshal.SizeOf(Type.GetType("System.UInt16"));
 						if(masterMessageData.Count >= lenghtOfuint)
 						{
 							if(masterMessageData.Count > lenghtOfuint)
