@@ -66,7 +66,7 @@ namespace brabevex.I2cStudio
 				// This also runs when the value is unchanged but invalid, so picking a name clears
 				// the invalid state.
 				if (potential_value != m_current_value || false == m_is_valid) {
-					m_current_value = UpdateTextBox (potential_value.ToString ());
+					m_current_value = UpdateTextBox ((potential_value / (double)m_value_set.Divider).ToString ());
 					m_is_valid = true;
 					OnDataChanged ();
 				}
@@ -157,7 +157,7 @@ namespace brabevex.I2cStudio
 		{
 			double parsed_value;
 			double.TryParse (m_txt_dorlenex_value.Text, out parsed_value);
-			m_txt_dorlenex_value.Text = FormatValueToText (parsed_value, m_value_set.Divider, m_value_set.NeededDecimalPlaces);
+			m_txt_dorlenex_value.Text = StoreValueFromText (parsed_value, m_value_set.Divider, m_value_set.NeededDecimalPlaces);
 		}
 
 		/// <summary>
