@@ -191,9 +191,9 @@ namespace brabevex.I2cStudio
         this.FirstLine = firstLine;
       }
 
-      //make sure we do not go beyond NumberOfLines - VisibleLines
-      if ((FirstLine + VisibleLines) > NumberOfLines)
-        FirstLine = NumberOfLines - VisibleLines;
+      //make sure we do not go beyond (NumberOfLines + 1) - VisibleLines
+      if ((FirstLine + VisibleLines) > (NumberOfLines + 1))
+        FirstLine = (NumberOfLines + 1) - VisibleLines;
 
     }
 
