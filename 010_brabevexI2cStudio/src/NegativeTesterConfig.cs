@@ -262,7 +262,7 @@ namespace brabevex.I2cStudio
     {
       // Cleared while UpdateFormFromTestcase writes into the controls, so those writes are not
       // read back as user edits.
-      if (m_enable_update_events)
+      if (m_enable_update_events && (m_testcase != null))
       {
         // UpdateTestcaseFromForm may replace m_testcase with an object of another type. The old
         // reference is kept to detect this and rebuild the tabs.
