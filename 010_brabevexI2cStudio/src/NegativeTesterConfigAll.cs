@@ -49,11 +49,11 @@ namespace brabevex.I2cStudio
             get { return m_current_control; }
             set
             {
-                if (m_current_control != null)
+                if (value != null)
                 {
-                    int index = GetControlIndexFromTestcase(m_current_control.Testcase);
-                    m_test_controls[index].Testcase = CopyTestcase(m_current_control.Testcase);
-                    ShowControl(m_current_control.Testcase);
+                    int index = GetControlIndexFromTestcase(value.Testcase);
+                    m_test_controls[index].Testcase = CopyTestcase(value.Testcase);
+                    ShowControl(value.Testcase);
                 }
             }
         }
