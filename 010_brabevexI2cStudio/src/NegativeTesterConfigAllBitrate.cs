@@ -75,6 +75,10 @@ namespace brabevex.I2cStudio
             {
 
             }
+            finally
+            {
+                m_initialized = true;
+            }
         }
 
         public override NegativeTesterTestCase UpdateTestcaseFromForm()
