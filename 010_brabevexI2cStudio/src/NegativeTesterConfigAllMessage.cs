@@ -126,8 +126,7 @@ namespace brabevex.I2cStudio
 						// Set Minimum before Value. NumericUpDown throws if Value is below
 						// Minimum, so the slave minimum of 1 must be in place first.
 						m_nud_master_rx_length.Minimum = 1;
-						m_nud_master_rx_length.Value = (m_test_case.Configuration.MasterReceiverLength >= 1) ? m_test_case.Configuration.MasterReceiverLength : 1;
-						m_nud_master_rx_length.Value = m_test_case.Configuration.SlaveReceiverLength;
+						m_nud_master_rx_length.Value = (m_test_case.Configuration.SlaveReceiverLength >= 1) ? m_test_case.Configuration.SlaveReceiverLength : 1;
 						m_hic_master_rx_expected_data.ValueAsArray = m_test_case.Configuration.ExpectedSlaveReceiverData.ByteArray;
 						if (!m_test_case.TransmitterAvailable)
 						{
@@ -160,6 +159,11 @@ namespace brabevex.I2cStudio
 				m_initialized = true;
 			}
 			catch {}
+			finally
+			{
+				// re-enable command update
+				m_initialized = true;
+			}
 		}
 
 		/// <summary>
