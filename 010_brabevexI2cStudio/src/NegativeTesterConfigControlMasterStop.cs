@@ -64,7 +64,7 @@ namespace brabevex.I2cStudio
 
                 m_nud_start.Maximum = (decimal)(l_testcase_max_value.Start);
                 m_nud_stop.Maximum = (decimal)(l_testcase_max_value.Stop);
-                m_nud_step.Maximum = (decimal)(l_testcase_max_value.Start);
+                m_nud_step.Maximum = (decimal)(l_testcase_max_value.Step);
 
                 m_nud_start.Value = (decimal)(l_testcase.Start);
                 m_nud_stop.Value = (decimal)(l_testcase.Stop);
