@@ -118,11 +118,12 @@ namespace brabevex.I2cStudio
             m_stop_idx = testcase.StopTermIdx;
             CheckIntInRange(ref m_start_idx, 0, m_cmb_start.Items.Count - 1);
             CheckIntInRange(ref m_stop_idx, 0, m_cmb_stop.Items.Count - 1);
+            int stop_idx = m_stop_idx;
             // Events stay enabled here, so the handlers can adjust the other combo. For example,
             // with stop at 1 and a default start of 3, stop is first moved to 3 and then set to
             // its default. Start is set before stop.
             m_cmb_start.SelectedIndex = m_start_idx;
-            m_cmb_stop.SelectedIndex = m_stop_idx;
+            m_cmb_stop.SelectedIndex = stop_idx;
         }
 
 
