@@ -570,6 +570,8 @@ namespace brabevex.I2cStudio {
                 throw;
             }
 
+            NegativeTester.NegativeTester.Completion -= new EventHandler<brabevex.I2cApi.DotNet.NegativeTester.CompletionEventArgs>(NegativeTesterCompletion);
+
             // ERROR and ABORTED both count as Failed, and CurrentTestcase must be set. Any other
             // result leaves TestResult unchanged.
             switch (NegativeTesterResult) {
@@ -646,6 +648,8 @@ namespace brabevex.I2cStudio {
 
                 throw;
             }
+
+            NegativeTester.NegativeTester.Completion -= new EventHandler<brabevex.I2cApi.DotNet.NegativeTester.CompletionEventArgs>(NegativeTesterCompletion);
         }
 
         public void FreeStuckedI2cBus() {
