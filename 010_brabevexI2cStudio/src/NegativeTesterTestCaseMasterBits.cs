@@ -330,16 +330,14 @@ namespace brabevex.I2cStudio
                 switch (list[j])
                 {
                     case BitCondition.EBitConditionType.S:
-                        // S is accepted only as the first entry. It advances bit_index twice, once
-                        // here and once at the end of the loop.
-                        if (bit_index > 0)
+                        // S is accepted only as the first entry. It does not advance bit_index.
+                        if (j > 0)
                         {
                             return -1;
                         }
-                        bit_index++;
-                        break;
+                        continue;
                     case BitCondition.EBitConditionType.P:
-                        if (bit_index != i)
+                        if (j != i)
                         {
                             return -1;
                         }
