@@ -1076,6 +1076,22 @@ namespace brabevex.I2cStudio
                 neg_master.ReceiveAckBitHighSpeed(false);
             }
 
+            for (int i = 0; i < Configuration.MasterTransmitterAddressPointerData.Count; i++)
+            {
+                m_tx_data.Add(Configuration.MasterTransmitterAddressPointerData[i]);
+
+                this.SendByteWithPause_HighSpeed(neg_master, this.Configuration.MasterTransmitterAddressPointerData[i], (i % 8), pause);
+
+                if ((i % 8) == 4 || i == (this.Configuration.MasterTransmitterAddressPointerData.Count - 1))
+                {
+                    this.ReceiveAckBitWithPause_HighSpeed(neg_master, pause);
+                }
+                else
+                {
+                    neg_master.ReceiveAckBitHighSpeed(false);
+                }
+            }
+
             for (int i = 0; i < this.Configuration.MasterTransmitterData.Count; i++)
             {
                 m_tx_data.Add(Configuration.MasterTransmitterData[i]);
@@ -1345,7 +1361,7 @@ namespace brabevex.I2cStudio
                 check_msg = this.CheckTraceData(execute.ParsedTraceMessages,
                                                 this.Configuration.Address,
                                                 this.Configuration.HighSpeedEnabled,
-                                                Configuration.MasterTransmitterAddressPointerData.ByteArray,
+                                                Configuration.MasterReceiverAddressPointerData.ByteArray,
                                                 rxData.Take((int)Configuration.MasterReceiverLength).ToArray());
             }
             else

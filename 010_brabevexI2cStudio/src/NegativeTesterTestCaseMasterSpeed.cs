@@ -846,7 +846,7 @@ namespace brabevex.I2cStudio
                 {
                     result_string =
                         CheckTraceData(execute.ParsedTraceMessages, Configuration.Address,
-                        Configuration.MasterTransmitterAddressPointerData.ByteArray,
+                        Configuration.MasterReceiverAddressPointerData.ByteArray,
                         recv_data.Take((int)Configuration.MasterReceiverLength).ToArray());
                 }
                 else
