@@ -498,7 +498,7 @@ namespace brabevex.I2cStudio
 
             double speed = 0;
 
-            if (Configuration.EnableTimeConfiguration == false && execute.ParsedTraceMessages.Count > 0)
+            if (Configuration.EnableTimeConfiguration == false && execute.ParsedTraceMessages.Count > 0 && execute.ParsedTraceMessages[0] is ParsedTraceData)
             {
                 // MinTimestampDiff of the first parsed message becomes TimestampTimebase / diff,
                 // is rounded to 0.1 in thousands, then multiplied by 9 * 1000. Example: timebase

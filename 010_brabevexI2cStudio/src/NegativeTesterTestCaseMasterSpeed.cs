@@ -895,7 +895,7 @@ namespace brabevex.I2cStudio
             }
 
             // Calculate real bitrate
-            if (execute.ParsedTraceMessages.Count > 0)
+            if (execute.ParsedTraceMessages.Count > 0 && execute.ParsedTraceMessages[0] is ParsedTraceData)
             {
                 // The rate is measured from the first parsed message only, even when a combined
                 // read produced two messages.

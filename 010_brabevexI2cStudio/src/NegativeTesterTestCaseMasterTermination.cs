@@ -1049,7 +1049,7 @@ namespace brabevex.I2cStudio
             // Only the first traced message gives the bitrate. It is measured only while time
             // configuration is off; otherwise kHz stays 0 and the bitrate column is left out of
             // the row.
-            if (this.Configuration.EnableTimeConfiguration == false && execute.ParsedTraceMessages.Count > 0)
+            if (this.Configuration.EnableTimeConfiguration == false && execute.ParsedTraceMessages.Count > 0 && execute.ParsedTraceMessages[0] is ParsedTraceData)
             {
                 kHz = ((ParsedTraceData)execute.ParsedTraceMessages[0]).min_timestamp_diff;
                 if (kHz > 0)

@@ -698,7 +698,7 @@ namespace brabevex.I2cStudio
             if (error != null)
                 result = Result.Failed;
 
-            if(execute.ParsedTraceMessages.Count > 0)
+            if(execute.ParsedTraceMessages.Count > 0 && execute.ParsedTraceMessages[0] is ParsedTraceData)
             {
                 // The smallest timestamp gap of the first message is turned into a rate. For
                 // example, a rate of 11,111.1 Hz rounds to 11.1 kHz, and times 9 and 1000 this
