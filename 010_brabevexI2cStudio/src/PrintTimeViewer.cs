@@ -366,11 +366,11 @@ namespace brabevex.I2cStudio
 
 			if(msg_range > (m_last_message - m_start_message))
 			{
-				m_end_message = m_last_message - m_start_message;
+				m_end_message = m_last_message;
 			}
 			else
 			{
-				m_end_message = m_start_message;
+				m_end_message = m_start_message + msg_range - 1;
 			}			
 
 			CalcTimestamps();
