@@ -33,13 +33,14 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// The value is capped at the maximum; offsets below 0x7FFFFFFF map one to one, larger ones
-        /// scale into the int range by double arithmetic.
+        /// The value is capped at the maximum; with a span below 0x7FFFFFFF offsets map one to one,
+        /// otherwise they scale into the int range by double arithmetic.
         /// </summary>
         private int CheckLargeValueIn(ulong large_value){
             if(large_value>m_maximum) m_value = m_maximum;
+            else if(large_value<m_minimum) m_value = m_minimum;
             else m_value = large_value;
-            if(m_value - m_minimum < 0x7FFFFFFF)return (int)(m_value - m_minimum);
+            if((m_maximum - m_minimum)/0x7FFFFFFFU == 0)return (int)(m_value - m_minimum);
             else return (int)((m_value-m_minimum)*((double)0x7FFFFFFF/(m_maximum-m_minimum)));
         }
         /// <summary>
@@ -77,6 +78,7 @@ namespace brabevex.I2cStudio
                 if(value>m_maximum) m_minimum = m_maximum;
                 else m_minimum = value;
                 base.Minimum = 0;
+                base.Maximum = CheckMaximumIn(m_maximum);
            }
         }
 
