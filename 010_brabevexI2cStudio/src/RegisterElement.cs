@@ -473,10 +473,13 @@ namespace brabevex.I2cStudio
 			int curr_height = 0;
 			int sub_height, i;
 
-			// While BeginUpdate is active nothing is drawn; callers mark m_update_necessary
-			// instead.
+			// While BeginUpdate is active nothing is drawn; the update is marked in
+			// m_update_necessary instead.
 			if( m_lock_redraw )
+			{
+				m_update_necessary = true;
 				return;
+			}
 
 			if( m_header )
 				return;

@@ -436,6 +436,7 @@ namespace brabevex.I2cStudio
 
 			if( m_lock_redraw )
 			{
+				m_update_necessary = true;
 				return;
 			}
 
