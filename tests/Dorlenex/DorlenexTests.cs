@@ -161,4 +161,18 @@ public class DorlenexTests
 		DorlenexTraceValueList unlicensed = new DorlenexTraceValueList( parsed, map, new HardwareInfo(), 100 );
 		Assert.IsType<DorlenexTraceValueError>( unlicensed.GetItem( 0 ).parsed_values[0] );
 	}
+
+	/// An SMBus read needs the command byte written before it: a lone read from the battery is no
+	/// transfer of its map, and is not decoded as a write of its first byte's register
+	[Fact]
+	public void LoneSmbusReadIsAnInvalidTransfer()
+	{
+		DorlenexMap map = new DorlenexMap();
+		map.DorlenexDirectories.Add( DorlenexDir() );
+		map.SetDorlenexFile( new I2cAddress( 0x0B, false ), "battery.dorlenex" );
+		HardwareInfo hwinfo = new HardwareInfo();
+		hwinfo.software_licenses.dorlenex = true;
+		ParsedTracerMessageList parsed = new TraceBuilder().Read( 0x0B, 0x00, 0x12, 0x34 ).Stop().Parsed;
+		Assert.IsType<DorlenexTraceRegisterError>( new DorlenexTraceValueList( parsed, map, hwinfo, 100 ).GetItem( 0 ).parsed_registers[0] );
+	}
 }

@@ -87,4 +87,39 @@ public class PlugInTests
 		Assert.StartsWith( "No license", Decode( "Smart Battery Data", 0x0B, trace ) );
 		Assert.Contains( "15000 mV", Decode( "Smart Battery Data", 0x0B, trace, adc_licence: true ) );
 	}
+
+	/// With the polarity bit clear the alert bit reads 0 once the temperature has reached T_High
+	[Fact]
+	public void TmpAlertBitFollowsThePolarity()
+	{
+		foreach (string device in new[] { "TMP 175", "TMP 100" })
+			Assert.Contains( "T >= T_High", Decode( device, 0x48, new TraceBuilder().Write( 0x48, 0x01 ).Read( 0x48, 0x00 ).Stop() ) );
+	}
+
+	static byte[] Edid()
+	{
+		byte[] edid = new byte[128];
+		new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x04, 0x43, 0x34, 0x12, 0, 0, 0, 0, 1, 20, 1, 3 }.CopyTo( edid, 0 );
+		edid[0x19] = 0xC0;	// red x 0.640 is 655/1024: its two low bits
+		edid[0x1B] = 0xA3;	// and its eight high bits
+		edid[127] = (byte)(0x100 - edid.Sum( b => b ) % 0x100);
+		return edid;
+	}
+
+	/// Each read of a combined transfer goes on where the one before ended: only the read after the
+	/// pointer write is the base block
+	[Fact]
+	public void EdidColourPointAndSecondReadDecodeAsTheChipSendsThem()
+	{
+		string text = Decode( "E-EDID", 0x50, new TraceBuilder().Write( 0x50, 0x00 ).Read( 0x50, Edid() ).Read( 0x50, new byte[128] ).Stop() );
+		Assert.Contains( "Red X: 0.6396", text );
+		Assert.Single( System.Text.RegularExpressions.Regex.Matches( text, "Manufacturer Name" ).Cast<object>() );
+	}
+
+	[Fact]
+	public void SmartBatteryManagerShowsTheAcAdapterPresent()
+	{
+		string text = Decode( "Smart Battery System Manager", 0x0A, new TraceBuilder().Write( 0x0A, 0x02 ).Read( 0x0A, 0x01, 0x00 ).Stop(), adc_licence: true );
+		Assert.Contains( "AC: present", text );
+	}
 }

@@ -65,4 +65,12 @@ public class TraceParsingTests
 		Assert.Equal( SmbTracerMessage.Pec.PEC_OK, ok.pec );
 		Assert.Equal( SmbTracerMessage.Pec.PEC_CHECKSUM_ERROR, parser.Interpret( parsed.GetCompleteMessage( 1 ) ).pec );
 	}
+
+	/// A trace that ends right after the first frame of a 10-bit address (tracing stopped there)
+	[Fact]
+	public void TraceEndingAfterATenBitPrefixHasAnIncompleteAddress()
+	{
+		ParsedTraceData prefix = (ParsedTraceData)new TraceBuilder().Start().Data( 0xF6 ).Parsed[0];
+		Assert.Equal( ParsedTraceData.I2cAddressComplete.I2C_ADDRESS_MISSING_10BIT_LSB, prefix.i2c_address_complete );
+	}
 }

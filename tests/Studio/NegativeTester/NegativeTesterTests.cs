@@ -113,6 +113,38 @@ public class NegativeTesterTests
 		Assert.True( File.Exists( Path.Combine( config.ReportDirectory, "01_master_speed_in_tx_100000.svgz" ) ) );
 	}
 
+	/// A plain read is checked against the data read, not against the pointer bytes of a write
+	[Fact]
+	public void ReadCaseIgnoresTheTransmitterPointer()
+	{
+		NegativeTesterTestCase clock = Testcase( "NegativeTesterTestCaseMasterClockDiversifying", "clock" );
+		NegativeTesterTestCase speed = Testcase( "NegativeTesterTestCaseMasterSpeed", "speed" );
+		Set( speed, "start", 100000 );
+		Set( speed, "stop", 100000 );
+		foreach (NegativeTesterTestCase read in new[] { clock, speed }) {
+			read.Configuration.MasterTransmitterEnabled = false;
+			read.Configuration.MasterReceiverEnabled = true;
+			read.Configuration.MasterReceiverLength = 2;
+			read.Configuration.MasterTransmitterAddressPointerData.ByteArray = new byte[] { 0x00 };
+			read.EnableDataCheckReceivedData = false;
+		}
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+
+		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
+		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
+		try {
+			using (BoardRemote remote = new BoardRemote()) {
+				NegativeTesterControl.Run( remote, new[] { clock, speed }, config, remote.ListOfBoards[0], () => false );
+			}
+		} finally {
+			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
+			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
+		}
+		Assert.Equal( NegativeTesterTestCase.Result.Success, clock.TestResult );
+		Assert.Equal( NegativeTesterTestCase.Result.Success, speed.TestResult );
+	}
+
 	[Fact]
 	public void HighSpeedCaseFindsTheMasterCodeAndPasses()
 	{

@@ -219,6 +219,22 @@ public class TracerWindowTests
 		Assert.Contains( "\"0x23\"", lines[4] );
 	}
 
+	/// An error row of the raw export fills every column of the head line (its flags are four)
+	[Fact]
+	public void CsvExportErrorRowHasTheColumnsOfTheHeadLine()
+	{
+		TraceBuilder trace = SmallTrace();
+		TracerMessage error = new TracerMessage();
+		error.type = TracerMessageType.MSG_I2C_PROTOCOL_ERROR;
+		error.timestamp = trace.Msgs[trace.Msgs.Count - 1].timestamp + 10;
+		trace.Msgs.Add( error );
+		TraceData2Csv csv = new TraceData2Csv();
+		csv.Separator = ";";
+		string[] lines = Export( csv, Values( trace, StandInInfo() ), ".csv" ).Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+		Assert.Equal( 6, lines.Length );
+		Assert.Equal( lines[0].Count( c => c == ';' ), lines[5].Count( c => c == ';' ) );
+	}
+
 	[Fact]
 	public void HtmlExportIsATableOfTheMessages()
 	{
