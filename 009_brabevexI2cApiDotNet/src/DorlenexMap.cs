@@ -123,12 +123,14 @@ namespace brabevex.I2cApi.DotNet
             }
 
             /// <summary>
-            /// Any stored type name is resolved to SerializationData itself, so data written under
-            /// another assembly name still loads into this class.
+            /// The stored type name of SerializationData is resolved to this class, so data written
+            /// under another assembly name still loads into it. Other types use the default binding.
             /// </summary>
             public override System.Type BindToType(String assembly_name, String type_name)
             {
-                return this.GetType();
+                if (type_name == this.GetType().FullName)
+                    return this.GetType();
+                return null;
             }
         }
 
@@ -451,6 +453,8 @@ namespace brabevex.I2cApi.DotNet
 				old_entry = (Entry) m_map[old_addr];
 				if(old_entry == null)
 					throw new ExceptionDorlenexMap("There is not entry for the specified I2C address.");
+				if(m_map.Contains(new_addr) && !new_addr.Equals(old_addr))
+					throw new ExceptionDorlenexMap("There is already an entry for the new I2C address.");
 
 				m_map.Remove(old_addr);
 				m_i2c_addr = null;

@@ -358,7 +358,7 @@ namespace brabevex.I2cStudio
             m_configuration.Values["rule_type"] = RuleType;
             I2cAddress i2c_address = GetDorlenexAliasI2cAddress();
             m_configuration.Values["i2c_address"] = i2c_address;
-            m_configuration.Values["dorlenex_file"] = StripOffDirectoryInfo(m_dorlenex_map.GetDorlenexFile(i2c_address));
+            m_configuration.Values["dorlenex_file"] = (null == i2c_address) ? string.Empty : StripOffDirectoryInfo(m_dorlenex_map.GetDorlenexFile(i2c_address));
             m_configuration.Values["value_raw_max"] = m_ivim_value_raw_max.Configuration;
             m_configuration.Values["value_raw_min"] = m_ivim_value_raw_min.Configuration;
             m_configuration.Values["direction"] = this.GetComboBoxDirection();
@@ -396,7 +396,7 @@ namespace brabevex.I2cStudio
 
         private I2cApi.DotNet.I2cAddress GetDorlenexAliasI2cAddress()
         {
-            if (m_cbx_dorlenex_alias.SelectedIndex < m_i2c_address_list.Count)
+            if (m_cbx_dorlenex_alias.SelectedIndex >= 0 && m_cbx_dorlenex_alias.SelectedIndex < m_i2c_address_list.Count)
             {
                 return m_i2c_address_list[m_cbx_dorlenex_alias.SelectedIndex];
             }
@@ -406,10 +406,12 @@ namespace brabevex.I2cStudio
 
         /// <summary>
         /// m_i2c_address_list and the alias combo items are appended in step, so a combo index is
-        /// also a list index. Nothing is cleared first.
+        /// also a list index. Both are cleared first.
         /// </summary>
         private void InitializeComboBoxDorlenexAlias()
         {
+            m_cbx_dorlenex_alias.Items.Clear();
+            m_i2c_address_list.Clear();
             foreach (I2cApi.DotNet.I2cAddress i2c_address in m_dorlenex_addr_dict.Keys)
             {
                 I2cApi.DotNet.DorlenexDevice dorlenex_device = m_dorlenex_addr_dict[i2c_address];
@@ -427,8 +429,8 @@ namespace brabevex.I2cStudio
         }
 
         /// <summary>
-        /// Addresses without a file description are skipped and never reach the alias list. Entries
-        /// are only added, and Dictionary.Add throws for an address that is already present.
+        /// Addresses without a file description are skipped and never reach the alias list. The
+        /// dictionary is cleared before it is filled from the given map.
         /// </summary>
         private void InitializeDorlenexAddrDict(I2cApi.DotNet.DorlenexMap dorlenex_map)
         {
@@ -437,6 +439,7 @@ namespace brabevex.I2cStudio
             {
                 m_dorlenex_addr_dict = new Dictionary<I2cApi.DotNet.I2cAddress, I2cApi.DotNet.DorlenexDevice>();
             }
+            m_dorlenex_addr_dict.Clear();
 
             foreach (I2cApi.DotNet.I2cAddress i2c_address in m_dorlenex_map.I2cAddresses)
             {
@@ -602,9 +605,12 @@ namespace brabevex.I2cStudio
                     SetDorlenexAliasI2cAddress(i2c_address_conf);
                     this.InitializeComboBoxDorlenexValue();
                     SetComboBoxId(configuration.GetValueWithDefault<string>("id", string.Empty));
-                    string direction = this.FormatDirectionString(
+                    I2cApi.DotNet.FindRuleDorlenexValue.TxRx stored_direction =
                         configuration.GetValueWithDefault<I2cApi.DotNet.FindRuleDorlenexValue.TxRx>("direction",
-                            I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Tx).ToString());
+                            I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Tx);
+                    string direction = this.FormatDirectionString(
+                        I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Rx == stored_direction ? "RX" :
+                        I2cApi.DotNet.FindRuleDorlenexValue.TxRx.Tx == stored_direction ? "TX" : "TX_RX");
 
                     if (m_cbx_direction.Items.Contains(direction))
                     {

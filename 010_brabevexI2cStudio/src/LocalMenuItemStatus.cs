@@ -140,10 +140,10 @@ namespace brabevex.I2cStudio
 
         public override int GetHashCode()
         {
-            // XOR of the eight dictionary hashes. Reordering the terms gives the same value.
-            return m_top_menu_items.GetHashCode() ^ m_file_menu_items.GetHashCode() ^ m_edit_menu_items.GetHashCode() ^
-                   m_tracer_menu_items.GetHashCode() ^ m_master_menu_items.GetHashCode() ^ m_script_menu_items.GetHashCode() ^ 
-                   m_neg_tester_menu_items.GetHashCode() ^ m_adc_menu_items.GetHashCode();
+            // XOR of the eight dictionary sizes, so instances that are equal by content hash alike.
+            return m_top_menu_items.Count ^ (m_file_menu_items.Count << 4) ^ (m_edit_menu_items.Count << 8) ^
+                   (m_tracer_menu_items.Count << 12) ^ (m_master_menu_items.Count << 16) ^ (m_script_menu_items.Count << 20) ^ 
+                   (m_neg_tester_menu_items.Count << 24) ^ (m_adc_menu_items.Count << 28);
         }
 
 
@@ -173,6 +173,13 @@ namespace brabevex.I2cStudio
             m_file_menu_items.Add(LocalMenuItemStatus.FileMenuItems.TRACE_DATA_EXPORT, new MenuItemStatus(false, MenuItemStatus.EnableState.VISIBLE));
             m_file_menu_items.Add(LocalMenuItemStatus.FileMenuItems.PRINT, new MenuItemStatus(false, MenuItemStatus.EnableState.VISIBLE));
 
+
+            //edit menu item
+            // ENABLED, unlike the other sub-menu entries: no window sets these, and Copy and Paste
+            // stay usable as they were while the dictionary was missing.
+            m_edit_menu_items = new Dictionary<EditMenuItems, MenuItemStatus>();
+            m_edit_menu_items.Add(LocalMenuItemStatus.EditMenuItems.COPY, new MenuItemStatus(false, MenuItemStatus.EnableState.ENABLED));
+            m_edit_menu_items.Add(LocalMenuItemStatus.EditMenuItems.PASTE, new MenuItemStatus(false, MenuItemStatus.EnableState.ENABLED));
 
             //tracer menu item
             m_tracer_menu_items = new Dictionary<TracerMenuItems, MenuItemStatus>();
