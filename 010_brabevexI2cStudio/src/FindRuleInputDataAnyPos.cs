@@ -113,7 +113,6 @@ namespace brabevex.I2cStudio
             m_find_data_any_pos_pattern.Clear();
             if (m_hex_input_byte_pattern.ValueAsContainer.Count > 0)
             {
-                m_find_data_any_pos_pattern.Clear();
                 foreach (Byte data_byte in m_hex_input_byte_pattern.ValueAsContainer)
                 {
                     FindDataAnyPos any_pos_data_byte = new FindDataAnyPos();

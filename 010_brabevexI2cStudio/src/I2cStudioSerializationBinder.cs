@@ -30,14 +30,16 @@ namespace brabevex.I2cStudio
         public override Type BindToType(string assembly_name, string type_name)
         {
             string assembly_str;
+            // the keys are short assembly names; a stored full name ("name, Version=...") starts with it
+            string short_name = assembly_name.Split(',')[0].Trim();
 
             if (assembly_name.StartsWith("i2capi"))
             {
                 assembly_str = m_i2capi_full_name;
             }
-            else if (m_other_full_names.ContainsKey(assembly_name.Split(',')[0].Trim()))
+            else if (m_other_full_names.ContainsKey(short_name))
             {
-                assembly_str = m_other_full_names[assembly_name.Split(',')[0].Trim()];
+                assembly_str = m_other_full_names[short_name];
             }
             else
             {

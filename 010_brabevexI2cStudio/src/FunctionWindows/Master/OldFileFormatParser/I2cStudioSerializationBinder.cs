@@ -33,14 +33,16 @@ namespace brabevex.I2cStudio.FunctionWindows.Master.OldFileFormatParser
 		public override Type BindToType(string assembly_name, string type_name)
 		{
 			string full_name;
+			// the keys are short assembly names; a stored full name ("name, Version=...") starts with it
+			string short_name = assembly_name.Split(',')[0].Trim();
 			
 			if (assembly_name.StartsWith("i2capi"))
 			{
 				full_name = m_i2capi_full_name;
 			}
-			else if (m_other_full_names.ContainsKey(assembly_name.Split(',')[0].Trim()))
+			else if (m_other_full_names.ContainsKey(short_name))
 			{
-				full_name = m_other_full_names[assembly_name.Split(',')[0].Trim()];
+				full_name = m_other_full_names[short_name];
 			}
 			else
 			{
