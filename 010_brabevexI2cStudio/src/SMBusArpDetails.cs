@@ -217,7 +217,7 @@ namespace brabevex.I2cStudio
             
             this.m_tb_vendor_specific_id_txt.Text = string.Format("0x{0:X8}", udid.VendorSpecificId);
             
-            this.m_tb_pec_support_txt.Text = udid.PecSupport ? this.SMBUS_ARP_YES : this.SMBUS_ARP_UNKNOWN;
+            this.m_tb_pec_support_txt.Text = udid.PecSupport ? this.SMBUS_ARP_YES : this.SMBUS_ARP_NO;
 
             this.m_tb_zone_support_txt.Text = udid.ZoneSupport ? this.SMBUS_ARP_YES : this.SMBUS_ARP_NO;
             
