@@ -576,10 +576,11 @@ namespace brabevex.I2cStudio
             }
             finally
             {
-                // Changing the Device list content was not successfull?
+                // Changing the Device list content was not successfull? The partial rows are cleared.
                 if (m_lv_address_list.Items.Count != m_device_list.Count)
                 {
-                    UpdateResults();
+                    m_lv_address_list.Items.Clear();
+                    UpdateInfoButton(false);
                 }
                 else
                 {

@@ -961,10 +961,11 @@ namespace brabevex.I2cStudio
             finally
             {
                 // If rows and entries differ, for example when an exception stopped the loop
-                // early, the list is drawn again instead of selecting a row.
+                // early, the partial rows are cleared instead of selecting a row.
                 if( m_lv_address_list.Items.Count != m_device_list.Count )
                 {
-                    UpdateResults();
+                    m_lv_address_list.Items.Clear();
+                    UpdateInfoButton( false );
                 }
                 else
                 {
