@@ -130,6 +130,9 @@ namespace brabevex.I2cStudio
         return;
       }
 
+      if (m_board_remote == null)
+        return;
+
       ToGuiRemoteSchedulersStatus ();
     }
 
