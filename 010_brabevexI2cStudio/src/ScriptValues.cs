@@ -214,9 +214,30 @@ namespace brabevex.I2cStudio
         public override int GetHashCode()
         {
             return SourceCode.GetHashCode()
-                ^ (ReferencedAssemblies != null ? ReferencedAssemblies.GetHashCode() : 0)
+                ^ ArrayHash(ReferencedAssemblies)
                 ^ MainClass.GetHashCode()
                 ^ (PrintConfig != null ? PrintConfig.GetHashCode() : 0);
+        }
+
+        /// <summary>
+        /// Get a hash code from the elements of a string array, in order.
+        /// </summary>
+        /// <param name="values">the array, may be null</param>
+        /// <returns>hash code</returns>
+        private static int ArrayHash(string[] values)
+        {
+            if (values == null)
+            {
+                return 0;
+            }
+
+            int hash = 17;
+            foreach (string s in values)
+            {
+                hash = unchecked(hash * 31 + (s != null ? s.GetHashCode() : 0));
+            }
+
+            return hash;
         }
     }
 }
