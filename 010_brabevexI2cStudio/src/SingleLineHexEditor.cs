@@ -139,7 +139,7 @@ namespace brabevex.I2cStudio
 	        if (m_selection_first_mark < m_selection_second_mark)
                 length = (m_selection_second_mark | (1)) - (m_selection_first_mark & ~(1)) + 1;
 	        else
-                length = (m_selection_first_mark | (1)) - (m_selection_second_mark & ~(1)) - 1;
+                length = (m_selection_first_mark | (1)) - (m_selection_second_mark & ~(1)) + 1;
 
             // A single digit is widened to one whole byte, and a result of -1 becomes an empty
             // selection.
