@@ -175,11 +175,12 @@ namespace brabevex.I2cStudio
         {
             this.InitVar();
             this.m_names[0] = GetColumnNameFromType(type);
+            this.m_value_format[0] = GetValueFormatFromType(type);
             this.Caption = caption;
             this.Unit = unit;
             this.Graph = isGraph;
             // Writes into the existing array element, so the setter's lookups do not run here; the
-            // name is filled in above.
+            // name and format are filled in above.
             this.ValueType[0] = type;
             // Refreshes the shared chart prefix for all columns.
             this.SetTextGraph();
