@@ -444,8 +444,8 @@ namespace brabevex.I2cStudio
 
             // Alle Spalten listen
             int max_col = GetMaxColumn(EGraphTextColumn.ALL_COLUMNS);
-            // The loop stops right after the first chart column that is read as visible.
-            for (int counter = 0; counter <= max_col && hide_graph_column == false; counter++)
+            // Every column is read; only the first chart column read as visible stays visible.
+            for (int counter = 0; counter <= max_col; counter++)
             {
                 // Spaltenobjekt ermitteln
                 StatisticViewerConfigColumn column = GetColumn(counter, EGraphTextColumn.ALL_COLUMNS);
@@ -457,14 +457,16 @@ namespace brabevex.I2cStudio
                     // Spezialbehandling für Spalten, die in der Graphik angezeigt werden sollen
                     // Hat eine Grafikspalte den Wert sichtbar, dann alle anderen Sichtbarkeiten löschen
                     // Wert auslesen 
-                    if (column.Graph == true && column.Visible)
+                    if (column.Graph == true && hide_graph_column)
+                        column.Visible = false;
+                    else if (column.Graph == true && column.Visible)
                     {
                         // Anderer Grafischer Spalten
                         HideAllGraphColumns(EColumnListType.VISIBLE);
                         // Grafische Spalte anzeigen
                         column.Visible = true;
-                        // Always true here, which ends the loop. Only this chart column stays
-                        // visible; later columns are not read and keep their current visibility.
+                        // Always true here. Only this chart column stays visible; later chart
+                        // columns are hidden after being read.
                         hide_graph_column = column.Graph;
                     }
                 }
