@@ -248,7 +248,7 @@ namespace brabevex.I2cStudio
             ToolStripComboBox item = (ToolStripComboBox)sender;
             if (!m_initialized) return;
 
-            // Graph items carry the TEXT_GRAPH prefix, and that name is passed on unchanged for
+            // Graph items carry the TEXT_GRAPH prefix, which ShowHideColumn removes for
             // GRAPH_COLUMN.
             string name = item.SelectedItem.ToString();
             ShowHideColumn(name, 1, StatisticViewerConfigColumnList.EGraphTextColumn.GRAPH_COLUMN);
@@ -705,7 +705,7 @@ namespace brabevex.I2cStudio
             {
                 if (column_name.Length > StatisticViewerConfigColumn.TEXT_GRAPH.Length)
                 {
-                    if (column_type == StatisticViewerConfigColumnList.EGraphTextColumn.TEXT_COLUMN)
+                    if (column_type == StatisticViewerConfigColumnList.EGraphTextColumn.GRAPH_COLUMN)
                         column_name = column_name.Remove(0, StatisticViewerConfigColumn.TEXT_GRAPH.Length);
                 }
                 StatisticViewerConfigColumnList stat_config = m_statistic.GetColumnList(StatisticViewerConfigColumnList.EColumnListType.VISIBLE);
