@@ -73,6 +73,8 @@ namespace brabevex.I2cStudio
 
         /// <summary>  Last global statistics (before last incomplete message.</summary>
         private AddrData m_last_global_stat = null;
+        /// <summary>  Last statistics of other addresses (before last incomplete message).</summary>
+        private AddrData m_last_other_addresses = null;
         /// <summary>  Address line of the last global statistics(before last incomplete message.</summary>
         private AddrData m_last_stored_address_line = null;
         /// <summary> Memory of the last message.</summary>
@@ -396,17 +398,17 @@ namespace brabevex.I2cStudio
         /// <returns>Success of the operation.</returns>
         public bool InitMessageData()
         {
+            m_current_msg_position = 0;
+            m_global_statistic.Init();
+            m_other_addresses.Init();
+
             // delete the address statistic
             if (GetMaxAddrLine() <= -1)
             {
                 return false;
             }
 
-            m_current_msg_position = 0;
-
             DeleteAddrLines();
-            m_global_statistic.Init();
-            m_other_addresses.Init();
 
             return true;
         }
@@ -503,7 +505,7 @@ namespace brabevex.I2cStudio
                 // save the data for other messages
                 if (m_enable_display_other == true)
                 {
-                    m_last_global_stat.Copy(m_global_statistic);
+                    m_last_other_addresses.Copy(m_other_addresses);
                 }
 
             }
@@ -811,6 +813,7 @@ namespace brabevex.I2cStudio
 					{
 						if (value_types[value] != StatisticColumn.EColumnType.NONE)
 						{
+							m_current_matrix_cell.CellType = MatrixCell.ECellType.TEXT;
 							m_current_matrix_cell.Text = current_column.Names[value];
 							m_current_matrix_cell.LineColor = System.Drawing.Color.DarkGray;
 							if (SetAddCellToLine(line, ++index_cells, m_current_matrix_cell) == true) has_new_data = true;
@@ -1444,7 +1447,7 @@ namespace brabevex.I2cStudio
             //	restore the data for other messages
             if (m_enable_display_other == true)
             {
-                m_global_statistic.Copy(m_last_global_stat);
+                m_other_addresses.Copy(m_last_other_addresses);
             }
 
             // search the right matching address location
@@ -1527,6 +1530,7 @@ namespace brabevex.I2cStudio
 
             // savety options
             m_last_global_stat = new AddrData();
+            m_last_other_addresses = new AddrData();
             m_last_stored_address_line = new AddrData();
             // The remembered message starts as complete, so the first NewMessage does no rollback.
             m_last_message = new StatMessage();
