@@ -651,6 +651,7 @@ namespace brabevex.I2cStudio
 				m_display_memory_value_delay = 0;
 				if ( ProcessAvailable == true && m_i2c_studio_process != null )
 				{
+					m_i2c_studio_process.Refresh();
 					// Working set is converted to MB by dividing by 1000000 (for example 157286400
 					// bytes gives 157). The second clause rewrites an unchanged value when the
 					// panel was collapsed to width zero, so it shows again after the process
