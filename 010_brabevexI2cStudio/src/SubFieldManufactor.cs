@@ -639,8 +639,10 @@ namespace brabevex.I2cStudio
 		}
 
 		/// <summary>
-		/// Range checks compare against GetCurrentIndex, the packed byte value, while the
-		/// correction goes through SetCurrentIndex, which takes a position in the list.
+		/// Range checks compare against GetCurrentIndex, the packed byte value, read unsigned so a
+		/// code of 0x80 or more in byte 67 is not taken as below the minimum. The correction goes
+		/// through SetCurrentIndex, which takes a position in the list: position 0 is the entry of
+		/// the smallest packed value (byte 64 = 1).
 		/// </summary>
 		public override void SetDefaultValue()
 		{
@@ -650,8 +652,8 @@ namespace brabevex.I2cStudio
 			GetValueRange(out dMin, out dMax);
 			if (GetCurrentIndex() > dMax)
 				SetCurrentIndex((int) dMax);
-			if (GetCurrentIndex() < dMin)
-				SetCurrentIndex((int) dMin);
+			if ((uint) GetCurrentIndex() < dMin)
+				SetCurrentIndex(0);
 		}
 	
   		/// <summary>
