@@ -68,9 +68,9 @@ namespace brabevex.I2cStudio
                 }
             }
 
-            // Records the retained levels of the remaining pins so TestpinValues covers every
-            // board output.
-            for (int i = test_pins; i < m_output_array.Count; i++)
+            // Records the retained levels of the remaining pins that TestpinValues has entries
+            // for.
+            for (int i = test_pins; i < m_output_array.Count && i < TestpinValues.Count; i++)
             {
                 if (m_output_array[i])
                 {
