@@ -119,11 +119,13 @@ namespace brabevex.I2cStudio
 					m_timer_value.Clear();
                     for (int i = 0; i < testpin_cnt; i++)
                     {
-						m_timer_enabled.Add(instruction.TimerEnabled[i]);
+						// Pins the board reads beyond the defined ones have no timer.
+						bool defined = i < instruction.TimerEnabled.Count;
+						m_timer_enabled.Add(defined && instruction.TimerEnabled[i]);
 						// Limits and values are shown in milliseconds, so a limit of 500 reads
 						// "500 ms".
-						m_timer_limit.Add(string.Format("{0} ms", instruction.TimerOut[i]));
-						m_timer_value.Add(string.Format("{0} ms", instruction.TimerValue[i]));
+						m_timer_limit.Add(string.Format("{0} ms", defined ? instruction.TimerOut[i] : 0));
+						m_timer_value.Add(string.Format("{0} ms", defined ? instruction.TimerValue[i] : 0));
                         if (instruction.IsFinished)
                         {
                             switch (instruction.GetTestpinResultState(i))

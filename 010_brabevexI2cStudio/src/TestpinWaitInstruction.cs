@@ -372,7 +372,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         private bool SleepAnotherPeriod(int index, bool result_match)
         {
-            if (!TimerEnabled[index])
+            if (index >= TimerEnabled.Count || !TimerEnabled[index])
             {
                 return false; // there is no timeout at all
             }
