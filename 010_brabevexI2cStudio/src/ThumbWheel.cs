@@ -272,10 +272,12 @@ namespace brabevex.I2cStudio
                 return;
             }
 
-            // Spring-back step is half the unwrapped offset, capped at 4 degrees per tick, so the
-            // wheel slows near centre. Offset 20 gives a step of 4; offset 6 gives 3.
+            // Spring-back step is half the unwrapped offset, capped at 4 degrees per tick and at
+            // least 1, so the wheel slows near centre. Offset 20 gives a step of 4; offset 6 gives
+            // 3; offset 1 gives 1.
             int num = Math.Abs(m_internal_wheel_position / 2);
             if (num > 4) num = 4;
+            if (num < 1) num = 1;
 
             // Direction comes from CurrentAngle, while the step size comes from the unwrapped
             // position.
@@ -426,13 +428,13 @@ namespace brabevex.I2cStudio
                     // half use the lower ones.
                     if (num1 <= 90)
                     {
-                        pe.DrawLine(new Pen(m_linear_brush_up), num3, numY1, Width - 2, numY1);
-                        pe.DrawLine(new Pen(m_linear_brush_up1), num3, numY1 - 1, Width - 2, numY1 - 1);
+                        using (Pen pen = new Pen(m_linear_brush_up)) pe.DrawLine(pen, num3, numY1, Width - 2, numY1);
+                        using (Pen pen = new Pen(m_linear_brush_up1)) pe.DrawLine(pen, num3, numY1 - 1, Width - 2, numY1 - 1);
                     }
                     else
                     {
-                        pe.DrawLine(new Pen(m_linear_brush_dw1), num3, numY1, Width - 2, numY1);
-                        pe.DrawLine(new Pen(m_linear_brush_dw), num3, numY1 - 1, Width - 2, numY1 - 1);
+                        using (Pen pen = new Pen(m_linear_brush_dw1)) pe.DrawLine(pen, num3, numY1, Width - 2, numY1);
+                        using (Pen pen = new Pen(m_linear_brush_dw)) pe.DrawLine(pen, num3, numY1 - 1, Width - 2, numY1 - 1);
                     }
                 }
             }
@@ -443,7 +445,7 @@ namespace brabevex.I2cStudio
             {
                 degree = Math.PI * (CurrentAngle) / 180;
                 numY1 = numY - (int)(numY * Math.Cos(degree));
-                pe.DrawLine(new Pen(Color.Tomato), num3, numY1, Width - 2, numY1);
+                pe.DrawLine(Pens.Tomato, num3, numY1, Width - 2, numY1);
             }
 
             pe.DrawLine(m_pen_linear1, 1, 1, Width - 1, 1);
@@ -451,14 +453,14 @@ namespace brabevex.I2cStudio
             pe.DrawLine(m_pen_linear3, Width - 3, 2, Width - 3, Height - 2);
             pe.DrawLine(m_pen_linear3, 0, 0, 0, Height - 1);
 
-            pe.DrawLine(new Pen(SystemColors.ControlDark), 0, 0, 0, Height - 1);
-            pe.DrawLine(new Pen(SystemColors.ControlDarkDark), 1, 1, 1, Height - 1);
-            pe.DrawLine(new Pen(SystemColors.ControlDark), 0, 0, Width - 1, 0);
-            pe.DrawLine(new Pen(SystemColors.ControlDarkDark), 1, 1, Width - 1, 1);
-            pe.DrawLine(new Pen(SystemColors.ControlDark), Width - 2, 0, Width - 2, Height - 1);
-            pe.DrawLine(new Pen(SystemColors.ControlLight), Width - 1, 0, Width - 1, Height - 1);
-            pe.DrawLine(new Pen(SystemColors.ControlDark), 0, Height - 2, Width - 1, Height - 2);
-            pe.DrawLine(new Pen(SystemColors.ControlLight), 0, Height - 1, Width - 1, Height - 1);
+            pe.DrawLine(SystemPens.ControlDark, 0, 0, 0, Height - 1);
+            pe.DrawLine(SystemPens.ControlDarkDark, 1, 1, 1, Height - 1);
+            pe.DrawLine(SystemPens.ControlDark, 0, 0, Width - 1, 0);
+            pe.DrawLine(SystemPens.ControlDarkDark, 1, 1, Width - 1, 1);
+            pe.DrawLine(SystemPens.ControlDark, Width - 2, 0, Width - 2, Height - 1);
+            pe.DrawLine(SystemPens.ControlLight, Width - 1, 0, Width - 1, Height - 1);
+            pe.DrawLine(SystemPens.ControlDark, 0, Height - 2, Width - 1, Height - 2);
+            pe.DrawLine(SystemPens.ControlLight, 0, Height - 1, Width - 1, Height - 1);
         }
 
         protected override void Dispose(bool disposing)
