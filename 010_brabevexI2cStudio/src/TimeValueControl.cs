@@ -34,8 +34,9 @@ namespace brabevex.I2cStudio
 
         private void btn_down_Click(object sender, EventArgs e)
         {
-            // Unsigned decrement: in an unchecked context 0 wraps to 0xFFFFFFFF.
-            m_value_index--;
+            // Unsigned decrement: stops at 0 rather than wrapping to 0xFFFFFFFF.
+            if (m_value_index > 0)
+                m_value_index--;
 
             UpdateTextFromValue();
         }
