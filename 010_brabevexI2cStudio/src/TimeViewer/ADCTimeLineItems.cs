@@ -230,9 +230,9 @@ namespace brabevex.I2cStudio.TimeViewer
 
 		public object Clone()
 		{
-			// The type is not copied, so the clone keeps the default value rather than this line's
-			// type.
+			// The type is copied along with the coordinates, so the clone keeps this line's type.
 			SignalLine clone = new SignalLine();
+			clone.m_type = m_type;
 
 			clone.X1Coord = m_x1_coord;
 			clone.Y1Coord = m_y1_coord;
