@@ -33,10 +33,10 @@ namespace brabevex.I2cStudio.TimeViewer
 
 		public object Clone()
 		{
-			// The type is not copied, so the clone holds the enum default rather than this item's
-			// type.
+			// The clone carries this item's type along with its coordinates and time string.
 			TimeScale clone = new TimeScale();
          
+			clone.m_type			= m_type;
 			clone.m_string_x_coord	= m_string_x_coord;
 			clone.m_string_y_coord	= m_string_y_coord;
 			clone.m_time_string		= m_time_string;
