@@ -11,7 +11,13 @@ namespace brabevex.I2cStudio.TimeViewer
     public class TestpinConfig
 	{
         public bool TstActive;
+        [XmlIgnore]
         public Color SignalColor;
+        public int SignalColorArgb
+        {
+            get { return SignalColor.ToArgb(); }
+            set { SignalColor = Color.FromArgb(value); }
+        }
         /// <summary>
         /// Per-signal offset used to place the signal trace.
         /// </summary>
