@@ -150,7 +150,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			// plus e.X, so the grab point stays under the pointer. Example: left 100, grabbed at
 			// 30, pointer now at 35, so the new left is 105. A move that would leave the visible
 			// range is ignored and only refreshes the offset.
-			if(m_clicked && ((m_cursor_pic.Left - m_new_position + e.X) >= m_x_start_coord) && ((m_cursor_pic.Left - m_new_position + e.X) <= m_x_end_coord))
+			if(m_clicked && m_moveable && ((m_cursor_pic.Left - m_new_position + e.X) >= m_x_start_coord) && ((m_cursor_pic.Left - m_new_position + e.X) <= m_x_end_coord))
 			{
 				m_cursor_inactive = false;
 				m_abs_current_pixel = m_cursor_pic.Left + (m_x_start_coord - m_new_position + e.X);
