@@ -39,6 +39,8 @@ namespace brabevex.I2cStudio.TimeViewer
             // Growing the parent by one pixel and restoring it raises its resize twice, so its
             // layout reruns for this panel's new visibility; assigning the same size once would
             // raise nothing.
+            if (Parent == null)
+                return;
             Size temp = Parent.Size;
             Parent.Size = new Size(temp.Width, temp.Height + 1);
             Parent.Size = temp;
