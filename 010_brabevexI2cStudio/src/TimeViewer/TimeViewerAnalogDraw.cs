@@ -680,6 +680,8 @@ namespace brabevex.I2cStudio.TimeViewer
 					graphics_image.DrawString(adc_scale_v2.Voltage, m_font_text, m_channel_name_brush, 
 						m_label_width - label_voltage_width_v2 - 4, y_location);
 					
+					if(m_draw_scale_list.Count >= 2)
+					{
 					adc_scale_v2 = (ADCScale) m_draw_scale_list[1];
 					y_location = (int) adc_scale_v2.Coord - label_font_height / 2;
 					// Clamping y to 2 keeps a tick label near the top from being clipped.
@@ -692,6 +694,8 @@ namespace brabevex.I2cStudio.TimeViewer
 					graphics_image.DrawString(adc_scale_v2.Voltage, m_font_text, m_channel_name_brush,
 						m_label_width - label_voltage_width_v2 - 4, y_location);
 					
+					if(m_draw_scale_list.Count >= 3)
+					{
 					adc_scale_v2 = (ADCScale) m_draw_scale_list[2];
 					y_location = (int) adc_scale_v2.Coord - label_font_height / 2;
 					if(y_location <= 1) 
@@ -702,6 +706,8 @@ namespace brabevex.I2cStudio.TimeViewer
 					label_voltage_width_v2 = m_measure_font.Width(m_font_text, adc_scale_v2.Voltage);
 					graphics_image.DrawString(adc_scale_v2.Voltage, m_font_text, m_channel_name_brush,
 						m_label_width - label_voltage_width_v2 - 4, y_location);
+					}
+					}
 				}
 				// In scale mode the channel name is left-aligned at x 2 and centred vertically,
 				// whatever the ticks occupy.
