@@ -98,9 +98,9 @@ namespace brabevex.I2cStudio.TimeViewer
 					int decade = m_adc_data_list.data_max / m_cache_size;
 					m_max_data_value = decade * m_cache_size + m_max_value_range;
 
-					// Integer division happens before the multiplication, so with VCC 100 this is
-					// 2 * 1000 = 2000, which the byte cast below truncates.
-					uint vcc_data_max = 255u / m_adc_vcc * 1000u;
+					// Sample value of one volt, e.g. VCC 3300 gives 255000 / 3300 = 77, kept within
+					// the byte range for the cast below.
+					uint vcc_data_max = Math.Min( 255000u / m_adc_vcc, 255u );
 					if ( m_adc_data_list.data_max < (byte)vcc_data_max )
 						m_tv_analog_parser.DataMax = (byte)vcc_data_max;
 					else
@@ -199,7 +199,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			set
 			{
 				m_adc_vcc = value;
-				uint vcc_data_max = 255u / m_adc_vcc * 1000u;
+				uint vcc_data_max = Math.Min( 255000u / m_adc_vcc, 255u );
 				m_tv_analog_parser.DataMax = (byte)vcc_data_max;
 			}
 		}
@@ -659,7 +659,7 @@ namespace brabevex.I2cStudio.TimeViewer
 					int decade = m_adc_data_list.data_max / m_cache_size;
 					m_max_data_value = decade * m_cache_size + m_max_value_range;
 
-					uint vcc_data_max = 255u / m_adc_vcc * 1000u;
+					uint vcc_data_max = Math.Min( 255000u / m_adc_vcc, 255u );
 					if ( m_adc_data_list.data_max < (byte)vcc_data_max )
 						m_tv_analog_parser.DataMax = (byte)vcc_data_max;
 					else
@@ -667,7 +667,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
 					// A higher maximum changes all Y scaling, so the scale is rebuilt and all
 					// cached blocks are dropped before this block is parsed.
-					GetVoltageScale( m_adc_data_list.data_max );
+					GetVoltageScale( m_tv_analog_parser.DataMax );
 					ClearCache();
 				}
 
