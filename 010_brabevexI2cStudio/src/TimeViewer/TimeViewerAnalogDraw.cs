@@ -407,6 +407,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			
 			// 캡쳐해둔 Bitmap을 출력한다.
 			temp.DrawImage(m_data_bitmap, 0, 0);
+			temp.Dispose();
 			
 			m_pic_analog_signal.Image = m_current_pic_bitmap;
 		}
@@ -455,6 +456,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			{
 				temp.DrawImage(m_data_bitmap, 0, 0);
 			}
+			temp.Dispose();
 			
 			m_pic_analog_signal.Image = m_current_pic_bitmap;
 		}		
@@ -515,6 +517,8 @@ namespace brabevex.I2cStudio.TimeViewer
 			{
 				temp2.DrawImage(m_data_bitmap, 0, 0);
 			}
+			temp.Dispose();
+			temp2.Dispose();
 
 			m_pic_analog_signal.Image = m_current_pic_bitmap;			
 		} // end fun DrawList
@@ -613,6 +617,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			
 			// Channel Label을 Picture에 표시하기 위해 Channel Label Bitmap을 Draw한다.
 			DrawLabelGraph(temp);
+			temp.Dispose();
 			
 			m_pic_analog_label.Image = m_analog_label_bitmap;
 		}

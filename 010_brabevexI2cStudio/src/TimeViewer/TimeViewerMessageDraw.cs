@@ -118,6 +118,7 @@ namespace brabevex.I2cStudio.TimeViewer {
 			Graphics graphics_image=Graphics.FromImage(m_data_bitmap);
 			graphics_image.Clear(m_idle_color);
 			if(m_draw_data_list.Count>0) UpdateMessagePicture(graphics_image, m_data_width);
+			graphics_image.Dispose();
 			m_message_picturebox.Image=m_data_bitmap;
 		}
 		public void DrawSelectionMove(int selection_start_pixel, int selection_end) {
@@ -141,6 +142,7 @@ namespace brabevex.I2cStudio.TimeViewer {
 			if(m_draw_data_list.Count>0) UpdateMessagePictureBG(graphics_image, m_data_width);
 			graphics_image.FillRectangle(m_selection_brush, m_selection_start, 0, m_selection_end-m_selection_start, m_data_height-1);
 			if(m_draw_data_list.Count>0) UpdateMessagePictureFG(graphics_image, m_data_width);
+			graphics_image.Dispose();
 			m_message_picturebox.Image=m_data_bitmap;
 		}
 
@@ -254,6 +256,7 @@ namespace brabevex.I2cStudio.TimeViewer {
 				graphics_image.FillRectangle(m_selection_brush, m_selection_start, 0, m_selection_end-m_selection_start, m_data_height-1);
 				if(m_draw_data_list.Count>0) UpdateMessagePictureFG(graphics_image, m_data_width);
 			}
+			graphics_image.Dispose();
 			m_message_picturebox.Image=m_data_bitmap;
 		}
 		/// <summary>
@@ -595,6 +598,7 @@ namespace brabevex.I2cStudio.TimeViewer {
 			Graphics graphics_image=Graphics.FromImage(m_label_bitmap);
 			graphics_image.Clear(m_label_background_color);
 			DrawLabelGraph(graphics_image);
+			graphics_image.Dispose();
 			m_label_picturebox.Image=m_label_bitmap;
 		}
 		public void DrawLabelGraph(Graphics graphics_image) {
