@@ -91,6 +91,8 @@ namespace brabevex.I2cStudio.TimeViewer
                 if (this.Width < m_min_width)
                     this.Width = m_min_width;
             }
+
+            base.OnSizeChanged(e);
         }
 	}
 }
