@@ -187,8 +187,8 @@ namespace brabevex.I2cStudio.TimeViewer
                         testpin_msg = (InputTestpinsMessage)testpins_at_timestamp[0];
                         tmp_start_ts3 = testpin_msg.timestamp;
 
-                        // The last test pin group may be empty; then element 0 of that group is
-                        // read.
+                        // The last test pin group may be empty; then the last entry of the last
+                        // group that is not empty is used (group 0 is not empty).
                         testpins_at_timestamp = m_testpin_list[m_testpin_list.LastElementIndex];
                         if (testpins_at_timestamp.Count > 0)
                         {
@@ -196,7 +196,10 @@ namespace brabevex.I2cStudio.TimeViewer
                         }
                         else
                         {
-                            testpin_msg = (InputTestpinsMessage)testpins_at_timestamp[0];
+                            int last_group = m_testpin_list.LastElementIndex;
+                            while (m_testpin_list[last_group].Count == 0)
+                                last_group--;
+                            testpin_msg = (InputTestpinsMessage)m_testpin_list[last_group][m_testpin_list[last_group].Count - 1];
                         }
 
                         tmp_stop_ts3 = testpin_msg.timestamp;
@@ -268,6 +271,9 @@ namespace brabevex.I2cStudio.TimeViewer
                 m_scroll_bar.Value = 0;
             else
                 m_scroll_bar.Value = MathMin(old_mid - m_data_start_ts - m_scroll_bar.LargeChange / 2, max_value);
+
+            m_value.start = m_scroll_bar.Value + m_data_start_ts;
+            m_value.stop = m_value.start + m_scroll_bar.LargeChange;
             
             m_busy = false;
         }
