@@ -829,7 +829,7 @@ namespace brabevex.I2cStudio.TimeViewer
                 DrawInfos1(event_args.Graphics, m_print_start_timestamp, draw_area, m_print_info_height);
                 // Takes the info box off the height still free for lines, and records it in
                 // line_summary so the legend step can return to the top.
-                line_end -= m_print_info_height - m_print_line_space;
+                line_end -= m_print_info_height + m_print_line_space;
                 line_summary += m_print_info_height + m_print_line_space;
 
                 event_args.Graphics.TranslateTransform(0, m_print_line_space);
@@ -1004,8 +1004,8 @@ namespace brabevex.I2cStudio.TimeViewer
                 {
                     // Needs a TestpinConfig entry for every input pin. Only active pins add a
                     // strip, which matches what DrawTestpins draws.
-                    TestpinConfig item = (TestpinConfig)m_tst_config_list[i];
-                    if (item.TstActive == true)
+                    TestpinConfig item = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[i] : null;
+                    if (item == null || item.TstActive == true)
                     {
                         height += m_testpins_height;
                     }
@@ -1300,8 +1300,8 @@ namespace brabevex.I2cStudio.TimeViewer
             {
                 // Reads m_tst_config_list for every input pin, so the list needs one entry per
                 // pin.
-                testpin_config = (TestpinConfig)m_tst_config_list[i];
-                if (testpin_config.TstActive == true)
+                testpin_config = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[i] : null;
+                if (testpin_config == null || testpin_config.TstActive == true)
                 {
                     TimeViewerTestPinDraw tst_drawer = (TimeViewerTestPinDraw)m_testpin_drawer_list[i];
                     //for better printing modus
@@ -2179,7 +2179,7 @@ namespace brabevex.I2cStudio.TimeViewer
             image_width -= m_print_label_width;  //width
             message_width = image_width - 2 * m_print_start_space;
 
-            testpin_config = (TestpinConfig)m_tst_config_list[index];
+            testpin_config = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[index] : testpin_config;
 
             if ((bool)m_print_testpin_list[index] == true)
             {
@@ -2505,8 +2505,8 @@ namespace brabevex.I2cStudio.TimeViewer
 
             for (int i = 0; i < m_hardware_info.testpins_in; i++)
             {
-                testpin_config = (TestpinConfig)m_tst_config_list[i];
-                if (testpin_config.TstActive == true)
+                testpin_config = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[i] : null;
+                if (testpin_config == null || testpin_config.TstActive == true)
                 {
                     TimeViewerTestPinManager tst_manager = (TimeViewerTestPinManager)m_testpin_manager_list[i];
                     TimeViewerTestPinDraw tst_drawer = (TimeViewerTestPinDraw)m_testpin_drawer_list[i];
