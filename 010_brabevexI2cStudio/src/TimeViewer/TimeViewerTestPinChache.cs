@@ -80,10 +80,11 @@ namespace brabevex.I2cStudio.TimeViewer
 			ulong min_delta_ts = ( ts_stop - ts_start )/ m_max_number_elements; 		
 
 			// An exception during the update (for example, when the list grows while it is being
-			// read) leads to recomputing the indices and trying again. The loop exits only after a
-			// successful update.
+			// read) leads to recomputing the indices and trying again. If the list size did not
+			// change during the attempt, the exception is passed on to the caller.
 			do
 			{
+				int count_before = m_testpins_list.Count;
 				index_start = m_testpins_list.Get_IndexByTimestamp( ts_start );
 				index_stop = m_testpins_list.Get_IndexByTimestamp( ts_stop );
 
@@ -94,6 +95,8 @@ namespace brabevex.I2cStudio.TimeViewer
 				}
 				catch (System.Exception)
 				{
+					if( m_testpins_list.Count == count_before )
+						throw;
 					retry = false;
 				}
 
