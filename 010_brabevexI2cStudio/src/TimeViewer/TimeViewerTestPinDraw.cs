@@ -141,8 +141,8 @@ namespace brabevex.I2cStudio.TimeViewer
             m_label_brush     = new SolidBrush(m_label_color); 
             m_idle_pen        = new Pen(m_idle_color, 1);
           
-            // Computed from the current height only. DrawList does not recompute these after a
-            // resize, so SignalOffset must be set again to follow a new height.
+            // Computed from the current height. DrawList recomputes the low position when it
+            // picks up a resize; SignalOffset recomputes both.
             m_high_signal_position = m_signal_offset;
             m_low_signal_position  = m_data_height - m_signal_offset;
         }
@@ -170,8 +170,8 @@ namespace brabevex.I2cStudio.TimeViewer
             set  {
                 m_monochrome = value;
                 // Monochrome only changes pens and brushes. Each start marker redraw reassigns
-                // m_start_brush and m_signal_pen from the colour fields, so monochrome black for
-                // those is overwritten on the next DrawList.
+                // m_start_brush and m_signal_pen, keeping black for those while monochrome is
+                // on.
                 if(m_monochrome == true)
                 {
                     m_signal_pen.Color = Color.Black;
@@ -390,6 +390,7 @@ namespace brabevex.I2cStudio.TimeViewer
             // from before the list emptied.
             if(m_draw_data_list.Count > 0)
                 g_dx.DrawImage(m_data_bitmap, 0, 0);
+            g_dx.Dispose();
             m_data_picturebox.Image = m_current_pic_bitmap;
         }
 
@@ -421,6 +422,7 @@ namespace brabevex.I2cStudio.TimeViewer
             g_dx.FillRectangle(m_selection_brush, m_selection_start, 0, m_selection_end - m_selection_start, m_data_picturebox.Height - 1);
             if(m_draw_data_list.Count > 0)
                 g_dx.DrawImage(m_data_bitmap, 0, 0);
+            g_dx.Dispose();
             m_data_picturebox.Image = m_current_pic_bitmap;
         }
 
@@ -438,6 +440,7 @@ namespace brabevex.I2cStudio.TimeViewer
                 m_data_bitmap        = new Bitmap(m_data_picturebox.Width, m_data_picturebox.Height);
                 m_data_width         = m_data_picturebox.Width;
                 m_data_height        = m_data_picturebox.Height;
+                m_low_signal_position = m_data_height - m_signal_offset;
                 m_current_pic_bitmap = new Bitmap(m_data_picturebox.Width, m_data_picturebox.Height);
                 m_clear_draw = true;
             }
@@ -448,6 +451,7 @@ namespace brabevex.I2cStudio.TimeViewer
             Graphics g_dx = Graphics.FromImage( m_data_bitmap );
             g_dx.Clear(m_idle_color);
             DrawGraph(g_dx);
+            g_dx.Dispose();
             // Keying out the idle colour lets the selection fill in m_current_pic_bitmap show
             // through the waveform's background.
             m_data_bitmap.MakeTransparent(m_idle_color);
@@ -457,6 +461,7 @@ namespace brabevex.I2cStudio.TimeViewer
                 m_current_dx.FillRectangle(m_selection_brush, m_selection_start, 0, m_selection_end - m_selection_start, m_data_height - 1);
             if(m_draw_data_list.Count > 0)
                 m_current_dx.DrawImage(m_data_bitmap, 0, 0);
+            m_current_dx.Dispose();
             m_data_picturebox.Image = m_current_pic_bitmap;
         }
 
@@ -525,8 +530,8 @@ namespace brabevex.I2cStudio.TimeViewer
             int x2 = Trans.X2Coord;
             int draw_width = m_data_width;
 
-            m_start_brush.Color = m_start_color;
-            m_signal_pen.Color  = m_signal_color;
+            m_start_brush.Color = m_monochrome ? Color.Black : m_start_color;
+            m_signal_pen.Color  = m_monochrome ? Color.Black : m_signal_color;
 
             // The item starts right of the visible area; returning the width makes the caller's
             // width check stop the loop only when the coordinate exceeds it.
@@ -547,8 +552,8 @@ namespace brabevex.I2cStudio.TimeViewer
             int x2 = Trans.X2Coord;
             int draw_width = m_data_width;
 
-            m_start_brush.Color = m_start_color;
-            m_signal_pen.Color  = m_signal_color;
+            m_start_brush.Color = m_monochrome ? Color.Black : m_start_color;
+            m_signal_pen.Color  = m_monochrome ? Color.Black : m_signal_color;
 
             if(x1 > draw_width)
                 return draw_width;
@@ -642,6 +647,7 @@ namespace brabevex.I2cStudio.TimeViewer
             Graphics g_dx = Graphics.FromImage( m_label_bitmap );
             g_dx.Clear(m_label_background_color);
             DrawLabelGraph(g_dx);
+            g_dx.Dispose();
             m_label_picturebox.Image = m_label_bitmap;
         }
 
