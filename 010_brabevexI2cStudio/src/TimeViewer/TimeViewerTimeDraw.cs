@@ -154,6 +154,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
 			if( m_draw_list.arrTimeItems.Count == 0 )
 			{
+				graphics_data_image.Dispose();
 				m_data_picturebox.Image  = (Image)m_data_bitmap;
 				return;
 			}
@@ -195,6 +196,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 
 			
+			graphics_data_image.Dispose();
 			m_data_picturebox.Image  = (Image)m_data_bitmap;
 		}//DrawList()
 		
