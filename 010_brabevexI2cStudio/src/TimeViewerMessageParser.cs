@@ -19,6 +19,7 @@ namespace brabevex.I2cStudio
         private HatchBrush m_error_area_brush = null;
 
         private Graphics m_graph; 
+        private readonly System.Drawing.Font m_label_font = new System.Drawing.Font ("Lucida Console",9);
 
         /// <summary>
         /// The Graphics is kept and used for every label width measurement, so it must stay usable
@@ -205,7 +206,7 @@ namespace brabevex.I2cStudio
             // The difference is taken as a BigInteger, so a box whose X1 lies right of X2 gives a
             // negative width rather than wrapping. A measured string width is never negative, so
             // such a box always loses its label.
-            if (this.m_graph.MeasureString(r.StrData1+r.StrData2, new System.Drawing.Font ("Lucida Console",9)).Width >= ximt.IntValue())
+            if (this.m_graph.MeasureString(r.StrData1+r.StrData2, m_label_font).Width >= ximt.IntValue())
             {
                 r.StrData1 = "";
                 r.StrData2 = "";
@@ -318,7 +319,7 @@ namespace brabevex.I2cStudio
             BigInteger ximt = (BigInteger)r.X2Coord - (BigInteger)r.X1Coord;
             // Both label parts are measured together and cleared together. For example, a box 40
             // px wide with "A5A" measuring 45 px shows no text. Equal widths also hide the label.
-            if (this.m_graph.MeasureString(r.StrData1+r.StrData2, new System.Drawing.Font ("Lucida Console",9)).Width >= ximt.IntValue())
+            if (this.m_graph.MeasureString(r.StrData1+r.StrData2, m_label_font).Width >= ximt.IntValue())
             {
                 r.StrData1 = "";
                 r.StrData2 = "";
