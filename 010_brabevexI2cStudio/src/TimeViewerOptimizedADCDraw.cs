@@ -187,6 +187,8 @@ namespace brabevex.I2cStudio
 
             if (DataWidth == 0 || m_data_height == 0) return;
 
+            if (m_sda_data_bitmap == null || m_scl_data_bitmap == null) return;
+
             Graphics sda_graphics_image = Graphics.FromImage(m_sda_data_bitmap);
             sda_graphics_image.Clear(IdleColor);
 
@@ -225,6 +227,8 @@ namespace brabevex.I2cStudio
             }
 
             m_draw_selection = true;
+
+            if (m_sda_data_bitmap == null || m_scl_data_bitmap == null) return;
 
             // The layer order matters: idle clear, the full traces with area fills, the selection
             // rectangle, and then an outline pass. Without the last pass, the selection rectangle
