@@ -325,6 +325,8 @@ namespace brabevex.I2cStudio
                 // Capped at max_pos so the thumb never passes the end of the range.
                 m_scroll_bar.Value = Math.Min(mid_stamp - this.GetStartTimeStamp - (m_scroll_bar.LargeChange / 2),max_pos);
             }
+            m_value.start = m_scroll_bar.Value + this.GetStartTimeStamp;
+            m_value.stop = m_value.start + m_scroll_bar.LargeChange;
 
             
             Busy = false;
