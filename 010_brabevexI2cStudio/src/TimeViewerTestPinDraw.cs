@@ -582,6 +582,7 @@ namespace brabevex.I2cStudio
             {
                 pic_graphics.DrawImage(m_data_bitmap, 0, 0);
             }
+            pic_graphics.Dispose();
 
             m_data_picturebox.Image = m_current_pic_bitmap;
         }
@@ -626,6 +627,7 @@ namespace brabevex.I2cStudio
             {
                 pic_graphics.DrawImage(m_data_bitmap, 0, 0);
             }
+            pic_graphics.Dispose();
 
             m_data_picturebox.Image = m_current_pic_bitmap;
         }
@@ -650,6 +652,7 @@ namespace brabevex.I2cStudio
                 m_data_bitmap = new Bitmap(m_data_picturebox.Width, m_data_picturebox.Height);
                 DataWidth = m_data_picturebox.Width;
                 Height = m_data_picturebox.Height;
+                m_low_signal_position = Height - m_signal_offset;
 
                 m_current_pic_bitmap = new Bitmap(m_data_picturebox.Width,
                                                     m_data_picturebox.Height);
@@ -668,6 +671,7 @@ namespace brabevex.I2cStudio
             // trace pixel in exactly the idle color becomes transparent as well.
             data_graphics.Clear(m_idle_color);
             DrawGraph(data_graphics);
+            data_graphics.Dispose();
             m_data_bitmap.MakeTransparent(m_idle_color);
 
 
@@ -685,6 +689,7 @@ namespace brabevex.I2cStudio
             {
                 pic_graphics.DrawImage(m_data_bitmap, 0, 0);
             }
+            pic_graphics.Dispose();
 
             m_data_picturebox.Image = m_current_pic_bitmap;
         }
@@ -975,6 +980,7 @@ namespace brabevex.I2cStudio
             label_graphics = Graphics.FromImage(m_label_bitmap);
             label_graphics.Clear(LabelBackgroundColor);
             DrawLabelGraph(label_graphics);
+            label_graphics.Dispose();
             m_label_picturebox.Image = m_label_bitmap;
         }
 
