@@ -130,6 +130,7 @@ namespace brabevex.I2cStudio
 
             if (m_draw_list.arrTimeItems.Count == 0)
             {
+                m_time_scale_graph.Dispose();
                 m_data_picturebox.Image = m_data_bitmap;
                 return;
             }
@@ -161,6 +162,7 @@ namespace brabevex.I2cStudio
                         break;
                 }
             }
+            m_time_scale_graph.Dispose();
             m_data_picturebox.Image = m_data_bitmap;
         }
 
