@@ -271,8 +271,8 @@ namespace brabevex.I2cStudio
 					column[(int)HeaderPos.DATA] = 0;
 				} else if (!OutputAddress && !OutputUsedRegister && OutputData) {
 					column[(int)HeaderPos.ADDR] = 0;
-					column[(int)HeaderPos.LENGTH] = 0;
-					column[(int)HeaderPos.DATA] = remaining_width - 3;
+					column[(int)HeaderPos.LENGTH] = remaining_width - 3;
+					column[(int)HeaderPos.DATA] = 0;
 				} else if (!OutputAddress && OutputUsedRegister && OutputData) {
 					int next_column = (int)Math.Floor((double)remaining_width / 2) - 3;
 					column[(int)HeaderPos.ADDR] = 0;
@@ -281,8 +281,8 @@ namespace brabevex.I2cStudio
 				} else if (OutputAddress && !OutputUsedRegister && OutputData) {
 					int next_column = (int)Math.Floor((double)remaining_width / 2) - 3;
 					column[(int)HeaderPos.ADDR] = Math.Min(next_column, len_hex_address);
-					column[(int)HeaderPos.LENGTH] = 0;
-					column[(int)HeaderPos.DATA] = remaining_width - column[(int)HeaderPos.ADDR] - 3;
+					column[(int)HeaderPos.LENGTH] = remaining_width - column[(int)HeaderPos.ADDR] - 3;
+					column[(int)HeaderPos.DATA] = 0;
 				} else if (OutputAddress && OutputUsedRegister && !OutputData) {
 					int next_column = (int)Math.Floor((double)remaining_width / 2) - 3;
 					column[(int)HeaderPos.ADDR] = Math.Min(next_column, len_hex_address);
@@ -537,8 +537,10 @@ namespace brabevex.I2cStudio
 				if (OutputData) {
 					// In value mode the data label uses the LENGTH width and the registers label
 					// uses the DATA width, matching CreateValueData.
-					line.Append(header[(int)HeaderPos.DATA].PadRight(m_column_width[(int)HeaderPos.LENGTH]) + " | " +
-								header[(int)HeaderPos.REGISTERS].PadRight(m_column_width[(int)HeaderPos.DATA]) + " | ");
+					line.Append(header[(int)HeaderPos.DATA].PadRight(m_column_width[(int)HeaderPos.LENGTH]) + " | ");
+					if (OutputUsedRegister) {
+						line.Append(header[(int)HeaderPos.REGISTERS].PadRight(m_column_width[(int)HeaderPos.DATA]) + " | ");
+					}
 				}
 			}
 			return line.ToString();
@@ -895,7 +897,7 @@ namespace brabevex.I2cStudio
 						string_len -= (last_whitespace_pos + 1);
 					} else {
 						split_string_pos += working_width;
-						string_len -= (split_string_pos - 0);
+						string_len -= working_width;
 					}
 				} else {
 					split_string_pos += working_width;
@@ -950,7 +952,7 @@ namespace brabevex.I2cStudio
 						string_len -= (last_whitespace + 1);
 					} else {
 						split_string_pos += p_width;
-						string_len -= (split_string_pos - 0);
+						string_len -= p_width;
 					}
 				} else {
 					split_string_pos += p_width;
@@ -1063,10 +1065,11 @@ namespace brabevex.I2cStudio
 
 			result = new List<string>();
 
-			// A null register list means an error text, which spans both cells. The plug-in path
-			// passes an empty list instead, so its value uses only the LENGTH cell.
+			// A null register list means an error text, which spans both cells, or only the LENGTH
+			// cell when no register column is written. The plug-in path passes an empty list
+			// instead, so its value uses only the LENGTH cell.
 			if ((registers == null) && OutputData) { // Only the data will be printed
-				split_string = SplitString2List(data, (m_column_width[(int)HeaderPos.LENGTH] + m_column_width[(int)HeaderPos.DATA] + 3), " ", " ");
+				split_string = SplitString2List(data, (m_column_width[(int)HeaderPos.LENGTH] + m_column_width[(int)HeaderPos.DATA] + (OutputUsedRegister ? 3 : 0)), " ", " ");
 				output = "";
 				foreach (string i in split_string) {
 					output += i;
