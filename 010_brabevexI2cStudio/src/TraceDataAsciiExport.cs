@@ -536,7 +536,7 @@ namespace brabevex.I2cStudio
             ZipOutputStream zip = new ZipOutputStream(new FileStream(filename + ".zip", FileMode.Create));
             counter = 0;
             m_start_index_internal = m_start_index;
-            while(m_start_index_internal < stop_index)
+            while(m_start_index_internal <= stop_index)
             {
                 // Each part covers the next block of messages, inclusive, capped at the overall
                 // stop index.
