@@ -131,7 +131,7 @@ namespace brabevex.I2cStudio
         }
 
         private int m_msgs_per_file;
-        public int MessagesPerFile { get; set; }
+        public int MessagesPerFile { get { return m_msgs_per_file; } set { m_msgs_per_file = value; } }
 
         public bool OutputMessageNumber { get; set; }
         public bool OutputFlags { get; set; }
