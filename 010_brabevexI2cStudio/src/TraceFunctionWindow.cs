@@ -487,7 +487,7 @@ namespace brabevex.I2cStudio {
          string name = ToolMethods.GetNameOfFile(file_name);
          // The extension is cut off only when the last dot is not the final character. A name with
          // no dot gives -1 and is left alone.
-         if (name.LastIndexOf('.') < (name.Length - 1)) {
+         if (name.LastIndexOf('.') >= 0 && name.LastIndexOf('.') < (name.Length - 1)) {
             name = name.Substring(0, name.LastIndexOf('.'));
          }
          this.Text = name;
@@ -565,9 +565,11 @@ namespace brabevex.I2cStudio {
          if (abort_dialog != null && abort_dialog.IsDisposed == false) {
             result = abort_dialog.ShowDialog();
             bool abort = abort_dialog.Manager.Abort.Abort;
-            // The counts are updated whatever the dialog result was, so even an aborted or
-            // cancelled save is treated as saved for the close prompt.
-            StoreTraceDataSaveStatus();
+            // The counts are updated only when the save completed and was not aborted, so the
+            // close prompt still appears after an aborted or failed save.
+            if (!abort && result == DialogResult.OK) {
+               StoreTraceDataSaveStatus();
+            }
             this.Enabled = true;
          }
          return result;
@@ -1924,11 +1926,12 @@ namespace brabevex.I2cStudio {
                      }
                      break;
                   case EMenuItems.FILE_TRACEDATA_SAVE:
-                     // With no earlier file, the user picks one. The count is set even if the user
-                     // cancels. Otherwise the user confirms overwriting or chooses a new file.
+                     // With no earlier file, the user picks one. The count is set only when the
+                     // save succeeds. Otherwise the user confirms overwriting or chooses a new file.
                      if (m_board_values.TracerValues.LastLogFile == null) {
-                        SaveLogFileAs();
-                        m_last_no_of_saved_messages = m_board_values.TracerValues.ParsedTracerMessagelist.Count;
+                        if (SaveLogFileAs() == DialogResult.OK) {
+                           m_last_no_of_saved_messages = m_board_values.TracerValues.ParsedTracerMessagelist.Count;
+                        }
                      } else {
                         DialogResult result = Framework.MessageBoxShow(this,
                            string.Format("Trace Data File exists.\r\n{0}\r\nOverwrite existing file?", m_board_values.TracerValues.LastLogFile),
