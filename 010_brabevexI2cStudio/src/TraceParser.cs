@@ -310,7 +310,7 @@ namespace brabevex.I2cStudio
 				m_StartTime = UInt64.MaxValue;
 				if (m_lineNumber < m_tmList.StartReferences.Count - 1)
 				{
-					search_limit = System.Math.Max(m_tmList.StartReferences[m_lineNumber] - 1, 0);
+					search_limit = System.Math.Max(m_tmList.StartReferences[m_lineNumber + 1] - 1, 0);
 				}
 				else
 				{
@@ -365,7 +365,7 @@ namespace brabevex.I2cStudio
 					case (TracerMessageType.DATA):
 						// Bytes beyond the buffer are counted in TotalDataBytes but not kept, so
 						// the data string is cut at NumDataBytes.
-						if (data_offset < m_numDataBytes)
+						if (data_offset < m_numDataBytes + 2)
 						{
 							data_frames [data_offset] = message.data;
 							data_offset++;
@@ -533,7 +533,7 @@ namespace brabevex.I2cStudio
 			int index = 0;
 			byte nibbleValue;
 			
-			while (data_index < data_offset)		// number of received data bytes
+			while (data_index < data_offset && index < m_numDataBytes * 3)		// number of received data bytes
 			{
 				// The low nibble goes second, e.g. 0x3C is written as "3C ".
 				nibbleValue = (byte) (data_frames[data_index] % 16);
