@@ -211,6 +211,7 @@ namespace brabevex.I2cStudio
                                 this.SelectedTracerExportConfigControl.Path), "Export", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             {
                                 SelectPage(2);
+                                m_tlp_main.ResumeLayout();
                                 return;
                             }
                         }
@@ -262,7 +263,7 @@ namespace brabevex.I2cStudio
 
         private void m_btn_browse_Click(object sender, EventArgs e)
         {
-            m_save_dialog.InitialDirectory = Path.GetDirectoryName(m_txt_path.Text);
+            m_save_dialog.InitialDirectory = string.IsNullOrWhiteSpace(m_txt_path.Text) ? string.Empty : Path.GetDirectoryName(m_txt_path.Text);
             m_save_dialog.FileName = Path.GetFileName(m_txt_path.Text);
             m_save_dialog.Filter = SelectedTracerExportConfigControl.SaveDialogFilter;
             if (m_save_dialog.ShowDialog() != DialogResult.OK)
