@@ -748,7 +748,7 @@ namespace brabevex.I2cStudio
         void HandleSizeLimit ()
         {
             // If another thread holds the list, trimming waits for a later pass.
-            if (!Monitor.TryEnter (m_tracer_data_list)) return;
+            if (m_tracer_data_list == null || !Monitor.TryEnter (m_tracer_data_list)) return;
 
             TracerMessage    msg;
 
@@ -772,9 +772,10 @@ namespace brabevex.I2cStudio
             // A message with this timestamp value trims nothing.
             if (msg.timestamp != UInt64.MaxValue)
             {
-                int           adc_cnt_before;
-                int           adc_cnt_after;
+                int           adc_cnt_before = 0;
+                int           adc_cnt_after  = 0;
 
+                if (m_adc_data_list != null)
                 lock (m_adc_data_list)
                 {
                     adc_cnt_before  = m_adc_data_list.Count;
