@@ -899,7 +899,13 @@ namespace brabevex.I2cStudio
 
         private void m_txt_byte_Leave(object sender, EventArgs e)
         {
+            // With don't cares disabled the stored mask is kept, as in TextChanged.
+            Byte kept_mask = m_dont_care_mask;
             ParseByteInput(m_txt_byte.Text);
+            if (this.m_dont_care == false)
+            {
+                m_dont_care_mask = kept_mask;
+            }
         }
 
         private void m_txt_byte_KeyPress(object sender, KeyPressEventArgs e)
@@ -956,7 +962,10 @@ namespace brabevex.I2cStudio
                 if (ParseTempByteInput(m_txt_byte.Text) == true)
                 {
                     m_byte = m_temp_byte;
-                    m_dont_care_mask = m_temp_dont_care_mask;
+                    if (this.m_dont_care == true)
+                    {
+                        m_dont_care_mask = m_temp_dont_care_mask;
+                    }
 
                     // FireEvent
                     EventArgsByteInput arg = new EventArgsByteInput();

@@ -888,8 +888,14 @@ namespace brabevex.I2cStudio
 
         private void m_txt_word_Leave(object sender, EventArgs e)
         {
-            // Commits the typed text and rewrites it in canonical form.
+            // Commits the typed text and rewrites it in canonical form. With don't-care disabled
+            // the stored mask is kept, as in TextChanged.
+            UInt32 kept_mask = m_dont_care_mask;
             ParseValueInput(m_txt_word.Text);
+            if (!m_dont_care)
+            {
+                m_dont_care_mask = kept_mask;
+            }
         }
 
         private void m_txt_word_KeyPress(object sender, KeyPressEventArgs e)
@@ -938,7 +944,10 @@ namespace brabevex.I2cStudio
                 if (ParseTempValueInput(m_txt_word.Text) == true)
                 {
                     m_value = m_temp_value;
-                    m_dont_care_mask = m_temp_dont_care_mask;
+                    if (m_dont_care)
+                    {
+                        m_dont_care_mask = m_temp_dont_care_mask;
+                    }
 
                     EventArgsValueInput value_changed_event_args = new EventArgsValueInput();
 

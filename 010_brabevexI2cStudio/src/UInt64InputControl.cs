@@ -948,8 +948,14 @@ namespace brabevex.I2cStudio
 
         private void m_txt_word_Leave(object sender, EventArgs e)
         {
-            // The result is ignored. Rejected text is either redrawn or left as typed.
+            // The result is ignored. Rejected text is either redrawn or left as typed. With
+            // don't-care off the stored mask is kept, as in TextChanged.
+            UInt64 kept_mask = m_dont_care_mask;
             ParseValueInput(m_txt_word.Text);
+            if (!m_dont_care)
+            {
+                m_dont_care_mask = kept_mask;
+            }
         }
 
         private void m_txt_word_KeyPress(object sender, KeyPressEventArgs e)
@@ -1001,7 +1007,10 @@ namespace brabevex.I2cStudio
             {
 
                 m_value = m_temp_value;
-                m_dont_care_mask = m_temp_dont_care_mask;
+                if (m_dont_care)
+                {
+                    m_dont_care_mask = m_temp_dont_care_mask;
+                }
 
                 EventArgsValueInput arg = new EventArgsValueInput();
 

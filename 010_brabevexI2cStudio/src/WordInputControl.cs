@@ -588,7 +588,10 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void m_txt_word_Leave(object sender, EventArgs e)
         {
+            // With don't care disabled the stored mask is kept, as in TextChanged.
+            ushort kept_mask = m_dont_care_mask;
             ParseWordInput(m_txt_word.Text);
+            if (!m_dont_care) m_dont_care_mask = kept_mask;
         }
 
         private void m_txt_word_KeyPress(object sender, KeyPressEventArgs e)
@@ -628,7 +631,7 @@ namespace brabevex.I2cStudio
             if (ValueChanged != null && m_redrawing == false && ParseTempWordInput(m_txt_word.Text) == true)
             {
                 m_word = m_temp_word;
-                m_dont_care_mask = m_temp_dont_care_mask;
+                if (m_dont_care) m_dont_care_mask = m_temp_dont_care_mask;
                 EventArgsWordInput args = new EventArgsWordInput();
                 args.m_word = m_word;
                 if (!m_dont_care) args.m_dont_care_mask = TransactionEntry.DONT_CARE_ALL;
