@@ -783,7 +783,7 @@ namespace brabevex.I2cStudio
 					}
 					else
 					{
-						if( m_column_settings.ElementValueName || m_column_settings.ElementRegisters )
+						if( m_column_settings.ElementData || m_column_settings.ElementValueName )
 						{
 							mvlbl_temp.TextAlign = ContentAlignment.TopRight;
 
