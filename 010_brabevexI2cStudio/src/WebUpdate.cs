@@ -31,7 +31,7 @@ namespace brabevex.I2cStudio
 
 
     private bool m_use_ie_proxy_settings = true;
-    private string m_update_url = "http://updates.example/update/index2.php";
+    private string m_update_url = "https://updates.example/update/index2.php";
 
     
     
