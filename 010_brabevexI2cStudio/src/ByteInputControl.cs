@@ -439,7 +439,14 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     // Convert string to binary:
                     temp_str = temp_str.PadLeft(m_txt_byte.MaxLength, '0');
-                    m_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    try
+                    {
+                        m_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_byte = 0;
+                    }
                     break;
 
                 default:
@@ -566,7 +573,14 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     // Convert string to binary:
                     temp_str = temp_str.PadLeft(m_txt_byte.MaxLength, '0');
-                    m_temp_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    try
+                    {
+                        m_temp_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_temp_byte = 0;
+                    }
                     break;
 
                 default:

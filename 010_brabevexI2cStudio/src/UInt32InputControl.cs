@@ -409,7 +409,8 @@ namespace brabevex.I2cStudio
                         // Padding to 32 digits lets empty or short input convert, with short input
                         // right-aligned.
                         valuestring = valuestring.PadLeft(m_txt_word.MaxLength, '0');
-                        m_value = Convert.ToUInt32(valuestring, 2);
+                        try { m_value = Convert.ToUInt32(valuestring, 2); }
+                        catch (FormatException) { m_value = 0x00000000; }
                         break;
                     }
             }
@@ -519,7 +520,8 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     {
                         valuestring = valuestring.PadLeft(m_txt_word.MaxLength, '0');
-                        m_temp_value = Convert.ToUInt32(valuestring, 2);
+                        try { m_temp_value = Convert.ToUInt32(valuestring, 2); }
+                        catch (FormatException) { m_temp_value = 0x00000000; }
                         break;
                     }
             }

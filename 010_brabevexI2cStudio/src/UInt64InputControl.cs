@@ -461,7 +461,14 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     // Padding to 64 digits lets an empty box parse as 0.
                     parse_str = parse_str.PadLeft(m_txt_word.MaxLength, '0');
-                    m_value = Convert.ToUInt64(parse_str, 2);
+                    try
+                    {
+                        m_value = Convert.ToUInt64(parse_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_value = 0x0;
+                    }
                     break;
             }
 
@@ -584,7 +591,14 @@ namespace brabevex.I2cStudio
 
                 case DataFormat.Binary:
                     parse_str = parse_str.PadLeft(m_txt_word.MaxLength, '0');
-                    m_temp_value = Convert.ToUInt64(parse_str, 2);
+                    try
+                    {
+                        m_temp_value = Convert.ToUInt64(parse_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_temp_value = 0x0;
+                    }
                     break;
             }
 

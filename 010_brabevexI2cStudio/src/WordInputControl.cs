@@ -255,7 +255,8 @@ namespace brabevex.I2cStudio
                     //a number of less than 16 numbers (bytes) needs to be left-side padded to fit conversion
                     strcopy = strcopy.PadLeft(m_txt_word.MaxLength, '0');
 
-                    m_word = Convert.ToUInt16(strcopy, 2);
+                    try { m_word = Convert.ToUInt16(strcopy, 2); }
+                    catch (FormatException) { m_word = 0; }
                     break;
             }
             // Text without any X means every bit is significant.
@@ -342,7 +343,8 @@ namespace brabevex.I2cStudio
                     //a number of less than 16 numbers (bytes) needs to be left-side padded to fit conversion
                     strcopy = strcopy.PadLeft(m_txt_word.MaxLength, '0');
 
-                    m_temp_word = Convert.ToUInt16(strcopy, 2);
+                    try { m_temp_word = Convert.ToUInt16(strcopy, 2); }
+                    catch (FormatException) { m_temp_word = 0; }
                     break;
             }
             if (data_str.IndexOf(DONT_CARE) == -1)
