@@ -311,7 +311,7 @@ namespace brabevex
                         // For strings the default is a single character: the start of the first
                         // allowed range. It is taken from value.TypeAscii rather than from
                         // value.Type.
-                        if (value.TypeAscii.Ranges.Count > 0)
+                        if (value.TypeAscii != null && value.TypeAscii.Ranges.Count > 0)
                         {
                             return ((char)value.TypeAscii.Ranges[0].Start).ToString();
                         }
