@@ -407,8 +407,8 @@ namespace brabevex.I2cStudio
             }
             else
             {
-                ptimestamp1 = new ParsedTimestamp((start_ts - FirstTracedTimeStamp), m_hw_time_base);
-                ptimestamp2 = new ParsedTimestamp((end_ts - FirstTracedTimeStamp), m_hw_time_base);
+                ptimestamp1 = new ParsedTimestamp((start_ts > FirstTracedTimeStamp ? start_ts - FirstTracedTimeStamp : 0), m_hw_time_base);
+                ptimestamp2 = new ParsedTimestamp((end_ts > FirstTracedTimeStamp ? end_ts - FirstTracedTimeStamp : 0), m_hw_time_base);
             }
 
             string strongest_value = ptimestamp1.ToStringComplete(ParsedTimestamp.TimeResolution.Month);

@@ -362,7 +362,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			double min_intervall = ( standard_time / abs_pixel.LongValue() );
 
 			// Absolute mode shows raw hardware timestamps; relative mode counts from the first
-			// traced timestamp, so start_ts and end_ts must not be below it.
+			// traced timestamp, and an edge before it counts as 0.
 			if(m_abs_timebase)
 			{
 				start_parsed = new ParsedTimestamp( start_ts, m_hw_time_base);
@@ -370,8 +370,8 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 			else
 			{
-				start_parsed = new ParsedTimestamp( (start_ts - m_first_traced_ts), m_hw_time_base);
-				end_parsed = new ParsedTimestamp( (end_ts - m_first_traced_ts), m_hw_time_base);
+				start_parsed = new ParsedTimestamp( (start_ts > m_first_traced_ts ? start_ts - m_first_traced_ts : 0), m_hw_time_base);
+				end_parsed = new ParsedTimestamp( (end_ts > m_first_traced_ts ? end_ts - m_first_traced_ts : 0), m_hw_time_base);
 			}
 			string temp_timestamp = start_parsed.ToStringComplete( ParsedTimestamp.time_resolution.months );
 
