@@ -365,9 +365,9 @@ namespace brabevex.I2cStudio
                         if (tmp > 0) this.SelectionStart += numDigits + 1 - tmp;
                         if (this.SelectionLength > 0)
                         {
-                            // Replaces occurrences of the selected text found in the range
-                            // starting at the selection, with length equal to the pasted string.
-                            textBuilder.Replace(this.SelectedText, strTmp, this.SelectionStart, strTmp.Length);
+                            // Replaces the selected range with the pasted string.
+                            textBuilder.Remove(this.SelectionStart, this.SelectionLength);
+                            textBuilder.Insert(this.SelectionStart, strTmp);
                         }
                         else
                         {
@@ -591,7 +591,7 @@ namespace brabevex.I2cStudio
                 try
                 {
                     // Each field is parsed from its fixed offset k * (numDigits + 1); octal and
-                    // binary text is parsed as decimal integers.
+                    // binary text is parsed in its own radix.
                     n = TextLength / (numDigits + 1);
                     data = new int[n];
 
@@ -607,7 +607,10 @@ namespace brabevex.I2cStudio
                     }
                     for (k = 0;  k < n;  k++)
                     {
-                        data[k]  = int.Parse(Text.Substring(i, numDigits), radix);
+                        if (numberMode == NumberModes.NumOct || numberMode == NumberModes.NumBin)
+                            data[k] = Convert.ToInt32(Text.Substring(i, numDigits), numberMode == NumberModes.NumOct ? 8 : 2);
+                        else
+                            data[k]  = int.Parse(Text.Substring(i, numDigits), radix);
                         i += numDigits + 1;
                     }
 
@@ -640,8 +643,8 @@ namespace brabevex.I2cStudio
                             for (int k = 1; k < numDigits; k++) maxVal *= 16;
                             break;
                         case NumberModes.NumOct:
-                            // Octal and binary values are written with the decimal "d" format, so
-                            // only the range check uses their radix.
+                            // Octal and binary values are written in their own radix below, so
+                            // fmt is not used for them.
                             fmt = "d";
                             maxVal = 8;
                             for (int k = 1; k < numDigits; k++) maxVal *= 8;
@@ -669,7 +672,10 @@ namespace brabevex.I2cStudio
                             Framework.ExceptionHandler(new IndexOutOfRangeException("Invalid Value :" + value[k] + ", Index: " + k), "DataEditControl.DataArray", "DataEditControl", "DataArray", Framework.EExceptionPriority.LOW);
                         }
 
-                        sb.Append(value[k].ToString(fmt) + " ");
+                        if (numberMode == NumberModes.NumOct || numberMode == NumberModes.NumBin)
+                            sb.Append(Convert.ToString(value[k], numberMode == NumberModes.NumOct ? 8 : 2).PadLeft(numDigits, '0') + " ");
+                        else
+                            sb.Append(value[k].ToString(fmt) + " ");
                     }
                     bTextUpdate = false;
                     // The built text replaces textBuilder directly, so the two stay identical
@@ -735,6 +741,10 @@ namespace brabevex.I2cStudio
                     {
                         case NumberModes.NumHex:
                             return int.Parse(sb.ToString(), NumberStyles.HexNumber);
+                        case NumberModes.NumOct:
+                            return Convert.ToInt32(sb.ToString(), 8);
+                        case NumberModes.NumBin:
+                            return Convert.ToInt32(sb.ToString(), 2);
                         default:
                             return int.Parse(sb.ToString(), NumberStyles.Integer);
                     }
@@ -764,6 +774,10 @@ namespace brabevex.I2cStudio
                     {
                         case NumberModes.NumHex:
                             str = value.ToString("x" + numDigits);
+                            break;
+                        case NumberModes.NumOct:
+                        case NumberModes.NumBin:
+                            str = Convert.ToString(value, numberMode == NumberModes.NumOct ? 8 : 2).PadLeft(numDigits, '0');
                             break;
                         default:
                             str = value.ToString("d" + numDigits);
@@ -1054,9 +1068,8 @@ namespace brabevex.I2cStudio
                         continue;
                     }
                     int i = int.Parse(strArray[n], lStyle);
-                    // Values are always rewritten as zero-padded hex, so decimal mode input is
-                    // stored in hex notation.
-                    strResult += i.ToString("x" + numDigits) + ' ';
+                    // Values are rewritten zero-padded in the notation of the current mode.
+                    strResult += i.ToString((numberMode == NumberModes.NumHex ? "x" : "d") + numDigits) + ' ';
                 }
                 return( strResult);
             }
@@ -1345,7 +1358,7 @@ namespace brabevex.I2cStudio
         {
             // The builder is emptied in step with the control so later edits do not reuse stale
             // text.
-            textBuilder.Remove(0, textBuilder.Length);
+            if (textBuilder != null) textBuilder.Remove(0, textBuilder.Length);
             Clear();
         }
 
@@ -1878,7 +1891,8 @@ namespace brabevex.I2cStudio
                                                     if (strTmp.Length > 0 && strTmp[strTmp.Length - 1] != ' ') strTmp += ' ';
                                                     if (this.SelectionLength > 0)
                                                     {
-                                                        textBuilder.Replace(this.SelectedText, strTmp, this.SelectionStart, strTmp.Length);
+                                                        textBuilder.Remove(this.SelectionStart, this.SelectionLength);
+                                                        textBuilder.Insert(this.SelectionStart, strTmp);
                                                     }
                                                     else
                                                     {
