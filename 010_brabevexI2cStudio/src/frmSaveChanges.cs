@@ -264,7 +264,7 @@ namespace brabevex.I2cStudio
 						break;
 					case Keys.Escape:
 						m_button_Cancel_Click( this, null );
-						break;
+						return true;
 					case Keys.Y:
 						m_button_Yes_Click( this, null );
 						break;
