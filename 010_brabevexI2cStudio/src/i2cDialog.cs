@@ -520,17 +520,20 @@ namespace brabevex.I2cStudio {
     /// <summary>
     /// DialogResult starts as OK, and each failing path check resets it to None so the modal form
     /// stays open. All four paths are checked so that every error is listed in one message, and
-    /// focus ends on the last failing field. Paths that pass are written to m_data even when
-    /// another path fails.
+    /// focus ends on the last failing field. Nothing is written to m_data unless all four paths
+    /// pass.
     /// </summary>
     private void m_buttonOk_Click(object sender, System.EventArgs e) {
       string errorMessage;
       string errorList = "";
+      bool allValid = (ToolMethods.CheckPath(m_tbLogfilePath.Text) == null) && (ToolMethods.CheckPath(m_tbWorkspacePath.Text) == null) && (ToolMethods.CheckPath(m_tbFilePath.Text) == null) && (ToolMethods.CheckPath(m_tbPluginPath.Text) == null);
 
       this.DialogResult = DialogResult.OK;
 
       // Logfile contents.
-      m_data.DisplayOnStartup = m_cBLogFile.Checked;
+      if (allValid) {
+        m_data.DisplayOnStartup = m_cBLogFile.Checked;
+      }
 
       // Logfile path.
       errorMessage = ToolMethods.CheckPath(m_tbLogfilePath.Text);
@@ -538,7 +541,7 @@ namespace brabevex.I2cStudio {
         this.DialogResult = DialogResult.None;
         errorList = errorList + "Logfile error: " + errorMessage + "\r\n";
         m_tbLogfilePath.Focus();
-      } else {
+      } else if (allValid) {
         // CheckPath sees the untrimmed text, but the trimmed text is stored. A missing trailing
         // backslash is appended, so "C:\Logs" becomes "C:\Logs\". An empty string is left
         // unchanged, because LastIndexOf returns -1, which equals Length - 1.
@@ -554,7 +557,7 @@ namespace brabevex.I2cStudio {
         this.DialogResult = DialogResult.None;
         errorList = errorList + "Workspace error: " + errorMessage + "\r\n";
         m_tbWorkspacePath.Focus();
-      } else {
+      } else if (allValid) {
         m_data.DefaultWorkspacePath = m_tbWorkspacePath.Text.Trim();
         if (m_data.DefaultWorkspacePath.LastIndexOf('\\') != m_data.DefaultWorkspacePath.Length - 1) {
           m_data.DefaultWorkspacePath = m_data.DefaultWorkspacePath + "\\";
@@ -567,7 +570,7 @@ namespace brabevex.I2cStudio {
         this.DialogResult = DialogResult.None;
         errorList = errorList + "Window error: " + errorMessage + "\r\n";
         m_tbFilePath.Focus();
-      } else {
+      } else if (allValid) {
         m_data.DefaultFilePath = m_tbFilePath.Text.Trim();
         if (m_data.DefaultFilePath.LastIndexOf('\\') != m_data.DefaultFilePath.Length - 1) {
           m_data.DefaultFilePath = m_data.DefaultFilePath + "\\";
@@ -580,20 +583,22 @@ namespace brabevex.I2cStudio {
         this.DialogResult = DialogResult.None;
         errorList = errorList + "Window error: " + errorMessage + "\r\n";
         m_tbPluginPath.Focus();
-      } else {
+      } else if (allValid) {
         m_data.DefaultPluginPath = m_tbPluginPath.Text.Trim();
         if (m_data.DefaultPluginPath.LastIndexOf('\\') != m_data.DefaultPluginPath.Length - 1) {
           m_data.DefaultPluginPath = m_data.DefaultPluginPath + "\\";
         }
       }
 
-      // EMail address.
-      m_data.EMailAddress = m_tbEMailAddress.Text;
+      if (allValid) {
+        // EMail address.
+        m_data.EMailAddress = m_tbEMailAddress.Text;
 
-      // User internet explorer settings.
-      m_data.UseIEProxySettings = chkUseIEProxySettings.Checked;
+        // User internet explorer settings.
+        m_data.UseIEProxySettings = chkUseIEProxySettings.Checked;
+      }
 
-      // The e-mail address and proxy flag above are stored whether or not the paths passed.
+      // The e-mail address and proxy flag above are stored only when all paths passed.
       if (this.DialogResult == DialogResult.OK) {
         Close();
       } else {
@@ -666,7 +671,8 @@ namespace brabevex.I2cStudio {
             }
 
             Refresh();
-            theResult = ToolMethods.getPage(Framework.URL_FEEDBACKFORM, "theMessage=Info\r\n" + m_tbInfo.Text + "\r\nException List\r\n" + m_tbLogfile.Text + "&theEmail=" + theMessage + "&sent=1", true);
+            // The values are encoded here, so GetPage is told not to encode the body again.
+            theResult = ToolMethods.GetPage(Framework.URL_FEEDBACKFORM, "theMessage=" + System.Web.HttpUtility.UrlEncode("Info\r\n" + m_tbInfo.Text + "\r\nException List\r\n" + m_tbLogfile.Text) + "&theEmail=" + System.Web.HttpUtility.UrlEncode(theMessage) + "&sent=1", true, true);
             // Only a reply containing this exact marker counts as sent. Any other reply, including
             // an empty one, is logged at LOW priority and the failure window is shown.
             if (theResult.IndexOf("<div id=chk><!--ok--></div>") < 0) {
