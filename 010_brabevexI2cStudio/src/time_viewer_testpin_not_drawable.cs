@@ -307,6 +307,10 @@ namespace brabevex.I2cStudio
             RemoveOldRanges();
             int absolute_start = 0;
             int absolute_stop = m_testpins_list.Count - 1;
+            if (m_testpins_list.Count == 0)
+            {
+                return;
+            }
 
             do
             {
@@ -424,6 +428,7 @@ namespace brabevex.I2cStudio
                 {
                     undrawable_range.index_stop = i - 1;
                     tmp_list.Add(undrawable_range);
+                    undrawable_range = new TestpinListRange();
                 }
                 for (int j = 0; j < tmp_list.Count; j++)
                 {

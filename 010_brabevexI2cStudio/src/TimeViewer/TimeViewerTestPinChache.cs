@@ -387,6 +387,7 @@ namespace brabevex.I2cStudio.TimeViewer
 				{
 					temp_range.index_stop = i-1;
 					temp_list.Add ( temp_range );
+					temp_range = new TestpinListRange();
 				}
 
 				for( min_index = 0; min_index < temp_list.Count ; min_index++ )
