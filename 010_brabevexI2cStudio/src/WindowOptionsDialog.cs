@@ -302,6 +302,7 @@ namespace brabevex.I2cStudio
 			catch(Exception exp)
 			{
 				Console.WriteLine(exp.Message);
+				Dispose();
 			}
 		}
 
@@ -317,7 +318,7 @@ namespace brabevex.I2cStudio
 			}
 			base.Dispose( disposing );
 			// This runs after base.Dispose, and also when the constructor bails out early with
-			// Dispose. In that case m_boardValues was never assigned, so it is null.
+			// Dispose. In that case m_boardValues may never have been assigned, so it can be null.
 			if (m_boardValues != null) m_boardValues.WindowDialog = null;
 		}
 
