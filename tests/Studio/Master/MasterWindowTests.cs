@@ -487,4 +487,19 @@ public class MasterWindowTests
 			}
 		} );
 	}
+
+	[Fact]
+	public void WordFieldInBinaryTakesPastedTextThatIsNotBinary()
+	{
+		Gui.Run( () => {
+			using (WordInputControl word = new WordInputControl()) {
+				word.Format = DataFormat.Binary;
+				word.Value = 5;
+				word.ValueChanged += ( sender, e ) => { };
+				// Shift+Insert pastes past the KeyPress checks
+				word.Controls.Find( "m_txt_word", true )[0].Text = "12";
+				Assert.Equal( 0, word.Value );
+			}
+		} );
+	}
 }

@@ -172,6 +172,19 @@ public class NegativeTesterTests
 		Assert.Equal( NegativeTesterTestCase.Result.Success, data.TestResult );
 	}
 
+	/// The down button of a timing box stops at zero rather than wrapping to the largest tick count
+	[Fact]
+	public void TimingDownButtonStopsAtZero()
+	{
+		Gui.Run( () => {
+			using (TimeValueControl box = new TimeValueControl()) {
+				Button down = (Button)typeof( TimeValueControl ).GetField( "btn_down", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance ).GetValue( box );
+				down.PerformClick();
+				Assert.Equal( 0u, box.TimeValue );
+			}
+		} );
+	}
+
 	[Fact]
 	public void RunWithoutNegativeTesterLicenceFailsEachCase()
 	{

@@ -259,6 +259,42 @@ public class TracerWindowTests
 		Assert.Contains( "F5", text );
 	}
 
+	/// Value mode without the used registers: each decoded value is written in the data column, and
+	/// the head line and the rows are as wide as the separators
+	[Fact]
+	public void AsciiValueExportWithoutUsedRegistersWritesTheValues()
+	{
+		DirectoryInfo dir = new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory );
+		while (!Directory.Exists( Path.Combine( dir.FullName, "dorlenex" ) )) dir = dir.Parent;
+		DorlenexMap map = new DorlenexMap();
+		map.DorlenexDirectories.Add( Path.Combine( dir.FullName, "dorlenex" ) );
+		map.SetDorlenexFile( new I2cAddress( 0x48, false ), "ds75.dorlenex" );
+		HardwareInfo hwinfo = new HardwareInfo();
+		hwinfo.software_licenses.dorlenex = true;
+		ParsedTracerMessageList parsed = new TraceBuilder().Write( 0x48, 0x02, 0x46, 0x80 ).Stop()
+			.Write( 0x48, 0x02, 0x46 ).Stop().Parsed;
+		foreach (bool address in new[] { false, true }) {
+			TraceData2Ascii ascii = new TraceData2Ascii();
+			ascii.DorlenexTraceValueList = new DorlenexTraceValueList( parsed, map, hwinfo, 100 );
+			ascii.TracerMode = TraceDataExportBase.DataMode.VALUE;
+			ascii.OutputAddress = address;
+			ascii.OutputUsedRegister = false;
+			ascii.LineWidth = 120;
+			string file = TempFile( ".txt" );
+			try {
+				ascii.Write( file );
+				string text = File.ReadAllText( file );
+				Assert.Contains( "T HYST: 70.5 degC", text );
+				Assert.DoesNotContain( "Registers", text );
+				string[] lines = text.Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+				foreach (string line in lines.Where( l => l.StartsWith( "|" ) ))
+					Assert.Equal( lines[0].Length, line.TrimEnd().Length );
+			} finally {
+				File.Delete( file );
+			}
+		}
+	}
+
 	[Fact]
 	public void FindRuleOnAnAddressFindsItsMessages()
 	{
@@ -414,6 +450,41 @@ public class TracerWindowTests
 			} );
 			config.PreviewEndPrint( new System.Drawing.Printing.PrintEventArgs() );
 			Assert.Equal( expected, pages );
+
+			// the info box on top takes its height and a line space from the page, for the lines
+			// printed as for the lines counted: heights a line apart and more, in steps shorter
+			// than the two line spaces
+			config.PreviewConfig.Values["info_box"] = true;
+			for (int height = 600; height < 700; height += 5) {
+				margins = new Rectangle( 100, 100, 650, height );
+				expected = view.CalculateNumberOfPages( config.PreviewConfig, margins );
+				config.PreviewBeginPrint( new System.Drawing.Printing.PrintEventArgs() );
+				pages = PrintedPages.Draw( margins, config.PreviewPrintPage, ( page, number ) => { } );
+				config.PreviewEndPrint( new System.Drawing.Printing.PrintEventArgs() );
+				Assert.True( expected == pages, "page height " + height + " with the info box: " + pages + " pages printed, " + expected + " counted" );
+			}
+		}
+	}
+
+	[Fact]
+	public void MonochromePrintDrawsTheTestpinInBlack()
+	{
+		// a test pin as the print draws it: the drawer without controls, onto the page's Graphics
+		System.Collections.ArrayList items = new System.Collections.ArrayList();
+		brabevex.I2cStudio.TimeViewer.Transition start = new brabevex.I2cStudio.TimeViewer.Transition();
+		start.Type = brabevex.I2cStudio.TimeViewer.TestPinItemType.StartHigh;
+		start.X1Coord = 10;
+		start.X2Coord = 90;
+		items.Add( start );
+		brabevex.I2cStudio.TimeViewer.TimeViewerTestPinDraw drawer = new brabevex.I2cStudio.TimeViewer.TimeViewerTestPinDraw( items, 100, 40, 50, 40 );
+		drawer.Monochrome = true;
+		using (Bitmap image = new Bitmap( 100, 40 ))
+		using (Graphics g = Graphics.FromImage( image )) {
+			g.Clear( Color.White );
+			drawer.DrawGraph( g );
+			// the high level (5 pixels from the top) and the start bar left of x 10
+			Assert.Equal( Color.Black.ToArgb(), image.GetPixel( 50, 5 ).ToArgb() );
+			Assert.Equal( Color.Black.ToArgb(), image.GetPixel( 8, 20 ).ToArgb() );
 		}
 	}
 
@@ -496,6 +567,29 @@ public class TracerWindowTests
 				window.Height += 40;
 				Pump( 800 );
 				Assert.InRange( changes, 0, 50 );
+			}
+		} );
+	}
+
+	/// The view's menu shows a text column and picks the graph column by their captions
+	[Fact]
+	public void StatisticMenuShowsTheColumnsItNames()
+	{
+		Gui.Run( () => {
+			using (TracerFunctionWindow window = WindowWithSmallTrace()) {
+				StatisticViewerControl view = View<StatisticViewerControl>( window );
+				ContextMenuStrip strip = (ContextMenuStrip)typeof( StatisticViewerControl ).GetField( "m_cntx_strip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic ).GetValue( view );
+				StatisticViewerConfigColumnList columns = view.Statistic.GetColumnList( StatisticViewerConfigColumnList.EColumnListType.VISIBLE );
+				StatisticViewerConfigColumn length = columns.GetColumn( "Length/Message", false, StatisticViewerConfigColumnList.EGraphTextColumn.TEXT_COLUMN );
+				StatisticViewerConfigColumn bytes = columns.GetColumn( "Bytes", false, StatisticViewerConfigColumnList.EGraphTextColumn.GRAPH_COLUMN );
+				Assert.False( length.Visible );
+				Assert.False( bytes.Visible );
+
+				strip.Items.OfType<ToolStripMenuItem>().Single( item => item.Text == "Length/Message" ).PerformClick();
+				Assert.True( length.Visible );
+				ToolStripComboBox graph = strip.Items.OfType<ToolStripComboBox>().Last();
+				graph.SelectedItem = graph.Items.Cast<ToolStripMenuItem>().Single( item => item.Text == StatisticViewerConfigColumn.TEXT_GRAPH + "Bytes" );
+				Assert.True( bytes.Visible );
 			}
 		} );
 	}
