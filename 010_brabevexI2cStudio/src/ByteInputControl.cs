@@ -439,7 +439,14 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     // Convert string to binary:
                     temp_str = temp_str.PadLeft(m_txt_byte.MaxLength, '0');
-                    m_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    try
+                    {
+                        m_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_byte = 0;
+                    }
                     break;
 
                 default:
@@ -566,7 +573,14 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     // Convert string to binary:
                     temp_str = temp_str.PadLeft(m_txt_byte.MaxLength, '0');
-                    m_temp_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    try
+                    {
+                        m_temp_byte = (Byte)Convert.ToByte(temp_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_temp_byte = 0;
+                    }
                     break;
 
                 default:
@@ -899,7 +913,13 @@ namespace brabevex.I2cStudio
 
         private void m_txt_byte_Leave(object sender, EventArgs e)
         {
+            // With don't cares disabled the stored mask is kept, as in TextChanged.
+            Byte kept_mask = m_dont_care_mask;
             ParseByteInput(m_txt_byte.Text);
+            if (this.m_dont_care == false)
+            {
+                m_dont_care_mask = kept_mask;
+            }
         }
 
         private void m_txt_byte_KeyPress(object sender, KeyPressEventArgs e)
@@ -956,7 +976,10 @@ namespace brabevex.I2cStudio
                 if (ParseTempByteInput(m_txt_byte.Text) == true)
                 {
                     m_byte = m_temp_byte;
-                    m_dont_care_mask = m_temp_dont_care_mask;
+                    if (this.m_dont_care == true)
+                    {
+                        m_dont_care_mask = m_temp_dont_care_mask;
+                    }
 
                     // FireEvent
                     EventArgsByteInput arg = new EventArgsByteInput();

@@ -409,7 +409,8 @@ namespace brabevex.I2cStudio
                         // Padding to 32 digits lets empty or short input convert, with short input
                         // right-aligned.
                         valuestring = valuestring.PadLeft(m_txt_word.MaxLength, '0');
-                        m_value = Convert.ToUInt32(valuestring, 2);
+                        try { m_value = Convert.ToUInt32(valuestring, 2); }
+                        catch (FormatException) { m_value = 0x00000000; }
                         break;
                     }
             }
@@ -519,7 +520,8 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     {
                         valuestring = valuestring.PadLeft(m_txt_word.MaxLength, '0');
-                        m_temp_value = Convert.ToUInt32(valuestring, 2);
+                        try { m_temp_value = Convert.ToUInt32(valuestring, 2); }
+                        catch (FormatException) { m_temp_value = 0x00000000; }
                         break;
                     }
             }
@@ -888,8 +890,14 @@ namespace brabevex.I2cStudio
 
         private void m_txt_word_Leave(object sender, EventArgs e)
         {
-            // Commits the typed text and rewrites it in canonical form.
+            // Commits the typed text and rewrites it in canonical form. With don't-care disabled
+            // the stored mask is kept, as in TextChanged.
+            UInt32 kept_mask = m_dont_care_mask;
             ParseValueInput(m_txt_word.Text);
+            if (!m_dont_care)
+            {
+                m_dont_care_mask = kept_mask;
+            }
         }
 
         private void m_txt_word_KeyPress(object sender, KeyPressEventArgs e)
@@ -938,7 +946,10 @@ namespace brabevex.I2cStudio
                 if (ParseTempValueInput(m_txt_word.Text) == true)
                 {
                     m_value = m_temp_value;
-                    m_dont_care_mask = m_temp_dont_care_mask;
+                    if (m_dont_care)
+                    {
+                        m_dont_care_mask = m_temp_dont_care_mask;
+                    }
 
                     EventArgsValueInput value_changed_event_args = new EventArgsValueInput();
 

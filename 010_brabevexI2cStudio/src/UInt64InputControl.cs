@@ -461,7 +461,14 @@ namespace brabevex.I2cStudio
                 case DataFormat.Binary:
                     // Padding to 64 digits lets an empty box parse as 0.
                     parse_str = parse_str.PadLeft(m_txt_word.MaxLength, '0');
-                    m_value = Convert.ToUInt64(parse_str, 2);
+                    try
+                    {
+                        m_value = Convert.ToUInt64(parse_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_value = 0x0;
+                    }
                     break;
             }
 
@@ -584,7 +591,14 @@ namespace brabevex.I2cStudio
 
                 case DataFormat.Binary:
                     parse_str = parse_str.PadLeft(m_txt_word.MaxLength, '0');
-                    m_temp_value = Convert.ToUInt64(parse_str, 2);
+                    try
+                    {
+                        m_temp_value = Convert.ToUInt64(parse_str, 2);
+                    }
+                    catch (System.FormatException)
+                    {
+                        m_temp_value = 0x0;
+                    }
                     break;
             }
 
@@ -948,8 +962,14 @@ namespace brabevex.I2cStudio
 
         private void m_txt_word_Leave(object sender, EventArgs e)
         {
-            // The result is ignored. Rejected text is either redrawn or left as typed.
+            // The result is ignored. Rejected text is either redrawn or left as typed. With
+            // don't-care off the stored mask is kept, as in TextChanged.
+            UInt64 kept_mask = m_dont_care_mask;
             ParseValueInput(m_txt_word.Text);
+            if (!m_dont_care)
+            {
+                m_dont_care_mask = kept_mask;
+            }
         }
 
         private void m_txt_word_KeyPress(object sender, KeyPressEventArgs e)
@@ -1001,7 +1021,10 @@ namespace brabevex.I2cStudio
             {
 
                 m_value = m_temp_value;
-                m_dont_care_mask = m_temp_dont_care_mask;
+                if (m_dont_care)
+                {
+                    m_dont_care_mask = m_temp_dont_care_mask;
+                }
 
                 EventArgsValueInput arg = new EventArgsValueInput();
 

@@ -255,7 +255,8 @@ namespace brabevex.I2cStudio
                     //a number of less than 16 numbers (bytes) needs to be left-side padded to fit conversion
                     strcopy = strcopy.PadLeft(m_txt_word.MaxLength, '0');
 
-                    m_word = Convert.ToUInt16(strcopy, 2);
+                    try { m_word = Convert.ToUInt16(strcopy, 2); }
+                    catch (FormatException) { m_word = 0; }
                     break;
             }
             // Text without any X means every bit is significant.
@@ -342,7 +343,8 @@ namespace brabevex.I2cStudio
                     //a number of less than 16 numbers (bytes) needs to be left-side padded to fit conversion
                     strcopy = strcopy.PadLeft(m_txt_word.MaxLength, '0');
 
-                    m_temp_word = Convert.ToUInt16(strcopy, 2);
+                    try { m_temp_word = Convert.ToUInt16(strcopy, 2); }
+                    catch (FormatException) { m_temp_word = 0; }
                     break;
             }
             if (data_str.IndexOf(DONT_CARE) == -1)
@@ -588,7 +590,10 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void m_txt_word_Leave(object sender, EventArgs e)
         {
+            // With don't care disabled the stored mask is kept, as in TextChanged.
+            ushort kept_mask = m_dont_care_mask;
             ParseWordInput(m_txt_word.Text);
+            if (!m_dont_care) m_dont_care_mask = kept_mask;
         }
 
         private void m_txt_word_KeyPress(object sender, KeyPressEventArgs e)
@@ -628,7 +633,7 @@ namespace brabevex.I2cStudio
             if (ValueChanged != null && m_redrawing == false && ParseTempWordInput(m_txt_word.Text) == true)
             {
                 m_word = m_temp_word;
-                m_dont_care_mask = m_temp_dont_care_mask;
+                if (m_dont_care) m_dont_care_mask = m_temp_dont_care_mask;
                 EventArgsWordInput args = new EventArgsWordInput();
                 args.m_word = m_word;
                 if (!m_dont_care) args.m_dont_care_mask = TransactionEntry.DONT_CARE_ALL;
