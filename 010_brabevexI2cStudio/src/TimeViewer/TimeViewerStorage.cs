@@ -1004,8 +1004,7 @@ namespace brabevex.I2cStudio.TimeViewer
                 {
                     // Needs a TestpinConfig entry for every input pin. Only active pins add a
                     // strip, which matches what DrawTestpins draws.
-                    TestpinConfig item = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[i] : null;
-                    if (item == null || item.TstActive == true)
+                    if (TestpinShown(i))
                     {
                         height += m_testpins_height;
                     }
@@ -1281,7 +1280,6 @@ namespace brabevex.I2cStudio.TimeViewer
         //
         private void InitPrintComponents()
         {
-            TestpinConfig testpin_config = new TestpinConfig();
             Font font = new Font("Arial", 7, FontStyle.Regular, GraphicsUnit.Pixel);
 
             //set default font for time scale and copy to clipboard
@@ -1300,8 +1298,7 @@ namespace brabevex.I2cStudio.TimeViewer
             {
                 // Reads m_tst_config_list for every input pin, so the list needs one entry per
                 // pin.
-                testpin_config = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[i] : null;
-                if (testpin_config == null || testpin_config.TstActive == true)
+                if (TestpinShown(i))
                 {
                     TimeViewerTestPinDraw tst_drawer = (TimeViewerTestPinDraw)m_testpin_drawer_list[i];
                     //for better printing modus
@@ -2175,11 +2172,8 @@ namespace brabevex.I2cStudio.TimeViewer
             bool left_out_of_area = false;
             bool right_out_of_area = false;
 
-            TestpinConfig testpin_config = new TestpinConfig();
             image_width -= m_print_label_width;  //width
             message_width = image_width - 2 * m_print_start_space;
-
-            testpin_config = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[index] : testpin_config;
 
             if ((bool)m_print_testpin_list[index] == true)
             {
@@ -2494,6 +2488,15 @@ namespace brabevex.I2cStudio.TimeViewer
             }
         }
 
+        /// <summary>
+        /// An input pin is drawn when its TestpinConfig is active; without a configuration list
+        /// every pin is drawn.
+        /// </summary>
+        private bool TestpinShown(int index)
+        {
+            return m_tst_config_list == null || ((TestpinConfig)m_tst_config_list[index]).TstActive;
+        }
+
         // just internal method --> drawing for CopyToClipboard
         private void DrawTestpins(Graphics grph, ulong start_ts, int image_width)
         {
@@ -2501,12 +2504,9 @@ namespace brabevex.I2cStudio.TimeViewer
             int ypos = 0;
             int realwidth = image_width - 1;
 
-            TestpinConfig testpin_config = new TestpinConfig();
-
             for (int i = 0; i < m_hardware_info.testpins_in; i++)
             {
-                testpin_config = (m_tst_config_list != null) ? (TestpinConfig)m_tst_config_list[i] : null;
-                if (testpin_config == null || testpin_config.TstActive == true)
+                if (TestpinShown(i))
                 {
                     TimeViewerTestPinManager tst_manager = (TimeViewerTestPinManager)m_testpin_manager_list[i];
                     TimeViewerTestPinDraw tst_drawer = (TimeViewerTestPinDraw)m_testpin_drawer_list[i];
