@@ -1,4 +1,4 @@
-// Drives a DS75 thermometer through its 007 chip class (brabevex.Dorlenex.Maxim.Ds75) on the
+// Drives a DS75 thermometer through its chip class (brabevex.Dorlenex.Maxim.Ds75) on the
 // first board found. Usage: DorlenexExample [i2c address in hex, default 48] [dorlenex folder]
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Stand-in for the native C runtime and STL types that the driver's import table (009 Module.cs)
+// Stand-in for the native C runtime and STL types that the driver's import table (brabevexI2cApiDotNet Module.cs)
 // names in its signatures. The native driver is not here; these types only let the signatures compile.
 public struct _iobuf { }
 public struct exception { }

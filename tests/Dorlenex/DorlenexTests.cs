@@ -6,7 +6,7 @@ using brabevex.I2cApi.Cpp;
 using brabevex.I2cApi.DotNet;
 using Xunit;
 
-/// DORLENEX register maps: files, the map, register values on the stand-in board through a 007
+/// DORLENEX register maps: files, the map, register values on the stand-in board through a brabevexDorlenex
 /// chip class, and trace decoding.
 public class DorlenexTests
 {

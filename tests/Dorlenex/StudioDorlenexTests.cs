@@ -47,7 +47,7 @@ public class StudioDorlenexTests
 	public void PlugInMappedToAnAddressDecodesTheTransfer()
 	{
 		DorlenexMap map = new DorlenexMap();
-		map.PlugInDirectories.Add( Shipped( "010_brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
+		map.PlugInDirectories.Add( Shipped( "brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
 		DorlenexMap.Device tmp100 = map.GetPlugInFiles( null ).Cast<DorlenexMap.Device>().Single( d => d.name == "TMP 100" );
 		I2cAddress addr = new I2cAddress( 0x48, false );
 		map.SetPlugInFile( addr, tmp100.dorlenex_file );
@@ -67,7 +67,7 @@ public class StudioDorlenexTests
 	public void PlugInThatCannotInterpretATransferGivesUnknownIc()
 	{
 		DorlenexMap map = new DorlenexMap();
-		map.PlugInDirectories.Add( Shipped( "010_brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
+		map.PlugInDirectories.Add( Shipped( "brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
 		I2cAddress addr = new I2cAddress( 0x0B, false );
 		map.SetPlugInFile( addr, map.GetPlugInFiles( null ).Cast<DorlenexMap.Device>().Single( d => d.name == "Smart Battery Data" ).dorlenex_file );
 		// SMBus write word to the battery's Voltage (0x09), a register the plug-in only reads

@@ -8,12 +8,12 @@ using Xunit;
 /// fills beside the studio, a device is registered at an address and a traced transfer is decoded.
 public class PlugInTests
 {
-	/// 010_brabevexI2cStudio/bin/<Configuration>/plugins, the folder beside the studio's bin/<Configuration>/net48
+	/// brabevexI2cStudio/bin/<Configuration>/plugins, the folder beside the studio's bin/<Configuration>/net48
 	static string PlugInFolder()
 	{
 		DirectoryInfo bin = new DirectoryInfo( System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) );
 		string root = bin.Parent.Parent.Parent.Parent.FullName;
-		return Path.Combine( root, "010_brabevexI2cStudio", "bin", bin.Parent.Name, "plugins" );
+		return Path.Combine( root, "brabevexI2cStudio", "bin", bin.Parent.Name, "plugins" );
 	}
 
 	static string Decode( string device_name, byte addr, TraceBuilder trace, bool adc_licence = false )
