@@ -16,11 +16,11 @@ internal sealed class Charger {
 	/// 0x00-0x03, 0x08-0x77 and 0x7C-0x7F. The gaps 0x04-0x07 and 0x78-0x7B are left out.
 	/// </summary>
 	public static Device DeviceDescription() {
-		ArrayList a = new System.Collections.ArrayList();
-		a.Add(new I2cAddressRange(new I2cAddress(0x00, false), new I2cAddress(0x03, false)));
-		a.Add(new I2cAddressRange(new I2cAddress(0x08, false), new I2cAddress(0x77, false)));
-		a.Add(new I2cAddressRange(new I2cAddress(0x7c, false), new I2cAddress(0x7f, false)));
-		return new Device("SBS Forum", "Smart Battery Charger", "Smart Battery Charger - Revision 1.1", a, DeviceType.DEVICE_TYPE_SMART_BATTERY);
+		ArrayList addresses = new System.Collections.ArrayList();
+		addresses.Add(new I2cAddressRange(new I2cAddress(0x00, false), new I2cAddress(0x03, false)));
+		addresses.Add(new I2cAddressRange(new I2cAddress(0x08, false), new I2cAddress(0x77, false)));
+		addresses.Add(new I2cAddressRange(new I2cAddress(0x7c, false), new I2cAddress(0x7f, false)));
+		return new Device("SBS Forum", "Smart Battery Charger", "Smart Battery Charger - Revision 1.1", addresses, DeviceType.DEVICE_TYPE_SMART_BATTERY);
 	}
 
 	/// <summary>

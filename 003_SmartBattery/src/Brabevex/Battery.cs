@@ -956,7 +956,7 @@ namespace Brabevex
       // Packed date: year-1980 in bits 15-9, month in bits 8-5 and day in bits 4-0. Example:
       // 0x2C21 gives 2002/01/01. The month mask 0x0F spans bits 8-5, and values outside 1-12 are
       // shown as reserved, as are day values outside 1-31.
-      int year = ((byte)((msg.data_word >> 9) & 0x7F)) + 1980;
+      int year = ((msg.data_word >> 9) & 0x7F) + 1980;
       month = (byte)((msg.data_word >> 5) & 0x0F);
       day = (byte)(msg.data_word & 0x1F);
 
@@ -1016,38 +1016,38 @@ namespace Brabevex
 
     void Interpret_DeviceChemistry(SmbTracerMessageBlockRead msg, RichTextBox result)
       {
-      string str = "";
-      string str2 = "";
+      string chemistryCode = "";
+      string chemistryName = "";
 
-      str = ArrayListByte2String(msg.data);
+      chemistryCode = ArrayListByte2String(msg.data);
 
-      // Matching ignores case. Codes not in the list leave str2 empty, so the raw string is shown
-      // instead.
-      switch(str.ToLower())
+      // Matching ignores case. Codes not in the list leave chemistryName empty, so the raw string
+      // is shown instead.
+      switch(chemistryCode.ToLower())
         {
         case "pbac":
-          str2 = "Lead Acid";
+          chemistryName = "Lead Acid";
           break;
         case "lion":
-          str2 = "Lithium Ion";
+          chemistryName = "Lithium Ion";
           break;
         case "nicd":
-          str2 = "Nickel Cadmium";
+          chemistryName = "Nickel Cadmium";
           break;
         case "nimh":
-          str2 = "Nickel Metal Hybrid";
+          chemistryName = "Nickel Metal Hybrid";
           break;
         case "nizn":
-          str2 = "Nickel Zinc";
+          chemistryName = "Nickel Zinc";
           break;
         case "ram":
-          str2 = "Rechargeable Alkaline-Manganese";
+          chemistryName = "Rechargeable Alkaline-Manganese";
           break;
         case "znar":
-          str2 = "Zink Air";
+          chemistryName = "Zink Air";
           break;
         case "lip":
-          str2 = "Lithium Polymer";
+          chemistryName = "Lithium Polymer";
           break;
         }
 
@@ -1055,13 +1055,13 @@ namespace Brabevex
       result.SelectedText = "Reading \"Device Chemistry\" (0x22)\n";
       result.SelectionFont = m_std_font;
 
-      if(str2 != "")
+      if(chemistryName != "")
         {
-        result.SelectedText = "  " + str2 + "\n\n";
+        result.SelectedText = "  " + chemistryName + "\n\n";
         }
       else
         {
-        result.SelectedText = "  " + str + "\n\n";
+        result.SelectedText = "  " + chemistryCode + "\n\n";
         }
       }
 
@@ -1076,7 +1076,7 @@ namespace Brabevex
       // An empty block prints just the indent.
       for(int i = 0; i < msg.data.Count; i++)
         {
-        result.SelectedText += "0x" + ((byte)msg.data[i]).ToString("X2") + " ";
+        result.SelectedText += "0x" + msg.data[i].ToString("X2") + " ";
         }
       result.SelectedText = result.SelectedText + "\n\n";
       }

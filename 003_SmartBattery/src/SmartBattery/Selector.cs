@@ -27,11 +27,11 @@ namespace SmartBattery {
 		/// </summary>
 		public static Device DeviceDescription() {
 			
-			ArrayList a = new ArrayList();
-			a.Add(new I2cAddressRange(new I2cAddress(0x00,false),new I2cAddress(0x03,false)));
-			a.Add(new I2cAddressRange(new I2cAddress(0x08,false),new I2cAddress(0x77,false)));
-			a.Add(new I2cAddressRange(new I2cAddress(0x7c,false),new I2cAddress(0x7f,false)));
-			return new Device("SBS Forum", "Smart Battery Selector", "Smart Battery Selector - Revision 1.1", a, DeviceType.DEVICE_TYPE_SMART_BATTERY );
+			ArrayList addresses = new ArrayList();
+			addresses.Add(new I2cAddressRange(new I2cAddress(0x00,false),new I2cAddress(0x03,false)));
+			addresses.Add(new I2cAddressRange(new I2cAddress(0x08,false),new I2cAddress(0x77,false)));
+			addresses.Add(new I2cAddressRange(new I2cAddress(0x7c,false),new I2cAddress(0x7f,false)));
+			return new Device("SBS Forum", "Smart Battery Selector", "Smart Battery Selector - Revision 1.1", addresses, DeviceType.DEVICE_TYPE_SMART_BATTERY );
 
 		}
 
