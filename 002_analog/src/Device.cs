@@ -282,14 +282,14 @@ internal sealed class Adm1022
 	{
 		m_formatter.OutputRegisterName(msg);
 		// The byte is printed as an unsigned decimal from 0 to 255, with no unit or scaling.
-		m_formatter.OutputValue(((brabevex.I2cApi.DotNet.SmbTracerMessageCmdByte)msg).data_byte.ToString(), msg);
+		m_formatter.OutputValue(msg.data_byte.ToString(), msg);
 	}
 	
 	private void InterpretCompanyIdReg(brabevex.I2cApi.DotNet.SmbTracerMessageReadByte msg)
 	{
 		m_formatter.OutputRegisterName(msg);
 		// The ID is shown as an unsigned decimal byte, not as hex.
-		m_formatter.OutputValue(((brabevex.I2cApi.DotNet.SmbTracerMessageCmdByte)msg).data_byte.ToString(), msg);
+		m_formatter.OutputValue(msg.data_byte.ToString(), msg);
 	}
 	
 	/// <summary>
