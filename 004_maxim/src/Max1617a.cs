@@ -89,9 +89,9 @@ using static brabevex.I2cApi.DotNet.PlugInInterface;
 		/// example, 0xE7 becomes -25 and 0x19 becomes 25.
 		/// </summary>
 		void InterpretTemperatureReg(SmbTracerMessageCmdByte msg, RichTextBox result) {
-			sbyte asbyte = (sbyte)msg.data_byte;	
+			sbyte temperature = (sbyte)msg.data_byte;	
 			m_formatter.OutputRegisterName(msg);
-			m_formatter.OutputValue(asbyte.ToString() + " °C", msg);
+			m_formatter.OutputValue(temperature.ToString() + " °C", msg);
 		}
 
 

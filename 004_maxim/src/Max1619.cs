@@ -24,11 +24,9 @@ using static brabevex.I2cApi.DotNet.PlugInInterface;
 				ranges.Add(new I2cAddressRange(new I2cAddress(8, false), new I2cAddress(119, false)));
 				ranges.Add(new I2cAddressRange(new I2cAddress(124, false), new I2cAddress(127, false)));
 
-				Device dev = new Device("Maxim", "MAX 1619", 
+				return new Device("Maxim", "MAX 1619", 
 										"Remote/Local Temperature Sensor with Dual-Alarm Output",
 										ranges, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);
-
-				return dev;
 			}
 		}
 
@@ -82,9 +80,9 @@ using static brabevex.I2cApi.DotNet.PlugInInterface;
 		/// The register byte is read as signed whole degrees, so 0x80 to 0xFF show as -128 to -1.
 		/// </summary>
 		void InterpretTemperatureReg(SmbTracerMessageCmdByte msg, RichTextBox result) {
-			sbyte	asbyte = (sbyte)msg.data_byte;
+			sbyte	temperature = (sbyte)msg.data_byte;
 			m_formatter.OutputRegisterName(msg);
-			m_formatter.OutputValue(asbyte.ToString() + " °C", msg);
+			m_formatter.OutputValue(temperature.ToString() + " °C", msg);
 
 		}
 

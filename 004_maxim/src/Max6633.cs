@@ -48,9 +48,9 @@ using static brabevex.I2cApi.DotNet.PlugInInterface;
 		/// 3200, and 3200 * 0.0625 / 8 = 25.0000. 0xFFF8 gives -8, which shows as -0.0625.
 		/// </summary>
 		void InterpretTemperatureReg(SmbTracerMessageReadWord msg, RichTextBox result) {
-			int		tmpval = (short)(msg.data_word & 0xfff8);
+			int		temperature = (short)(msg.data_word & 0xfff8);
 			m_formatter.OutputRegisterName(msg);
-			m_formatter.OutputValue((tmpval * 0.0625 / 8).ToString("F4") + " °C", msg);
+			m_formatter.OutputValue((temperature * 0.0625 / 8).ToString("F4") + " °C", msg);
 		}
 
 		/// <summary>

@@ -21,12 +21,12 @@ namespace brabevex.maxim
                 // The plug-in reports one contiguous range of 7-bit addresses, 0x48 to 0x4F, which
                 // is eight addresses.
                 I2cAddressRange known_addresses;
-                ArrayList array= new ArrayList();
+                ArrayList ranges= new ArrayList();
                 known_addresses= new I2cAddressRange( new I2cAddress(0x48, false), new I2cAddress (0x4F, false) );
 
-                array.Add( known_addresses );
+                ranges.Add( known_addresses );
 
-                return new Device("Maxim", "MAX 6634", "12-Bit Plus Sign Temperature Sensor", array, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);        
+                return new Device("Maxim", "MAX 6634", "12-Bit Plus Sign Temperature Sensor", ranges, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);        
             }
         }
 
@@ -89,26 +89,26 @@ namespace brabevex.maxim
         {
             // This cast throws if the message is not a command message. A command number with no
             // case below produces no output.
-            SmbTracerMessageCmd m= (SmbTracerMessageCmd)data;
+            SmbTracerMessageCmd cmd= (SmbTracerMessageCmd)data;
 
             // The formatter is rebuilt on every call so that output goes to this call's text box.
             // The Interpret methods rely on it being set first.
             m_formatter= new PlugInFormatter(result);
 
-            switch(m.command)
+            switch(cmd.command)
             {
                 case 0x0:
-                    InterpretTemperatureReg ( (SmbTracerMessageReadWord)m, result );
+                    InterpretTemperatureReg ( (SmbTracerMessageReadWord)cmd, result );
                     break;
 
                 case 0x1:
-                    InterpretConfigurationReg ( (SmbTracerMessageCmdByte)m, result );
+                    InterpretConfigurationReg ( (SmbTracerMessageCmdByte)cmd, result );
                     break;
 
                 case 0x2: // falls true
                 case 0x4: // falls true
                 case 0x5:
-                    InterpretTemperatureLimitReg ( (SmbTracerMessageCmdWord)m, result );
+                    InterpretTemperatureLimitReg ( (SmbTracerMessageCmdWord)cmd, result );
                     break;
             }
         }

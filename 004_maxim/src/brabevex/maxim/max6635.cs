@@ -19,13 +19,13 @@ namespace brabevex.maxim
             get
             {
                 I2cAddressRange known_addresses;
-                ArrayList array= new ArrayList();
+                ArrayList ranges= new ArrayList();
                 // There are four addresses, 0x48 to 0x4B.
                 known_addresses= new I2cAddressRange( new I2cAddress(0x48, false), new I2cAddress (0x4B, false) );
 
-                array.Add( known_addresses );
+                ranges.Add( known_addresses );
 
-                return new Device("Maxim", "MAX 6635", "12-Bit Plus Sign Temperature Sensor", array, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);        
+                return new Device("Maxim", "MAX 6635", "12-Bit Plus Sign Temperature Sensor", ranges, DeviceType.DEVICE_TYPE_MONITOR_TEMPERATURE);        
             }
         }
 
@@ -88,28 +88,28 @@ namespace brabevex.maxim
 
         public void InterpretData(SmbTracerMessage data, RichTextBox result)
         {
-            SmbTracerMessageCmd m= (SmbTracerMessageCmd)data;
+            SmbTracerMessageCmd cmd= (SmbTracerMessageCmd)data;
 
             // A new formatter is created per call and bound to this call's text box, and it must
             // exist before any Interpret method runs.
             m_formatter= new PlugInFormatter(result);
 
             // Commands outside 0 to 5 fall through with no output.
-            switch(m.command)
+            switch(cmd.command)
             {
                 case 0x0:
-                    InterpretTemperatureReg ( (SmbTracerMessageReadWord)m, result );
+                    InterpretTemperatureReg ( (SmbTracerMessageReadWord)cmd, result );
                     break;
 
                 case 0x1:
-                    InterpretConfigurationReg ( (SmbTracerMessageCmdByte)m, result );
+                    InterpretConfigurationReg ( (SmbTracerMessageCmdByte)cmd, result );
                     break;
 
                 case 0x2: // falls true
                 case 0x3: // falls true
                 case 0x4: // falls true
                 case 0x5:
-                    InterpretTemperatureLimitReg ( (SmbTracerMessageCmdWord)m, result );
+                    InterpretTemperatureLimitReg ( (SmbTracerMessageCmdWord)cmd, result );
                     break;
             }
         }
