@@ -26,14 +26,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCF 8574",
 					"8-bit I/O expander",
 					addrs,
 					DeviceType.DEVICE_TYPE_IO);
-
-				return dev;
 			}
 		}
 
@@ -49,14 +47,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCF 8574 A",
 					"8-bit I/O expander",
 					addrs,
 					DeviceType.DEVICE_TYPE_MISC);
-
-				return dev;
 			}
 		}
 

@@ -34,14 +34,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9534",
 					"8-bit low power I/O port with interrupt",
 					addrs,
 					DeviceType.DEVICE_TYPE_IO);
-
-				return dev;
 			}
 		}
 
@@ -57,14 +55,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9554",
 					"8-bit I/O port with interrupt",
 					addrs,
 					DeviceType.DEVICE_TYPE_MISC);
-
-				return dev;
 			}
 		}
 
@@ -84,14 +80,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9554 A",
 					"8-bit I/O port with interrupt",
 					addrs,
 					DeviceType.DEVICE_TYPE_MISC);
-
-				return dev;
 			}
 		}
 
@@ -107,14 +101,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9556",
 					"Octal registered interface",
 					addrs,
 					DeviceType.DEVICE_TYPE_MISC);
-
-				return dev;
 			}
 		}
 
@@ -130,14 +122,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9557",
 					"8-bit I/O port with reset",
 					addrs,
 					DeviceType.DEVICE_TYPE_MISC);
-
-				return dev;
 			}
 		}
 		
@@ -175,7 +165,7 @@ namespace Philips
 			result.SelectionFont = m_bold_font;
 
 			// Trace types not listed here print no verb, only the register name.
-			switch(((SmbTracerMessage)msg).Type)
+			switch(msg.Type)
 			{
 				case SmbTracerMessage.MessageType.READ_BYTE	:
 				case SmbTracerMessage.MessageType.READ_WORD		:

@@ -28,14 +28,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9535",
 					"16-bit low power I/O port with interrupt",
 					addrs,
 					DeviceType.DEVICE_TYPE_IO);
-
-				return dev;
 			}
 		}
 	
@@ -51,14 +49,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9555",
 					"16-bit I/O port with interrupt",
 					addrs,
 					DeviceType.DEVICE_TYPE_MISC);
-
-				return dev;
 			}
 		}
 
@@ -115,7 +111,7 @@ namespace Philips
 			result.SelectionFont = m_bold_font;
 
 			// Trace types that are not handled here print no "Reading"/"Writing" prefix.
-			switch(((SmbTracerMessage)msg).Type)
+			switch(msg.Type)
 			{
 				case SmbTracerMessage.MessageType.READ_BYTE	:
 				case SmbTracerMessage.MessageType.READ_WORD		:

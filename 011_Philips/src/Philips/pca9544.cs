@@ -25,14 +25,12 @@ namespace Philips
 
 				addrs.Add(addr_range);
 
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCA 9544",
 					"4-channel I2C multiplexer with interrupt logic",
 					addrs,
 					DeviceType.DEVICE_TYPE_IO);
-
-				return dev;
 			}
 		}
 

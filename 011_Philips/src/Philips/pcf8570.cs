@@ -26,14 +26,12 @@ namespace Philips
 				
 				addrs.Add(addr_range);
 				
-				Device dev = new Device(
+				return new Device(
 					"Philips",
 					"PCF 8570",
 					"RAM with 256 bytes",
 					addrs,
 					DeviceType.DEVICE_TYPE_MEMORY_EEPROM);
-				
-				return dev;
 			}
 		}
 

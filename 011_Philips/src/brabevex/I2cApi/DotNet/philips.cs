@@ -26,13 +26,13 @@ namespace brabevex.I2cApi.DotNet
 		{
 			get
 			{
-				VersionNumber tmp = new VersionNumber();
+				VersionNumber version = new VersionNumber();
 
-				tmp.major = 1;
-				tmp.minor = 1;
-				tmp.build = 0;
+				version.major = 1;
+				version.minor = 1;
+				version.build = 0;
 
-				return tmp;
+				return version;
 			}
 		}
 
@@ -221,16 +221,16 @@ namespace brabevex.I2cApi.DotNet
 		{
 			get
 			{
-				ArrayList l = new ArrayList();
+				ArrayList ranges = new ArrayList();
 
 				// The range holds two adjacent 7-bit addresses, 0x20 and 0x21, and the false flag
 				// is taken here as marking them as not 10-bit addresses.
-				I2cAddressRange rng = new I2cAddressRange(
-					new I2cAddress((ushort)0x020, false),
-					new I2cAddress((ushort)0x021, false)
+				I2cAddressRange range = new I2cAddressRange(
+					new I2cAddress(0x020, false),
+					new I2cAddress(0x021, false)
 					);
 
-				l.Add(rng);
+				ranges.Add(range);
 
 				// DeviceType.Multi is passed to the host along with the manufacturer, part name,
 				// description and address list.
@@ -239,7 +239,7 @@ namespace brabevex.I2cApi.DotNet
 						"Philips",
 						"SAA 7118",
 						"Multistandard video decoder with adaptive comb filter and component video input",
-						l,
+						ranges,
 						PlugInInterface.DeviceType.DEVICE_TYPE_MISC
 					);
 			}
@@ -251,195 +251,195 @@ namespace brabevex.I2cApi.DotNet
 		/// </summary>
 		public SmbMessageParser.Cmd2TypeMap SmbCommands()
 		{
-			SmbMessageParser.Cmd2TypeMap rt = new SmbMessageParser.Cmd2TypeMap();
+			SmbMessageParser.Cmd2TypeMap commands = new SmbMessageParser.Cmd2TypeMap();
 
-			rt.Add(0x00, SmbMessageParser.MessageType.BYTE, "Chip Version");
-			rt.Add(0x01, SmbMessageParser.MessageType.BYTE, "Increment Delay");
-			rt.Add(0x02, SmbMessageParser.MessageType.BYTE, "Analog Input Control 1");
-			rt.Add(0x03, SmbMessageParser.MessageType.BYTE, "Analog Input Control 2");
-			rt.Add(0x04, SmbMessageParser.MessageType.BYTE, "Analog Input Control 3");
-			rt.Add(0x05, SmbMessageParser.MessageType.BYTE, "Analog Input Control 4");
-			rt.Add(0x06, SmbMessageParser.MessageType.BYTE, "Horizontal Sync Start");
-			rt.Add(0x07, SmbMessageParser.MessageType.BYTE, "Horizontal Sync Stop");
-			rt.Add(0x08, SmbMessageParser.MessageType.BYTE, "Sync Control");
-			rt.Add(0x09, SmbMessageParser.MessageType.BYTE, "Luminance Control");
-			rt.Add(0x0A, SmbMessageParser.MessageType.BYTE, "Luminance Brightness Control");
-			rt.Add(0x0B, SmbMessageParser.MessageType.BYTE, "Luminance Contrast Control");
-			rt.Add(0x0C, SmbMessageParser.MessageType.BYTE, "Chrominance Saturation Control");
-			rt.Add(0x0D, SmbMessageParser.MessageType.BYTE, "Chrominance Hue Control");
-			rt.Add(0x0E, SmbMessageParser.MessageType.BYTE, "Chrominance Control 1");
-			rt.Add(0x0F, SmbMessageParser.MessageType.BYTE, "Chrominance Gain Control");
-			rt.Add(0x10, SmbMessageParser.MessageType.BYTE, "Chrominance Control 2");
-			rt.Add(0x11, SmbMessageParser.MessageType.BYTE, "Mode/Delay Control");
-			rt.Add(0x12, SmbMessageParser.MessageType.BYTE, "RT Signal Control");
-			rt.Add(0x13, SmbMessageParser.MessageType.BYTE, "RT/X Port Output Control");
-			rt.Add(0x14, SmbMessageParser.MessageType.BYTE, "Analog/ADC/Compatibility Control");
-			rt.Add(0x15, SmbMessageParser.MessageType.BYTE, "VGATE Start, FID Change");
-			rt.Add(0x16, SmbMessageParser.MessageType.BYTE, "VGATE Stop");
-			rt.Add(0x17, SmbMessageParser.MessageType.BYTE, "Miscellaneous, VGATE Configuration And MSBs");
-			rt.Add(0x18, SmbMessageParser.MessageType.BYTE, "Raw Data Gain Control");
-			rt.Add(0x19, SmbMessageParser.MessageType.BYTE, "Raw Data Offset Control");
+			commands.Add(0x00, SmbMessageParser.MessageType.BYTE, "Chip Version");
+			commands.Add(0x01, SmbMessageParser.MessageType.BYTE, "Increment Delay");
+			commands.Add(0x02, SmbMessageParser.MessageType.BYTE, "Analog Input Control 1");
+			commands.Add(0x03, SmbMessageParser.MessageType.BYTE, "Analog Input Control 2");
+			commands.Add(0x04, SmbMessageParser.MessageType.BYTE, "Analog Input Control 3");
+			commands.Add(0x05, SmbMessageParser.MessageType.BYTE, "Analog Input Control 4");
+			commands.Add(0x06, SmbMessageParser.MessageType.BYTE, "Horizontal Sync Start");
+			commands.Add(0x07, SmbMessageParser.MessageType.BYTE, "Horizontal Sync Stop");
+			commands.Add(0x08, SmbMessageParser.MessageType.BYTE, "Sync Control");
+			commands.Add(0x09, SmbMessageParser.MessageType.BYTE, "Luminance Control");
+			commands.Add(0x0A, SmbMessageParser.MessageType.BYTE, "Luminance Brightness Control");
+			commands.Add(0x0B, SmbMessageParser.MessageType.BYTE, "Luminance Contrast Control");
+			commands.Add(0x0C, SmbMessageParser.MessageType.BYTE, "Chrominance Saturation Control");
+			commands.Add(0x0D, SmbMessageParser.MessageType.BYTE, "Chrominance Hue Control");
+			commands.Add(0x0E, SmbMessageParser.MessageType.BYTE, "Chrominance Control 1");
+			commands.Add(0x0F, SmbMessageParser.MessageType.BYTE, "Chrominance Gain Control");
+			commands.Add(0x10, SmbMessageParser.MessageType.BYTE, "Chrominance Control 2");
+			commands.Add(0x11, SmbMessageParser.MessageType.BYTE, "Mode/Delay Control");
+			commands.Add(0x12, SmbMessageParser.MessageType.BYTE, "RT Signal Control");
+			commands.Add(0x13, SmbMessageParser.MessageType.BYTE, "RT/X Port Output Control");
+			commands.Add(0x14, SmbMessageParser.MessageType.BYTE, "Analog/ADC/Compatibility Control");
+			commands.Add(0x15, SmbMessageParser.MessageType.BYTE, "VGATE Start, FID Change");
+			commands.Add(0x16, SmbMessageParser.MessageType.BYTE, "VGATE Stop");
+			commands.Add(0x17, SmbMessageParser.MessageType.BYTE, "Miscellaneous, VGATE Configuration And MSBs");
+			commands.Add(0x18, SmbMessageParser.MessageType.BYTE, "Raw Data Gain Control");
+			commands.Add(0x19, SmbMessageParser.MessageType.BYTE, "Raw Data Offset Control");
 
 			// The numbering jumps from 0x19 to 0x1E. These two status bytes are among the
 			// registers InterpretData decodes as reads.
-			rt.Add(0x1E, SmbMessageParser.MessageType.BYTE, "Status Byte 1 Video Decoder");
-			rt.Add(0x1F, SmbMessageParser.MessageType.BYTE, "Status Byte 2 Video Decoder");
+			commands.Add(0x1E, SmbMessageParser.MessageType.BYTE, "Status Byte 1 Video Decoder");
+			commands.Add(0x1F, SmbMessageParser.MessageType.BYTE, "Status Byte 2 Video Decoder");
 
 			// Several names below reappear at other addresses: 0x0A to 0x0C match 0xA4 to 0xA6,
 			// for example. The map is keyed by command number, so the repeated names do not
 			// collide.
-			rt.Add(0x23, SmbMessageParser.MessageType.BYTE, "Analog Input Control 5");
-			rt.Add(0x24, SmbMessageParser.MessageType.BYTE, "Analog Input Control 6");
-			rt.Add(0x25, SmbMessageParser.MessageType.BYTE, "Analog Input Control 7");
-			rt.Add(0x29, SmbMessageParser.MessageType.BYTE, "Component Delay");
-			rt.Add(0x2A, SmbMessageParser.MessageType.BYTE, "Component Brightness Control");
-			rt.Add(0x2B, SmbMessageParser.MessageType.BYTE, "Component Contrast Control");
-			rt.Add(0x2C, SmbMessageParser.MessageType.BYTE, "Component Saturation Control");
-			rt.Add(0x2D, SmbMessageParser.MessageType.BYTE, "Interrupt Mask 1");
-			rt.Add(0x2E, SmbMessageParser.MessageType.BYTE, "Interrupt Mask 2");
-			rt.Add(0x2F, SmbMessageParser.MessageType.BYTE, "Interrupt Mask 3");
-			rt.Add(0x30, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Cycles Per Field [7..0]");
-			rt.Add(0x31, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Cycles Per Field [15..8]");
-			rt.Add(0x32, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Cycles Per Field [17..16]");
-			rt.Add(0x34, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Nominal Increment [7..0]");
-			rt.Add(0x35, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Nominal Increment [15..8]");
-			rt.Add(0x36, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Nominal Increment [21..16]");
-			rt.Add(0x38, SmbMessageParser.MessageType.BYTE, "Clock Ratio AMXCLK To ASCLK");
-			rt.Add(0x39, SmbMessageParser.MessageType.BYTE, "Clock Ratio ASCLK To ALRCLK");
-			rt.Add(0x3A, SmbMessageParser.MessageType.BYTE, "Audio Clock Generator Basic Setup");
-			rt.Add(0x40, SmbMessageParser.MessageType.BYTE, "Slicer Control 1");
-			rt.Add(0x41, SmbMessageParser.MessageType.BYTE, "LCR2");
-			rt.Add(0x42, SmbMessageParser.MessageType.BYTE, "LCR3");
-			rt.Add(0x43, SmbMessageParser.MessageType.BYTE, "LCR4");
-			rt.Add(0x44, SmbMessageParser.MessageType.BYTE, "LCR5");
-			rt.Add(0x45, SmbMessageParser.MessageType.BYTE, "LCR6");
-			rt.Add(0x46, SmbMessageParser.MessageType.BYTE, "LCR7");
-			rt.Add(0x47, SmbMessageParser.MessageType.BYTE, "LCR8");
-			rt.Add(0x48, SmbMessageParser.MessageType.BYTE, "LCR9");
-			rt.Add(0x49, SmbMessageParser.MessageType.BYTE, "LCR10");
-			rt.Add(0x4A, SmbMessageParser.MessageType.BYTE, "LCR11");
-			rt.Add(0x4B, SmbMessageParser.MessageType.BYTE, "LCR12");
-			rt.Add(0x4C, SmbMessageParser.MessageType.BYTE, "LCR13");
-			rt.Add(0x4D, SmbMessageParser.MessageType.BYTE, "LCR14");
-			rt.Add(0x4E, SmbMessageParser.MessageType.BYTE, "LCR15");
-			rt.Add(0x4F, SmbMessageParser.MessageType.BYTE, "LCR16");
-			rt.Add(0x50, SmbMessageParser.MessageType.BYTE, "LCR17");
-			rt.Add(0x51, SmbMessageParser.MessageType.BYTE, "LCR18");
-			rt.Add(0x52, SmbMessageParser.MessageType.BYTE, "LCR19");
-			rt.Add(0x53, SmbMessageParser.MessageType.BYTE, "LCR20");
-			rt.Add(0x54, SmbMessageParser.MessageType.BYTE, "LCR21");
-			rt.Add(0x55, SmbMessageParser.MessageType.BYTE, "LCR22");
-			rt.Add(0x56, SmbMessageParser.MessageType.BYTE, "LCR23");
-			rt.Add(0x57, SmbMessageParser.MessageType.BYTE, "LCR24");
-			rt.Add(0x58, SmbMessageParser.MessageType.BYTE, "Programmable Framing Code");
-			rt.Add(0x59, SmbMessageParser.MessageType.BYTE, "Horizontal Offset For Slicer");
-			rt.Add(0x5A, SmbMessageParser.MessageType.BYTE, "Vertical Offset For Slicer");
-			rt.Add(0x5B, SmbMessageParser.MessageType.BYTE, "Field Offset And MSBs For Horizontal And Vertical Offset");
-			rt.Add(0x5D, SmbMessageParser.MessageType.BYTE, "Header And Data Identification (DID) Code Control");
-			rt.Add(0x5E, SmbMessageParser.MessageType.BYTE, "Sliced Data Identification (SDID) Code");
+			commands.Add(0x23, SmbMessageParser.MessageType.BYTE, "Analog Input Control 5");
+			commands.Add(0x24, SmbMessageParser.MessageType.BYTE, "Analog Input Control 6");
+			commands.Add(0x25, SmbMessageParser.MessageType.BYTE, "Analog Input Control 7");
+			commands.Add(0x29, SmbMessageParser.MessageType.BYTE, "Component Delay");
+			commands.Add(0x2A, SmbMessageParser.MessageType.BYTE, "Component Brightness Control");
+			commands.Add(0x2B, SmbMessageParser.MessageType.BYTE, "Component Contrast Control");
+			commands.Add(0x2C, SmbMessageParser.MessageType.BYTE, "Component Saturation Control");
+			commands.Add(0x2D, SmbMessageParser.MessageType.BYTE, "Interrupt Mask 1");
+			commands.Add(0x2E, SmbMessageParser.MessageType.BYTE, "Interrupt Mask 2");
+			commands.Add(0x2F, SmbMessageParser.MessageType.BYTE, "Interrupt Mask 3");
+			commands.Add(0x30, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Cycles Per Field [7..0]");
+			commands.Add(0x31, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Cycles Per Field [15..8]");
+			commands.Add(0x32, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Cycles Per Field [17..16]");
+			commands.Add(0x34, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Nominal Increment [7..0]");
+			commands.Add(0x35, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Nominal Increment [15..8]");
+			commands.Add(0x36, SmbMessageParser.MessageType.BYTE, "Audio Master Clock Nominal Increment [21..16]");
+			commands.Add(0x38, SmbMessageParser.MessageType.BYTE, "Clock Ratio AMXCLK To ASCLK");
+			commands.Add(0x39, SmbMessageParser.MessageType.BYTE, "Clock Ratio ASCLK To ALRCLK");
+			commands.Add(0x3A, SmbMessageParser.MessageType.BYTE, "Audio Clock Generator Basic Setup");
+			commands.Add(0x40, SmbMessageParser.MessageType.BYTE, "Slicer Control 1");
+			commands.Add(0x41, SmbMessageParser.MessageType.BYTE, "LCR2");
+			commands.Add(0x42, SmbMessageParser.MessageType.BYTE, "LCR3");
+			commands.Add(0x43, SmbMessageParser.MessageType.BYTE, "LCR4");
+			commands.Add(0x44, SmbMessageParser.MessageType.BYTE, "LCR5");
+			commands.Add(0x45, SmbMessageParser.MessageType.BYTE, "LCR6");
+			commands.Add(0x46, SmbMessageParser.MessageType.BYTE, "LCR7");
+			commands.Add(0x47, SmbMessageParser.MessageType.BYTE, "LCR8");
+			commands.Add(0x48, SmbMessageParser.MessageType.BYTE, "LCR9");
+			commands.Add(0x49, SmbMessageParser.MessageType.BYTE, "LCR10");
+			commands.Add(0x4A, SmbMessageParser.MessageType.BYTE, "LCR11");
+			commands.Add(0x4B, SmbMessageParser.MessageType.BYTE, "LCR12");
+			commands.Add(0x4C, SmbMessageParser.MessageType.BYTE, "LCR13");
+			commands.Add(0x4D, SmbMessageParser.MessageType.BYTE, "LCR14");
+			commands.Add(0x4E, SmbMessageParser.MessageType.BYTE, "LCR15");
+			commands.Add(0x4F, SmbMessageParser.MessageType.BYTE, "LCR16");
+			commands.Add(0x50, SmbMessageParser.MessageType.BYTE, "LCR17");
+			commands.Add(0x51, SmbMessageParser.MessageType.BYTE, "LCR18");
+			commands.Add(0x52, SmbMessageParser.MessageType.BYTE, "LCR19");
+			commands.Add(0x53, SmbMessageParser.MessageType.BYTE, "LCR20");
+			commands.Add(0x54, SmbMessageParser.MessageType.BYTE, "LCR21");
+			commands.Add(0x55, SmbMessageParser.MessageType.BYTE, "LCR22");
+			commands.Add(0x56, SmbMessageParser.MessageType.BYTE, "LCR23");
+			commands.Add(0x57, SmbMessageParser.MessageType.BYTE, "LCR24");
+			commands.Add(0x58, SmbMessageParser.MessageType.BYTE, "Programmable Framing Code");
+			commands.Add(0x59, SmbMessageParser.MessageType.BYTE, "Horizontal Offset For Slicer");
+			commands.Add(0x5A, SmbMessageParser.MessageType.BYTE, "Vertical Offset For Slicer");
+			commands.Add(0x5B, SmbMessageParser.MessageType.BYTE, "Field Offset And MSBs For Horizontal And Vertical Offset");
+			commands.Add(0x5D, SmbMessageParser.MessageType.BYTE, "Header And Data Identification (DID) Code Control");
+			commands.Add(0x5E, SmbMessageParser.MessageType.BYTE, "Sliced Data Identification (SDID) Code");
 			// The three slicer status bytes (0x60 to 0x62) are also decoded as reads in
 			// InterpretData, so a change to this range must be mirrored there.
-			rt.Add(0x60, SmbMessageParser.MessageType.BYTE, "Slicer Status Byte 0");
-			rt.Add(0x61, SmbMessageParser.MessageType.BYTE, "Slicer Status Byte 1");
-			rt.Add(0x62, SmbMessageParser.MessageType.BYTE, "Slicer Status Byte 2");
-			rt.Add(0x80, SmbMessageParser.MessageType.BYTE, "Global Control 1");
-			rt.Add(0x83, SmbMessageParser.MessageType.BYTE, "X Port I/O Enable And Output Clock Phase Control");
-			rt.Add(0x84, SmbMessageParser.MessageType.BYTE, "I Port Signal Definitions");
-			rt.Add(0x85, SmbMessageParser.MessageType.BYTE, "I Port Signal Polarities");
-			rt.Add(0x86, SmbMessageParser.MessageType.BYTE, "I Port FIFO Flag Control And Arbitration");
-			rt.Add(0x87, SmbMessageParser.MessageType.BYTE, "I Port I/O Enable, Output Clock And Gated Clock Phase Control");
-			rt.Add(0x88, SmbMessageParser.MessageType.BYTE, "Power Save/ADC Port Control");
+			commands.Add(0x60, SmbMessageParser.MessageType.BYTE, "Slicer Status Byte 0");
+			commands.Add(0x61, SmbMessageParser.MessageType.BYTE, "Slicer Status Byte 1");
+			commands.Add(0x62, SmbMessageParser.MessageType.BYTE, "Slicer Status Byte 2");
+			commands.Add(0x80, SmbMessageParser.MessageType.BYTE, "Global Control 1");
+			commands.Add(0x83, SmbMessageParser.MessageType.BYTE, "X Port I/O Enable And Output Clock Phase Control");
+			commands.Add(0x84, SmbMessageParser.MessageType.BYTE, "I Port Signal Definitions");
+			commands.Add(0x85, SmbMessageParser.MessageType.BYTE, "I Port Signal Polarities");
+			commands.Add(0x86, SmbMessageParser.MessageType.BYTE, "I Port FIFO Flag Control And Arbitration");
+			commands.Add(0x87, SmbMessageParser.MessageType.BYTE, "I Port I/O Enable, Output Clock And Gated Clock Phase Control");
+			commands.Add(0x88, SmbMessageParser.MessageType.BYTE, "Power Save/ADC Port Control");
 
-			rt.Add(0x8F, SmbMessageParser.MessageType.BYTE, "Status Information Scaler Part");
+			commands.Add(0x8F, SmbMessageParser.MessageType.BYTE, "Status Information Scaler Part");
 			// 0x90 to 0xBF and 0xC0 to 0xEF carry the same names at a fixed offset of 0x30. For
 			// example, 0x94 and 0xC4 are both "Horizontal Input Window Start (LSB)". An edit to
 			// one block usually needs the same edit in the other.
-			rt.Add(0x90, SmbMessageParser.MessageType.BYTE, "Task Handling Control");
-			rt.Add(0x91, SmbMessageParser.MessageType.BYTE, "X Port Formats And Configuration");
-			rt.Add(0x92, SmbMessageParser.MessageType.BYTE, "X Port Input Reference Signal Definition");
-			rt.Add(0x93, SmbMessageParser.MessageType.BYTE, "I Port Output Formats And Configuration");
-			rt.Add(0x94, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (LSB)");
-			rt.Add(0x95, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (MSB)");
-			rt.Add(0x96, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (LSB)");
-			rt.Add(0x97, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (MSB)");
-			rt.Add(0x98, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (LSB)");
-			rt.Add(0x99, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (MSB)");
-			rt.Add(0x9A, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (LSB)");
-			rt.Add(0x9B, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (MSB)");
-			rt.Add(0x9C, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (LSB)");
-			rt.Add(0x9D, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (MSB)");
-			rt.Add(0x9E, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (LSB)");
-			rt.Add(0x9F, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (MSB)");
-			rt.Add(0xA0, SmbMessageParser.MessageType.BYTE, "Horizontal Prescaling");
-			rt.Add(0xA1, SmbMessageParser.MessageType.BYTE, "Accumulation Length");
-			rt.Add(0xA2, SmbMessageParser.MessageType.BYTE, "Prescaler DC Gain And FIR Prefilter Control");
-			rt.Add(0xA4, SmbMessageParser.MessageType.BYTE, "Luminance Brightness Control");
-			rt.Add(0xA5, SmbMessageParser.MessageType.BYTE, "Luminance Contrast Control");
-			rt.Add(0xA6, SmbMessageParser.MessageType.BYTE, "Chrominance Saturation Control");
-			rt.Add(0xA8, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (LSB)");
-			rt.Add(0xA9, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (MSB)");
-			rt.Add(0xAA, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Phase Offset");
-			rt.Add(0xAC, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (LSB)");
-			rt.Add(0xAD, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (MSB)");
-			rt.Add(0xAE, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Phase Offset");
-			rt.Add(0xB0, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (LSB)");
-			rt.Add(0xB1, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (MSB)");
-			rt.Add(0xB2, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (LSB)");
-			rt.Add(0xB3, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (MSB)");
-			rt.Add(0xB4, SmbMessageParser.MessageType.BYTE, "Vertical Scaling Mode Control");
-			rt.Add(0xB8, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '00'");
-			rt.Add(0xB9, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '01'");
-			rt.Add(0xBA, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '10'");
-			rt.Add(0xBB, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '11'");
-			rt.Add(0xBC, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '00'");
-			rt.Add(0xBD, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '01'");
-			rt.Add(0xBE, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '10'");
-			rt.Add(0xBF, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '11'");
+			commands.Add(0x90, SmbMessageParser.MessageType.BYTE, "Task Handling Control");
+			commands.Add(0x91, SmbMessageParser.MessageType.BYTE, "X Port Formats And Configuration");
+			commands.Add(0x92, SmbMessageParser.MessageType.BYTE, "X Port Input Reference Signal Definition");
+			commands.Add(0x93, SmbMessageParser.MessageType.BYTE, "I Port Output Formats And Configuration");
+			commands.Add(0x94, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (LSB)");
+			commands.Add(0x95, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (MSB)");
+			commands.Add(0x96, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (LSB)");
+			commands.Add(0x97, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (MSB)");
+			commands.Add(0x98, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (LSB)");
+			commands.Add(0x99, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (MSB)");
+			commands.Add(0x9A, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (LSB)");
+			commands.Add(0x9B, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (MSB)");
+			commands.Add(0x9C, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (LSB)");
+			commands.Add(0x9D, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (MSB)");
+			commands.Add(0x9E, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (LSB)");
+			commands.Add(0x9F, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (MSB)");
+			commands.Add(0xA0, SmbMessageParser.MessageType.BYTE, "Horizontal Prescaling");
+			commands.Add(0xA1, SmbMessageParser.MessageType.BYTE, "Accumulation Length");
+			commands.Add(0xA2, SmbMessageParser.MessageType.BYTE, "Prescaler DC Gain And FIR Prefilter Control");
+			commands.Add(0xA4, SmbMessageParser.MessageType.BYTE, "Luminance Brightness Control");
+			commands.Add(0xA5, SmbMessageParser.MessageType.BYTE, "Luminance Contrast Control");
+			commands.Add(0xA6, SmbMessageParser.MessageType.BYTE, "Chrominance Saturation Control");
+			commands.Add(0xA8, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (LSB)");
+			commands.Add(0xA9, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (MSB)");
+			commands.Add(0xAA, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Phase Offset");
+			commands.Add(0xAC, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (LSB)");
+			commands.Add(0xAD, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (MSB)");
+			commands.Add(0xAE, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Phase Offset");
+			commands.Add(0xB0, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (LSB)");
+			commands.Add(0xB1, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (MSB)");
+			commands.Add(0xB2, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (LSB)");
+			commands.Add(0xB3, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (MSB)");
+			commands.Add(0xB4, SmbMessageParser.MessageType.BYTE, "Vertical Scaling Mode Control");
+			commands.Add(0xB8, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '00'");
+			commands.Add(0xB9, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '01'");
+			commands.Add(0xBA, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '10'");
+			commands.Add(0xBB, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '11'");
+			commands.Add(0xBC, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '00'");
+			commands.Add(0xBD, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '01'");
+			commands.Add(0xBE, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '10'");
+			commands.Add(0xBF, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '11'");
 
 			// Second block, parallel to the one starting at 0x90; see the offset note there.
-			rt.Add(0xC0, SmbMessageParser.MessageType.BYTE, "Task Handling Control");
-			rt.Add(0xC1, SmbMessageParser.MessageType.BYTE, "X Port Formats And Configuration");
-			rt.Add(0xC2, SmbMessageParser.MessageType.BYTE, "Input Reference Signal Definition");
-			rt.Add(0xC3, SmbMessageParser.MessageType.BYTE, "I Port Formats And Configuration");
-			rt.Add(0xC4, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (LSB)");
-			rt.Add(0xC5, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (MSB)");
-			rt.Add(0xC6, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (LSB)");
-			rt.Add(0xC7, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (MSB)");
-			rt.Add(0xC8, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (LSB)");
-			rt.Add(0xC9, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (MSB)");
-			rt.Add(0xCA, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (LSB)");
-			rt.Add(0xCB, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (MSB)");
-			rt.Add(0xCC, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (LSB)");
-			rt.Add(0xCD, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (MSB)");
-			rt.Add(0xCE, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (LSB)");
-			rt.Add(0xCF, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (MSB)");
-			rt.Add(0xD0, SmbMessageParser.MessageType.BYTE, "Horizontal Prescaling");
-			rt.Add(0xD1, SmbMessageParser.MessageType.BYTE, "Accumulation Length");
-			rt.Add(0xD2, SmbMessageParser.MessageType.BYTE, "Prescaler DC Gain And FIR Prefilter Control");
-			rt.Add(0xD4, SmbMessageParser.MessageType.BYTE, "Luminance Brightness Control");
-			rt.Add(0xD5, SmbMessageParser.MessageType.BYTE, "Luminance Contrast Control");
-			rt.Add(0xD6, SmbMessageParser.MessageType.BYTE, "Chrominance Saturation Control");
-			rt.Add(0xD8, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (LSB)");
-			rt.Add(0xD9, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (MSB)");
-			rt.Add(0xDA, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Phase Offset");
-			rt.Add(0xDC, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (LSB)");
-			rt.Add(0xDD, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (MSB)");
-			rt.Add(0xDE, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Phase Offset");
-			rt.Add(0xE0, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (LSB)");
-			rt.Add(0xE1, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (MSB)");
-			rt.Add(0xE2, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (LSB)");
-			rt.Add(0xE3, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (MSB)");
-			rt.Add(0xE4, SmbMessageParser.MessageType.BYTE, "Vertical Scaling Mode Control");
-			rt.Add(0xE8, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '00'");
-			rt.Add(0xE9, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '01'");
-			rt.Add(0xEA, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '10'");
-			rt.Add(0xEB, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '11'");
-			rt.Add(0xEC, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '00'");
-			rt.Add(0xED, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '01'");
-			rt.Add(0xEE, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '10'");
-			rt.Add(0xEF, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '11'");
+			commands.Add(0xC0, SmbMessageParser.MessageType.BYTE, "Task Handling Control");
+			commands.Add(0xC1, SmbMessageParser.MessageType.BYTE, "X Port Formats And Configuration");
+			commands.Add(0xC2, SmbMessageParser.MessageType.BYTE, "Input Reference Signal Definition");
+			commands.Add(0xC3, SmbMessageParser.MessageType.BYTE, "I Port Formats And Configuration");
+			commands.Add(0xC4, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (LSB)");
+			commands.Add(0xC5, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Start (MSB)");
+			commands.Add(0xC6, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (LSB)");
+			commands.Add(0xC7, SmbMessageParser.MessageType.BYTE, "Horizontal Input Window Length (MSB)");
+			commands.Add(0xC8, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (LSB)");
+			commands.Add(0xC9, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Start (MSB)");
+			commands.Add(0xCA, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (LSB)");
+			commands.Add(0xCB, SmbMessageParser.MessageType.BYTE, "Vertical Input Window Length (MSB)");
+			commands.Add(0xCC, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (LSB)");
+			commands.Add(0xCD, SmbMessageParser.MessageType.BYTE, "Horizontal Output Window Length (MSB)");
+			commands.Add(0xCE, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (LSB)");
+			commands.Add(0xCF, SmbMessageParser.MessageType.BYTE, "Vertical Output Window Length (MSB)");
+			commands.Add(0xD0, SmbMessageParser.MessageType.BYTE, "Horizontal Prescaling");
+			commands.Add(0xD1, SmbMessageParser.MessageType.BYTE, "Accumulation Length");
+			commands.Add(0xD2, SmbMessageParser.MessageType.BYTE, "Prescaler DC Gain And FIR Prefilter Control");
+			commands.Add(0xD4, SmbMessageParser.MessageType.BYTE, "Luminance Brightness Control");
+			commands.Add(0xD5, SmbMessageParser.MessageType.BYTE, "Luminance Contrast Control");
+			commands.Add(0xD6, SmbMessageParser.MessageType.BYTE, "Chrominance Saturation Control");
+			commands.Add(0xD8, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (LSB)");
+			commands.Add(0xD9, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Scaling Increment (MSB)");
+			commands.Add(0xDA, SmbMessageParser.MessageType.BYTE, "Horizontal Luminance Phase Offset");
+			commands.Add(0xDC, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (LSB)");
+			commands.Add(0xDD, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Scaling Increment (MSB)");
+			commands.Add(0xDE, SmbMessageParser.MessageType.BYTE, "Horizontal Chrominance Phase Offset");
+			commands.Add(0xE0, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (LSB)");
+			commands.Add(0xE1, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Scaling Increment (MSB)");
+			commands.Add(0xE2, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (LSB)");
+			commands.Add(0xE3, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Scaling Increment (MSB)");
+			commands.Add(0xE4, SmbMessageParser.MessageType.BYTE, "Vertical Scaling Mode Control");
+			commands.Add(0xE8, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '00'");
+			commands.Add(0xE9, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '01'");
+			commands.Add(0xEA, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '10'");
+			commands.Add(0xEB, SmbMessageParser.MessageType.BYTE, "Vertical Chrominance Phase Offset '11'");
+			commands.Add(0xEC, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '00'");
+			commands.Add(0xED, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '01'");
+			commands.Add(0xEE, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '10'");
+			commands.Add(0xEF, SmbMessageParser.MessageType.BYTE, "Vertical Luminance Phase Offset '11'");
 
-			return rt;
+			return commands;
 		}
 
 		/// <summary>
