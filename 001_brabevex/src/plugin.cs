@@ -545,15 +545,15 @@ public sealed class PlugIn : PlugInInterface
                 return;
             }
 
-            List<byte> adata = new List<byte>();
+            List<byte> block = new List<byte>();
 
             // Skips the leading offset byte. Payload bytes 1..128 become block bytes 0..127, and
             // any extra bytes beyond 129 are ignored.
             for(int i = 0; i < 128; ++i) {
-                adata.Add( data.data[i + 1] );
+                block.Add( data.data[i + 1] );
             }
 
-            m_vesa_data = new brabevex.I2cStudio.VesaData(adata);
+            m_vesa_data = new brabevex.I2cStudio.VesaData(block);
 
             Parse();
         }
@@ -580,13 +580,13 @@ public sealed class PlugIn : PlugInInterface
         }
         m_addr_pnt_valid = false;
 
-        List<byte> adata = new List<byte>();
+        List<byte> block = new List<byte>();
 
         for(int i = 0; i < 128; ++i) {
-            adata.Add( data.data[i] );
+            block.Add( data.data[i] );
         }
 
-        m_vesa_data = new brabevex.I2cStudio.VesaData(adata);
+        m_vesa_data = new brabevex.I2cStudio.VesaData(block);
 
         Parse();
     }

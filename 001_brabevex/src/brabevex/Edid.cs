@@ -260,40 +260,40 @@ namespace brabevex
 		
 		   private void ParseMonitorDetailsString(int i)
 		   {
-			MonitorDetailsStringData momod = ParsedEedid.MonitorDetailsString[i];
-			if (momod.FieldUsed == false) return;
+			MonitorDetailsStringData details = ParsedEedid.MonitorDetailsString[i];
+			if (details.FieldUsed == false) return;
 			// Only these three string kinds are printed. Any other DataType gives no output, not
 			// even a heading.
-			switch(momod.DataType)
+			switch(details.DataType)
 			{
-				case MonitorDetailsStringData.DataTypeEnum.SERIAL_NUMBER: DrawCategory("\nSerial Number "+ i.ToString()); DrawEntry( "Serial Number", momod.Data);; break;
-				case MonitorDetailsStringData.DataTypeEnum.ASCII_STRING: DrawCategory("\nASCII String "+ i.ToString()); DrawEntry("ASCII String", momod.Data); break;
-				case MonitorDetailsStringData.DataTypeEnum.NAME: DrawCategory("\nName "+ i.ToString());  DrawEntry("Name", momod.Data); break;
+				case MonitorDetailsStringData.DataTypeEnum.SERIAL_NUMBER: DrawCategory("\nSerial Number "+ i.ToString()); DrawEntry( "Serial Number", details.Data);; break;
+				case MonitorDetailsStringData.DataTypeEnum.ASCII_STRING: DrawCategory("\nASCII String "+ i.ToString()); DrawEntry("ASCII String", details.Data); break;
+				case MonitorDetailsStringData.DataTypeEnum.NAME: DrawCategory("\nName "+ i.ToString());  DrawEntry("Name", details.Data); break;
 				
 			}			
 		   }
 		
 		   private void ParseMonitorRangeLimits(int i)
 		   {
-			MonitorRangeLimitsData morl = ParsedEedid.MonitorRangeLimits[i];
-			if (morl.FieldUsed == false) return;
+			MonitorRangeLimitsData limits = ParsedEedid.MonitorRangeLimits[i];
+			if (limits.FieldUsed == false) return;
 		
 			DrawCategory("\nMonitor Range Limits "+ i.ToString());
 		
-			DrawEntry( "Minimum Vertical Rate", morl.MinimumVerticalRate.ToString(), "Hz" );
-			DrawEntry("Maximum Vertical Rate", morl.MaximumVerticalRate.ToString(), "Hz");
-			DrawEntry("Minimum Horizontal Rate", morl.MinimumHorizontalRate.ToString(), "kHz");
-			DrawEntry("Maximum Horizontal Rate", morl.MaximumHorizontalRate.ToString(), "kHz");
-			DrawEntry("Maximum Pixel Clock", morl.MaximumPixelClock.ToString(), "MHz");
+			DrawEntry( "Minimum Vertical Rate", limits.MinimumVerticalRate.ToString(), "Hz" );
+			DrawEntry("Maximum Vertical Rate", limits.MaximumVerticalRate.ToString(), "Hz");
+			DrawEntry("Minimum Horizontal Rate", limits.MinimumHorizontalRate.ToString(), "kHz");
+			DrawEntry("Maximum Horizontal Rate", limits.MaximumHorizontalRate.ToString(), "kHz");
+			DrawEntry("Maximum Pixel Clock", limits.MaximumPixelClock.ToString(), "MHz");
 		
 			// The secondary curve values are printed only when SecondaryGTF is set.
-			if (morl.SecondaryGTF == true)
+			if (limits.SecondaryGTF == true)
 			{
-				DrawEntry("STF Frequency", morl.StartFrequency.ToString());
-				DrawEntry("STF C", morl.C.ToString());
-				DrawEntry("STF M", morl.M.ToString());
-				DrawEntry("STF K", morl.K.ToString());
-				DrawEntry("STF J", morl.J.ToString());
+				DrawEntry("STF Frequency", limits.StartFrequency.ToString());
+				DrawEntry("STF C", limits.C.ToString());
+				DrawEntry("STF M", limits.M.ToString());
+				DrawEntry("STF K", limits.K.ToString());
+				DrawEntry("STF J", limits.J.ToString());
 			}
 		   }
 		
