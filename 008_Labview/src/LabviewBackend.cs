@@ -379,8 +379,7 @@ internal sealed class LabviewBackend
             {
                 // Calculate time after which the transfer should time out
 
-                System.DateTime local_time = System.DateTime.Now;
-                timeout_time = local_time.AddMilliseconds(timeout);
+                timeout_time = System.DateTime.Now.AddMilliseconds(timeout);
             }
 
             else
@@ -515,7 +514,7 @@ internal sealed class LabviewBackend
         get
         {
 
-            int i, j, k, pos;
+            int i, new_entries, k, pos;
             string[,] trace_data;
 
             
@@ -527,9 +526,9 @@ internal sealed class LabviewBackend
                 m_board.Tracer.ReceiveMessages();
 
                 pos = m_tracer_pos;
-                // j counts trace entries not yet returned. With m_tracer_pos = 5 and 8 entries in
-                // the list, j = 3 and entries 5, 6 and 7 are candidates.
-                j = m_dorlenex_trace_value_list.Count - pos;
+                // new_entries counts trace entries not yet returned. With m_tracer_pos = 5 and 8
+                // entries in the list, new_entries = 3 and entries 5, 6 and 7 are candidates.
+                new_entries = m_dorlenex_trace_value_list.Count - pos;
 
 
                 // Now determine the required number of rows (lines) for the trace view
@@ -540,30 +539,30 @@ internal sealed class LabviewBackend
                 for (int l = pos; l < m_dorlenex_trace_value_list.Count; l++)
                     number_of_rows += m_dorlenex_trace_formatter.GetRawMsg(l).Count;
 
-                if (j == 0)
+                if (new_entries == 0)
                     return new string[0, 0];
 
 
                 // Check whether last message is already completed
-                List<DorlenexTraceFormatter.RawSubMessageBase> last_msg = m_dorlenex_trace_formatter.GetRawMsg(m_tracer_pos + (j - 1));
+                List<DorlenexTraceFormatter.RawSubMessageBase> last_msg = m_dorlenex_trace_formatter.GetRawMsg(m_tracer_pos + (new_entries - 1));
 
                 // The last raw sub-message of the newest trace entry decides whether it is
                 // finished; an entry whose last part is a plain sub-message without "P" in its
                 // start/stop field has no stop condition yet, so it is held back and picked up by
                 // a later call once it completes. An error sub-message as the last part does not
                 // hold the entry back.
-                DorlenexTraceFormatter.RawSubMessage temp_msg = last_msg[last_msg.Count - 1] as DorlenexTraceFormatter.RawSubMessage;
-                if (temp_msg != null && !temp_msg.start_stop.Contains("P"))
+                DorlenexTraceFormatter.RawSubMessage last_sub_msg = last_msg[last_msg.Count - 1] as DorlenexTraceFormatter.RawSubMessage;
+                if (last_sub_msg != null && !last_sub_msg.start_stop.Contains("P"))
                 {
-                    --j;
-                    // Row count must shrink together with j, otherwise the matrix would keep empty
-                    // trailing rows for the held-back entry.
+                    --new_entries;
+                    // Row count must shrink together with new_entries, otherwise the matrix would keep
+                    // empty trailing rows for the held-back entry.
                     number_of_rows -= last_msg.Count;
                 }
 
 
                 // Abort if no new messages have been added
-                if (j == 0)
+                if (new_entries == 0)
                     return new string[0, 0];
                 
                 
@@ -573,7 +572,7 @@ internal sealed class LabviewBackend
                 
                 // Loop through the messages and collect them in the strings
                 int current_result_row = 0;
-                for (i = m_tracer_pos; i < m_tracer_pos + j; ++i)
+                for (i = m_tracer_pos; i < m_tracer_pos + new_entries; ++i)
                 {
                     List<DorlenexTraceFormatter.RawSubMessageBase> raw_msgs = m_dorlenex_trace_formatter.GetRawMsg(i);
 
@@ -625,7 +624,7 @@ internal sealed class LabviewBackend
 
                 // Only the entries actually returned are consumed, so a held-back incomplete entry
                 // is returned again in full on the next read.
-                m_tracer_pos += j;
+                m_tracer_pos += new_entries;
 
                 return trace_data;
             }
@@ -727,7 +726,7 @@ internal sealed class LabviewBackend
 
         {
 
-            return (int)(m_board.LowLevelThreshold);
+            return m_board.LowLevelThreshold;
 
         }
 
@@ -768,7 +767,7 @@ internal sealed class LabviewBackend
 
         {
 
-            return (int)(m_board.HighLevelThreshold);
+            return m_board.HighLevelThreshold;
 
         }
 
@@ -807,7 +806,7 @@ internal sealed class LabviewBackend
 
         {
 
-            return (int)(m_board.I2cVccSupply);
+            return m_board.I2cVccSupply;
 
         }
 

@@ -28,9 +28,8 @@ public class Labview
         m_labview = new LabviewBackend();
         m_event_request = new AutoResetEvent(false);
         m_event_finished = new AutoResetEvent(false);
-        Thread t = new Thread(LabviewThreadMain);
-        m_thread = t;
-        t.Name = "I2C.Labview Backend";
+        m_thread = new Thread(LabviewThreadMain);
+        m_thread.Name = "I2C.Labview Backend";
         m_thread.IsBackground = true;
         m_thread.Start();
     }
@@ -331,10 +330,10 @@ public class Labview
         finally
         {
             // A local copy is taken so Close is called on the instance that was checked for null.
-            LabviewBackend l = m_labview;
-            if (l != null)
+            LabviewBackend backend = m_labview;
+            if (backend != null)
             {
-                l.Close();
+                backend.Close();
                 m_labview = null;
             }
             // A null thread marks the bridge as closed for ExecuteTask.
