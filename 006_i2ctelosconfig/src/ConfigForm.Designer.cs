@@ -335,7 +335,8 @@ namespace i2ctelos_config
         private System.Windows.Forms.Button m_button_reset;
         private System.Windows.Forms.GroupBox m_master_config_group_box;
         /// <summary>
-        /// ConfigApplication.cs relies on item 0 being "Full Speed" and item 1 "Full/High Speed".
+        /// FromRegistry, ToRegistry and FillHighSpeedEnabledComboBox rely on item 0 being "Full Speed"
+        /// and item 1 "Full/High Speed".
         /// </summary>
         private System.Windows.Forms.ComboBox m_highspeed;
         private System.Windows.Forms.Label m_highspeed_label;
