@@ -162,7 +162,7 @@ namespace brabevex.I2cStudio
             {
                 lock (m_lockAdcList)
                 {
-                    return (int)m_adcArray.Count;
+                    return m_adcArray.Count;
                 }
             }
         }
@@ -174,7 +174,7 @@ namespace brabevex.I2cStudio
                 lock (m_lockAdcList)
                 {
                     // This gives -1 when the list is empty.
-                    return (int)m_adcArray.Count - 1;
+                    return m_adcArray.Count - 1;
                 }
             }
         }

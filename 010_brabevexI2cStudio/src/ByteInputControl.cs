@@ -441,7 +441,7 @@ namespace brabevex.I2cStudio
                     temp_str = temp_str.PadLeft(m_txt_byte.MaxLength, '0');
                     try
                     {
-                        m_byte = (Byte)Convert.ToByte(temp_str, 2);
+                        m_byte = Convert.ToByte(temp_str, 2);
                     }
                     catch (System.FormatException)
                     {
@@ -575,7 +575,7 @@ namespace brabevex.I2cStudio
                     temp_str = temp_str.PadLeft(m_txt_byte.MaxLength, '0');
                     try
                     {
-                        m_temp_byte = (Byte)Convert.ToByte(temp_str, 2);
+                        m_temp_byte = Convert.ToByte(temp_str, 2);
                     }
                     catch (System.FormatException)
                     {

@@ -257,7 +257,7 @@ namespace brabevex.I2cStudio
 					// Starts at mask 0x01 because the list index equals the bit number.
 					for(int i = 0; i < 8; i++)
 					{
-						bit_cntrl = (BitControl)m_bit_control_list[i];
+						bit_cntrl = m_bit_control_list[i];
 						if((m_dont_care_mask & mask) == 0)
 						{
 							bit_cntrl.Status = BitState.DONTCARE;
@@ -386,21 +386,21 @@ namespace brabevex.I2cStudio
 		{
 			switch(chr)
 			{
-			case (char)'A':
-			case (char)'B':
-			case (char)'C':
-			case (char)'D':
-			case (char)'E':
-			case (char)'F':
-			case (char)'a':
-			case (char)'b':
-			case (char)'c':
-			case (char)'d':
-			case (char)'e':
-			case (char)'f':
+			case 'A':
+			case 'B':
+			case 'C':
+			case 'D':
+			case 'E':
+			case 'F':
+			case 'a':
+			case 'b':
+			case 'c':
+			case 'd':
+			case 'e':
+			case 'f':
 				return false;
-			case (char)'X':
-			case (char)'x':
+			case 'X':
+			case 'x':
 				// Entering X is allowed only when don't-care editing is enabled.
 				if(m_dont_care)
 				{

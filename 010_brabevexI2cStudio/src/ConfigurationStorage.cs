@@ -92,7 +92,7 @@ namespace brabevex.I2cStudio
                     if (loaded != null) {
                         // A duplicate name makes Add throw ArgumentException, and the entries
                         // added before it are kept.
-                        m_values.Add((string)loaded,m_loaded_values[loc]);
+                        m_values.Add(loaded,m_loaded_values[loc]);
                     }
                 }
             }

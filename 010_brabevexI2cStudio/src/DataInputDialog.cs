@@ -555,8 +555,8 @@ namespace brabevex.I2cStudio
 					m_dont_care_mask_ushort = (ushort) dont_care_mask;
 					break;
 				default:
-					m_data_uint = (uint) data_value;
-					m_dont_care_mask_uint = (uint) dont_care_mask;
+					m_data_uint = data_value;
+					m_dont_care_mask_uint = dont_care_mask;
 					break;
 			}
 		}
