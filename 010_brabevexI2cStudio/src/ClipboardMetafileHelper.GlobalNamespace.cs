@@ -23,7 +23,7 @@ public class ClipboardMetafileHelper
                 {
                     if (Win32.EmptyClipboard())
                     {
-                        IntPtr hRes = Win32.SetClipboardData(14 /*CF_ENHMETAFILE*/, hEMF2);
+                        IntPtr hRes = Win32.SetClipboardData(Win32.CF_ENHMETAFILE, hEMF2);
                         bResult = hRes.Equals(hEMF2);
                     }
                     Win32.CloseClipboard();
