@@ -344,8 +344,8 @@ namespace brabevex.I2cStudio
             // and the inner loop stops there.
             bool first_scheduler_entry= true;
             Board board = null;
-            string str1 = "";
-            string str0 = "";
+            string scheduler_info = "";
+            string schedulers_info = "";
             string sch_adr = "";
             string sch_dns = "";
 
@@ -373,15 +373,15 @@ namespace brabevex.I2cStudio
                             
 							if (SchedulerList[i].status != "OK" ) 
                             {
-								str1 = "\r\n   Currently not available.";
+								scheduler_info = "\r\n   Currently not available.";
 							}
 							else
 							{
-								str1 = "";
+								scheduler_info = "";
 								if ( board.SchedulerIpAddress == ListOfBoards[k].ip_address )
 								{
 									if (sch_adr != LOCAL_HOST)
-										str1 = "\r\n   Host: " + sch_dns + " (" + sch_adr + "/" + sch_port + ")\r\n";
+										scheduler_info = "\r\n   Host: " + sch_dns + " (" + sch_adr + "/" + sch_port + ")\r\n";
 									// RequiredServiceContract is a month count added to the
 									// registration start date. AddMonths clamps to the month's
 									// last day, so a start on the 31st plus one month can land on
@@ -391,7 +391,7 @@ namespace brabevex.I2cStudio
                                         + "." + dt.Month.ToString().PadLeft(2, '0')
                                         + "." + dt.Year.ToString().PadLeft(4,'0');
 									
-									str1 = str1 + "   Version: "
+									scheduler_info = scheduler_info + "   Version: "
 										+ System.Convert.ToString(board.SchedulerVersion.major,10) + "."
 										+ System.Convert.ToString(board.SchedulerVersion.minor,10) + "."
 										+ System.Convert.ToString(board.SchedulerVersion.build,10)+"\r\n"
@@ -399,11 +399,11 @@ namespace brabevex.I2cStudio
 									// The newline separates schedulers. The last one gets none,
 									// and the "\r\n" appended on return ends the section.
 									if ( i < ( SchedulerList.Count-1 ) ) 
-										str1 = str1 + "\r\n";
+										scheduler_info = scheduler_info + "\r\n";
 								}
 								if ( first_scheduler_entry )
 								{
-									str0 = str0 + str1;
+									schedulers_info = schedulers_info + scheduler_info;
 									first_scheduler_entry=false;
 									break;
 								}
@@ -418,7 +418,7 @@ namespace brabevex.I2cStudio
 						board = null;
 					}
 				}
-				return "Scheduler Information:\r\n" + str0 + "\r\n";
+				return "Scheduler Information:\r\n" + schedulers_info + "\r\n";
 			}
 			catch ( Exception )
 			{
