@@ -654,9 +654,9 @@ namespace brabevex.I2cStudio
 
             List<TimeItem> lstTimeItem = new List<TimeItem>();
 
-            BigInteger width_to_tomato = new BigInteger(image_width);
+            BigInteger image_width_bi = new BigInteger(image_width);
             // Number of timestamps spanned by the full image width.
-            ulong full_difference_ts = m_convertor.Coord2TimeStamp(width_to_tomato);
+            ulong full_difference_ts = m_convertor.Coord2TimeStamp(image_width_bi);
 
             // Number of label slots of NewModeTimeIntervall pixels, with integer division. For
             // example, 730 / 50 = 14. The interval must be positive.
