@@ -367,7 +367,7 @@ namespace brabevex.I2cStudio
             m_start_pos_list_box = f_total_bit_list - MAX_LIST_BOX;
             if (m_start_pos_list_box >= 0)
             {
-                m_index_list_box = 7;
+                m_index_list_box = MAX_LIST_BOX;
             }
             else
             {
