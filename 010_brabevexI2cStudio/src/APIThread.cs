@@ -3338,8 +3338,7 @@ namespace brabevex.I2cStudio
         private EExitState EstablishMasterSettings()
         {
             this.ControlStateOfStartStopButton(EStartStop.ACCESS_ACTIVE, this.AdcStateStartStop);
-            EExitState temp = this.BoardMasterAccessActive();
-            return temp;
+            return this.BoardMasterAccessActive();
         }
         //-----
         /// <summary>This method creates a dialog for every active method.</summary>

@@ -65,8 +65,7 @@ namespace brabevex.I2cStudio
                 s = draw.MeasureString(m_text,this.Font,new SizeF(),StringFormat.GenericDefault);
             }
             // The text size is truncated and padded by 6 pixels, so 33.7 x 13.2 becomes 39 x 19.
-            Size e = new Size((int)s.Width+6,(int)s.Height+6);
-            return e;
+            return new Size((int)s.Width+6,(int)s.Height+6);
         }
 
         public Size GetPreferredSize(int width,int height)

@@ -138,8 +138,7 @@ namespace brabevex.I2cStudio
             // GetHicon creates an unmanaged icon handle, and Icon.FromHandle does not take
             // ownership of it.
             Bitmap bitmap = new Bitmap(image);
-            Icon icon = Icon.FromHandle(bitmap.GetHicon());
-            return icon;
+            return Icon.FromHandle(bitmap.GetHicon());
         }
 
 
