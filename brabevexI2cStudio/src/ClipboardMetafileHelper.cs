@@ -1,36 +1,43 @@
 using System;
 using System.Drawing.Imaging;
-using brabevex.I2cStudio;
-
-public class ClipboardMetafileHelper
+namespace brabevex.I2cStudio
 {
-    /// <summary>
-    /// Returns true only when the clipboard takes the copied handle. The clipboard owns that copy
-    /// afterwards, so only the original handle is deleted here; mf cannot be used after
-    /// GetHenhmetafile.
-    /// </summary>
-    public static bool PutEnhMetafileOnClipboard(IntPtr hWnd, Metafile mf)
-    {
-        bool bResult = false;
-        IntPtr hEMF, hEMF2;
-        hEMF = mf.GetHenhmetafile(); // invalidates mf
-        if (!hEMF.Equals(new IntPtr(0)))
-        {
-            hEMF2 = Win32.CopyEnhMetaFile(hEMF, new IntPtr(0));
-            if (!hEMF2.Equals(new IntPtr(0)))
-            {
-                if (Win32.OpenClipboard(hWnd))
-                {
-                    if (Win32.EmptyClipboard())
-                    {
-                        IntPtr hRes = Win32.SetClipboardData(14 /*CF_ENHMETAFILE*/, hEMF2);
-                        bResult = hRes.Equals(hEMF2);
-                    }
-                    Win32.CloseClipboard();
-                }
-            }
-            Win32.DeleteEnhMetaFile(hEMF);
-        }
-        return bResult;
-    }
+	// class voor het schrijven van lijnen naar het clipboard
+	public class ClipboardMetafileHelper
+	{
+	        // put a metafile on the clipboard
+	        public static bool PutEnhMetafileOnClipboard(IntPtr hWnd, Metafile mf)
+	        {
+	                bool bResult = false;
+			
+	                IntPtr hEMF, hEMFClip;
+	                // After GetHenhmetafile the Metafile object can no longer be used, so the
+	                // caller must not draw or save mf afterwards.
+	                hEMF = mf.GetHenhmetafile(); // invalidates mf
+	                if(!hEMF.Equals(new IntPtr(0)))
+	                {
+				
+	                        // The clipboard takes ownership of the copy it is given, so the
+	                        // original handle can be deleted below either way.
+	                        hEMFClip = Win32.CopyEnhMetaFile(hEMF, new IntPtr(0));
+	                        if(!hEMFClip.Equals(new IntPtr(0)))
+	                        {
+	                                bool bOpened = Win32.OpenClipboard(hWnd);
+	                                if(bOpened && Win32.EmptyClipboard())
+	                                {
+	                                        IntPtr hRes = Win32.SetClipboardData((uint)Win32.CF_ENHMETAFILE, hEMFClip);
+	                                        // Success only if the clipboard accepted exactly this
+	                                        // handle.
+	                                        bResult = hRes.Equals(hEMFClip);
+	                                        Win32.CloseClipboard();
+	                                }
+	                                else if(bOpened)
+	                                        Win32.CloseClipboard();
+				}
+	                        Win32.DeleteEnhMetaFile(hEMF);
+	                }
+	                return bResult;
+	        }
+	}
+
 }
