@@ -63,14 +63,14 @@ namespace brabevex.I2cApi.DotNet
         /// </summary>
         private ArrayList ParseSources(ArrayList parsed_registers)
         {
-            ArrayList arrayList = new ArrayList();
+            ArrayList entries = new ArrayList();
             for (int i = 0; i < parsed_registers.Count; i++)
             {
                 DorlenexTraceRegisterData dorlenexTraceRegisterData = parsed_registers[i] as DorlenexTraceRegisterData;
 
                 if (dorlenexTraceRegisterData == null)
                 {
-                    arrayList.Add(parsed_registers[i]);
+                    entries.Add(parsed_registers[i]);
                     continue;
                 }
 
@@ -90,11 +90,11 @@ namespace brabevex.I2cApi.DotNet
                         type_add = (dorlenexDevice.types[typeString.allowed_ascii] as DorlenexDevice.Type);
                     }
 
-                    AddRegisterToSourcesList(arrayList, value, type, type_add, dorlenexTraceRegisterData);
+                    AddRegisterToSourcesList(entries, value, type, type_add, dorlenexTraceRegisterData);
                 }
             }
 
-            return arrayList;
+            return entries;
         }
 
         /// <summary>
@@ -106,39 +106,39 @@ namespace brabevex.I2cApi.DotNet
         /// </summary>
         private void AddRegisterToSourcesList(ArrayList sources, DorlenexDevice.Value value, DorlenexDevice.Type type, DorlenexDevice.Type type_add, DorlenexTraceRegisterData reg)
         {
-            Sources sources2 = null;
-            int num = sources.Count - 1;
+            Sources group = null;
+            int index = sources.Count - 1;
 
-            while (num >= 0)
+            while (index >= 0)
             {
-                sources2 = (sources[num] as Sources);
+                group = (sources[index] as Sources);
 
-                if (sources2 == null)
+                if (group == null)
                 {
                     break;
                 }
 
-                if (sources2.value == value)
+                if (group.value == value)
                 {
-                    DorlenexTraceRegisterData dorlenexTraceRegisterData = sources2.registers[0] as DorlenexTraceRegisterData;
+                    DorlenexTraceRegisterData first = group.registers[0] as DorlenexTraceRegisterData;
 
                     // A value with a different address belongs to another device. The search keeps
                     // going past it.
-                    if (dorlenexTraceRegisterData.i2c_address.Equals(reg.i2c_address))
+                    if (first.i2c_address.Equals(reg.i2c_address))
                     {
-                        if (dorlenexTraceRegisterData.direction != reg.direction)
+                        if (first.direction != reg.direction)
                         {
-                            sources2 = null;
+                            group = null;
                         }
                         else
                         {
-                            for (int i = 0; i < sources2.registers.Count; i++)
+                            for (int i = 0; i < group.registers.Count; i++)
                             {
-                                DorlenexTraceRegisterData dorlenexTraceRegisterData3 = sources2.registers[i] as DorlenexTraceRegisterData;
+                                DorlenexTraceRegisterData member = group.registers[i] as DorlenexTraceRegisterData;
 
-                                if (dorlenexTraceRegisterData3.reg == reg.reg)
+                                if (member.reg == reg.reg)
                                 {
-                                    sources2 = null;
+                                    group = null;
                                     break;
                                 }
                             }
@@ -148,21 +148,21 @@ namespace brabevex.I2cApi.DotNet
                     }
                 }
 
-                num--;
+                index--;
             }
 
-            // num is -1 when the whole list was searched with no match; sources2 is null when a
+            // index is -1 when the whole list was searched with no match; group is null when a
             // match was rejected or an error entry stopped the search.
-            if (num == -1 || sources2 == null)
+            if (index == -1 || group == null)
             {
-                sources2 = new Sources();
-                sources2.value = value;
-                sources2.type = type;
-                sources2.type_add = type_add;
-                sources.Add(sources2);
+                group = new Sources();
+                group.value = value;
+                group.type = type;
+                group.type_add = type_add;
+                sources.Add(group);
             }
 
-            sources2.registers.Add(reg);
+            group.registers.Add(reg);
         }
 
         /// <summary>
@@ -172,19 +172,18 @@ namespace brabevex.I2cApi.DotNet
         /// </summary>
         private uint DecodeBcd(uint val)
         {
-            uint num = 0u;
-            uint num2 = 1u;
-            uint num3 = 0u;
+            uint result = 0u;
+            uint factor = 1u;
+            uint shift = 0u;
 
-            while (num3 < 32u)
+            while (shift < 32u)
             {
-                uint num4 = (val >> (int)num3 & 15u) * num2;
-                num += num4;
-                num2 *= 10u;
-                num3 += 4u;
+                result += (val >> (int)shift & 15u) * factor;
+                factor *= 10u;
+                shift += 4u;
             }
 
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -194,17 +193,16 @@ namespace brabevex.I2cApi.DotNet
         /// </summary>
         private unsafe string InterpretRegistersAsString(Sources sources, bool* data_complete, ArrayList involved_registers)
         {
-            uint num8 = 0u;
-            bool flag = true;
+            uint stop_bit = 0u;
             StringBuilder stringBuilder = new StringBuilder();
-            int num2 = 0;
-            byte b = 0;
-            // num3 is the index of the last bit in a character. A width of 7 gives 6, so seven
-            // bits are collected before the character is emitted.
-            int num3 = Math.Min(sources.value.element_width - 1, 7);
+            int bit_index = 0;
+            byte character = 0;
+            // last_bit_index is the index of the last bit in a character. A width of 7 gives 6, so
+            // seven bits are collected before the character is emitted.
+            int last_bit_index = Math.Min(sources.value.element_width - 1, 7);
             *data_complete = true;
-            bool flag2 = false;
-            DorlenexTraceRegisterData dorlenexTraceRegisterData = null;
+            bool terminated = false;
+            DorlenexTraceRegisterData reg_data = null;
 
             for (int i = 0; i < sources.value.sources.Count; i++)
             {
@@ -213,10 +211,10 @@ namespace brabevex.I2cApi.DotNet
 
                 for (j = 0; j < sources.registers.Count; j++)
                 {
-                    dorlenexTraceRegisterData = (sources.registers[j] as DorlenexTraceRegisterData);
+                    reg_data = (sources.registers[j] as DorlenexTraceRegisterData);
 
                     // The first register with a matching id is used.
-                    if (string.Compare(source.reg, dorlenexTraceRegisterData.reg_dorlenex.id) == 0)
+                    if (string.Compare(source.reg, reg_data.reg_dorlenex.id) == 0)
                     {
                         break;
                     }
@@ -228,59 +226,59 @@ namespace brabevex.I2cApi.DotNet
                     return "";
                 }
 
-                uint num4 = source.stop_byte;
+                uint stop_byte = source.stop_byte;
 
                 // Caps the stop byte at the register's real size. BYTE allows only byte 0, WORD
                 // allows 0..1, DWORD allows 0..3, and an SMB block allows as many bytes as were
                 // received.
-                switch (dorlenexTraceRegisterData.reg_dorlenex.format)
+                switch (reg_data.reg_dorlenex.format)
                 {
                     case DorlenexDevice.Register.Format.QUICK_CMD:
                     case DorlenexDevice.Register.Format.EMPTY:
                         continue;
                     case DorlenexDevice.Register.Format.BYTE:
-                        num4 = Math.Min(num4, 0u);
+                        stop_byte = Math.Min(stop_byte, 0u);
                         break;
                     case DorlenexDevice.Register.Format.WORD:
-                        num4 = Math.Min(num4, 1u);
+                        stop_byte = Math.Min(stop_byte, 1u);
                         break;
                     case DorlenexDevice.Register.Format.DWORD:
-                        num4 = Math.Min(num4, 3u);
+                        stop_byte = Math.Min(stop_byte, 3u);
                         break;
                     case DorlenexDevice.Register.Format.SMB_BLOCK:
-                        num4 = Math.Min(num4, (uint)(dorlenexTraceRegisterData.data.Count - 1));
+                        stop_byte = Math.Min(stop_byte, (uint)(reg_data.data.Count - 1));
                         break;
                 }
 
                 // Only the first byte starts at start_bit, and only the last byte ends at
                 // stop_bit. Bytes in between contribute all 8 bits.
-                for (uint num5 = source.start_byte; num5 <= num4; num5 += 1u)
+                for (uint byte_index = source.start_byte; byte_index <= stop_byte; byte_index += 1u)
                 {
-                    uint num7;
+                    uint start_bit;
 
-                    if (num5 > source.start_byte)
+                    if (byte_index > source.start_byte)
                     {
-                        num7 = 0u;
+                        start_bit = 0u;
                     }
                     else
                     {
-                        num7 = source.start_bit;
+                        start_bit = source.start_bit;
                     }
 
-                    if (num5 < num4)
+                    if (byte_index < stop_byte)
                     {
-                        num8 = 7u;
+                        stop_bit = 7u;
                     }
                     else
                     {
-                        num8 = Math.Min(source.stop_bit, 7u);
+                        stop_bit = Math.Min(source.stop_bit, 7u);
                     }
 
-                    byte b2;
+                    byte data_byte;
 
                     try
                     {
-                        b2 = dorlenexTraceRegisterData.data[(int)num5];
+                        data_byte = reg_data.data[(int)byte_index];
                     }
                     catch (ArgumentOutOfRangeException)
                     {
@@ -288,44 +286,43 @@ namespace brabevex.I2cApi.DotNet
                         return "";
                     }
 
-                    for (uint num9 = num7; num9 <= num8; num9 += 1u)
+                    for (uint bit = start_bit; bit <= stop_bit; bit += 1u)
                     {
                         // Bits fill each character from its least significant bit upward.
-                        b = (byte)(b | (b2 >> (int)num9 & 1) << num2);
+                        character = (byte)(character | (data_byte >> (int)bit & 1) << bit_index);
 
-                        if (num2 < num3)
+                        if (bit_index < last_bit_index)
                         {
-                            num2++;
+                            bit_index++;
                         }
                         else
                         {
-                            if (b == 0)
+                            if (character == 0)
                             {
-                                flag2 = true;
+                                terminated = true;
                                 break;
                             }
 
                             // The value's offset is subtracted from each character, wrapping
                             // within one byte.
-                            b = (byte)((uint)b - (uint)(byte)sources.value.offset);
-                            stringBuilder.Append(Convert.ToChar(b));
-                            num2 = 0;
-                            b = 0;
+                            character = (byte)(character - (byte)sources.value.offset);
+                            stringBuilder.Append(Convert.ToChar(character));
+                            bit_index = 0;
+                            character = 0;
                         }
                     }
 
-                    // flag is always true, so this breaks out of the byte loop once the terminator
-                    // is seen.
-                    if (flag2 == flag)
+                    // Breaks out of the byte loop once the terminator is seen.
+                    if (terminated)
                     {
                         break;
                     }
                 }
 
                 // The recorded range uses the stop bit of the last byte actually processed.
-                involved_registers.Add(InvolvedRegister(dorlenexTraceRegisterData.reg, source.start_byte, source.start_bit, num4, num8));
+                involved_registers.Add(InvolvedRegister(reg_data.reg, source.start_byte, source.start_bit, stop_byte, stop_bit));
 
-                if (flag2 == flag)
+                if (terminated)
                 {
                     break;
                 }
@@ -341,15 +338,14 @@ namespace brabevex.I2cApi.DotNet
         /// </summary>
         private unsafe ArrayListByte InterpretRegistersAsArray(Sources sources, bool* data_complete, ArrayList involved_registers)
         {
-            uint num8 = 0u;
-            bool flag = true;
-            ArrayListByte arrayListByte = new ArrayListByte();
-            DorlenexTraceRegisterData dorlenexTraceRegisterData = null;
-            int num2 = 0;
-            byte b = 0;
-            int num3 = Math.Min(sources.value.element_width - 1, 7);
+            uint stop_bit = 0u;
+            ArrayListByte elements = new ArrayListByte();
+            DorlenexTraceRegisterData reg_data = null;
+            int bit_index = 0;
+            byte element = 0;
+            int last_bit_index = Math.Min(sources.value.element_width - 1, 7);
             *data_complete = true;
-            bool flag2 = false;
+            bool out_of_data = false;
 
             for (int i = 0; i < sources.value.sources.Count; i++)
             {
@@ -358,8 +354,8 @@ namespace brabevex.I2cApi.DotNet
 
                 for (j = 0; j < sources.registers.Count; j++)
                 {
-                    dorlenexTraceRegisterData = (sources.registers[j] as DorlenexTraceRegisterData);
-                    if (string.Compare(source.reg, dorlenexTraceRegisterData.reg_dorlenex.id) == 0)
+                    reg_data = (sources.registers[j] as DorlenexTraceRegisterData);
+                    if (string.Compare(source.reg, reg_data.reg_dorlenex.id) == 0)
                     {
                         break;
                     }
@@ -371,92 +367,92 @@ namespace brabevex.I2cApi.DotNet
                     return null;
                 }
 
-                uint num4 = source.stop_byte;
-                switch (dorlenexTraceRegisterData.reg_dorlenex.format)
+                uint stop_byte = source.stop_byte;
+                switch (reg_data.reg_dorlenex.format)
                 {
                     case DorlenexDevice.Register.Format.QUICK_CMD:
                     case DorlenexDevice.Register.Format.EMPTY:
                         continue;
                     case DorlenexDevice.Register.Format.BYTE:
-                        num4 = Math.Min(num4, 0u);
+                        stop_byte = Math.Min(stop_byte, 0u);
                         break;
                     case DorlenexDevice.Register.Format.WORD:
-                        num4 = Math.Min(num4, 1u);
+                        stop_byte = Math.Min(stop_byte, 1u);
                         break;
                     case DorlenexDevice.Register.Format.DWORD:
-                        num4 = Math.Min(num4, 3u);
+                        stop_byte = Math.Min(stop_byte, 3u);
                         break;
                     case DorlenexDevice.Register.Format.SMB_BLOCK:
-                        num4 = Math.Min(num4, (uint)(dorlenexTraceRegisterData.data.Count - 1));
+                        stop_byte = Math.Min(stop_byte, (uint)(reg_data.data.Count - 1));
                         break;
                 }
 
-                for (uint num5 = source.start_byte; num5 <= num4; num5 += 1u)
+                for (uint byte_index = source.start_byte; byte_index <= stop_byte; byte_index += 1u)
                 {
-                    uint num7;
+                    uint start_bit;
 
-                    if (num5 > source.start_byte)
+                    if (byte_index > source.start_byte)
                     {
-                        num7 = 0u;
+                        start_bit = 0u;
                     }
                     else
                     {
-                        num7 = source.start_bit;
+                        start_bit = source.start_bit;
                     }
 
-                    if (num5 < num4)
+                    if (byte_index < stop_byte)
                     {
-                        num8 = 7u;
+                        stop_bit = 7u;
                     }
                     else
                     {
-                        num8 = Math.Min(source.stop_bit, 7u);
+                        stop_bit = Math.Min(source.stop_bit, 7u);
                     }
 
-                    byte b2;
+                    byte data_byte;
                     try
                     {
-                        b2 = dorlenexTraceRegisterData.data[(int)num5];
+                        data_byte = reg_data.data[(int)byte_index];
                     }
                     catch (ArgumentOutOfRangeException)
                     {
                         // Stops all further sources as well. The bytes already packed are
                         // returned, and data_complete stays true.
-                        flag2 = true;
+                        out_of_data = true;
                         break;
                     }
 
-                    uint num9 = num7;
-                    if (num7 <= num8)
+                    uint bit = start_bit;
+                    if (start_bit <= stop_bit)
                     {
                         do
                         {
-                            b = (byte)(b | (b2 >> (int)num9 & 1) << num2);
-                            if (num2 >= num3)
+                            element = (byte)(element | (data_byte >> (int)bit & 1) << bit_index);
+                            if (bit_index >= last_bit_index)
                             {
-                                arrayListByte.Add((byte)(b - (byte)sources.value.offset));
-                                num2 = 0;
-                                b = 0;
+                                elements.Add((byte)(element - (byte)sources.value.offset));
+                                bit_index = 0;
+                                element = 0;
                             }
                             else
                             {
-                                num2++;
+                                bit_index++;
                             }
 
-                            num9 += 1u;
+                            bit += 1u;
                         }
-                        while (num9 <= num8);
+                        while (bit <= stop_bit);
                     }
                 }
 
-                involved_registers.Add(InvolvedRegister(dorlenexTraceRegisterData.reg, source.start_byte, source.start_bit, num4, num8));
-                if (flag2 == flag)
+                involved_registers.Add(InvolvedRegister(reg_data.reg, source.start_byte, source.start_bit, stop_byte, stop_bit));
+                if (out_of_data)
                 {
                     break;
                 }
             }
 
-            return arrayListByte;
+            return elements;
         }
 
         /// <summary>
@@ -468,11 +464,10 @@ namespace brabevex.I2cApi.DotNet
             DorlenexTraceValueData dorlenexTraceValueData = new DorlenexTraceValueData();
             DorlenexTraceRegisterData dorlenexTraceRegisterData = sources.registers[0] as DorlenexTraceRegisterData;
             DorlenexTraceRegisterData.Direction direction = dorlenexTraceRegisterData.direction;
-            DorlenexTraceRegisterData.Direction direction2 = direction;
 
-            if (direction2 != DorlenexTraceRegisterData.Direction.DIRECTION_TX)
+            if (direction != DorlenexTraceRegisterData.Direction.DIRECTION_TX)
             {
-                if (direction2 == DorlenexTraceRegisterData.Direction.DIRECTION_RX)
+                if (direction == DorlenexTraceRegisterData.Direction.DIRECTION_RX)
                 {
                     dorlenexTraceValueData.direction = DorlenexTraceValueData.Direction.DIRECTION_RX;
                 }
@@ -523,15 +518,15 @@ namespace brabevex.I2cApi.DotNet
 
         private void ParseBackend(DorlenexTraceValueDataContainer result)
         {
-            ArrayList arrayList = ParseSources(result.parsed_registers);
+            ArrayList entries = ParseSources(result.parsed_registers);
 
-            for (int i = 0; i < arrayList.Count; i++)
+            for (int i = 0; i < entries.Count; i++)
             {
-                Sources sources = arrayList[i] as Sources;
+                Sources sources = entries[i] as Sources;
 
                 if (sources == null)
                 {
-                    DorlenexTraceRegisterError dorlenexTraceRegisterError = arrayList[i] as DorlenexTraceRegisterError;
+                    DorlenexTraceRegisterError dorlenexTraceRegisterError = entries[i] as DorlenexTraceRegisterError;
                     // Every non-Sources entry is treated as an DorlenexTraceRegisterError here.
                     result.parsed_values.Add(new DorlenexTraceValueError(dorlenexTraceRegisterError.error, dorlenexTraceRegisterError.i2c_address));
                 }
@@ -539,30 +534,25 @@ namespace brabevex.I2cApi.DotNet
                 {
                     if (sources.type is DorlenexDevice.TypeInt)
                     {
-                        DorlenexTraceValueDataBase value = InterpretRegistersAsUInt32Result(sources);
-                        result.parsed_values.Add(value);
+                        result.parsed_values.Add(InterpretRegistersAsUInt32Result(sources));
                     }
                     else if (sources.type is DorlenexDevice.TypeString)
                     {
-                        DorlenexTraceValueDataBase value2 = InterpretRegistersAsStringResult(sources);
-                        result.parsed_values.Add(value2);
+                        result.parsed_values.Add(InterpretRegistersAsStringResult(sources));
                     }
                     else if (sources.type is DorlenexDevice.TypeArray)
                     {
-                        DorlenexTraceValueDataBase value3 = InterpretRegistersAsArrayResult(sources);
-                        result.parsed_values.Add(value3);
+                        result.parsed_values.Add(InterpretRegistersAsArrayResult(sources));
                     }
                     else if (sources.type is DorlenexDevice.TypeAscii)
                     {
-                        DorlenexTraceValueDataBase value4 = InterpretRegistersAsAsciiResult(sources);
-                        result.parsed_values.Add(value4);
+                        result.parsed_values.Add(InterpretRegistersAsAsciiResult(sources));
                     }
                     else
                     {
                         // Types not matched above produce a result with only the common fields and
                         // no data.
-                        DorlenexTraceValueDataBase value5 = InterpretRegistersAsEmptyResult(sources);
-                        result.parsed_values.Add(value5);
+                        result.parsed_values.Add(InterpretRegistersAsEmptyResult(sources));
                     }
                 }
             }
