@@ -8,7 +8,7 @@ namespace brabevex.I2cApi.DotNet
 	/// </summary>
 	internal static class Constant
 	{
-		public const int AES_INITIALIZATION_VECTOR_SIZE = 8;
+		public const int INITIALIZATION_VECTOR_SIZE = 8;
 		public const int SIGNATURE_SIZE = 6;
 	}
 

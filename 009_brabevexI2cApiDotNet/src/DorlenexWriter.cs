@@ -510,25 +510,25 @@ namespace brabevex.I2cApi.DotNet
 
 		private XmlTextWriter CreateXmlTextWriter(string filename, byte[] crypt_key)
 		{
-			byte[] buffer1 = new byte[Constant.AES_INITIALIZATION_VECTOR_SIZE];
-			buffer1.Initialize();
-			buffer1[0] = 50;
-			buffer1[1] = 103;
-			buffer1[2] = 34;
-			buffer1[3] = 147;
-			buffer1[4] = 51;
-			buffer1[5] = 118;
-			buffer1[6] = 89;
-			buffer1[7] = 86;
+			byte[] iv = new byte[Constant.INITIALIZATION_VECTOR_SIZE];
+			iv.Initialize();
+			iv[0] = 50;
+			iv[1] = 103;
+			iv[2] = 34;
+			iv[3] = 147;
+			iv[4] = 51;
+			iv[5] = 118;
+			iv[6] = 89;
+			iv[7] = 86;
 
-			byte[] buffer2 = new byte[Constant.SIGNATURE_SIZE];
-			buffer2.Initialize();
-			buffer2[0] = 73;
-			buffer2[1] = 82;
-			buffer2[2] = 68;
-			buffer2[3] = 95;
-			buffer2[4] = 86;
-			buffer2[5] = 49;
+			byte[] signature = new byte[Constant.SIGNATURE_SIZE];
+			signature.Initialize();
+			signature[0] = 73;
+			signature[1] = 82;
+			signature[2] = 68;
+			signature[3] = 95;
+			signature[4] = 86;
+			signature[5] = 49;
 
 			if(crypt_key == null)
 				return new XmlTextWriter(new StreamWriter(filename));
@@ -539,11 +539,11 @@ namespace brabevex.I2cApi.DotNet
 			// A 24 byte key for use with 3 DES
 
 			FileStream fs = new FileStream(filename, FileMode.Create, FileAccess.Write);
-			fs.Write(buffer2, 0, buffer2.Length);
+			fs.Write(signature, 0, signature.Length);
 
 			TripleDES tDES = TripleDES.Create();
 			tDES.Key = crypt_key;
-			tDES.IV  = buffer1;
+			tDES.IV  = iv;
 			return new XmlTextWriter(new CryptoStream(fs, tDES.CreateEncryptor(), CryptoStreamMode.Write), Encoding.UTF8);
 		}
 
