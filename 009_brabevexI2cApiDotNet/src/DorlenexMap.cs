@@ -826,10 +826,10 @@ namespace brabevex.I2cApi.DotNet
 		// raise an OnEntryChanged event
 		//---------------------------------------------------------------------------
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnEntryChanged(Entry i1, Entry i2)
+		protected void raise_OnEntryChanged(Entry old_entry, Entry new_entry)
 		{
 			if (m_on_entry_changed != null)
-				m_on_entry_changed(i1, i2);
+				m_on_entry_changed(old_entry, new_entry);
 		}
 
 

@@ -32,14 +32,14 @@ namespace brabevex.I2cApi.DotNet
 		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnCompletion(NegativeTester i1)
+		protected void raise_OnCompletion(NegativeTester neg_tester)
 		{
 			// Handlers run while the instance lock is held, so a handler that adds or removes a
 			// handler from another thread will wait until the raise returns.
-			EventHandler eventHandler = (EventHandler)m_on_completion;
+			EventHandler eventHandler = m_on_completion;
 			
 			if (eventHandler != null)
-				eventHandler(i1);
+				eventHandler(neg_tester);
 		}
 		
 		unsafe private brabevex.I2cApi.Cpp.CNegativeTester* m_neg_tester;
