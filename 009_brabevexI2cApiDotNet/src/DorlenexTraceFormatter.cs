@@ -1002,11 +1002,11 @@ namespace brabevex.I2cApi.DotNet
 			  {
 				// Hex bytes use two digits and decimal bytes are right-aligned to three, separated
 				// by single spaces. For example, bytes 10 and 31 become "0A 1F" or " 10  31".
-				data_str.Append( ((byte)msg.data[i]).ToString("X2"));
+				data_str.Append( msg.data[i].ToString("X2"));
 			  }
 			  else 
 			  {
-			    data_str.Append( ((byte)msg.data[i]).ToString().PadLeft(3, ' '));
+			    data_str.Append( msg.data[i].ToString().PadLeft(3, ' '));
 			  }
 			  // No separator after the last byte, so the value carries no trailing space.
 			  if( (i + 1) < msg.data.Count ) data_str.Append(" ");

@@ -194,7 +194,7 @@ namespace brabevex.I2cApi.DotNet
       // acknowledge gives -1.
       if (one_msg.NumberOfAckDataBytes < 1) { return -1; }
 
-      return (int) one_msg.data[0];
+      return one_msg.data[0];
     }
 
     /// <summary>
@@ -328,7 +328,7 @@ namespace brabevex.I2cApi.DotNet
       {
         SmbTracerMessageSendByte msg = new SmbTracerMessageSendByte();
 
-		    msg.data_byte = (byte) a_trace.data[0];
+		    msg.data_byte = a_trace.data[0];
 		    // PEC is decided in this order: absent, sent but not acknowledged, then checksum. With
 		    // data.Count of 2 and only 1 acknowledged byte, the result is PEC_NACK.
 		    if (a_trace.data.Count == 1)
@@ -374,7 +374,7 @@ namespace brabevex.I2cApi.DotNet
       {
         SmbTracerMessageReceiveByte msg = new SmbTracerMessageReceiveByte();
 
-        msg.data_byte = (byte)a_trace.data[0];
+        msg.data_byte = a_trace.data[0];
         if (a_trace.data.Count == 1)
 		    {
 			    msg.pec = SmbTracerMessage.Pec.PEC_NOT_AVAILABLE;
@@ -420,11 +420,11 @@ namespace brabevex.I2cApi.DotNet
       {
         SmbTracerMessageWriteByte msg = new SmbTracerMessageWriteByte();
 
-        msg.command = (byte)a_trace.data[0];
+        msg.command = a_trace.data[0];
         // Unknown command codes give a null command_name; the message is still returned.
         msg.command_name = this.m_cmd2type[msg.command];
 
-        msg.data_byte = (byte)a_trace.data[1];
+        msg.data_byte = a_trace.data[1];
         if (a_trace.data.Count == 2)
 		    {
 			    msg.pec = SmbTracerMessage.Pec.PEC_NOT_AVAILABLE;
@@ -470,7 +470,7 @@ namespace brabevex.I2cApi.DotNet
       // bytes.
       if (one_msg.NumberOfAckDataBytes != 1) { return null; }
       if (one_msg.data.Count != 1) { return null; }
-      msg.command = (byte) one_msg.data[0];
+      msg.command = one_msg.data[0];
       msg.command_name = this.m_cmd2type[msg.command];
 
 
@@ -478,7 +478,7 @@ namespace brabevex.I2cApi.DotNet
 	    if (two_msg == null) { return null; }
 	    if (two_msg.NumberOfAckDataBytes < 1) { return null; }
 	    if (two_msg.data.Count < 1 || two_msg.data.Count > 2) { return null; }
-      msg.data_byte = (byte) two_msg.data[0];
+      msg.data_byte = two_msg.data[0];
 	    if (two_msg.data.Count == 1)
 	    {
 		    msg.pec = SmbTracerMessage.Pec.PEC_NOT_AVAILABLE;
@@ -519,7 +519,7 @@ namespace brabevex.I2cApi.DotNet
       {
         SmbTracerMessageWriteWord msg = new SmbTracerMessageWriteWord();
 
-        msg.command = (byte) a_trace.data[0];
+        msg.command = a_trace.data[0];
 		    msg.command_name = this.m_cmd2type[msg.command];
 
         // SMBus words travel low byte first. For data bytes 0x34 then 0x12, data_word is 0x1234.
@@ -567,7 +567,7 @@ namespace brabevex.I2cApi.DotNet
       // The write part holds only the command; the word arrives in the read part.
       if (a_trace.NumberOfAckDataBytes != 1) { return null; }
       if (a_trace.data.Count != 1) { return null; }
-      msg.command = (byte) a_trace.data[0];
+      msg.command = a_trace.data[0];
       msg.command_name = this.m_cmd2type[msg.command];
 
       one_msg = msgs[1] as ParsedTraceData;
@@ -623,7 +623,7 @@ namespace brabevex.I2cApi.DotNet
       // the repeated start.
       if (a_trace.NumberOfAckDataBytes != 3) { return null; }
       if (a_trace.data.Count != 3) { return null; }
-      msg.command = (byte)a_trace.data[0];
+      msg.command = a_trace.data[0];
       msg.command_name = this.m_cmd2type[msg.command];
       msg.data_word = (UInt16)((a_trace.data[2] << 8) | a_trace.data[1]);
 
@@ -678,7 +678,7 @@ namespace brabevex.I2cApi.DotNet
       // can be read.
       if (a_trace.data.Count < 2) { return null; }
 
-      byte a_len = (byte)a_trace.data[1];
+      byte a_len = a_trace.data[1];
       // A block holds 1 to 32 bytes; a length of 0 or over 32 is not a block write.
       if (a_len >= 1 && a_len <= 32)
       {
@@ -694,7 +694,7 @@ namespace brabevex.I2cApi.DotNet
    
         SmbTracerMessageBlockWrite msg = new SmbTracerMessageBlockWrite();
 
-        msg.command = (byte)a_trace.data[0];
+        msg.command = a_trace.data[0];
         msg.command_name = this.m_cmd2type[msg.command];
 
         int i = 0;
@@ -743,7 +743,7 @@ namespace brabevex.I2cApi.DotNet
 
       if (one_msg.NumberOfAckDataBytes != 1) { return null; }
       if (one_msg.data.Count != 1) { return null; }
-      msg.command = (byte)one_msg.data[0];
+      msg.command = one_msg.data[0];
       msg.command_name = this.m_cmd2type[msg.command];
 
       two_msg = msgs[1] as ParsedTraceData;
@@ -751,7 +751,7 @@ namespace brabevex.I2cApi.DotNet
 
       if (two_msg.data.Count < 1) { return null; }
 
-      byte len = (byte)two_msg.data[0];
+      byte len = two_msg.data[0];
       if (len >= 1 && len <= 32)
       {
         // The read part is the length byte plus the data. With len 3, 4 bytes are required and 5
@@ -806,7 +806,7 @@ namespace brabevex.I2cApi.DotNet
 
       if (one_msg.data.Count < 2) { return null; }
 
-      byte a_len = (byte)one_msg.data[1];
+      byte a_len = one_msg.data[1];
       // Only zero is rejected here; since a_len is a byte, the comparison cannot see negative
       // values.
       if (a_len <= 0) { return null; }
@@ -817,7 +817,7 @@ namespace brabevex.I2cApi.DotNet
       // part.
       if (one_msg.data.Count > a_len + 3) { return null; }
 
-      msg.command = (byte)one_msg.data[0];
+      msg.command = one_msg.data[0];
       msg.command_name = this.m_cmd2type[msg.command];
 
       int i = 0;
@@ -828,7 +828,7 @@ namespace brabevex.I2cApi.DotNet
 
       if (two_msg.data.Count < 1) { return null; }
 
-      byte b_len = (byte)two_msg.data[0];
+      byte b_len = two_msg.data[0];
       if (b_len <= 0) { return null; }
       // The written and read blocks together may not exceed 32 bytes. For example, 20 written plus
       // 13 read is 33 and is rejected.

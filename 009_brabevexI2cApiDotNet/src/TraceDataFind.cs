@@ -860,8 +860,8 @@ namespace brabevex.I2cApi.DotNet
 
 				// Only the bits set in the mask are compared. Example: pattern 0x80 with mask 0xFE
 				// accepts 0x80 and 0x81.
-				if((msg.data[i] & (byte)m_tx_dont_care[i]) != 
-					((byte)m_tx_dont_care[i] & (byte)m_tx_data[i]))
+				if((msg.data[i] & m_tx_dont_care[i]) != 
+					(m_tx_dont_care[i] & m_tx_data[i]))
 				{
 					return false;
 				}
@@ -885,8 +885,8 @@ namespace brabevex.I2cApi.DotNet
 				if(i > msg.data.Count - 1)
 					return false;
 
-				if((msg.data[i] & (byte)m_rx_dont_care[i]) != 
-					((byte)m_rx_dont_care[i] & (byte)m_rx_data[i]))
+				if((msg.data[i] & m_rx_dont_care[i]) != 
+					(m_rx_dont_care[i] & m_rx_data[i]))
 				{
 					return false;
 				}

@@ -207,7 +207,7 @@ internal sealed partial class DorlenexMasterTx {
 		if (type is DorlenexDevice.TypeInt) {
 			uint val = msg.get_DataAsUInt(index);
 			if (bcd)
-				val = (uint) EncodeBcd(val);
+				val = EncodeBcd(val);
 			result = new ArrayListByte();
 			// The offset is added after BCD encoding; unsigned arithmetic wraps on overflow. Bytes
 			// are stored little-endian, always four of them.
