@@ -186,8 +186,7 @@ namespace brabevex.I2cApi.DotNet
 				// If there is an item to merge with the first one, the item will be
 				// added to the first item and the item will be deleted.
 				
-				var start = i + 1;
-				for (i2 = start; i2 < values.Count; i2++)
+				for (i2 = i + 1; i2 < values.Count; i2++)
 				{
 					// take this items
 					item2 = values[i2] as ArrayList;
