@@ -42,7 +42,7 @@ namespace brabevex.I2cApi.DotNet
             int x, y;
             bool found10 = false;
             Hashtable ht = new Hashtable();
-            ArrayList arrayList;
+            ArrayList range_addresses;
 
             // Hashtable.Add throws ArgumentException for a key that is already present; that
             // exception is the duplicate signal here.
@@ -70,14 +70,14 @@ namespace brabevex.I2cApi.DotNet
                     else
                     {
                         // range of I2C addresses
-                        arrayList = ((I2cAddressRange)dev.i2c_addresses[x]).I2cAddressesAsArray;
+                        range_addresses = ((I2cAddressRange)dev.i2c_addresses[x]).I2cAddressesAsArray;
 
                         // A range is expanded into its individual addresses so that an address
                         // listed singly and also covered by a range is caught as a duplicate, as
                         // are two overlapping ranges.
-                        for (y = 0; y < arrayList.Count; y++)
+                        for (y = 0; y < range_addresses.Count; y++)
                         {
-                            adr = arrayList[y] as I2cAddress;
+                            adr = range_addresses[y] as I2cAddress;
 
                             // check whether there are only 10 bit I2C addresses, but the IC is connected
                             // to a SMBus
