@@ -64,8 +64,6 @@ namespace brabevex.I2cStudio
 
         public override string DisplayCurrentSubfield()
         {
-            string str = string.Empty;
-
             if (this.m_current_subfield == null)
             {
                 if (Language.IsGerman)
@@ -95,21 +93,21 @@ namespace brabevex.I2cStudio
             VScrollLargeChange = 1;
             VScrollMinimum = 0;
 
-            // num is rows - 1 - 3, where rows is FieldLen / 16 rounded up. It gives the last top
-            // row that still fills four rows. FieldLen 128 gives 8 rows and num 4; FieldLen 40
-            // gives 3 rows and num -1, which hides the fourth box.
-            int num = m_current_subfield.FieldLen / 16 - 1;
+            // last_top_row is rows - 1 - 3, where rows is FieldLen / 16 rounded up. It gives the
+            // last top row that still fills four rows. FieldLen 128 gives 8 rows and last_top_row
+            // 4; FieldLen 40 gives 3 rows and last_top_row -1, which hides the fourth box.
+            int last_top_row = m_current_subfield.FieldLen / 16 - 1;
             
             if ((m_current_subfield.FieldLen % 16) > 0)
             {
-                num++;
+                last_top_row++;
             }
             
-            num -= 3;
+            last_top_row -= 3;
             
-            // Only data boxes are hidden for missing rows. A field of 16 bytes or fewer gives num
-            // -3 and leaves only the first box.
-            if (num <= -1)
+            // Only data boxes are hidden for missing rows. A field of 16 bytes or fewer gives
+            // last_top_row -3 and leaves only the first box.
+            if (last_top_row <= -1)
             {
                 m_txt_data_3.Visible = false;
             }
@@ -118,7 +116,7 @@ namespace brabevex.I2cStudio
                 m_txt_data_3.Visible = true;
             }
             
-            if (num <= -2)
+            if (last_top_row <= -2)
             {
                 m_txt_data_2.Visible = false;
             }
@@ -127,7 +125,7 @@ namespace brabevex.I2cStudio
                 m_txt_data_2.Visible = true;
             }
             
-            if (num <= -3)
+            if (last_top_row <= -3)
             {
                 m_txt_data_1.Visible = false;
             }
@@ -137,16 +135,16 @@ namespace brabevex.I2cStudio
             }
             
             // Short fields clamp to 0 so Maximum never drops below Minimum.
-            if (num < 0)
+            if (last_top_row < 0)
             {
-                num = 0;
+                last_top_row = 0;
             }
             
-            VScrollMaximum = num;
+            VScrollMaximum = last_top_row;
 
             this.DisplayHexDataField(-1);
 
-            return str;
+            return string.Empty;
         }
 
         private void DisplayHexDataField(int line)

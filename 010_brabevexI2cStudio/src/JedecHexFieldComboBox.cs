@@ -19,8 +19,6 @@ namespace brabevex.I2cStudio
 
         public override string DisplayCurrentSubfield()
         {
-            string str = string.Empty;
-
             if (this.m_current_subfield == null)
             {
                 return "Subfield object is NULL";
@@ -39,7 +37,7 @@ namespace brabevex.I2cStudio
             m_cbx_manufactur_names.SelectedIndex = this.m_current_subfield.GetCurrentIndex();
             m_prevent_update = false;
 
-            return str;
+            return string.Empty;
         }
 
         /// <summary>
@@ -72,7 +70,7 @@ namespace brabevex.I2cStudio
 
         private void UpdateControl()
         {
-            int num;
+            int last_index;
             List<string> data = new List<string>();
 
             if (m_current_subfield == null)
@@ -87,8 +85,8 @@ namespace brabevex.I2cStudio
             if (this.m_cbx_manufactur_names.Items.Count == 0)
             {
                 m_current_subfield.GetAvailableValues(ref data);
-                num = data.Count - 1;
-                for (int i = 0; i <= num; i++)
+                last_index = data.Count - 1;
+                for (int i = 0; i <= last_index; i++)
                 {
                     this.m_cbx_manufactur_names.Items.Add(data[i]);
                 }
@@ -114,8 +112,7 @@ namespace brabevex.I2cStudio
                 return;
             }
 
-            int index = m_cbx_manufactur_names.SelectedIndex;
-            StoreFieldData(index);
+            StoreFieldData(m_cbx_manufactur_names.SelectedIndex);
         }
     }
 }

@@ -71,7 +71,7 @@ namespace brabevex.I2cStudio
                 m_prevent_update = true;
                 // Guarded because a limit that excludes the current Value makes the control clamp
                 // it and raise ValueChanged. That clamp is not written to the subfield.
-                m_numeric_up_down.Maximum = (decimal)value;
+                m_numeric_up_down.Maximum = value;
                 m_prevent_update = false;
             }
         }
@@ -84,7 +84,7 @@ namespace brabevex.I2cStudio
             set
             {
                 m_prevent_update = true;
-                m_numeric_up_down.Minimum = (decimal)value;
+                m_numeric_up_down.Minimum = value;
                 m_prevent_update = false;
             }
         }
@@ -213,18 +213,18 @@ namespace brabevex.I2cStudio
             // Input is trimmed at the end and upper-cased. The unit is stripped
             // case-insensitively, and only when the text is longer than it: "12ns" with unit "ns"
             // gives "12", while text equal to the unit is kept. An empty unit removes nothing.
-            string str = m_txt_field.Text.TrimEnd().ToUpper();
-            str = str.ToUpper();
-            string str2 = m_current_subfield.Unit.ToUpper();
+            string text = m_txt_field.Text.TrimEnd().ToUpper();
+            text = text.ToUpper();
+            string unit = m_current_subfield.Unit.ToUpper();
 
-            if ((str.Length > str2.Length) && (str.EndsWith(str2)))
+            if ((text.Length > unit.Length) && (text.EndsWith(unit)))
             {
-                str = str.Remove(str.Length - str2.Length, str2.Length);
+                text = text.Remove(text.Length - unit.Length, unit.Length);
             }
 
             // Repaint after storing so the box shows the subfield's own form of the value, with
             // its unit.
-            m_current_subfield.SetCurrentValue(str);
+            m_current_subfield.SetCurrentValue(text);
             this.DisplayCurrentSubfield();
             this.OnCurrentSubfieldChanged();
         }

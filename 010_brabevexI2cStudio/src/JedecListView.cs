@@ -46,8 +46,8 @@ namespace brabevex.I2cStudio
             for (int i=0;i<m_listview.Items.Count;i++ )
             {
                 // Row i stands for bit i of the current index.
-                int val = 1 << i;
-                if ((curr_index & val) > 0)
+                int bit = 1 << i;
+                if ((curr_index & bit) > 0)
                     m_listview.Items[i].Checked = true;
                 else
                     m_listview.Items[i].Checked = false;
