@@ -538,7 +538,7 @@ namespace brabevex.I2cStudio
             // instead.
             if ("0123456789".IndexOf(e.KeyChar) == -1)
             {
-                if (e.KeyChar != (int)'\b')
+                if (e.KeyChar != '\b')
                 {
                     e.Handled = true;
                 }

@@ -279,12 +279,12 @@ namespace brabevex.I2cStudio
                     // because a higher bit frequency means a shorter byte time. SetConfiguration
                     // reads them back crosswise, so both places must change together. The cast
                     // drops fractional hertz, so "1234.56" is stored as 1234.
-                    frequency_range.RangeMin = (int)(double)(Double.Parse(m_txt_frequency_max.Text));
+                    frequency_range.RangeMin = (int)(Double.Parse(m_txt_frequency_max.Text));
                 }
 
                 if (m_txt_frequency_min.Text != string.Empty)
                 {
-                    frequency_range.RangeMax = (int)(double)(Double.Parse(m_txt_frequency_min.Text));
+                    frequency_range.RangeMax = (int)(Double.Parse(m_txt_frequency_min.Text));
                 }
             }
 

@@ -328,7 +328,7 @@ namespace brabevex.I2cStudio
                 throw new ArgumentNullException("GetAbcWidthFloat has no handle");
             }
 
-            int characterCode = (int)character;
+            int characterCode = character;
             AbcWidthsF[] abcWidths = new AbcWidthsF[1];
             ABCCharWidth width = new ABCCharWidth();
 

@@ -248,9 +248,9 @@ namespace brabevex.I2cStudio
             key_copy--;
             single_layout_size=TextRenderer.MeasureText(new string('X', key_copy*24+1), m_txt_hex.Font);
             ascii_layout_size=TextRenderer.MeasureText(new string('X', key_copy*8+1), m_txt_ascii.Font);
-            m_tlp_main.ColumnStyles[0]=new ColumnStyle(SizeType.Absolute, (float)layout_size.Width);
-            m_tlp_main.ColumnStyles[1]=new ColumnStyle(SizeType.Absolute, (float)single_layout_size.Width);
-            m_tlp_main.ColumnStyles[2]=new ColumnStyle(SizeType.Absolute, (float)ascii_layout_size.Width);
+            m_tlp_main.ColumnStyles[0]=new ColumnStyle(SizeType.Absolute, layout_size.Width);
+            m_tlp_main.ColumnStyles[1]=new ColumnStyle(SizeType.Absolute, single_layout_size.Width);
+            m_tlp_main.ColumnStyles[2]=new ColumnStyle(SizeType.Absolute, ascii_layout_size.Width);
             m_tlp_main.ResumeLayout(false);
             m_tlp_main.PerformLayout();
             // Characters per line are read back from the laid-out text boxes, so this must follow

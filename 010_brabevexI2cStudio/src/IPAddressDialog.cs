@@ -793,7 +793,7 @@ namespace brabevex.I2cStudio
 			// remove all characters not allowed
 			for (int loop = 0; loop < m_txt_password.Text.Length; loop++ )
 			{
-				int val = (int)org[loop];
+				int val = org[loop];
 				if (val < 128 && (val >= 32))
 				{
 					new_val += ((char)val).ToString();
@@ -847,7 +847,7 @@ namespace brabevex.I2cStudio
 			// remove all characters not allowed
 			for (int loop = 0; loop < m_txt_dns_name.Text.Length; loop++ )
 			{
-				int val = (int)org[loop];
+				int val = org[loop];
 				if (val < 128 && (val >= 32))
 				{
 					new_val += ((char)val).ToString();
@@ -972,7 +972,7 @@ namespace brabevex.I2cStudio
 			uint val_4 = 0;
 
 			// split current ip adress into components
-			string[] str_val = ((string)m_curr_ip_address).Split(new char[] { '.' });
+			string[] str_val = m_curr_ip_address.Split(new char[] { '.' });
 
 			val_1 = Convert.ToUInt16(str_val[0]);
 			val_2 = Convert.ToUInt16(str_val[1]);
@@ -1134,7 +1134,7 @@ namespace brabevex.I2cStudio
 				m_cmb_adr_name.SelectedIndex = 0;
 				m_curr_ip_address = item.SubItems[1].Text.ToString();
 
-				string[] str_val = ((string)m_curr_ip_address).Split(new char[] { '.' });
+				string[] str_val = m_curr_ip_address.Split(new char[] { '.' });
 				if (str_val.Length == 4)
 				{
 					m_txt_ip_1.Text = str_val[0];
@@ -1152,7 +1152,7 @@ namespace brabevex.I2cStudio
 			m_txt_password.Text = m_curr_password;
 
 			// Assign the numeric control before m_curr_port so the two always agree.
-			m_num_port.Value = (decimal)port;
+			m_num_port.Value = port;
 			m_curr_port = (ushort)m_num_port.Value;
 
 			m_lbl_status.Text = item.SubItems[4].Text.ToString();
