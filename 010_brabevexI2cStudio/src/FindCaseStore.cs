@@ -206,10 +206,10 @@ namespace brabevex.I2cStudio
             {
                 return;
             }
-            int temp = configuration.GetValueWithDefault("no_of_find_cases", 0);
+            int case_count = configuration.GetValueWithDefault("no_of_find_cases", 0);
             this.m_find_cases.Clear();
             this.m_cbx_find_cases.Items.Clear();
-            for (int i = 0; i < temp; i++)
+            for (int i = 0; i < case_count; i++)
             {
                 ConfigurationStorage find_case = configuration.GetValueWithDefault<ConfigurationStorage>(string.Format("find_case_{0}", i), null);
 
@@ -378,15 +378,15 @@ namespace brabevex.I2cStudio
         {
             // The case is found by the text shown in the combobox. Items.Remove removes the first
             // equal item, so with duplicate names the first one goes.
-            string temp = this.m_cbx_find_cases.Text;
+            string selected_name = this.m_cbx_find_cases.Text;
             for (int i = 0; i < this.m_find_cases.Count; i++)
             {
-                if (this.m_find_cases[i].GetValueWithDefault("configuration_name", NEW_FIND_CASE) == temp)
+                if (this.m_find_cases[i].GetValueWithDefault("configuration_name", NEW_FIND_CASE) == selected_name)
                 {
-                    string f = this.m_find_cases[i].GetValueWithDefault("configuration_name", NEW_FIND_CASE);
-                    if (this.m_cbx_find_cases.Items.Contains(f))
+                    string case_name = this.m_find_cases[i].GetValueWithDefault("configuration_name", NEW_FIND_CASE);
+                    if (this.m_cbx_find_cases.Items.Contains(case_name))
                     {
-                        this.m_cbx_find_cases.Items.Remove(f);
+                        this.m_cbx_find_cases.Items.Remove(case_name);
                         this.m_find_cases.Remove(this.m_find_cases[i]);
                         this.m_configuration_changed = true;
                     }

@@ -229,16 +229,16 @@ namespace brabevex.I2cStudio
         {
             m_cmb_i2c_vcc_supply.BeginUpdate();
 
-            string str;
+            string vcc_text;
             // Entries are millivolts and the combo index equals the array index. Example: 3300
             // shows as "3.30 V" (decimal separator per current culture); 0 shows as "OFF".
             foreach (ushort vcc_supply in m_hwinfo.I2cVccSupply)
             {
                 if (vcc_supply != 0)
-                    str = String.Format("{0:F2} V", vcc_supply / 1000.0);
+                    vcc_text = String.Format("{0:F2} V", vcc_supply / 1000.0);
                 else
-                    str = "OFF";
-                m_cmb_i2c_vcc_supply.Items.Add(str);
+                    vcc_text = "OFF";
+                m_cmb_i2c_vcc_supply.Items.Add(vcc_text);
             }
 
             m_cmb_i2c_vcc_supply.EndUpdate();

@@ -141,16 +141,16 @@ namespace brabevex.I2cStudio
             }
 
             // The spin box Maximum is UInt32.MaxValue, so the decimal always fits into UInt32.
-            UInt32 num = (UInt32)m_nud_req_bytes.Value;
+            UInt32 req_bytes = (UInt32)m_nud_req_bytes.Value;
 
             // Assigning Value raises ValueChanged again, and this handler re-enters with the
             // clamped value. For example, with RxMaxBytes 16 an entry of 20 becomes 16, and 16 is
             // stored.
-            if (num > RxMaxBytes)
+            if (req_bytes > RxMaxBytes)
             {
                 m_nud_req_bytes.Value = RxMaxBytes;
             }
-            else if (num < 1)
+            else if (req_bytes < 1)
             {
                 m_nud_req_bytes.Value = 1;
             }
@@ -590,11 +590,11 @@ namespace brabevex.I2cStudio
             }
 
             // This is null when nothing is selected, and then all three file flags become false.
-            string str = (string)this.m_cbx_file_type.SelectedItem;
+            string file_type = (string)this.m_cbx_file_type.SelectedItem;
             // The combo box items are exclusive, so at most one of the three flags ends up true.
-            m_submessage.IsBinaryFile = (CBX_ITEM_BINARY == str) ? true : false;
-            m_submessage.IsIntelHexFile = (CBX_ITEM_INTEL == str) ? true : false;
-            m_submessage.IsAsciiHexFile = (CBX_ITEM_ASCII == str) ? true : false;
+            m_submessage.IsBinaryFile = (CBX_ITEM_BINARY == file_type) ? true : false;
+            m_submessage.IsIntelHexFile = (CBX_ITEM_INTEL == file_type) ? true : false;
+            m_submessage.IsAsciiHexFile = (CBX_ITEM_ASCII == file_type) ? true : false;
 
             // All fields are written whatever the direction. An RX submessage also gets the data
             // and file fields, and a TX submessage gets the spin box count.

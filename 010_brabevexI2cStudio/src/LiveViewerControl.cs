@@ -689,14 +689,14 @@ namespace brabevex.I2cStudio
             m_xp_table.BeginUpdate();
             m_xp_table.AlternatingRowColor = Color.FromArgb(216, 228, 248);
             m_xp_table.TableModel.Rows.Clear();
-            int temp = 0;
+            int row_index = 0;
             foreach (LiveViewerValueItem item in m_dorlenex_device_value_lists.m_curr_lv_dorlenex_value_list.Values)
             {
-                LiveViewerRow lv_row = GetNewRowItem(temp, item);
+                LiveViewerRow lv_row = GetNewRowItem(row_index, item);
                 // In device mode the table row index equals the m_row_list index. The add handlers
                 // rely on this.
-                AddValueRow(temp, lv_row);
-                temp++;
+                AddValueRow(row_index, lv_row);
+                row_index++;
             }
             m_xp_table.EndUpdate();
         }
