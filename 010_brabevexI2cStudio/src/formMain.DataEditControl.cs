@@ -213,13 +213,13 @@ namespace brabevex.I2cStudio
             bTextUpdate = true;
 
             // Create test string for width adjustment
-            char[] tmp = new char[numDigits + 1];
-            for (n = 0; n < numDigits; n++) tmp[n] = '0';
-            tmp[numDigits] = ' ';
+            char[] sampleField = new char[numDigits + 1];
+            for (n = 0; n < numDigits; n++) sampleField[n] = '0';
+            sampleField[numDigits] = ' ';
             testStringBuilder = new StringBuilder(numDigits + 1);
             // The test string repeats one zero-filled field DEF_TEST_ELEMENTS times so a single
             // measurement can be divided back to an average field width.
-            for (n = 0; n < DEF_TEST_ELEMENTS; n++) testStringBuilder.Append(tmp);
+            for (n = 0; n < DEF_TEST_ELEMENTS; n++) testStringBuilder.Append(sampleField);
 
             WordWrap = false;
             this.AutoWordSelection = true;
@@ -336,7 +336,7 @@ namespace brabevex.I2cStudio
             string strInput;
             // Offset of the caret inside its field; a non-zero value moves the paste point to the
             // start of the next field so a paste never splits a field.
-            int tmp = this.SelectionStart % (numDigits + 1);
+            int fieldOffset = this.SelectionStart % (numDigits + 1);
             // Caret position before any adjustment, restored after the text is rebuilt.
             int i = this.SelectionStart;
 
@@ -362,7 +362,7 @@ namespace brabevex.I2cStudio
                     }
                     else
                     {
-                        if (tmp > 0) this.SelectionStart += numDigits + 1 - tmp;
+                        if (fieldOffset > 0) this.SelectionStart += numDigits + 1 - fieldOffset;
                         if (this.SelectionLength > 0)
                         {
                             // Replaces the selected range with the pasted string.
@@ -482,11 +482,11 @@ namespace brabevex.I2cStudio
                     MaxLength = maxElements * (numDigits + 1);
 
                     // Create test string for width adjustment
-                    char[] tmp = new char[numDigits + 1];
-                    for (int n = 0; n < numDigits; n++) tmp[n] = '0';
-                    tmp[numDigits] = ' ';
+                    char[] sampleField = new char[numDigits + 1];
+                    for (int n = 0; n < numDigits; n++) sampleField[n] = '0';
+                    sampleField[numDigits] = ' ';
                     testStringBuilder = new StringBuilder(numDigits + 1);
-                    for (int n = 0; n < DEF_TEST_ELEMENTS; n++) testStringBuilder.Append(tmp);
+                    for (int n = 0; n < DEF_TEST_ELEMENTS; n++) testStringBuilder.Append(sampleField);
                     ClearAll();
                 }
             }
@@ -849,25 +849,25 @@ namespace brabevex.I2cStudio
                 }
                 else
                 {
-                    int tmp = this.SelectionStart % (numDigits + 1);
+                    int startOffset = this.SelectionStart % (numDigits + 1);
                     if (this.SelectionType != RichTextBoxSelectionTypes.Empty)
                     {
-                        int tmp2 = this.SelectionLength % (numDigits + 1);
+                        int lengthOffset = this.SelectionLength % (numDigits + 1);
                         // A selection is widened to whole fields: a start inside a field moves
                         // back to its start and the length grows to cover it, e.g. start 4 in
                         // 3-character fields becomes 3 with one extra character.
-                        if (tmp > 0)
+                        if (startOffset > 0)
                         {
-                            this.SelectionStart -= tmp;
-                            this.SelectionLength += numDigits + 1 - tmp;
+                            this.SelectionStart -= startOffset;
+                            this.SelectionLength += numDigits + 1 - startOffset;
                         }
-                        else if (tmp2 > 0)
+                        else if (lengthOffset > 0)
                         {
-                            this.SelectionLength += numDigits + 1 - tmp2;
+                            this.SelectionLength += numDigits + 1 - lengthOffset;
                         }
                     }
                     else
-                        selAbsStart = this.SelectionStart - tmp;
+                        selAbsStart = this.SelectionStart - startOffset;
                 }
 
                 prevSelectionStart = SelectionStart;
@@ -973,8 +973,8 @@ namespace brabevex.I2cStudio
             {
                 if (this.SelectionStart < this.Text.Length)
                 {
-                    bool b = true;
-                    int tmp = this.SelectionStart - this.SelectionStart % (numDigits + 1);
+                    bool earlierAtLimit = true;
+                    int fieldStart = this.SelectionStart - this.SelectionStart % (numDigits + 1);
 
                     // The position limit applies only while all earlier digits of the field are at
                     // their own limit; once a lower digit was typed, the later digits are not
@@ -986,9 +986,9 @@ namespace brabevex.I2cStudio
                         if (i < 0) i = charset[(int)NumberMode].GetLength(0) - 1;
                         // The earlier digits are compared with the text of the field under the
                         // caret.
-                        if (Text[tmp + k] != charset[(int)NumberMode][i])
+                        if (Text[fieldStart + k] != charset[(int)NumberMode][i])
                         {
-                            b = false;
+                            earlierAtLimit = false;
                             break;
                         }
                     }
@@ -996,7 +996,7 @@ namespace brabevex.I2cStudio
                     int maxIndex = maxCharIndex[(int)addressFormat][(int)addressMode][pos];
                     if (maxIndex < 0) maxIndex = charset[(int)NumberMode].GetLength(0) - 1;
 
-                    if( b )
+                    if( earlierAtLimit )
                     {
                         for (int k = 0; k <= maxIndex; k++)
                         {
@@ -1090,19 +1090,19 @@ namespace brabevex.I2cStudio
             // A position at or past the end of the text is a new field and always passes.
             if (pos < Text.Length)
             {
-                int tmp = pos - pos % (numDigits + 1);
+                int fieldStart = pos - pos % (numDigits + 1);
 
                 // check if there are any unstored mask characters
-                if (Text.IndexOf(FILL_CHAR, tmp, numDigits) >= 0) return (false);
+                if (Text.IndexOf(FILL_CHAR, fieldStart, numDigits) >= 0) return (false);
 
                 if (addressFormat != AddressFormats.AddressNone )
                 {
                     // DontCare is switched off while reading so 'x' digits count as zero and the
                     // indexer returns a numeric address for the range check.
-                    bool b = bDontCare;
+                    bool savedDontCare = bDontCare;
                     bDontCare = false;
-                    int i = this[tmp / (numDigits + 1)];
-                    bDontCare = b;
+                    int i = this[fieldStart / (numDigits + 1)];
+                    bDontCare = savedDontCare;
                     // Limits come from the format and mode tables, e.g. 0x77 for a native 7-bit
                     // address.
                     if (i > maxAddress[(int)addressFormat][(int)addressMode])
@@ -1125,12 +1125,12 @@ namespace brabevex.I2cStudio
             {
                 // The whole field containing the caret is removed together with its separator, and
                 // the caret goes to where that field started.
-                int tmp = this.SelectionStart - this.SelectionStart % (numDigits + 1);
-                textBuilder.Remove(tmp, numDigits + 1);
+                int fieldStart = this.SelectionStart - this.SelectionStart % (numDigits + 1);
+                textBuilder.Remove(fieldStart, numDigits + 1);
                 bTextUpdate = false;
                 this.Text = textBuilder.ToString();
                 bTextUpdate = true;
-                this.SelectionStart = tmp;
+                this.SelectionStart = fieldStart;
                 return (true);
             }
             return (false);
@@ -1175,7 +1175,7 @@ namespace brabevex.I2cStudio
                 selAbsStart = SelectionStart;
             }
 
-            int tmp = SelectionStart;
+            int startBefore = SelectionStart;
 
             switch (key)
             {
@@ -1220,9 +1220,9 @@ namespace brabevex.I2cStudio
                     else if (SelectionStart < selAbsStart)
                     {
                         SelectionStart = selAbsStart;
-                        if (TextLength >= tmp + charsPerLine && (charsPerLine - (selAbsStart - tmp)) >= 0)
+                        if (TextLength >= startBefore + charsPerLine && (charsPerLine - (selAbsStart - startBefore)) >= 0)
                         {
-                            SelectionLength = charsPerLine - (selAbsStart - tmp);
+                            SelectionLength = charsPerLine - (selAbsStart - startBefore);
                         }
                         else if ((TextLength - selAbsStart) >= 0)
                         {
@@ -1259,12 +1259,12 @@ namespace brabevex.I2cStudio
                         else
                         {
                             SelectionStart = 0;
-                            SelectionLength += tmp;
+                            SelectionLength += startBefore;
                         }
                     }
                     else if (SelectionLength <= charsPerLine)
                     {
-                        if (tmp == selAbsStart)
+                        if (startBefore == selAbsStart)
                         {
                             if (selAbsStart - charsPerLine + SelectionLength > 0)
                             {
@@ -1280,9 +1280,9 @@ namespace brabevex.I2cStudio
                                 SelectionLength = selAbsStart;
                             }
                         }
-                        else if (tmp < selAbsStart)
+                        else if (startBefore < selAbsStart)
                         {
-                            if ((tmp - charsPerLine) >= 0)
+                            if ((startBefore - charsPerLine) >= 0)
                             {
                                 if (SelectionStart >= charsPerLine)
                                 {
@@ -1292,14 +1292,14 @@ namespace brabevex.I2cStudio
                                 else
                                 {
                                     SelectionStart = 0;
-                                    SelectionLength += tmp;
+                                    SelectionLength += startBefore;
                                 }
                             }
                             else
                             {
                                 SelectionStart = 0;
-                                if (SelectionStart >= charsPerLine && (SelectionLength - tmp) >= 0)
-                                    SelectionLength = SelectionLength - tmp;
+                                if (SelectionStart >= charsPerLine && (SelectionLength - startBefore) >= 0)
+                                    SelectionLength = SelectionLength - startBefore;
                             }
                         }
                     }
@@ -1313,7 +1313,7 @@ namespace brabevex.I2cStudio
                         else
                         {
                             SelectionStart = 0;
-                            SelectionLength += tmp;
+                            SelectionLength += startBefore;
                         }
                     }
                     break;
@@ -1333,7 +1333,7 @@ namespace brabevex.I2cStudio
                     // field-aligned by the handlers above.
                     textBuilder.Remove(SelectionStart, SelectionLength);
                     Text = textBuilder.ToString();
-                    SelectionStart = tmp;
+                    SelectionStart = startBefore;
                     // Check if an empty input data field was left. If so, clear all.
                     if (Text.Length <= NumberOfDigits + 1 && Text.Trim().Equals(inputMask.Trim()))
                     {
@@ -1522,7 +1522,7 @@ namespace brabevex.I2cStudio
             if (SelectionStart < 0) SelectionStart = 0;
 
             // Offset of the caret inside its field; 0 means it sits on the first digit.
-            int tmp = this.SelectionStart % (numDigits + 1);
+            int fieldOffset = this.SelectionStart % (numDigits + 1);
             int cur_line = this.GetLineFromCharIndex(this.SelectionStart);
             int i = this.SelectionStart;
 
@@ -1574,7 +1574,7 @@ namespace brabevex.I2cStudio
                     {
                         // Left from the first digit leaves the field and therefore needs it to be
                         // valid.
-                        if (tmp == 0)
+                        if (fieldOffset == 0)
                         {
                             if( checkField(this.SelectionStart) ) return (false);
                             Win32.Beep();
@@ -1592,7 +1592,7 @@ namespace brabevex.I2cStudio
                     {
                         // Moves inside a field are free; moving off the last digit requires a
                         // valid field.
-                        if (tmp < numDigits - 1)
+                        if (fieldOffset < numDigits - 1)
                         {
                             return (false);
                         }
@@ -1661,12 +1661,12 @@ namespace brabevex.I2cStudio
                     {
                         return trimSelection(Keys.Delete);
                     }
-                    bool b = true;
+                    bool fieldEmpty = true;
                     if (this.SelectionStart > 0)
                     {
                         // Inside a field Backspace turns the previous digit back into a fill
                         // character instead of shortening the text, so field widths never change.
-                        if (tmp > 0)
+                        if (fieldOffset > 0)
                         {
                             textBuilder[this.SelectionStart - 1] = FILL_CHAR;
                             bTextUpdate = false;
@@ -1686,17 +1686,17 @@ namespace brabevex.I2cStudio
                             // previous field is blanked.
                             if (this.SelectionStart + numDigits <= this.Text.Length)
                             {
-                                string str = this.Text.Substring(this.SelectionStart, numDigits);
-                                for (int l = 0; l < str.Length; l++)
+                                string fieldText = this.Text.Substring(this.SelectionStart, numDigits);
+                                for (int l = 0; l < fieldText.Length; l++)
                                 {
-                                    if (str[l] != FILL_CHAR)
+                                    if (fieldText[l] != FILL_CHAR)
                                     {
-                                        b = false;
+                                        fieldEmpty = false;
                                         break;
                                     }
                                 }
                             }
-                            if (b)
+                            if (fieldEmpty)
                             {
                                 removeField();
                                 // After removing the field the caret is at its old start, so two
@@ -1717,16 +1717,16 @@ namespace brabevex.I2cStudio
                         // touching anything before it.
                         if( this.Text.Length >= numDigits)
                         {
-                            string str = this.Text.Substring(this.SelectionStart, numDigits);
-                            for (int l = 0; l < str.Length; l++)
+                            string fieldText = this.Text.Substring(this.SelectionStart, numDigits);
+                            for (int l = 0; l < fieldText.Length; l++)
                             {
-                                if (str[l] != FILL_CHAR)
+                                if (fieldText[l] != FILL_CHAR)
                                 {
-                                    b = false;
+                                    fieldEmpty = false;
                                     break;
                                 }
                             }
-                            if (b)
+                            if (fieldEmpty)
                             {
                                 removeField();
                                 bTextUpdate = false;
@@ -1752,9 +1752,9 @@ namespace brabevex.I2cStudio
                     {
                         if (this.SelectionStart >= numDigits + 1)
                         {
-                            if (tmp > 0)
+                            if (fieldOffset > 0)
                             {
-                                this.SelectionStart -= tmp;
+                                this.SelectionStart -= fieldOffset;
                             }
                             else
                             {
@@ -1770,7 +1770,7 @@ namespace brabevex.I2cStudio
                     {
                         // Forward Tab moves to the next field start only if there is one.
                         if (this.SelectionStart < this.Text.Length - numDigits)
-                            this.SelectionStart += numDigits + 1 - tmp;
+                            this.SelectionStart += numDigits + 1 - fieldOffset;
                         else
                             Win32.Beep();
                     }
@@ -1798,9 +1798,9 @@ namespace brabevex.I2cStudio
                     {
                         // A new empty field goes before the next field boundary, never inside a
                         // field.
-                        if (tmp > 0)
+                        if (fieldOffset > 0)
                         {
-                            i = this.SelectionStart + numDigits + 1 - tmp;
+                            i = this.SelectionStart + numDigits + 1 - fieldOffset;
                         }
                         else
                         {
@@ -1839,8 +1839,7 @@ namespace brabevex.I2cStudio
                             {
                                 case 'C':
                                 case 'c':
-                                string str = this.SelectedText;
-                                    Clipboard.SetDataObject(str);
+                                    Clipboard.SetDataObject(this.SelectedText);
                                     break;
                             }
                         }
@@ -1885,7 +1884,7 @@ namespace brabevex.I2cStudio
                                                 }
                                                 else
                                                 {
-                                                    if (tmp > 0) this.SelectionStart += numDigits + 1 - tmp;
+                                                    if (fieldOffset > 0) this.SelectionStart += numDigits + 1 - fieldOffset;
                                                     // The pasted text always ends in a separator so the
                                                     // following field stays aligned.
                                                     if (strTmp.Length > 0 && strTmp[strTmp.Length - 1] != ' ') strTmp += ' ';
@@ -1924,9 +1923,9 @@ namespace brabevex.I2cStudio
                     {
                         // Typing on a separator position is rejected; only digit positions accept
                         // characters.
-                        if (tmp < numDigits)
+                        if (fieldOffset < numDigits)
                         {
-                            if( checkChar(ch, tmp) )
+                            if( checkChar(ch, fieldOffset) )
                             {
                                 if (this.SelectionLength > 0)
                                 {
@@ -1944,7 +1943,7 @@ namespace brabevex.I2cStudio
                                 this.SelectionStart = i;
                                 // After the last digit of a valid field the caret skips the
                                 // separator into the next field.
-                                if (tmp == numDigits - 1 && checkField(this.SelectionStart))
+                                if (fieldOffset == numDigits - 1 && checkField(this.SelectionStart))
                                     i += 2;
                                 else
                                     i++;
@@ -1969,7 +1968,7 @@ namespace brabevex.I2cStudio
                         {
                             OnWarning(new WarningEventArgs("Maximum allowed number of data items (" + maxElements + ") reached."));
                         }
-                        else if( checkChar(ch, tmp) )
+                        else if( checkChar(ch, fieldOffset) )
                         { 
                             if (this.SelectionLength > 0)
                             {
