@@ -492,7 +492,7 @@ namespace brabevex.I2cStudio
                     {
                         // A value without a fixed direction offers the first three
                         // SubMsgDirectionType values, formatted for display.
-                        for (int j = 0; j <= 2; ++j)
+                        for (int j = 0; j <= (int)FindRuleBase.SubMsgDirectionType.TX_RX; ++j)
                         {
                             m_cbx_direction.Items.Add(
                                 FormatDirectionString(((FindRuleBase.SubMsgDirectionType)j).ToString()));

@@ -170,7 +170,7 @@ namespace brabevex.I2cStudio
     private void InitializeEventComboBox()
     {
       // Add events to combo box.
-      for (int idx = (int)FindRuleBase.Events.I2C_PROTOCOL_ERROR; idx <= 3; idx++)
+      for (int idx = (int)FindRuleBase.Events.I2C_PROTOCOL_ERROR; idx <= (int)FindRuleBase.Events.TRACER_RESTARTED; idx++)
       {
         m_cbx_events.Items.Add(FormatEnumString((FindRuleBase.Events)idx));
       }
