@@ -187,30 +187,30 @@ namespace brabevex.I2cStudio
 		/// </summary>
 		public object Clone()
 		{
-			HardwareValues obj = new HardwareValues();
+			HardwareValues clone = new HardwareValues();
 			// single bits
-			obj.StartActivatesOutputTestpin = this.StartActivatesOutputTestpin;
-			obj.StopActivatesOutputTestpin = this.StopActivatesOutputTestpin;
-			obj.AckActivatesOutputTestpin = this.AckActivatesOutputTestpin;
-			obj.NackActivatesOutputTestpin = this.NackActivatesOutputTestpin;
-			obj.ErrorActivatesOutputTestpin = this.ErrorActivatesOutputTestpin;
+			clone.StartActivatesOutputTestpin = this.StartActivatesOutputTestpin;
+			clone.StopActivatesOutputTestpin = this.StopActivatesOutputTestpin;
+			clone.AckActivatesOutputTestpin = this.AckActivatesOutputTestpin;
+			clone.NackActivatesOutputTestpin = this.NackActivatesOutputTestpin;
+			clone.ErrorActivatesOutputTestpin = this.ErrorActivatesOutputTestpin;
 			// terminations
-			obj.TerminationScl = this.TerminationScl; // ohm
-			obj.TerminationSda = this.TerminationSda; // ohm
+			clone.TerminationScl = this.TerminationScl; // ohm
+			clone.TerminationSda = this.TerminationSda; // ohm
 			// current terminations
-			obj.TerminationSclCurrent = this.TerminationSclCurrent; // ohm
-			obj.TerminationSdaCurrent = this.TerminationSdaCurrent; // ohm
+			clone.TerminationSclCurrent = this.TerminationSclCurrent; // ohm
+			clone.TerminationSdaCurrent = this.TerminationSdaCurrent; // ohm
 			// termination synchronization
-			obj.TerminationSynchronized = this.TerminationSynchronized;
-			obj.TerminationSynchronizedCurrent = this.TerminationSynchronizedCurrent;
+			clone.TerminationSynchronized = this.TerminationSynchronized;
+			clone.TerminationSynchronizedCurrent = this.TerminationSynchronizedCurrent;
 			// level thresholds
-			obj.LowLevelThreshold = this.LowLevelThreshold; // percentage
-			obj.HighLevelThreshold = this.HighLevelThreshold; // percentage
+			clone.LowLevelThreshold = this.LowLevelThreshold; // percentage
+			clone.HighLevelThreshold = this.HighLevelThreshold; // percentage
 			// Vcc supply
-			obj.I2cVccSupply = this.I2cVccSupply;
+			clone.I2cVccSupply = this.I2cVccSupply;
 			// bus type SMB
-			obj.BusType = this.BusType;
-			return obj;
+			clone.BusType = this.BusType;
+			return clone;
 		}
 
 		#endregion

@@ -53,12 +53,12 @@ namespace brabevex.I2cStudio
 			}
 
 			//create zip input stream
-			ZipInputStream ss = null;
+			ZipInputStream zip = null;
 
 			try 
 			{
-				ss = new ZipInputStream(m_BaseStream);
-				ss.GetNextEntry();
+				zip = new ZipInputStream(m_BaseStream);
+				zip.GetNextEntry();
 			} 
 			catch 
 			{
@@ -67,12 +67,12 @@ namespace brabevex.I2cStudio
 				return;
 			}
 			
-			m_Stream = new BufferedStream(ss);
+			m_Stream = new BufferedStream(zip);
 			
 			//read header
-			string str = ReadString();
+			string signature = ReadString();
 			// A wrong signature is not an error: IsCompatible stays false and EOF is set.
-			if (str != TRACE_FORMAT_2_SIGNATURE) 
+			if (signature != TRACE_FORMAT_2_SIGNATURE) 
 			{
 				Close();
 				m_IsCompatible = false;
@@ -95,7 +95,7 @@ namespace brabevex.I2cStudio
 			byte[] tmp = new byte[1];
 			tmp[0] = ReadByte();
 			char[] chars = Encoding.ASCII.GetChars(tmp);
-			string rstr = "";
+			string line = "";
 
 			while (chars[0] != '\n') 
 			{
@@ -109,11 +109,11 @@ namespace brabevex.I2cStudio
 					return "";
 				}
 
-				rstr += chars[0];
+				line += chars[0];
 				tmp[0] = ReadByte();
 				chars = Encoding.ASCII.GetChars(tmp);
 			}
-			return rstr;
+			return line;
 		}
 
 		public override void Close()

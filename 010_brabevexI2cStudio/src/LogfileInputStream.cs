@@ -121,11 +121,11 @@ namespace brabevex.I2cStudio
                 this.m_error = true;
                 return;
 			}
-			ZipInputStream tmp = null;
+			ZipInputStream zip = null;
 			try
 			{
-				tmp = new ZipInputStream(m_base_stream);
-				tmp.GetNextEntry();
+				zip = new ZipInputStream(m_base_stream);
+				zip.GetNextEntry();
 			}
 			catch
 			{
@@ -135,7 +135,7 @@ namespace brabevex.I2cStudio
 			}
 			// Wraps the zip stream in a buffer so the many single-byte reads do not each hit the
 			// decompressor.
-			m_stream = new BufferedStream(tmp);
+			m_stream = new BufferedStream(zip);
 			string signature = ReadString();
 			// A wrong signature is not treated as an error: the stream is closed, marked
 			// incompatible and at end.
