@@ -576,20 +576,20 @@ namespace brabevex.I2cStudio
                 }
             }
             addresses = new List<FindAddress>();
-            I2cAddress addr1 = new I2cAddress(0, false);
-            I2cAddress addr127 = new I2cAddress(1023, true);
+            I2cAddress addr = new I2cAddress(0, false);
+            I2cAddress end_addr = new I2cAddress(1023, true);
             // The loop stops before the end address, so the end address is added separately after
             // it.
-            while (addr1 < addr127)
+            while (addr < end_addr)
             {
                 // find_addr is overwritten on every pass, so each entry is stored as a clone
                 // rather than find_addr itself.
-                find_addr.Address = addr1;
+                find_addr.Address = addr;
                 find_addr.Status = (FindRuleBase.ByteStatus)m_cbx_status.SelectedIndex;
                 addresses.Add((FindAddress)find_addr.Clone());
-                ++addr1;
+                ++addr;
             }
-            find_addr.Address = addr1;
+            find_addr.Address = addr;
             find_addr.Status = (FindRuleBase.ByteStatus)m_cbx_status.SelectedIndex;
             addresses.Add((FindAddress)find_addr.Clone());
             // add_all true skips the merge check and the replacement of a selected row.
