@@ -968,13 +968,13 @@ namespace brabevex.I2cStudio
             // Now Load New File...
             using (FileStream fs = new FileStream(m_workspace.Filename, FileMode.Open, FileAccess.Read))
             {
-                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream input1 =
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream zip_input =
                     new ICSharpCode.SharpZipLib.Zip.ZipInputStream(fs))
                 {
                     ICSharpCode.SharpZipLib.Zip.ZipEntry entry;
                     do
                     {
-                        entry = input1.GetNextEntry();
+                        entry = zip_input.GetNextEntry();
                         if (entry == null)
                         {
                             if (Language.IsGerman)
@@ -987,7 +987,7 @@ namespace brabevex.I2cStudio
                             }
                         }
                     } while (entry.Name != "data2.xml");
-                    ConfigurationStorage config = (ConfigurationStorage) new SoapFormatter { AssemblyFormat = FormatterAssemblyStyle.Simple, Binder = new I2cStudioSerializationBinder() }.Deserialize(input1);
+                    ConfigurationStorage config = (ConfigurationStorage) new SoapFormatter { AssemblyFormat = FormatterAssemblyStyle.Simple, Binder = new I2cStudioSerializationBinder() }.Deserialize(zip_input);
                     m_old_workspace_config = (ConfigurationStorage) config.Clone();
 
                     WorkspaceStatusList workspace =
@@ -1072,13 +1072,13 @@ namespace brabevex.I2cStudio
             ConfigurationStorage config;
             using (FileStream fs = new FileStream(I2cStudioFiles.GlobalConfigurationFile, FileMode.Open, FileAccess.Read))
             {
-                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream input1 =
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream zip_input =
                     new ICSharpCode.SharpZipLib.Zip.ZipInputStream(fs))
                 {
                     ICSharpCode.SharpZipLib.Zip.ZipEntry entry;
                     do
                     {
-                        entry = input1.GetNextEntry();
+                        entry = zip_input.GetNextEntry();
                         if (entry == null)
                         {
                             if (Language.IsGerman)
@@ -1091,7 +1091,7 @@ namespace brabevex.I2cStudio
                             }
                         }
                     } while (entry.Name != "data2.xml");
-                    config = (ConfigurationStorage) (new SoapFormatter { AssemblyFormat = FormatterAssemblyStyle.Simple, Binder = new I2cStudioSerializationBinder() }.Deserialize(input1));
+                    config = (ConfigurationStorage) (new SoapFormatter { AssemblyFormat = FormatterAssemblyStyle.Simple, Binder = new I2cStudioSerializationBinder() }.Deserialize(zip_input));
                 }
             }
 
@@ -1166,11 +1166,11 @@ namespace brabevex.I2cStudio
             }
             using (FileStream fs = new FileStream(I2cStudioFiles.GlobalConfigurationFile, FileMode.Create))
             {
-                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream output1 =
+                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zip_output =
                 new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(fs))
                 {
-                    output1.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("data2.xml"));
-                    new SoapFormatter { AssemblyFormat = FormatterAssemblyStyle.Simple }.Serialize(output1, config);
+                    zip_output.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("data2.xml"));
+                    new SoapFormatter { AssemblyFormat = FormatterAssemblyStyle.Simple }.Serialize(zip_output, config);
                 }
             }
         }

@@ -320,8 +320,8 @@ namespace brabevex.I2cStudio
         void UpdateHex()
         { // This method updates the hex text.
             // Pads the list itself, not only the display, with zero bytes up to MinimumBytes.
-            int cs=m_min_byte_length-m_byte_list.Count;
-            for(int s=0;s<cs;s++)
+            int missing_bytes=m_min_byte_length-m_byte_list.Count;
+            for(int s=0;s<missing_bytes;s++)
             {
                 m_byte_list.Add(0);
             }

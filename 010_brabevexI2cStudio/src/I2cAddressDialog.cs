@@ -399,8 +399,8 @@ namespace brabevex.I2cStudio
 		{
 			// An invalid address leaves both the committed and the working values untouched.
 			// UpdateDialog still runs so that the fields fall back to the last working value.
-			bool flag = CheckI2CAddress(i2c_address, ten_bit_adr);
-			if (!flag)
+			bool invalid = CheckI2CAddress(i2c_address, ten_bit_adr);
+			if (!invalid)
 			{
 				m_old_i2c_address = i2c_address;
 				m_old_10_bit = ten_bit_adr;
@@ -414,7 +414,7 @@ namespace brabevex.I2cStudio
 
 			}
 			UpdateDialog();
-			return flag;
+			return invalid;
 		}//SetI2CAddress
 
 
