@@ -48,7 +48,7 @@ namespace brabevex.I2cStudio
       MasterDataCommandDorlenex.StringList new_value_contents = new MasterDataCommandDorlenex.StringList();
       for( int i = 0; i < group_values.Count; i++ )
       {
-        if( i < m_command.SelectedGroup.Count && group_values[ i ].Equals( ( ConfigurationStorage )m_command.SelectedGroup[ i ] ) )
+        if( i < m_command.SelectedGroup.Count && group_values[ i ].Equals( m_command.SelectedGroup[ i ] ) )
         {
           new_value_contents.Add( m_command.ValueContents[ i ] );
         }
@@ -100,11 +100,11 @@ namespace brabevex.I2cStudio
 
       DorlenexValuePath dorlenex_value_path = group_values[ index ];
       // Prefers the command's stored path object over the group's equal one.
-      if( index < m_command.SelectedGroup.Count && group_values[ index ].Equals( ( ConfigurationStorage )m_command.SelectedGroup[ index ] ) )
+      if( index < m_command.SelectedGroup.Count && group_values[ index ].Equals( m_command.SelectedGroup[ index ] ) )
       {
         dorlenex_value_path = m_command.SelectedGroup[ index ];
       }
-      if( null == ( ConfigurationStorage )dorlenex_value_path )
+      if( null == dorlenex_value_path )
       {
         dorlenex_value_path = group_values[ index ];
       }

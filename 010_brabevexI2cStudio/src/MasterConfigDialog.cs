@@ -277,7 +277,7 @@ namespace brabevex.I2cStudio
 			// selection.
 			for( int i = 0; i < sampling_rate_list.Length; ++i )
 			{
-				if( (long)sampling_rate_list[i] == sampling_rate )
+				if( sampling_rate_list[i] == sampling_rate )
 					return i;
 			}
 

@@ -86,7 +86,7 @@ namespace brabevex.I2cStudio
 			Name = data.MacroDescription;
 			for( int i = 0; i < data.Count; i++ )
 			{
-				Insert( i, (IMasterDataCommand)data[ i ] );
+				Insert( i, data[ i ] );
 			}
 		}
 

@@ -1163,7 +1163,7 @@ namespace brabevex.I2cStudio
 
                 // draw data
                 if (data_on && string.Empty != list_entries[i].Data)
-                    row.DrawTextBlock(column_data, column_data, list_entries[i].Data, m_font, m_solid_brush, (float)m_image_size.Height, pos.X, pos.Y);
+                    row.DrawTextBlock(column_data, column_data, list_entries[i].Data, m_font, m_solid_brush, m_image_size.Height, pos.X, pos.Y);
                 
                 float last_y_pos = row.NextTextLinePosition.Y;
 
@@ -1192,7 +1192,7 @@ namespace brabevex.I2cStudio
                         {
                             solid_brush = m_solid_brush_error;
                         }
-                        row.DrawTextBlock(column_value, column_value, list_entries[i].Value, m_font, m_solid_brush, (float)m_image_size.Height, pos.X, pos.Y);
+                        row.DrawTextBlock(column_value, column_value, list_entries[i].Value, m_font, m_solid_brush, m_image_size.Height, pos.X, pos.Y);
                         row.DrawTextBlock(column_value, column_value, list_entries[i].ValueError, m_font, solid_brush, m_image_size.Height, row.NextCharPosition.X, row.NextCharPosition.Y);
                     }
                 }
@@ -1234,11 +1234,11 @@ namespace brabevex.I2cStudio
                 if (draw_line)
                 {
                     if (data_on && string.Empty != list_entries[i].Data)
-                        row.DrawLine(column_data, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.DATA], last.Y, true);
+                        row.DrawLine(column_data, m_pen, 0, last.Y, row.Columns[(int)MasterResultColumn.ColumnType.DATA], last.Y, true);
                     // GetHexString never returns an empty string, so hex values always get their
                     // value-column separator.
                     if (data_on || string.Empty != list_entries[i].Value)
-                        row.DrawLine(column_value, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.VALUES], last.Y, true);
+                        row.DrawLine(column_value, m_pen, 0, last.Y, row.Columns[(int)MasterResultColumn.ColumnType.VALUES], last.Y, true);
                 }
             }
 
@@ -1247,9 +1247,9 @@ namespace brabevex.I2cStudio
             if (draw_last_line)
             {
                 int column_address = (int)MasterResultColumn.ColumnType.ADDRESS;
-                row.DrawLine(column_address, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.ADDRESS], last.Y, true);
+                row.DrawLine(column_address, m_pen, 0, last.Y, row.Columns[(int)MasterResultColumn.ColumnType.ADDRESS], last.Y, true);
                 int column_flags = (int)MasterResultColumn.ColumnType.FLAGS;
-                row.DrawLine(column_flags, m_pen, 0, last.Y, (int)row.Columns[(int)MasterResultColumn.ColumnType.FLAGS], last.Y, true);
+                row.DrawLine(column_flags, m_pen, 0, last.Y, row.Columns[(int)MasterResultColumn.ColumnType.FLAGS], last.Y, true);
             }
             
             draw_point = row.NextLinePosition;

@@ -631,7 +631,7 @@ namespace brabevex.I2cStudio
             }
             else
             {
-                this.m_all_Values[index].Set(new CellValue(new_value, (ulong)new_value, (double)new_value));
+                this.m_all_Values[index].Set(new CellValue(new_value, (ulong)new_value, new_value));
             }
             m_size_cell.Width = 0;
             m_size_cell.Height = 0;
@@ -1485,7 +1485,7 @@ namespace brabevex.I2cStudio
                     break;
                 case CellValue.EValueFormat.ULONG_TEXT:
                 case CellValue.EValueFormat.ULONG_MULT:
-                    ratio = (ulong)((this.ValueRatio > 0) ? this.ValueRatio : 1);
+                    ratio = (this.ValueRatio > 0) ? this.ValueRatio : 1;
                     value_float = value.GetULong();
                     value_float /= ratio;
                     value_float = Math.Round(value_float, 12);
@@ -2936,8 +2936,8 @@ namespace brabevex.I2cStudio
                     pos_text_cell_top.Y = this.m_position_cell.Y;
                     break;
             }
-            area_graph.X = Math.Min(point_text.X + text_size_col.Width, (int)(point_text.X + canvas_size.Width)); ;
-            area_graph.Y = (int)(point_text.Y + canvas_size.Height / 4);
+            area_graph.X = Math.Min(point_text.X + text_size_col.Width, point_text.X + canvas_size.Width); ;
+            area_graph.Y = point_text.Y + canvas_size.Height / 4;
             area_graph.Width = Math.Max(canvas_size.Width - text_size_col.Width - element_size.Width - size_signals, 0);
             area_graph.Height = Math.Max(canvas_size.Height - 3, 0);
             rect_graph.X = (int) area_graph.X;

@@ -57,7 +57,7 @@ namespace brabevex.I2cStudio
 		{ 
 			// Recorded at construction, on the thread that called Constructor.
 			m_current_thread_hash = Thread.CurrentThread.GetHashCode();
-			m_main_form = (IWin32Window)main_form;
+			m_main_form = main_form;
 			only_instance = this;
 			instance_count++;
 		} 
@@ -279,7 +279,7 @@ namespace brabevex.I2cStudio
 						{
 							// Blocks the main thread until the user closes the box; the static
 							// lock stays held meanwhile.
-							return (DialogResult) MessageBox.Show(parent_form, text, caption, buttons, icon, default_button);
+							return MessageBox.Show(parent_form, text, caption, buttons, icon, default_button);
 						}					
 					}
 					else 

@@ -48,7 +48,7 @@ namespace brabevex.I2cStudio
             ContextMenue.MessageTimeEnable = true;
 
             // init message count
-            m_msg_count = (uint)88888888;
+            m_msg_count = 88888888;
         }
 
         public void Dispose()
@@ -99,7 +99,7 @@ namespace brabevex.I2cStudio
                 // and raises the event; a later 99999999 then matches and does nothing.
                 if ((value.ToString().Length + 1) != (m_msg_count.ToString().Length))
                 {
-                    m_msg_count = (long)Math.Pow((double)base_10, (double)(value.ToString().Length));
+                    m_msg_count = (long)Math.Pow(base_10, value.ToString().Length);
                     // Listeners receive ColumnList, which throws unless a derived class overrides
                     // it.
                     if (ColumnsVisibleStatus != null)

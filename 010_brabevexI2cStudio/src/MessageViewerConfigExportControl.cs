@@ -225,13 +225,13 @@ namespace brabevex.I2cStudio
             get { return (int)m_num_start_msg.Value; }
             // NumericUpDown throws for values outside its Minimum and Maximum. A new value runs
             // the range checks through ValueChanged.
-            set { m_num_start_msg.Value = (decimal)value; }
+            set { m_num_start_msg.Value = value; }
         }
 
         public int EndMessage
         {
             get { return (int)m_num_end_msg.Value; }
-            set { m_num_end_msg.Value = (decimal)value; }
+            set { m_num_end_msg.Value = value; }
         }
 
         public bool CopyToClipboard

@@ -199,8 +199,8 @@ namespace brabevex.I2cStudio
             // The export-only keys are added before InitForPrint adds the column keys. Format,
             // packing and separator always start from ASCII, PLAIN and a comma here, not from
             // values read earlier.
-            Configuration.Values.Add("format", (FORMAT)FORMAT.ASCII);                                 // using the ascii mode for ASCII export
-            Configuration.Values.Add("packed", (PACKED)PACKED.PLAIN);                                 // export in a single ascii file
+            Configuration.Values.Add("format", FORMAT.ASCII);                                 // using the ascii mode for ASCII export
+            Configuration.Values.Add("packed", PACKED.PLAIN);                                 // export in a single ascii file
             Configuration.Values.Add("csv_separator", ",");                                          // Default separator
             // Absolute time mode is the only key checked before it is added, so a time mode that
             // is already stored is kept.

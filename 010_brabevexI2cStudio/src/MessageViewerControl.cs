@@ -661,98 +661,98 @@ namespace brabevex.I2cStudio
 
             // adjust raw mode columns
             bool[] columns = new bool[m_raw_mode_manager.ColumnList.Count];
-            columns[(int)RawModeManager.NUMBER] =
+            columns[RawModeManager.NUMBER] =
                 m_config_info.GetValueWithDefault("raw_col_number",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.NUMBER]);
-            columns[(int)RawModeManager.STATUS] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.NUMBER]);
+            columns[RawModeManager.STATUS] =
                 m_config_info.GetValueWithDefault("raw_col_status",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.STATUS]);
-            columns[(int)RawModeManager.ADDRESS] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.STATUS]);
+            columns[RawModeManager.ADDRESS] =
                 m_config_info.GetValueWithDefault("raw_col_address",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.ADDRESS]);
-            columns[(int)RawModeManager.MESSAGE_TIME] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.ADDRESS]);
+            columns[RawModeManager.MESSAGE_TIME] =
                 m_config_info.GetValueWithDefault("raw_col_msg_time",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.MESSAGE_TIME]);
-            columns[(int)RawModeManager.ABSOLUTE_TIME] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.MESSAGE_TIME]);
+            columns[RawModeManager.ABSOLUTE_TIME] =
                 m_config_info.GetValueWithDefault("raw_col_abs_time",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.ABSOLUTE_TIME]);
-            columns[(int)RawModeManager.IDLE_TIME] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.ABSOLUTE_TIME]);
+            columns[RawModeManager.IDLE_TIME] =
                 m_config_info.GetValueWithDefault("raw_col_idle_time",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.IDLE_TIME]);
-            columns[(int)RawModeManager.DIRECTION] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.IDLE_TIME]);
+            columns[RawModeManager.DIRECTION] =
                 m_config_info.GetValueWithDefault("raw_col_direction",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.DIRECTION]);
-            columns[(int)RawModeManager.LENGTH] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.DIRECTION]);
+            columns[RawModeManager.LENGTH] =
                 m_config_info.GetValueWithDefault("raw_col_data_length",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.LENGTH]);
-            columns[(int)RawModeManager.DATA] =
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.LENGTH]);
+            columns[RawModeManager.DATA] =
                 m_config_info.GetValueWithDefault("raw_col_data",
-                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RawModeManager.DATA]);
+                m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus[RawModeManager.DATA]);
             m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus = columns;
 
             // adjust register mode columns
             columns = new bool[m_register_mode_manager.ColumnList.Count];
-            columns[(int)RegisterModeManager.NUMBER] =
+            columns[RegisterModeManager.NUMBER] =
                 m_config_info.GetValueWithDefault("reg_col_number",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.NUMBER]);
-            columns[(int)RegisterModeManager.STATUS] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.NUMBER]);
+            columns[RegisterModeManager.STATUS] =
                 m_config_info.GetValueWithDefault("reg_col_status",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.STATUS]);
-            columns[(int)RegisterModeManager.ADDRESS] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.STATUS]);
+            columns[RegisterModeManager.ADDRESS] =
                 m_config_info.GetValueWithDefault("reg_col_address",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.ADDRESS]);
-            columns[(int)RegisterModeManager.MESSAGE_TIME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.ADDRESS]);
+            columns[RegisterModeManager.MESSAGE_TIME] =
                 m_config_info.GetValueWithDefault("reg_col_msg_time",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.MESSAGE_TIME]);
-            columns[(int)RegisterModeManager.ABSOLUTE_TIME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.MESSAGE_TIME]);
+            columns[RegisterModeManager.ABSOLUTE_TIME] =
                 m_config_info.GetValueWithDefault("reg_col_abs_time",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.ABSOLUTE_TIME]);
-            columns[(int)RegisterModeManager.IDLE_TIME] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.ABSOLUTE_TIME]);
+            columns[RegisterModeManager.IDLE_TIME] =
                 m_config_info.GetValueWithDefault("reg_col_idle_time",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.IDLE_TIME]);
-            columns[(int)RegisterModeManager.DIRECTION] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.IDLE_TIME]);
+            columns[RegisterModeManager.DIRECTION] =
                 m_config_info.GetValueWithDefault("reg_col_direction",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.DIRECTION]);
-            columns[(int)RegisterModeManager.REGISTER] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.DIRECTION]);
+            columns[RegisterModeManager.REGISTER] =
                 m_config_info.GetValueWithDefault("reg_col_name",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.REGISTER]);
-            columns[(int)RegisterModeManager.DATA] =
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.REGISTER]);
+            columns[RegisterModeManager.DATA] =
                 m_config_info.GetValueWithDefault("reg_col_data",
-                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)RegisterModeManager.DATA]);
+                m_register_mode_manager.ContextMenue.ColumnsVisibleStatus[RegisterModeManager.DATA]);
             m_register_mode_manager.ContextMenue.ColumnsVisibleStatus = columns;
 
             // adjust value mode columns
             columns = new bool[m_value_mode_manager.ColumnList.Count];
-            columns[(int)ValueModeManager.NUMBER] =
+            columns[ValueModeManager.NUMBER] =
                 m_config_info.GetValueWithDefault("val_col_number",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.NUMBER]);
-            columns[(int)ValueModeManager.STATUS] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.NUMBER]);
+            columns[ValueModeManager.STATUS] =
                 m_config_info.GetValueWithDefault("val_col_status",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.STATUS]);
-            columns[(int)ValueModeManager.ADDRESS] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.STATUS]);
+            columns[ValueModeManager.ADDRESS] =
                 m_config_info.GetValueWithDefault("val_col_address",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.ADDRESS]);
-            columns[(int)ValueModeManager.MESSAGE_TIME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.ADDRESS]);
+            columns[ValueModeManager.MESSAGE_TIME] =
                 m_config_info.GetValueWithDefault("val_col_msg_time",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.MESSAGE_TIME]);
-            columns[(int)ValueModeManager.ABSOLUTE_TIME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.MESSAGE_TIME]);
+            columns[ValueModeManager.ABSOLUTE_TIME] =
                 m_config_info.GetValueWithDefault("val_col_abs_time",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.ABSOLUTE_TIME]);
-            columns[(int)ValueModeManager.IDLE_TIME] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.ABSOLUTE_TIME]);
+            columns[ValueModeManager.IDLE_TIME] =
                 m_config_info.GetValueWithDefault("val_col_idle_time",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.IDLE_TIME]);
-            columns[(int)ValueModeManager.DIRECTION] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.IDLE_TIME]);
+            columns[ValueModeManager.DIRECTION] =
                 m_config_info.GetValueWithDefault("val_col_direction",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.DIRECTION]);
-            columns[(int)ValueModeManager.VALUE] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.DIRECTION]);
+            columns[ValueModeManager.VALUE] =
                 m_config_info.GetValueWithDefault("val_col_name",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.VALUE]);
-            columns[(int)ValueModeManager.REGISTERS] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.VALUE]);
+            columns[ValueModeManager.REGISTERS] =
                 m_config_info.GetValueWithDefault("val_col_register",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.REGISTERS]);
-            columns[(int)ValueModeManager.DATA] =
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.REGISTERS]);
+            columns[ValueModeManager.DATA] =
                 m_config_info.GetValueWithDefault("val_col_data",
-                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[(int)ValueModeManager.DATA]);
+                m_value_mode_manager.ContextMenue.ColumnsVisibleStatus[ValueModeManager.DATA]);
             m_value_mode_manager.ContextMenue.ColumnsVisibleStatus = columns;
 
             // ajdust the display mode
@@ -830,15 +830,15 @@ namespace brabevex.I2cStudio
             if (m_raw_mode_manager != null)
             {
                 columns = m_raw_mode_manager.ContextMenue.ColumnsVisibleStatus;
-                changed |= GetNewValue("raw_col_number", columns[(int)RawModeManager.NUMBER]);
-                changed |= GetNewValue("raw_col_status", columns[(int)RawModeManager.STATUS]);
-                changed |= GetNewValue("raw_col_address", columns[(int)RawModeManager.ADDRESS]);
-                changed |= GetNewValue("raw_col_msg_time", columns[(int)RawModeManager.MESSAGE_TIME]);
-                changed |= GetNewValue("raw_col_abs_time", columns[(int)RawModeManager.ABSOLUTE_TIME]);
-                changed |= GetNewValue("raw_col_idle_time", columns[(int)RawModeManager.IDLE_TIME]);
-                changed |= GetNewValue("raw_col_direction", columns[(int)RawModeManager.DIRECTION]);
-                changed |= GetNewValue("raw_col_data_length", columns[(int)RawModeManager.LENGTH]);
-                changed |= GetNewValue("raw_col_data", columns[(int)RawModeManager.DATA]);
+                changed |= GetNewValue("raw_col_number", columns[RawModeManager.NUMBER]);
+                changed |= GetNewValue("raw_col_status", columns[RawModeManager.STATUS]);
+                changed |= GetNewValue("raw_col_address", columns[RawModeManager.ADDRESS]);
+                changed |= GetNewValue("raw_col_msg_time", columns[RawModeManager.MESSAGE_TIME]);
+                changed |= GetNewValue("raw_col_abs_time", columns[RawModeManager.ABSOLUTE_TIME]);
+                changed |= GetNewValue("raw_col_idle_time", columns[RawModeManager.IDLE_TIME]);
+                changed |= GetNewValue("raw_col_direction", columns[RawModeManager.DIRECTION]);
+                changed |= GetNewValue("raw_col_data_length", columns[RawModeManager.LENGTH]);
+                changed |= GetNewValue("raw_col_data", columns[RawModeManager.DATA]);
                 changed |= GetNewValue("raw_mode", m_rd_raw_mode.Checked);
             }
 
@@ -846,15 +846,15 @@ namespace brabevex.I2cStudio
             if (m_register_mode_manager != null)
             {
                 columns = m_register_mode_manager.ContextMenue.ColumnsVisibleStatus;
-                changed |= GetNewValue("reg_col_number", columns[(int)RegisterModeManager.NUMBER]);
-                changed |= GetNewValue("reg_col_status", columns[(int)RegisterModeManager.STATUS]);
-                changed |= GetNewValue("reg_col_address", columns[(int)RegisterModeManager.ADDRESS]);
-                changed |= GetNewValue("reg_col_msg_time", columns[(int)RegisterModeManager.MESSAGE_TIME]);
-                changed |= GetNewValue("reg_col_abs_time", columns[(int)RegisterModeManager.ABSOLUTE_TIME]);
-                changed |= GetNewValue("reg_col_idle_time", columns[(int)RegisterModeManager.IDLE_TIME]);
-                changed |= GetNewValue("reg_col_direction", columns[(int)RegisterModeManager.DIRECTION]);
-                changed |= GetNewValue("reg_col_name", columns[(int)RegisterModeManager.REGISTER]);
-                changed |= GetNewValue("reg_col_data", columns[(int)RegisterModeManager.DATA]);
+                changed |= GetNewValue("reg_col_number", columns[RegisterModeManager.NUMBER]);
+                changed |= GetNewValue("reg_col_status", columns[RegisterModeManager.STATUS]);
+                changed |= GetNewValue("reg_col_address", columns[RegisterModeManager.ADDRESS]);
+                changed |= GetNewValue("reg_col_msg_time", columns[RegisterModeManager.MESSAGE_TIME]);
+                changed |= GetNewValue("reg_col_abs_time", columns[RegisterModeManager.ABSOLUTE_TIME]);
+                changed |= GetNewValue("reg_col_idle_time", columns[RegisterModeManager.IDLE_TIME]);
+                changed |= GetNewValue("reg_col_direction", columns[RegisterModeManager.DIRECTION]);
+                changed |= GetNewValue("reg_col_name", columns[RegisterModeManager.REGISTER]);
+                changed |= GetNewValue("reg_col_data", columns[RegisterModeManager.DATA]);
                 changed |= GetNewValue("reg_mode", m_rd_register_mode.Checked);
             }
 
@@ -862,16 +862,16 @@ namespace brabevex.I2cStudio
             if (m_register_mode_manager != null)
             {
                 columns = m_value_mode_manager.ContextMenue.ColumnsVisibleStatus;
-                changed |= GetNewValue("val_col_number", columns[(int)ValueModeManager.NUMBER]);
-                changed |= GetNewValue("val_col_status", columns[(int)ValueModeManager.STATUS]);
-                changed |= GetNewValue("val_col_address", columns[(int)ValueModeManager.ADDRESS]);
-                changed |= GetNewValue("val_col_msg_time", columns[(int)ValueModeManager.MESSAGE_TIME]);
-                changed |= GetNewValue("val_col_abs_time", columns[(int)ValueModeManager.ABSOLUTE_TIME]);
-                changed |= GetNewValue("val_col_idle_time", columns[(int)ValueModeManager.IDLE_TIME]);
-                changed |= GetNewValue("val_col_direction", columns[(int)ValueModeManager.DIRECTION]);
-                changed |= GetNewValue("val_col_name", columns[(int)ValueModeManager.VALUE]);
-                changed |= GetNewValue("val_col_register", columns[(int)ValueModeManager.REGISTERS]);
-                changed |= GetNewValue("val_col_data", columns[(int)ValueModeManager.DATA]);
+                changed |= GetNewValue("val_col_number", columns[ValueModeManager.NUMBER]);
+                changed |= GetNewValue("val_col_status", columns[ValueModeManager.STATUS]);
+                changed |= GetNewValue("val_col_address", columns[ValueModeManager.ADDRESS]);
+                changed |= GetNewValue("val_col_msg_time", columns[ValueModeManager.MESSAGE_TIME]);
+                changed |= GetNewValue("val_col_abs_time", columns[ValueModeManager.ABSOLUTE_TIME]);
+                changed |= GetNewValue("val_col_idle_time", columns[ValueModeManager.IDLE_TIME]);
+                changed |= GetNewValue("val_col_direction", columns[ValueModeManager.DIRECTION]);
+                changed |= GetNewValue("val_col_name", columns[ValueModeManager.VALUE]);
+                changed |= GetNewValue("val_col_register", columns[ValueModeManager.REGISTERS]);
+                changed |= GetNewValue("val_col_data", columns[ValueModeManager.DATA]);
                 changed |= GetNewValue("val_mode", m_rd_value_mode.Checked);
             }
 
@@ -1267,9 +1267,9 @@ namespace brabevex.I2cStudio
                 m_trace_data_export_StatusChanged);
 
             // configure the range of the address table
-            Decimal start_message = (Decimal)config_control.StartMessage;
+            Decimal start_message = config_control.StartMessage;
             // The range is inclusive, so StartMessage 0 and EndMessage 99 export 100 messages.
-            Decimal end_message = (Decimal)config_control.EndMessage;
+            Decimal end_message = config_control.EndMessage;
             data_export_base.StartIndex = (int)start_message;
             data_export_base.StopIndex = (int)end_message;
 

@@ -601,7 +601,7 @@ namespace brabevex.I2cStudio
         m_hic_master_rx_addr_pnt.ValueAsArray           = config.MasterReceiverAddressPointerData.ByteArray;
         // NumericUpDown throws ArgumentOutOfRangeException outside its range: length 0 to 65535,
         // bitrate 1 to 1,200,000 Hz, high-speed 400,000 to 3,571,428 Hz.
-        m_nud_master_rx_length.Value                    = (decimal)config.MasterReceiverLength;
+        m_nud_master_rx_length.Value                    = config.MasterReceiverLength;
         m_hic_master_rx_expected_data.ValueAsArray      = config.ExpectedMasterReceiverData.ByteArray;
 
         m_chk_transmit                      .Checked    = config.MasterTransmitterEnabled;
@@ -621,8 +621,8 @@ namespace brabevex.I2cStudio
         m_nud_bitrate                       .Enabled = true;
         m_chk_high_speed_enabled            .Enabled = true;
 
-        m_nud_bitrate                       .Value   = (decimal)config.Clock;
-        m_nud_bitrate_hs                    .Value   = (decimal)config.ClockHighSpeed;
+        m_nud_bitrate                       .Value   = config.Clock;
+        m_nud_bitrate_hs                    .Value   = config.ClockHighSpeed;
         m_chk_high_speed_enabled            .Checked = config.HighSpeedEnabled;
 
         // Set here directly because the checkbox handler is muted during loading.

@@ -267,7 +267,7 @@ namespace brabevex.I2cStudio
                 CellValueSignals current_value;
                 // The new byte takes the value currently shown in the editor, not necessarily the
                 // last byte of the message.
-                current_value = (CellValueSignals)this.m_uc_ByteBits.CurrentValue;
+                current_value = this.m_uc_ByteBits.CurrentValue;
                 this.AddByte(current_value);
 
                 int num_bytes = this.m_transmitter_data.GetNumberValues() - 1;

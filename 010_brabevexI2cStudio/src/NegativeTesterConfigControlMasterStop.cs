@@ -58,17 +58,17 @@ namespace brabevex.I2cStudio
 
                 // Limits are set before values, since NumericUpDown.Value throws when outside
                 // Minimum..Maximum.
-                m_nud_start.Minimum = (decimal)(l_testcase_min_value.Start);
-                m_nud_stop.Minimum = (decimal)(l_testcase_min_value.Stop);
-                m_nud_step.Minimum = (decimal)(l_testcase_min_value.Step);
+                m_nud_start.Minimum = l_testcase_min_value.Start;
+                m_nud_stop.Minimum = l_testcase_min_value.Stop;
+                m_nud_step.Minimum = l_testcase_min_value.Step;
 
-                m_nud_start.Maximum = (decimal)(l_testcase_max_value.Start);
-                m_nud_stop.Maximum = (decimal)(l_testcase_max_value.Stop);
-                m_nud_step.Maximum = (decimal)(l_testcase_max_value.Step);
+                m_nud_start.Maximum = l_testcase_max_value.Start;
+                m_nud_stop.Maximum = l_testcase_max_value.Stop;
+                m_nud_step.Maximum = l_testcase_max_value.Step;
 
-                m_nud_start.Value = (decimal)(l_testcase.Start);
-                m_nud_stop.Value = (decimal)(l_testcase.Stop);
-                m_nud_step.Value = (decimal)(l_testcase.Step);
+                m_nud_start.Value = l_testcase.Start;
+                m_nud_stop.Value = l_testcase.Stop;
+                m_nud_step.Value = l_testcase.Step;
                 m_initialized = true;
             }
             catch
@@ -108,9 +108,9 @@ namespace brabevex.I2cStudio
         public override void SetDefaultValue()
         {
             NegativeTesterTestCaseMasterStop l_testcase = (NegativeTesterTestCaseMasterStop)m_test_case.CreateTestCase();
-            m_nud_start.Value = (decimal)(l_testcase.Start);
-            m_nud_stop.Value = (decimal)(l_testcase.Stop);
-            m_nud_step.Value = (decimal)(l_testcase.Step);
+            m_nud_start.Value = l_testcase.Start;
+            m_nud_stop.Value = l_testcase.Stop;
+            m_nud_step.Value = l_testcase.Step;
         }
 
         public override NegativeTesterTestCase CreateTestCase(Board negative_tester, Board tracer)

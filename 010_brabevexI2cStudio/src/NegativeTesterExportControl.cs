@@ -635,7 +635,7 @@ namespace brabevex.I2cStudio
       this.FileFullPath = config.GetValueWithDefault(prefix + "_path", "");
       // A missing separator entry defaults to ",", which matches the comma entry chosen in Init.
       this.Separator = config.GetValueWithDefault(prefix + "_separator", ",");
-      this.FileFormat = (NegativeTesterControl.ENegativeTesterExportType)config.GetValueWithDefault(prefix + "_format", (int)0);
+      this.FileFormat = (NegativeTesterControl.ENegativeTesterExportType)config.GetValueWithDefault(prefix + "_format", 0);
 
       return (true);
     }

@@ -1008,7 +1008,7 @@ namespace brabevex.I2cStudio
             //Test Count
             new_cell = new MatrixCell(1, MatrixCell.ECellType.NUMBER);
             new_cell.Height = 50;
-            new_cell.SetValue(0, (int)m_neg_master.LoopCount);
+            new_cell.SetValue(0, m_neg_master.LoopCount);
             current_line.AddCell(new_cell);
             //Test type
             new_cell = new MatrixCell(1, MatrixCell.ECellType.TEXT);
@@ -1120,7 +1120,7 @@ namespace brabevex.I2cStudio
                     bool scl = new_levels[l].scl;
                     bool sda = new_levels[l].sda;
                     ulong time = new_levels[l].time;
-                    time *= (ulong)TICK_SIGNAL;
+                    time *= TICK_SIGNAL;
                     ret[count++] = new BusSignal(sda, scl, time);
                 }
             }

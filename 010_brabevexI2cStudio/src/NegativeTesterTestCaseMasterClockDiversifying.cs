@@ -115,7 +115,7 @@ namespace brabevex.I2cStudio
             {
                 // The object initializer writes the fields directly and bypasses the clamping
                 // setters, so the limits appear exactly as defined.
-                return (NegativeTesterTestCaseMasterClockDiversifying)new NegativeTesterTestCaseMasterClockDiversifying()
+                return new NegativeTesterTestCaseMasterClockDiversifying()
                 {
                     m_start = START_MIN,
                     m_stop = STOP_MIN,
@@ -128,7 +128,7 @@ namespace brabevex.I2cStudio
         {
             get
             {
-                return (NegativeTesterTestCaseMasterClockDiversifying)new NegativeTesterTestCaseMasterClockDiversifying()
+                return new NegativeTesterTestCaseMasterClockDiversifying()
                 {
                     m_start = START_MAX,
                     m_stop = STOP_MAX,

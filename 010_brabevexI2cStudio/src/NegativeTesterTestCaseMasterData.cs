@@ -507,7 +507,7 @@ namespace brabevex.I2cStudio
                 speed = ((ParsedTraceData)execute.ParsedTraceMessages[0]).min_timestamp_diff;
                 if (speed > 0)
                 {
-                    speed = (double)m_tracer.HardwareInfoOfOpenBoard.TimestampTimebase / speed;
+                    speed = m_tracer.HardwareInfoOfOpenBoard.TimestampTimebase / speed;
                 }
                 speed = Math.Round(speed / 1000, 1);
                 speed = speed * 9 * 1000;

@@ -248,7 +248,7 @@ namespace brabevex.I2cStudio
                 ticks += level.time;
             }
             ulong loops = (ulong)m_time * NegativeTester.TIMEBASE / Math.Max(ticks, 1UL);
-            m_neg_master.LoopCount = (ushort)Math.Min(Math.Max(loops, 1UL), (ulong)ushort.MaxValue);
+            m_neg_master.LoopCount = (ushort)Math.Min(Math.Max(loops, 1UL), ushort.MaxValue);
         }
 
         private string GetFileName(string kind, bool tx, string extension)
