@@ -1201,9 +1201,9 @@ namespace brabevex.I2cStudio
 
                 // Pull-up currents are kept in tenths of a milliampere, so a stored 25 is shown as
                 // 2.5 mA.
-                double d = m_negative_tester.PullUpCurrentScl / 10.0;
-                double s = m_negative_tester.PullUpCurrentSda / 10.0;
-                export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA", d.ToString("F1"), s.ToString("F1")));
+                double current_scl = m_negative_tester.PullUpCurrentScl / 10.0;
+                double current_sda = m_negative_tester.PullUpCurrentSda / 10.0;
+                export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA", current_scl.ToString("F1"), current_sda.ToString("F1")));
 
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %", m_negative_tester.LowLevelThreshold, m_negative_tester.HighLevelThreshold));
 
@@ -1212,10 +1212,10 @@ namespace brabevex.I2cStudio
                 // Hardware
                 export.StartConfigTable("Tracer");
 
-                d = m_tracer.PullUpCurrentScl / 10.0;
-                s = m_tracer.PullUpCurrentSda / 10.0;
+                current_scl = m_tracer.PullUpCurrentScl / 10.0;
+                current_sda = m_tracer.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Resistor (SCL/SDA)", String.Format("{0} / {1} Ohm", m_tracer.TerminationScl.ToString("#,#"), m_tracer.TerminationSda.ToString("#,#")));
-                export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA", d.ToString("F1"), s.ToString("F1")));
+                export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA", current_scl.ToString("F1"), current_sda.ToString("F1")));
 
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %", m_tracer.LowLevelThreshold, m_tracer.HighLevelThreshold));
 

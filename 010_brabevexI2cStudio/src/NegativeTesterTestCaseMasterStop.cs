@@ -1097,20 +1097,20 @@ namespace brabevex.I2cStudio
                     m_negative_tester.TerminationScl.ToString("#,#"), m_negative_tester.TerminationSda.ToString("#,#")));
                 // The raw pull-up current is divided by 10 and shown with one decimal in mA.
                 // Example: 35 shows as "3.5 mA".
-                Double temp = ((Double)m_negative_tester.PullUpCurrentScl) / 10.0;
-                Double temp2 = ((Double)m_negative_tester.PullUpCurrentSda) / 10.0;
+                Double current_scl = m_negative_tester.PullUpCurrentScl / 10.0;
+                Double current_sda = m_negative_tester.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA",
-                    temp.ToString("F1"), temp2.ToString("F1")));
+                    current_scl.ToString("F1"), current_sda.ToString("F1")));
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %",
                     m_negative_tester.LowLevelThreshold, m_negative_tester.HighLevelThreshold));
                 export.EndConfigTable();
                 export.StartConfigTable("Tracer");
-                temp = ((Double)m_tracer.PullUpCurrentScl) / 10.0;
-                temp2 = ((Double)m_tracer.PullUpCurrentSda) / 10.0;
+                current_scl = m_tracer.PullUpCurrentScl / 10.0;
+                current_sda = m_tracer.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Resistor (SCL/SDA)", String.Format("{0} / {1} Ohm",
                     m_tracer.TerminationScl.ToString("#,#"), m_tracer.TerminationSda.ToString("#,#")));
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA",
-                    temp.ToString("F1"), temp2.ToString("F1")));
+                    current_scl.ToString("F1"), current_sda.ToString("F1")));
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %",
                     m_tracer.LowLevelThreshold, m_tracer.HighLevelThreshold));
                 export.EndConfigTable();

@@ -400,7 +400,7 @@ namespace brabevex.I2cStudio
                             // The transmitter adds its matrix line after running its test, but the
                             // receiver adds its line before running. A false return ends the whole
                             // termination loop.
-                            if (AddMatrixLine((int)m_tx_data.Count, true, 0, m_execute_tests) == false)
+                            if (AddMatrixLine(m_tx_data.Count, true, 0, m_execute_tests) == false)
                             {
                                 break;
                             }
@@ -1173,22 +1173,22 @@ namespace brabevex.I2cStudio
                 export.WriteHeadline("Setup", 2);
                 export.StartConfigTable("Negative Tester");
                 // The board value is in tenths of a milliampere, so 25 is shown as "2.5 mA".
-                double value_double = (double)this.m_negative_tester.PullUpCurrentScl / 10;
-                double value_double2 = (double)this.m_negative_tester.PullUpCurrentSda / 10;
+                double current_scl = (double)this.m_negative_tester.PullUpCurrentScl / 10;
+                double current_sda = (double)this.m_negative_tester.PullUpCurrentSda / 10;
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA",
-                    value_double.ToString("F1"), value_double2.ToString("F1")));
+                    current_scl.ToString("F1"), current_sda.ToString("F1")));
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %",
                     this.m_negative_tester.LowLevelThreshold,
                     this.m_negative_tester.HighLevelThreshold));
                 export.EndConfigTable();
 
                 export.StartConfigTable("Tracer");
-                value_double = (double)this.m_tracer.PullUpCurrentScl / 10;
-                value_double2 = (double)this.m_tracer.PullUpCurrentSda / 10;
+                current_scl = (double)this.m_tracer.PullUpCurrentScl / 10;
+                current_sda = (double)this.m_tracer.PullUpCurrentSda / 10;
                 export.WriteConfigTableItem("Termination Resistor (SCL/SDA)", String.Format("{0} / {1} Ohm",
                     this.m_tracer.TerminationScl.ToString("#,#"), this.m_tracer.TerminationSda.ToString("#,#")));
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA",
-                    value_double.ToString("F1"), value_double2.ToString("F1")));
+                    current_scl.ToString("F1"), current_sda.ToString("F1")));
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %",
                     this.m_tracer.LowLevelThreshold,
                     this.m_tracer.HighLevelThreshold));

@@ -1073,15 +1073,12 @@ namespace brabevex.I2cStudio
                 export.WriteConfigTableItem("Termination Resistor (SCL/SDA)", string.Format("{0} / {1} Ohm",
                     m_negative_tester.TerminationScl.ToString("#,#"),
                     m_negative_tester.TerminationSda.ToString("#,#")));
-                double i;
                 double pull_up_scl_ma;
                 double pull_up_sda_ma;
                 // The pull-up current is divided by ten for display, so a value of 35 shows as 3.5
                 // mA.
-                i = m_negative_tester.PullUpCurrentScl / 10.0;
-                pull_up_scl_ma = i;
-                i = m_negative_tester.PullUpCurrentSda / 10.0;
-                pull_up_sda_ma = i;
+                pull_up_scl_ma = m_negative_tester.PullUpCurrentScl / 10.0;
+                pull_up_sda_ma = m_negative_tester.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", string.Format("{0} / {1} mA",
                     pull_up_scl_ma.ToString("F1"),
                     pull_up_sda_ma.ToString("F1")));
@@ -1091,10 +1088,8 @@ namespace brabevex.I2cStudio
                 export.EndConfigTable();
 
                 export.StartConfigTable("Tracer");
-                i = m_tracer.PullUpCurrentScl / 10.0;
-                pull_up_scl_ma = i;
-                i = m_tracer.PullUpCurrentSda / 10.0;
-                pull_up_sda_ma = i;
+                pull_up_scl_ma = m_tracer.PullUpCurrentScl / 10.0;
+                pull_up_sda_ma = m_tracer.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Resistor (SCL/SDA)", string.Format("{0} / {1} Ohm",
                     m_tracer.TerminationScl.ToString("#,#"),
                     m_tracer.TerminationSda.ToString("#,#")));
