@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using collection = System.Collections;
-
 namespace brabevex.I2cStudio
 {	
 	/// <summary>

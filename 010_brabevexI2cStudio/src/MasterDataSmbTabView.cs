@@ -1,6 +1,3 @@
-using boolean = global::System.Boolean;
-using intt = global::System.Int32;
-using systemio = global::System.IO;
 using brabevex;
 
 using System;
@@ -265,9 +262,9 @@ namespace brabevex.I2cStudio
 		/// composer form.
 		/// </summary>
 		/// <returns>True/false</returns>
-		override public boolean GetForm(System.Windows.Forms.TreeNode node)
+		override public bool GetForm(System.Windows.Forms.TreeNode node)
 		{
-			boolean retValue = true;
+			bool retValue = true;
 			try
 			{
 				// A missing or non-SMBus node returns true, so the caller does not treat the
@@ -332,19 +329,19 @@ namespace brabevex.I2cStudio
 					// changed. Otherwise the leaf keeps its current bytes.
 					if(this.bDataChanged)
 					{
-						intt decLength = decSmbMsgCompData.NumberOfElements;
-						intt intFileLen = 0;
+						int decLength = decSmbMsgCompData.NumberOfElements;
+						int intFileLen = 0;
 						// An attached data file counts toward the same limit as the edited values.
 						// A file longer than maxDataCount bytes is reported, and its length is not
 						// counted.
 						if(leaf.File != null && leaf.File.Length > 0)
 						{
-							systemio.FileInfo fileInfo = null;
+							FileInfo fileInfo = null;
 							try
 							{
-								fileInfo = new systemio.FileInfo(leaf.File);
+								fileInfo = new FileInfo(leaf.File);
 							}
-							catch(systemio.IOException ex)
+							catch(IOException ex)
 							{
 								Framework.ExceptionHandler(ex, 
 									"MasterDataControl.GetForm(): Error getting file info for "+leaf.File,
@@ -371,11 +368,11 @@ namespace brabevex.I2cStudio
 									retValue = false;
 								}
 								else
-									intFileLen = (intt)fileInfo.Length;
+									intFileLen = (int)fileInfo.Length;
 							}
 							else
 							{
-								systemio.FileNotFoundException fnfex = new systemio.FileNotFoundException(
+								FileNotFoundException fnfex = new FileNotFoundException(
 									"File not found", leaf.File);
 								fnfex.Source = "MasterDataControl.tabViewI2c.GetForm()";
 								throw fnfex;
@@ -404,9 +401,9 @@ namespace brabevex.I2cStudio
 							}
 							else
 							{
-								for(intt i = 0; i < decLength; i++)
+								for(int i = 0; i < decLength; i++)
 								{
-									intt byteData = this.decSmbMsgCompData[i];
+									int byteData = this.decSmbMsgCompData[i];
 									if(byteData < 0)
 									{
 										retValue = false;
@@ -424,7 +421,7 @@ namespace brabevex.I2cStudio
 									if(decSmbMsgCompData.NumberOfDigits > 2)
 									{
 										// Eight bits make a byte
-										for(intt valBytes = 0; valBytes < 2; valBytes++)
+										for(int valBytes = 0; valBytes < 2; valBytes++)
 											leaf.Data.Add((byte)((byteData & 0xFF << valBytes*8) >> valBytes*8));
 									}
 									else
@@ -444,7 +441,7 @@ namespace brabevex.I2cStudio
 					this.m_master_control.IsDocumentDirty = true;
 				}
 			}
-			catch(systemio.FileNotFoundException ex)
+			catch(FileNotFoundException ex)
 			{
 				addComposerWarning("Input data file '"+ex.FileName+"' doesn't exist! Please supply "+
 					"a valid file name in  the 'Append File...' input field.");
@@ -669,7 +666,7 @@ namespace brabevex.I2cStudio
 						// The enum value is used directly as the combo index, so the enum order
 						// must match the item order. The leaf already has this type, so the change
 						// handler does not reset the data.
-						this.cmbSmbMsgCompSelect.SelectedIndex = (intt)leaf.SmbMessageType;
+						this.cmbSmbMsgCompSelect.SelectedIndex = (int)leaf.SmbMessageType;
                         this.chkSmbMsgCompWithPec.Checked = leaf.WithPec;
 
 						// The previous node's values are removed first, so a node without data
@@ -860,7 +857,7 @@ namespace brabevex.I2cStudio
 			this.txtSmbMsgCompName.Width = this.pnlSmbMsgComp.Width-60;
 			// The warning box is resized only when room remains below its top. A non-positive
 			// height is skipped.
-			intt warnTextHeight = this.pnlSmbMsgCompInput.Height-this.txtSmbMsgCompWarning.Location.Y - 8;
+			int warnTextHeight = this.pnlSmbMsgCompInput.Height-this.txtSmbMsgCompWarning.Location.Y - 8;
 			if(warnTextHeight > 0)
 				this.txtSmbMsgCompWarning.Height = warnTextHeight;
 		}
@@ -870,7 +867,7 @@ namespace brabevex.I2cStudio
 			this.decSmbMsgViewDataRx.AdaptWindow();
 			this.decSmbMsgViewDataTx.AdaptWindow();
 
-			intt warnTextHeight = this.pnlSmbMsgView.Height-this.txtSmbMsgViewWarning.Location.Y - 6;
+			int warnTextHeight = this.pnlSmbMsgView.Height-this.txtSmbMsgViewWarning.Location.Y - 6;
 			if(warnTextHeight > 0)
 				this.txtSmbMsgViewWarning.Height = warnTextHeight;
 		}
@@ -935,7 +932,7 @@ namespace brabevex.I2cStudio
 			{
 				if(this.txtSmbMsgCompCmdCode.Text.Length > 2)
 				{
-					intt tempInt = System.Convert.ToInt32(this.txtSmbMsgCompCmdCode.Text, 16);
+					int tempInt = System.Convert.ToInt32(this.txtSmbMsgCompCmdCode.Text, 16);
 					// Substring(0, 2) keeps two digits. Values up to 255 already format to exactly
 					// two.
 					this.txtSmbMsgCompCmdCode.Text = "0x" + tempInt.ToString("X2").Substring(0, 2);
@@ -966,7 +963,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         private void txtSmbMsgCompCmdCode_TextChanged(object sender, System.EventArgs e)
         {
-			intt tempIndex = 2;
+			int tempIndex = 2;
 			if(!this.bTxtSmbMsgCompCmdCodeLocked)
 			{
 				try
@@ -995,7 +992,7 @@ namespace brabevex.I2cStudio
 						if(this.txtSmbMsgCompCmdCode.Text.Length > 2 && 
 							this.txtSmbMsgCompCmdCode.SelectionStart > 2)
 						{
-							intt len = this.txtSmbMsgCompCmdCode.Text.Length-2;
+							int len = this.txtSmbMsgCompCmdCode.Text.Length-2;
 							tempIndex = this.txtSmbMsgCompCmdCode.SelectionStart;
 							if(tempIndex > 4) tempIndex = 4;
 							string hexCheck;
@@ -1007,7 +1004,7 @@ namespace brabevex.I2cStudio
 							}
 							else
 								hexCheck = this.txtSmbMsgCompCmdCode.Text;
-							intt value = System.Convert.ToInt32(hexCheck.Substring(2,len), 16);
+							int value = System.Convert.ToInt32(hexCheck.Substring(2,len), 16);
 							// Values outside 0..255 undo the last keystroke. The caret is kept at
 							// most at index 3, inside the two digits.
 							if(value < 0 || value > 255)
@@ -1050,7 +1047,7 @@ namespace brabevex.I2cStudio
 			if(this.m_treeview.SelectedNode is MsgSmbLeaf)
 			{
 				MsgSmbLeaf leaf = this.m_treeview.SelectedNode as MsgSmbLeaf;
-				if((intt)leaf.SmbMessageType != this.cmbSmbMsgCompSelect.SelectedIndex)
+				if((int)leaf.SmbMessageType != this.cmbSmbMsgCompSelect.SelectedIndex)
 				{
 					switch(this.cmbSmbMsgCompSelect.SelectedIndex)
 					{
@@ -1250,18 +1247,18 @@ namespace brabevex.I2cStudio
 		/// <summary>
 		/// This is true only while the composer tab is selected, which SelectionChanging relies on.
 		/// </summary>
-		public override boolean ComposerTabSelected
+		public override bool ComposerTabSelected
 		{
 			get {return object.Equals(SelectedTab, this.tabViewSmbComposer);}
 		}
 
-        public override boolean ComposerPanelEnabled
+        public override bool ComposerPanelEnabled
         {
             get { return this.pnlSmbMsgComp.Enabled; }
             set { this.pnlSmbMsgComp.Enabled = value; }
         }
 
-        public override boolean ViewerPanelEnabled
+        public override bool ViewerPanelEnabled
         {
             get { return this.pnlSmbMsgView.Enabled; }
             set { this.pnlSmbMsgView.Enabled = value; }
@@ -1292,23 +1289,23 @@ namespace brabevex.I2cStudio
             this.decSmbMsgCompData.SuspendLayout();
             try
             {
-                intt itemsToRead = leaf.DataBytesEdited;
+                int itemsToRead = leaf.DataBytesEdited;
                 // Word types hold 2 stored bytes per value, low byte first, which is the reverse
                 // of the split in GetForm. For example, 4 stored bytes give 2 values.
-                intt numBytes = 2;
+                int numBytes = 2;
 
 				if(this.decSmbMsgCompData.NumberOfDigits > 2)
 					itemsToRead = itemsToRead/numBytes;
-                intt[] byteValues = new intt[itemsToRead];
+                int[] byteValues = new int[itemsToRead];
 
-				for(intt i = 0; i < leaf.DataBytesEdited; i++)
+				for(int i = 0; i < leaf.DataBytesEdited; i++)
 				{
 					if(this.decSmbMsgCompData.NumberOfDigits > 2)
 					{
-						intt byteIndex = i*numBytes;
+						int byteIndex = i*numBytes;
 						byteValues[i] = 0;
 						// Eight bits make a byte
-						for(intt bytecount = 0; bytecount < numBytes; bytecount++)
+						for(int bytecount = 0; bytecount < numBytes; bytecount++)
 							byteValues[i] |= leaf.Data[byteIndex++] << bytecount*8;
 						i += numBytes;
 					}
@@ -1329,7 +1326,7 @@ namespace brabevex.I2cStudio
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>
-		protected override void Dispose(boolean disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if(disposing)
 			{
@@ -1575,7 +1572,7 @@ namespace brabevex.I2cStudio
             | System.Windows.Forms.AnchorStyles.Right)));
             this.decSmbMsgCompData.AutoWordSelection = true;
             this.decSmbMsgCompData.NumberOfDigits = 2;
-            this.decSmbMsgCompData.Cols = ((intt)(32));
+            this.decSmbMsgCompData.Cols = 32;
             this.decSmbMsgCompData.Rows = 4;
             this.decSmbMsgCompData.Cursor = System.Windows.Forms.Cursors.Default;
             this.decSmbMsgCompData.DataArray = new int[0];
@@ -1790,7 +1787,7 @@ namespace brabevex.I2cStudio
             this.decSmbMsgViewDataTx.AddressMode = DataEditControl.AddressModes.Address7Bit;
             this.decSmbMsgViewDataTx.AutoWordSelection = true;
             this.decSmbMsgViewDataTx.NumberOfDigits = 2;
-            this.decSmbMsgViewDataTx.Cols = ((intt)(32));
+            this.decSmbMsgViewDataTx.Cols = 32;
             this.decSmbMsgViewDataTx.Rows = 4;
             this.decSmbMsgViewDataTx.ContextMenu = this.contextMenuView;
             this.decSmbMsgViewDataTx.Cursor = System.Windows.Forms.Cursors.Default;
@@ -1819,7 +1816,7 @@ namespace brabevex.I2cStudio
             this.decSmbMsgViewDataRx.AddressMode = DataEditControl.AddressModes.Address7Bit;
             this.decSmbMsgViewDataRx.AutoWordSelection = true;
             this.decSmbMsgViewDataRx.NumberOfDigits = 2;
-            this.decSmbMsgViewDataRx.Cols = ((intt)(32));
+            this.decSmbMsgViewDataRx.Cols = 32;
             this.decSmbMsgViewDataRx.Rows = 4;
             this.decSmbMsgViewDataRx.ContextMenu = this.contextMenuView;
             this.decSmbMsgViewDataRx.Cursor = System.Windows.Forms.Cursors.Default;

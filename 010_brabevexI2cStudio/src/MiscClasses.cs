@@ -3,8 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using collection = System.Collections;
-
 namespace brabevex.I2cStudio
 {
     /// <summary>
