@@ -252,12 +252,12 @@ namespace brabevex.I2cStudio
                     nbr_checked++;
                     if (nbr_checked > 1)
                     {
-                        foreach (Control item1 in m_tlp_columns_settings.Controls)
+                        foreach (Control control in m_tlp_columns_settings.Controls)
                         {
-                            CheckBox chb1 = item1 as CheckBox;
-                            if (chb1 != null)
+                            CheckBox box = control as CheckBox;
+                            if (box != null)
                             {
-                                chb1.Enabled = true;
+                                box.Enabled = true;
                             }
                         }
                         this.UpdateConfiguration(sender as CheckBox, m_tracer_mode);

@@ -1471,19 +1471,19 @@ namespace brabevex.I2cStudio
         /// message. Otherwise it uses the plugin output. An empty plugin list throws on list[0];
         /// the handler then returns an empty info object.
         /// </summary>
-        private RegisterMessageInfo GetRegData(int index1)
+        private RegisterMessageInfo GetRegData(int index)
         {
             try
             {
-                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index1);
+                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index);
                 brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageError error_message = list[0] as brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageError;
                 if (error_message != null && error_message.error_description == "Unknown IC")
                 {
                     // Only an exception escapes to the catch here. An empty RegisterMessageInfo
                     // then has no sub messages, so the print loop draws only the message cells.
-                    return this.GetRegisterMessage(index1);
+                    return this.GetRegisterMessage(index);
                 }
-                return this.GetRegisterPlugInsMessage(index1);
+                return this.GetRegisterPlugInsMessage(index);
             }
             catch (Exception exception)
             {
@@ -1492,16 +1492,16 @@ namespace brabevex.I2cStudio
             return new RegisterMessageInfo();
         }
 
-        private RegisterMessageInfo GetRegisterMessage(int index1)
+        private RegisterMessageInfo GetRegisterMessage(int index)
         {
             RegisterMessageInfo data = new RegisterMessageInfo();
             try
             {
                 data.PlugIns = false;
-                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index1));
-                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index1, this.m_abs_time_offset));
-                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index1));
-                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessageBase> list = m_dorlenex_formatter.GetRegisterMsg(index1);
+                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index));
+                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index, this.m_abs_time_offset));
+                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index));
+                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.RegisterMessageBase> list = m_dorlenex_formatter.GetRegisterMsg(index);
                 if (list.Count == 0)
                 {
                     data.Status.Add("");
@@ -1565,17 +1565,17 @@ namespace brabevex.I2cStudio
         /// Plugin output for register mode. The name and data fields stay empty, and the text goes
         /// to PlugInsMessage.
         /// </summary>
-        private RegisterMessageInfo GetRegisterPlugInsMessage(int index1)
+        private RegisterMessageInfo GetRegisterPlugInsMessage(int index)
         {
             RegisterMessageInfo data = new RegisterMessageInfo();
             try
             {
                 // PlugIns is not set here, unlike in GetValuePlugInsMessage, so the print loop
                 // treats these rows as non-plugin unless RegisterMessageInfo sets it itself.
-                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index1));
-                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index1, this.m_abs_time_offset));
-                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index1));
-                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index1);
+                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index));
+                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index, this.m_abs_time_offset));
+                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index));
+                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index);
                 if (list.Count == 0)
                 {
                     data.Status.Add("");
@@ -1637,17 +1637,17 @@ namespace brabevex.I2cStudio
         /// <summary>
         /// Same "Unknown IC" choice as GetRegData, for value mode.
         /// </summary>
-        private ValueMessageInfo GetValData(int index1)
+        private ValueMessageInfo GetValData(int index)
         {
             try
             {
-                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index1);
+                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index);
                 brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageError error_message = list[0] as brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageError;
                 if (error_message != null && error_message.error_description == "Unknown IC")
                 {
-                    return this.GetValueMessage(index1);
+                    return this.GetValueMessage(index);
                 }
-                return this.GetValuePlugInsMessage(index1);
+                return this.GetValuePlugInsMessage(index);
             }
             catch (Exception exception)
             {
@@ -1656,16 +1656,16 @@ namespace brabevex.I2cStudio
             return new ValueMessageInfo();
         }
 
-        private ValueMessageInfo GetValueMessage(int index1)
+        private ValueMessageInfo GetValueMessage(int index)
         {
             ValueMessageInfo data = new ValueMessageInfo();
             try
             {
                 data.PlugIns = false;
-                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index1));
-                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index1, this.m_abs_time_offset));
-                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index1));
-                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessageBase> list = m_dorlenex_formatter.GetValueMsg(index1);
+                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index));
+                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index, this.m_abs_time_offset));
+                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index));
+                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.ValueMessageBase> list = m_dorlenex_formatter.GetValueMsg(index);
                 if (list.Count == 0)
                 {
                     data.Status.Add("");
@@ -1739,16 +1739,16 @@ namespace brabevex.I2cStudio
             return data;
         }
 
-        private ValueMessageInfo GetValuePlugInsMessage(int index1)
+        private ValueMessageInfo GetValuePlugInsMessage(int index)
         {
             ValueMessageInfo data = new ValueMessageInfo();
             try
             {
                 data.PlugIns = true;
-                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index1));
-                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index1, this.m_abs_time_offset));
-                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index1));
-                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index1);
+                data.MsgTime = CalcTimeStrings(m_dorlenex_formatter.GetMsgTime(index));
+                data.AbsoluteTime = CalcTimeStrings(m_dorlenex_formatter.GetAbsTime(index, this.m_abs_time_offset));
+                data.IdleTime = CalcTimeStrings(m_dorlenex_formatter.GetToPrevMsgTime(index));
+                List<brabevex.I2cApi.DotNet.DorlenexTraceFormatter.PlugInMessageBase> list = m_dorlenex_formatter.GetPlugInMsg(index);
                 if (list.Count == 0)
                 {
                     data.Status.Add("");

@@ -581,8 +581,8 @@ namespace brabevex.I2cStudio
                 NegativeTesterTestCaseMasterBits nt = (NegativeTesterTestCaseMasterBits)m_test_case;
                 this.m_transmitter_data.CellType = MatrixCell.ECellType.SIGNAL;
 
-                int num = data.Length - 1;
-                this.m_transmitter_data.SetNumberValues(num + 1);
+                int last_index = data.Length - 1;
+                this.m_transmitter_data.SetNumberValues(last_index + 1);
 
                 CellValueSignals value;
                 value = new CellValueSignals();
@@ -591,7 +591,7 @@ namespace brabevex.I2cStudio
                 value.BitConditionList[0] =
                     new BitCondition(BitCondition.EBitConditionType.S, null);
                 this.m_transmitter_data.SetValue(0, value);
-                for (int i = 1; i <= num; i++)
+                for (int i = 1; i <= last_index; i++)
                 {
                     value = new CellValueSignals();
                     value.BitConditionList.Clear();
@@ -616,7 +616,7 @@ namespace brabevex.I2cStudio
                 // list matches the default bytes.
                 nt.CreateMessageBitsFromBytes(this.m_transmitter_data);
 
-                num = this.m_transmitter_data.GetNumberValues() - 1;
+                last_index = this.m_transmitter_data.GetNumberValues() - 1;
 
                 /* Update current values */
                 if (this.m_current_byte < 0)
@@ -624,7 +624,7 @@ namespace brabevex.I2cStudio
                     this.m_current_byte = 0;
                 }
                 // The selection ends on the last byte of the default message.
-                this.m_current_byte = num;
+                this.m_current_byte = last_index;
 
                 /* Update Message */
                 this.UpdateMessageListBox(this.m_current_byte);
@@ -645,8 +645,8 @@ namespace brabevex.I2cStudio
 
                 this.m_transmitter_data.AddValue(new CellValueSignals());
 
-                int num = this.m_transmitter_data.GetNumberValues() - 1;
-                CellValueSignals values = (CellValueSignals)this.m_transmitter_data.GetValue(num);
+                int last_index = this.m_transmitter_data.GetNumberValues() - 1;
+                CellValueSignals values = (CellValueSignals)this.m_transmitter_data.GetValue(last_index);
                 // Bit conditions copied with the value are cleared so the new byte carries only
                 // data, not start or stop markers.
                 values.Set(last_value);
@@ -654,14 +654,14 @@ namespace brabevex.I2cStudio
 
                 nt.CreateMessageBitsFromBytes(this.m_transmitter_data);
 
-                num = this.m_transmitter_data.GetNumberValues() - 1;
+                last_index = this.m_transmitter_data.GetNumberValues() - 1;
 
                 /* Update current values */
                 if (this.m_current_byte < 0)
                 {
                     this.m_current_byte = 0;
                 }
-                this.m_current_byte = num;
+                this.m_current_byte = last_index;
 
                 this.UpdateMessageListBox(this.m_current_byte);
 

@@ -553,11 +553,11 @@ namespace brabevex.I2cStudio
                     return String.Format("Number of I2C messages: {0}", parsed_msgs.Count);
                 }
 
-                string str = CheckHighSpeedToken(parsed_msgs[0]);
+                string check_msg = CheckHighSpeedToken(parsed_msgs[0]);
 
-                if (str != null)
+                if (check_msg != null)
                 {
-                    return str;
+                    return check_msg;
                 }
 
                 start_index = 1;

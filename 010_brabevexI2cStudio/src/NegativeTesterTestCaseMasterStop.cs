@@ -369,30 +369,30 @@ namespace brabevex.I2cStudio
                         {
                             m_number_created_testcases++;
                             SetMessageProgressValue(i, m_start, m_stop, m_step);
-                            for (Int32 i2 = 0; i2 < 8; i2++)
+                            for (Int32 bit_pos = 0; bit_pos < 8; bit_pos++)
                             {
                                 if (Configuration.Address.IsTenBitAddress == false)
                                 {
                                     // remove all SP on positiv list.
-                                    if ((i > 0) && (i2 == 0))
+                                    if ((i > 0) && (bit_pos == 0))
                                     {
                                         continue;
                                     }
                                     // 7-Bit-Addresses
-                                    CreateMessage7(i, i2);
+                                    CreateMessage7(i, bit_pos);
                                 }
                                 else
                                 {
                                     // remove all SP on positiv list.
-                                    if ((i >= 0) && (i2 == 0))
+                                    if ((i >= 0) && (bit_pos == 0))
                                     {
                                         continue;
                                     }
                                     // 10-Bit-Addresses
-                                    CreateMessage10(i, i2);
+                                    CreateMessage10(i, bit_pos);
                                 }
                                 // execute created testcases.
-                                Result return_execute = ExecuteOneTest(m_neg_master, execute, export, i, i2);
+                                Result return_execute = ExecuteOneTest(m_neg_master, execute, export, i, bit_pos);
                                 // Any non-success result is kept as the overall result. A later
                                 // one overwrites an earlier one.
                                 if (return_execute != Result.Success)
@@ -783,18 +783,18 @@ namespace brabevex.I2cStudio
             Int32 skip_num = 8 - length;
             if (this.Configuration.HighSpeedEnabled == false)
             {
-                for (Int32 i2 = 7; i2 >= skip_num; i2--)
+                for (Int32 bit = 7; bit >= skip_num; bit--)
                 {
-                    neg_master.SendBit((data & (1 << i2)) != 0);
+                    neg_master.SendBit((data & (1 << bit)) != 0);
                 }
                 neg_master.SendStop();
             }
             else
             {
-                for (Int32 i2 = 7; i2 >= skip_num; i2--)
+                for (Int32 bit = 7; bit >= skip_num; bit--)
                 {
                     // The second argument is false only for the first bit sent (bit 7).
-                    neg_master.SendBitHighSpeed((data & (1 << i2)) != 0, i2 != 7);
+                    neg_master.SendBitHighSpeed((data & (1 << bit)) != 0, bit != 7);
                 }
                 neg_master.SendStopHighSpeed();
             }

@@ -109,14 +109,14 @@ namespace brabevex.I2cStudio
                 {
                     if (value != null)
                     {
-                        int tmp = value.Termination.Length - 1;
+                        int last_index = value.Termination.Length - 1;
                         // A list of length 0 or 1 is treated as the placeholder from Init and gets
                         // overwritten. Once a longer list is stored, later hardware info leaves it
                         // unchanged.
-                        if (tmp >= 0 && m_available_termination.Length <= 1)
+                        if (last_index >= 0 && m_available_termination.Length <= 1)
                         {
-                            m_available_termination = new uint[tmp + 1];
-                            for (int i = 0; i <= tmp; ++i)
+                            m_available_termination = new uint[last_index + 1];
+                            for (int i = 0; i <= last_index; ++i)
                             {
                                 m_available_termination[i] = value.Termination[i];
                             }
@@ -138,14 +138,14 @@ namespace brabevex.I2cStudio
                 m_start_term_idx = value;
                 // Clamps to 0 through Length-1. The lower bound is applied first, so an empty list
                 // leaves the index at -1.
-                int tmp = m_available_termination.Length - 1;
+                int last_index = m_available_termination.Length - 1;
                 if (m_start_term_idx < 0)
                 {
                     m_start_term_idx = 0;
                 }
-                if (m_start_term_idx > tmp)
+                if (m_start_term_idx > last_index)
                 {
-                    m_start_term_idx = tmp;
+                    m_start_term_idx = last_index;
                 }
             }
         }
@@ -158,14 +158,14 @@ namespace brabevex.I2cStudio
             set
             {
                 m_stop_term_idx = value;
-                int tmp = m_available_termination.Length - 1;
+                int last_index = m_available_termination.Length - 1;
                 if (m_stop_term_idx < 0)
                 {
                     m_stop_term_idx = 0;
                 }
-                if (m_stop_term_idx > tmp)
+                if (m_stop_term_idx > last_index)
                 {
-                    m_stop_term_idx = tmp;
+                    m_stop_term_idx = last_index;
                 }
             }
         }
@@ -693,10 +693,10 @@ namespace brabevex.I2cStudio
                     return String.Format("Number of I2C messages: {0}", parsed_msgs.Count);
                 }
 
-                string tmp = this.CheckHighSpeedToken(parsed_msgs[0]);
-                if (tmp != null)
+                string check_msg = this.CheckHighSpeedToken(parsed_msgs[0]);
+                if (check_msg != null)
                 {
-                    return tmp;
+                    return check_msg;
                 }
 
                 error = parsed_msgs[1] as ParsedTraceDataError;
@@ -776,10 +776,10 @@ namespace brabevex.I2cStudio
                     return String.Format("Number of I2C messages: {0}", parsed_msgs.Count);
                 }
 
-                string tmp = this.CheckHighSpeedToken(parsed_msgs[0]);
-                if (tmp != null)
+                string check_msg = this.CheckHighSpeedToken(parsed_msgs[0]);
+                if (check_msg != null)
                 {
-                    return tmp;
+                    return check_msg;
                 }
 
                 error = parsed_msgs[1] as ParsedTraceDataError;
