@@ -102,8 +102,7 @@ namespace brabevex.I2cStudio
         /// </summary>
         public override bool GetForm(TreeNode tnode)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
 
         public override void FillForm(TreeNode node)
