@@ -11,13 +11,13 @@ namespace brabevex.I2cStudio
         #region Constants
 
         private const int START_MIN = 0;
-        private const int START_MAX = 2147483647;
+        private const int START_MAX = int.MaxValue;
         private const int START_DEFAULT = 5;
         private const int STOP_MIN = 0;
-        private const int STOP_MAX = 2147483647;
+        private const int STOP_MAX = int.MaxValue;
         private const int STOP_DEFAULT = 20;
         private const int STEP_MIN = 1;
-        private const int STEP_MAX = 2147483647;
+        private const int STEP_MAX = int.MaxValue;
         private const int STEP_DEFAULT = 5;
 
         #endregion

@@ -91,7 +91,7 @@ namespace brabevex.I2cStudio
         }
 
         const int START_MIN = 1;
-        const int START_MAX = 2147483647;
+        const int START_MAX = int.MaxValue;
         const int START_DEFAULT = 1;
         int m_start;
         public int Start
@@ -117,7 +117,7 @@ namespace brabevex.I2cStudio
         }
 
         const int STOP_MIN = 1;
-        const int STOP_MAX = 2147483647;
+        const int STOP_MAX = int.MaxValue;
         const int STOP_DEFAULT = 1;
         int m_stop;
         public int Stop
@@ -141,7 +141,7 @@ namespace brabevex.I2cStudio
         }
 
         const int STEP_MIN = 1;
-        const int STEP_MAX = 2147483647;
+        const int STEP_MAX = int.MaxValue;
         const int STEP_DEFAULT = 1;
         int m_step;
         public int Step
