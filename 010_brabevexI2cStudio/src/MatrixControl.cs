@@ -366,11 +366,11 @@ namespace brabevex.I2cStudio
         /// <param name="location"></param>
         public void ShowStatusText(String progress_text, int location)
         { 
-         Brush br1 = new SolidBrush(Color.Red);
-         Brush br2 = new SolidBrush(this.ForeColor);
-         Brush br2bkg = new SolidBrush(this.BackColor);
+         Brush red_brush = new SolidBrush(Color.Red);
+         Brush text_brush = new SolidBrush(this.ForeColor);
+         Brush back_brush = new SolidBrush(this.BackColor);
          Pen pen = new Pen(this.ForeColor);
-         Point p0 = new Point(0, 0);
+         Point text_position = new Point(0, 0);
          // Before the first redraw there is no Graphics object, so nothing is drawn. Anything
          // drawn here goes into the current bitmap and is lost on the next redraw.
          SizeF size = (m_graph != null) ? m_graph.MeasureString(progress_text, this.Font) : SizeF.Empty;
@@ -384,20 +384,20 @@ namespace brabevex.I2cStudio
              // origin with an empty rectangle.
              if (location == 1)
              {
-                 p0 = new System.Drawing.Point(0, 100);
-                 r = new Rectangle(p0, new Size((int)size.Width*2, (int)size.Height));
+                 text_position = new System.Drawing.Point(0, 100);
+                 r = new Rectangle(text_position, new Size((int)size.Width*2, (int)size.Height));
 
-                 m_graph.FillRectangle(br1, r);
+                 m_graph.FillRectangle(red_brush, r);
              }
              else if (location == 0) //If you want top midle
              {
-                 p0 = new Point((int)(m_pic_matrix.Width / 2 - size.Width / 2.0), 0); ;
-                 r = new Rectangle(p0, new Size((int)size.Width, (int)size.Height));
+                 text_position = new Point((int)(m_pic_matrix.Width / 2 - size.Width / 2.0), 0); ;
+                 r = new Rectangle(text_position, new Size((int)size.Width, (int)size.Height));
 
-                 m_graph.FillRectangle(br2bkg, r);
+                 m_graph.FillRectangle(back_brush, r);
              }
              m_graph.DrawRectangle(pen, r);
-             m_graph.DrawString(progress_text, this.Font, br2, p0);
+             m_graph.DrawString(progress_text, this.Font, text_brush, text_position);
          }                
         }
         /// <summary>

@@ -94,11 +94,11 @@ namespace brabevex.I2cStudio
 
                 NegativeTesterTestCaseMasterTermination test_case = (NegativeTesterTestCaseMasterTermination)m_test_case;
 
-                bool check1 = CheckIntInRange(ref m_start_idx, 0, m_cmb_start.Items.Count - 1);
-                bool check2 = CheckIntInRange(ref m_stop_idx, 0, m_cmb_stop.Items.Count - 1);
+                bool start_in_range = CheckIntInRange(ref m_start_idx, 0, m_cmb_start.Items.Count - 1);
+                bool stop_in_range = CheckIntInRange(ref m_stop_idx, 0, m_cmb_stop.Items.Count - 1);
                 // The test case keeps its old indices unless both checks return true.
                 // CheckTestcaseData runs either way.
-                if (check1 && check2)
+                if (start_in_range && stop_in_range)
                 {
                     test_case.StartTermIdx = m_start_idx;
                     test_case.StopTermIdx = m_stop_idx;

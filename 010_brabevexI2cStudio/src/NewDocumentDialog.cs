@@ -308,8 +308,8 @@ namespace brabevex.I2cStudio
 		/// </summary>
 		private void AddScriptItem()
 		{
-			TreeNode node0;
-			TreeNode node00;
+			TreeNode all_devices_node;
+			TreeNode script_node;
 			var all_devices_en = "All Devices";
 			var all_devices_de = "Alle Geräte";
 			var all_devices = all_devices_en;
@@ -329,12 +329,12 @@ namespace brabevex.I2cStudio
 			{
 				return;
 			}
-			node0 = new TreeNode(all_devices);
-			node0.BackColor = m_bg_color_item;
-			node00 = new TreeNode(script);
-			node00.Tag = SelectedItem.WindowTypeEnum.SCRIPT;
-			node0.Nodes.Add(node00);
-			m_treeview.Nodes.Add(node0);
+			all_devices_node = new TreeNode(all_devices);
+			all_devices_node.BackColor = m_bg_color_item;
+			script_node = new TreeNode(script);
+			script_node.Tag = SelectedItem.WindowTypeEnum.SCRIPT;
+			all_devices_node.Nodes.Add(script_node);
+			m_treeview.Nodes.Add(all_devices_node);
 		}
 
 		/// <summary>
