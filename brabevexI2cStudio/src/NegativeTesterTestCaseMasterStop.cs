@@ -369,30 +369,30 @@ namespace brabevex.I2cStudio
                         {
                             m_number_created_testcases++;
                             SetMessageProgressValue(i, m_start, m_stop, m_step);
-                            for (Int32 i2 = 0; i2 < 8; i2++)
+                            for (Int32 bit_pos = 0; bit_pos < 8; bit_pos++)
                             {
                                 if (Configuration.Address.IsTenBitAddress == false)
                                 {
                                     // remove all SP on positiv list.
-                                    if ((i > 0) && (i2 == 0))
+                                    if ((i > 0) && (bit_pos == 0))
                                     {
                                         continue;
                                     }
                                     // 7-Bit-Addresses
-                                    CreateMessage7(i, i2);
+                                    CreateMessage7(i, bit_pos);
                                 }
                                 else
                                 {
                                     // remove all SP on positiv list.
-                                    if ((i >= 0) && (i2 == 0))
+                                    if ((i >= 0) && (bit_pos == 0))
                                     {
                                         continue;
                                     }
                                     // 10-Bit-Addresses
-                                    CreateMessage10(i, i2);
+                                    CreateMessage10(i, bit_pos);
                                 }
                                 // execute created testcases.
-                                Result return_execute = ExecuteOneTest(m_neg_master, execute, export, i, i2);
+                                Result return_execute = ExecuteOneTest(m_neg_master, execute, export, i, bit_pos);
                                 // Any non-success result is kept as the overall result. A later
                                 // one overwrites an earlier one.
                                 if (return_execute != Result.Success)
@@ -783,18 +783,18 @@ namespace brabevex.I2cStudio
             Int32 skip_num = 8 - length;
             if (this.Configuration.HighSpeedEnabled == false)
             {
-                for (Int32 i2 = 7; i2 >= skip_num; i2--)
+                for (Int32 bit = 7; bit >= skip_num; bit--)
                 {
-                    neg_master.SendBit((data & (1 << i2)) != 0);
+                    neg_master.SendBit((data & (1 << bit)) != 0);
                 }
                 neg_master.SendStop();
             }
             else
             {
-                for (Int32 i2 = 7; i2 >= skip_num; i2--)
+                for (Int32 bit = 7; bit >= skip_num; bit--)
                 {
                     // The second argument is false only for the first bit sent (bit 7).
-                    neg_master.SendBitHighSpeed((data & (1 << i2)) != 0, i2 != 7);
+                    neg_master.SendBitHighSpeed((data & (1 << bit)) != 0, bit != 7);
                 }
                 neg_master.SendStopHighSpeed();
             }
@@ -1097,20 +1097,20 @@ namespace brabevex.I2cStudio
                     m_negative_tester.TerminationScl.ToString("#,#"), m_negative_tester.TerminationSda.ToString("#,#")));
                 // The raw pull-up current is divided by 10 and shown with one decimal in mA.
                 // Example: 35 shows as "3.5 mA".
-                Double temp = ((Double)m_negative_tester.PullUpCurrentScl) / 10.0;
-                Double temp2 = ((Double)m_negative_tester.PullUpCurrentSda) / 10.0;
+                Double current_scl = m_negative_tester.PullUpCurrentScl / 10.0;
+                Double current_sda = m_negative_tester.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA",
-                    temp.ToString("F1"), temp2.ToString("F1")));
+                    current_scl.ToString("F1"), current_sda.ToString("F1")));
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %",
                     m_negative_tester.LowLevelThreshold, m_negative_tester.HighLevelThreshold));
                 export.EndConfigTable();
                 export.StartConfigTable("Tracer");
-                temp = ((Double)m_tracer.PullUpCurrentScl) / 10.0;
-                temp2 = ((Double)m_tracer.PullUpCurrentSda) / 10.0;
+                current_scl = m_tracer.PullUpCurrentScl / 10.0;
+                current_sda = m_tracer.PullUpCurrentSda / 10.0;
                 export.WriteConfigTableItem("Termination Resistor (SCL/SDA)", String.Format("{0} / {1} Ohm",
                     m_tracer.TerminationScl.ToString("#,#"), m_tracer.TerminationSda.ToString("#,#")));
                 export.WriteConfigTableItem("Termination Current (SCL/SDA)", String.Format("{0} / {1} mA",
-                    temp.ToString("F1"), temp2.ToString("F1")));
+                    current_scl.ToString("F1"), current_sda.ToString("F1")));
                 export.WriteConfigTableItem("Level Thresholds", String.Format("{0} / {1} %",
                     m_tracer.LowLevelThreshold, m_tracer.HighLevelThreshold));
                 export.EndConfigTable();
