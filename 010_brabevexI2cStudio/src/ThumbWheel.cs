@@ -275,18 +275,18 @@ namespace brabevex.I2cStudio
             // Spring-back step is half the unwrapped offset, capped at 4 degrees per tick and at
             // least 1, so the wheel slows near centre. Offset 20 gives a step of 4; offset 6 gives
             // 3; offset 1 gives 1.
-            int num = Math.Abs(m_internal_wheel_position / 2);
-            if (num > 4) num = 4;
-            if (num < 1) num = 1;
+            int step = Math.Abs(m_internal_wheel_position / 2);
+            if (step > 4) step = 4;
+            if (step < 1) step = 1;
 
             // Direction comes from CurrentAngle, while the step size comes from the unwrapped
             // position.
             if (this.CurrentAngle > 90)
             {
-                if (this.CurrentAngle - num > 90)
+                if (this.CurrentAngle - step > 90)
                 {
-                    this.CurrentAngle = CurrentAngle - num;
-                    m_internal_wheel_position -= num;
+                    this.CurrentAngle = CurrentAngle - step;
+                    m_internal_wheel_position -= step;
                 }
                 else
                 {
@@ -296,10 +296,10 @@ namespace brabevex.I2cStudio
             }
             else if (this.CurrentAngle < 90)
             {
-                if (this.CurrentAngle + num < 90)
+                if (this.CurrentAngle + step < 90)
                 {
-                    this.CurrentAngle = CurrentAngle + num;
-                    m_internal_wheel_position += num;
+                    this.CurrentAngle = CurrentAngle + step;
+                    m_internal_wheel_position += step;
                 }
                 else
                 {
@@ -400,41 +400,41 @@ namespace brabevex.I2cStudio
         /// so they appear to roll. Only 0..180 degrees face the viewer, projected as y = h/2 -
         /// (h/2)cos(deg). With height 190: 0° is y 0, 90° is y 95, 180° is y 190.
         /// </summary>
-        private void DrawCurrentWheel(Graphics pe)
+        private void DrawCurrentWheel(Graphics g)
         {
-            int numY;
-            int numY1;
+            int halfHeight;
+            int lineY;
             double degree;
-            double num = 9;
-            double num1;
-            double num2 = this.CurrentAngle % num;
+            double ridgeSpacing = 9;
+            double ridgeAngle;
+            double rollOffset = this.CurrentAngle % ridgeSpacing;
 
-            pe.FillRectangle(m_linear_brush1, 0, 0, Width, Height / 2 + 1);
-            pe.FillRectangle(m_linear_brush2, 0, Height / 2 + 1, Width, Height / 2);
+            g.FillRectangle(m_linear_brush1, 0, 0, Width, Height / 2 + 1);
+            g.FillRectangle(m_linear_brush2, 0, Height / 2 + 1, Width, Height / 2);
 
-            numY = this.Height / 2;
-            int num3 = 0;
+            halfHeight = this.Height / 2;
+            int left = 0;
 
             for (int i = 0; i < LINES; i++)
             {
-                num1 = (num * (double)i) + num2;
+                ridgeAngle = (ridgeSpacing * i) + rollOffset;
 
-                if (num1 >= 0 && num1 <= 180)
+                if (ridgeAngle >= 0 && ridgeAngle <= 180)
                 {
-                    degree = Math.PI * num1 / 180;
-                    numY1 = numY - (int)(numY * Math.Cos(degree));
+                    degree = Math.PI * ridgeAngle / 180;
+                    lineY = halfHeight - (int)(halfHeight * Math.Cos(degree));
 
                     // Ridges in the upper half use the upper gradients, and ridges in the lower
                     // half use the lower ones.
-                    if (num1 <= 90)
+                    if (ridgeAngle <= 90)
                     {
-                        using (Pen pen = new Pen(m_linear_brush_up)) pe.DrawLine(pen, num3, numY1, Width - 2, numY1);
-                        using (Pen pen = new Pen(m_linear_brush_up1)) pe.DrawLine(pen, num3, numY1 - 1, Width - 2, numY1 - 1);
+                        using (Pen pen = new Pen(m_linear_brush_up)) g.DrawLine(pen, left, lineY, Width - 2, lineY);
+                        using (Pen pen = new Pen(m_linear_brush_up1)) g.DrawLine(pen, left, lineY - 1, Width - 2, lineY - 1);
                     }
                     else
                     {
-                        using (Pen pen = new Pen(m_linear_brush_dw1)) pe.DrawLine(pen, num3, numY1, Width - 2, numY1);
-                        using (Pen pen = new Pen(m_linear_brush_dw)) pe.DrawLine(pen, num3, numY1 - 1, Width - 2, numY1 - 1);
+                        using (Pen pen = new Pen(m_linear_brush_dw1)) g.DrawLine(pen, left, lineY, Width - 2, lineY);
+                        using (Pen pen = new Pen(m_linear_brush_dw)) g.DrawLine(pen, left, lineY - 1, Width - 2, lineY - 1);
                     }
                 }
             }
@@ -444,23 +444,23 @@ namespace brabevex.I2cStudio
             if (this.CurrentAngle >= 0 && CurrentAngle <= 180)
             {
                 degree = Math.PI * (CurrentAngle) / 180;
-                numY1 = numY - (int)(numY * Math.Cos(degree));
-                pe.DrawLine(Pens.Tomato, num3, numY1, Width - 2, numY1);
+                lineY = halfHeight - (int)(halfHeight * Math.Cos(degree));
+                g.DrawLine(Pens.Tomato, left, lineY, Width - 2, lineY);
             }
 
-            pe.DrawLine(m_pen_linear1, 1, 1, Width - 1, 1);
-            pe.DrawLine(m_pen_linear2, 1, 1, 1, Height - 2);
-            pe.DrawLine(m_pen_linear3, Width - 3, 2, Width - 3, Height - 2);
-            pe.DrawLine(m_pen_linear3, 0, 0, 0, Height - 1);
+            g.DrawLine(m_pen_linear1, 1, 1, Width - 1, 1);
+            g.DrawLine(m_pen_linear2, 1, 1, 1, Height - 2);
+            g.DrawLine(m_pen_linear3, Width - 3, 2, Width - 3, Height - 2);
+            g.DrawLine(m_pen_linear3, 0, 0, 0, Height - 1);
 
-            pe.DrawLine(SystemPens.ControlDark, 0, 0, 0, Height - 1);
-            pe.DrawLine(SystemPens.ControlDarkDark, 1, 1, 1, Height - 1);
-            pe.DrawLine(SystemPens.ControlDark, 0, 0, Width - 1, 0);
-            pe.DrawLine(SystemPens.ControlDarkDark, 1, 1, Width - 1, 1);
-            pe.DrawLine(SystemPens.ControlDark, Width - 2, 0, Width - 2, Height - 1);
-            pe.DrawLine(SystemPens.ControlLight, Width - 1, 0, Width - 1, Height - 1);
-            pe.DrawLine(SystemPens.ControlDark, 0, Height - 2, Width - 1, Height - 2);
-            pe.DrawLine(SystemPens.ControlLight, 0, Height - 1, Width - 1, Height - 1);
+            g.DrawLine(SystemPens.ControlDark, 0, 0, 0, Height - 1);
+            g.DrawLine(SystemPens.ControlDarkDark, 1, 1, 1, Height - 1);
+            g.DrawLine(SystemPens.ControlDark, 0, 0, Width - 1, 0);
+            g.DrawLine(SystemPens.ControlDarkDark, 1, 1, Width - 1, 1);
+            g.DrawLine(SystemPens.ControlDark, Width - 2, 0, Width - 2, Height - 1);
+            g.DrawLine(SystemPens.ControlLight, Width - 1, 0, Width - 1, Height - 1);
+            g.DrawLine(SystemPens.ControlDark, 0, Height - 2, Width - 1, Height - 2);
+            g.DrawLine(SystemPens.ControlLight, 0, Height - 1, Width - 1, Height - 1);
         }
 
         protected override void Dispose(bool disposing)
