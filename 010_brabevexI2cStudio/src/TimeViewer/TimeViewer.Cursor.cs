@@ -28,7 +28,7 @@ namespace brabevex.I2cStudio.TimeViewer
 		private bool m_clicked = false;
 		private bool m_cursor_inactive = false;
 		private bool m_timeviewer_lost_focus=false;
-		private int m_new_position = 0;
+		private int m_grab_offset = 0;
 
 
 		// cursor date
@@ -150,15 +150,15 @@ namespace brabevex.I2cStudio.TimeViewer
 			// plus e.X, so the grab point stays under the pointer. Example: left 100, grabbed at
 			// 30, pointer now at 35, so the new left is 105. A move that would leave the visible
 			// range is ignored and only refreshes the offset.
-			if(m_clicked && m_moveable && ((m_cursor_pic.Left - m_new_position + e.X) >= m_x_start_coord) && ((m_cursor_pic.Left - m_new_position + e.X) <= m_x_end_coord))
+			if(m_clicked && m_moveable && ((m_cursor_pic.Left - m_grab_offset + e.X) >= m_x_start_coord) && ((m_cursor_pic.Left - m_grab_offset + e.X) <= m_x_end_coord))
 			{
 				m_cursor_inactive = false;
-				m_abs_current_pixel = m_cursor_pic.Left + (m_x_start_coord - m_new_position + e.X);
-				MoveCursor(m_cursor_pic.Left - m_new_position + e.X);
+				m_abs_current_pixel = m_cursor_pic.Left + (m_x_start_coord - m_grab_offset + e.X);
+				MoveCursor(m_cursor_pic.Left - m_grab_offset + e.X);
 			}
 			else
 			{
-				m_new_position = e.X;
+				m_grab_offset = e.X;
 			}
 
 			// A cursor pinned at an edge keeps its "<" or ">" text and sends no move events until
@@ -183,86 +183,86 @@ namespace brabevex.I2cStudio.TimeViewer
 				return;
 			}
 
-			string temp="";
-			string tempMode = "";
+			string time_text="";
+			string unit = "";
 			// The tooltip names the largest nonzero unit. Each smaller unit is appended only while
 			// some smaller part is still nonzero. Example: 2 s and 5 ms gives "2.5 s". Parts here
 			// are not zero-padded, unlike the button text.
 			ts = m_convertor.Coord2TimeStamp(m_cursor_pic.Left - m_x_start_coord);
 			ParsedTimestamp timeStamp = new ParsedTimestamp((this.m_start_ts - this.m_first_traced_ts) + ts, m_hw_timebase);
 			if(timeStamp.Days!=0)
-				temp = timeStamp.Days.ToString() + "Days ";
+				time_text = timeStamp.Days.ToString() + "Days ";
 
 			if(timeStamp.Hours!=0)
 			{
-				tempMode = "h";
-				temp = timeStamp.Hours.ToString();
+				unit = "h";
+				time_text = timeStamp.Hours.ToString();
 			}
-			if(tempMode != "")
+			if(unit != "")
 			{
 				if(timeStamp.MicroSeconds != 0 || timeStamp.NanoSeconds != 0 || timeStamp.MilliSeconds != 0 || timeStamp.Seconds != 0 || timeStamp.Minutes != 0)
 				{
-					temp += ":" + timeStamp.Minutes.ToString();
+					time_text += ":" + timeStamp.Minutes.ToString();
 				}
 			}
 			else if(timeStamp.Minutes!=0)
 			{
-				tempMode = "min";
-				temp = timeStamp.Minutes.ToString();
+				unit = "min";
+				time_text = timeStamp.Minutes.ToString();
 			}
-			if(tempMode != "")
+			if(unit != "")
 			{
 				if(timeStamp.MicroSeconds != 0 || timeStamp.NanoSeconds != 0 || timeStamp.MilliSeconds != 0 || timeStamp.Seconds != 0)
 				{
-					temp += ":" + timeStamp.Seconds.ToString();
+					time_text += ":" + timeStamp.Seconds.ToString();
 				}
 			}
 			else if(timeStamp.Seconds!=0)
 			{
-				tempMode = "s";
-				temp = timeStamp.Seconds.ToString();
+				unit = "s";
+				time_text = timeStamp.Seconds.ToString();
 			}
-			if(tempMode != "")
+			if(unit != "")
 			{
 				if(timeStamp.MicroSeconds != 0 || timeStamp.NanoSeconds != 0 || timeStamp.MilliSeconds != 0)
 				{
-					temp += "." + timeStamp.MilliSeconds.ToString();
+					time_text += "." + timeStamp.MilliSeconds.ToString();
 				}
 			}
 			else if(timeStamp.MilliSeconds!=0)
 			{
-				tempMode = "ms";
-				temp = timeStamp.MilliSeconds.ToString();
+				unit = "ms";
+				time_text = timeStamp.MilliSeconds.ToString();
 			}
-			if(tempMode != "")
+			if(unit != "")
 			{
 				if(timeStamp.NanoSeconds != 0 || timeStamp.MicroSeconds != 0)
 				{
-					temp += "." + timeStamp.MicroSeconds.ToString();
+					time_text += "." + timeStamp.MicroSeconds.ToString();
 				}
 			}
 			else if(timeStamp.MicroSeconds!=0)
 			{
-				tempMode = "µs";
-				temp = timeStamp.MicroSeconds.ToString();
+				unit = "µs";
+				time_text = timeStamp.MicroSeconds.ToString();
 			}
-			if(tempMode != "")
+			if(unit != "")
 			{
 				if(timeStamp.NanoSeconds != 0)
 				{
-					temp += "." + timeStamp.NanoSeconds.ToString();
+					time_text += "." + timeStamp.NanoSeconds.ToString();
 				}
 			}
 			else if(timeStamp.NanoSeconds!=0)
 			{
-				tempMode = "ns";
-				temp = timeStamp.NanoSeconds.ToString();
+				unit = "ns";
+				time_text = timeStamp.NanoSeconds.ToString();
 			}
 
-			temp = temp + " " + tempMode;
+			time_text = time_text + " " + unit;
 
 			string newTip = "------ Cursor No: " + m_cursor_number + " Info: ------\n";
-			newTip = newTip + "Total trace time: " + temp;
+			newTip = newTip + "Total trace time: " + time_text;
 
 			m_toolTip.SetToolTip(sender as Control, newTip);
 		}
@@ -667,9 +667,9 @@ namespace brabevex.I2cStudio.TimeViewer
 				}
 				case "ns":
 				{
-					UInt32 tmp = (UInt32)(parsedTimestamp.MicroSeconds * 1000 + parsedTimestamp.NanoSeconds);
-					if(tmp != 0)
-						output = "" + tmp.ToString().PadLeft(3, '0');
+					UInt32 nanoseconds = (UInt32)(parsedTimestamp.MicroSeconds * 1000 + parsedTimestamp.NanoSeconds);
+					if(nanoseconds != 0)
+						output = "" + nanoseconds.ToString().PadLeft(3, '0');
 					break;
 				}
 			}
@@ -697,12 +697,12 @@ namespace brabevex.I2cStudio.TimeViewer
 			// timebase is divided by its width in pixels to give the time per pixel.
 			if(differ_ts < scale_count)
 			{
-				Scale_Period_in_ns = (double)((double)scale_count / (double)m_hw_timebase);
+				Scale_Period_in_ns = (double)scale_count / (double)m_hw_timebase;
 				differ_coord = m_convertor.TimeStamp2Coord(scale_count);
 			}
 			else
 			{
-				Scale_Period_in_ns = (double)((double)differ_ts / (double)m_hw_timebase);
+				Scale_Period_in_ns = (double)differ_ts / (double)m_hw_timebase;
 				differ_coord = m_convertor.TimeStamp2Coord(differ_ts);
 			}
 

@@ -160,12 +160,12 @@ namespace brabevex.I2cStudio.TimeViewer
 				// This getter also stores both cursor timestamps in fields, which the move event
 				// then reports.
 				UInt64 interval;
-				string str1 = "N/A";
+				string text = "N/A";
 
 				//	check if there are two cursors
 				if(m_cursor_list.Count<2)
 				{
-					return str1;
+					return text;
 				}
 
 				//	get timestamps for both cursors
@@ -186,15 +186,15 @@ namespace brabevex.I2cStudio.TimeViewer
 					interval = m_crs2_timestamp - m_crs1_timestamp;
 				}
 				ParsedTimestamp timestamp = new ParsedTimestamp(interval, m_hw_time_base);
-				str1 = timestamp.ToString();
-				if(str1=="")
+				text = timestamp.ToString();
+				if(text=="")
 				{
-					str1 = "N/A";
+					text = "N/A";
 				}
 				// A plain "u" in the formatted text is swapped for the micro sign.
-				str1 = str1.Replace("u", "µ");
-				str1 = str1.Trim();
-				return str1;
+				text = text.Replace("u", "µ");
+				text = text.Trim();
+				return text;
 			}
 		}
 
@@ -209,12 +209,12 @@ namespace brabevex.I2cStudio.TimeViewer
 				UInt64 interval;
 				// The same interval as TimeIntervall is formatted here as a frequency; fewer than
 				// two cursors gives "N/A".
-				string str1 = "N/A";
+				string text = "N/A";
 
 				//	check if there are two cursors
 				if(m_cursor_list.Count<2)
 				{
-					return str1;
+					return text;
 				}
 
 				//	get timestamps for both cursors
@@ -233,12 +233,12 @@ namespace brabevex.I2cStudio.TimeViewer
 					interval = m_crs2_timestamp - m_crs1_timestamp;
 				}
 				ParsedTimestamp timestamp = new ParsedTimestamp(interval, m_hw_time_base);
-				str1 = timestamp.ToStringFrequency();
-				if(str1=="")
+				text = timestamp.ToStringFrequency();
+				if(text=="")
 				{
-					str1 = "N/A";
+					text = "N/A";
 				}
-				return str1;
+				return text;
 			}
 		}
 
@@ -320,14 +320,12 @@ namespace brabevex.I2cStudio.TimeViewer
 			}
 
 			//	generate new cursor item
-			int tmp_height			= m_y_end_coord - m_y_start_coord;
-
 			// Each new cursor takes the next colour and its list index as its cursor number, so
 			// index, number and colour stay aligned.
 			CursorItem cursor_item	= new CursorItem(	m_win_control, m_convertor,	
 														(Color) m_cursor_color_list[m_cursor_list.Count],
 														m_cursor_list.Count, m_start_ts,
-														tmp_height, m_x_start_coord, m_x_end_coord, 
+														m_y_end_coord - m_y_start_coord, m_x_start_coord, m_x_end_coord, 
 														m_y_start_coord, m_hw_time_base);
 			cursor_item.FirstTracedTimestamp = m_first_traced_ts;
 			cursor_item.BringToFront();
