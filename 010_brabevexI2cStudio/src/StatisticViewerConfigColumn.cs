@@ -237,28 +237,28 @@ namespace brabevex.I2cStudio
             this.Unit = source.Unit;
 
             // Spalteninhalt
-            int size_1 = source.m_names.Length - 1;
+            int last_index = source.m_names.Length - 1;
             // Fresh arrays, so writing into an element on either object does not reach the other.
-            this.m_names = new string[size_1 + 1];
-            for (int i = 0; i <= size_1; i++)
+            this.m_names = new string[last_index + 1];
+            for (int i = 0; i <= last_index; i++)
             {
                 this.m_names[i] = source.m_names[i];
             }
 
-            size_1 = source.m_column_val_type.Length - 1;
-            this.m_column_val_type = new EColumnType[size_1 + 1];
-            for (int i2 = 0; i2 <= size_1; i2++)
+            last_index = source.m_column_val_type.Length - 1;
+            this.m_column_val_type = new EColumnType[last_index + 1];
+            for (int i = 0; i <= last_index; i++)
             {
-                this.m_column_val_type[i2] = source.m_column_val_type[i2];
+                this.m_column_val_type[i] = source.m_column_val_type[i];
             }
 
             // Falls Graphik, dann Formatdaten
-            size_1 = source.m_value_format.Length - 1;
+            last_index = source.m_value_format.Length - 1;
 
-            this.m_value_format = new EValueFormat[size_1 + 1];
-            for (int i3 = 0; i3 <= size_1; i3++)
+            this.m_value_format = new EValueFormat[last_index + 1];
+            for (int i = 0; i <= last_index; i++)
             {
-                this.m_value_format[i3] = source.m_value_format[i3];
+                this.m_value_format[i] = source.m_value_format[i];
             }
 
             // Ok
@@ -293,33 +293,33 @@ namespace brabevex.I2cStudio
 
 
             // Spalteninhalt
-            int size_1 = source.m_names.Length - 1;
+            int last_index = source.m_names.Length - 1;
             // Names are language-dependent text, so columns set up under different languages
             // compare unequal even with the same types.
-            if (size_1 != m_names.Length - 1)
+            if (last_index != m_names.Length - 1)
                 return false;
-            for (int i = 0; i <= size_1; i++)
+            for (int i = 0; i <= last_index; i++)
             {
                 if (this.m_names[i] != source.m_names[i])
                     return false;
             }
 
-            size_1 = source.m_column_val_type.Length - 1;
-            if (size_1 != m_column_val_type.Length - 1)
+            last_index = source.m_column_val_type.Length - 1;
+            if (last_index != m_column_val_type.Length - 1)
                 return false;
-            for (int i2 = 0; i2 <= size_1; i2++)
+            for (int i = 0; i <= last_index; i++)
             {
-                if (m_column_val_type[i2] != source.m_column_val_type[i2])
+                if (m_column_val_type[i] != source.m_column_val_type[i])
                     return false;
             }
 
             // Falls Graphik, dann Formatdaten
-            size_1 = source.m_value_format.Length - 1;
-            if (size_1 != m_value_format.Length - 1)
+            last_index = source.m_value_format.Length - 1;
+            if (last_index != m_value_format.Length - 1)
                 return false;
-            for (int i3 = 0; i3 <= size_1; i3++)
+            for (int i = 0; i <= last_index; i++)
             {
-                if (m_value_format[i3] != source.m_value_format[i3])
+                if (m_value_format[i] != source.m_value_format[i])
                     return false;
             }
 

@@ -272,29 +272,29 @@ namespace brabevex.I2cStudio
                     break;
             }
             // Variablen 
-            StatisticViewerConfigColumn obj;
+            StatisticViewerConfigColumn column;
             string string_compare;
-            int m_index = -1;
+            int found_index = -1;
 
             // Alle Spalten gehen
-            for (int i = 0; i < list.Count && m_index == -1; i++)
+            for (int i = 0; i < list.Count && found_index == -1; i++)
             {
                 // Spaltenobjekt und Stringname holen
-                obj = (StatisticViewerConfigColumn)list[i];
+                column = (StatisticViewerConfigColumn)list[i];
                 // config_column selects matching on the settings key instead of the caption; the
                 // first match wins, and null is returned when nothing matches.
-                string_compare = config_column ? obj.ConfigName : obj.Caption;
+                string_compare = config_column ? column.ConfigName : column.Caption;
 
                 // Überschrift vergleichen
                 if (caption == string_compare)
-                    m_index = i;
+                    found_index = i;
             }
             // Bereich prüfen
-            if (m_index < 0 || m_index > list.Count - 1)
+            if (found_index < 0 || found_index > list.Count - 1)
                 return null;
 
             // Als Spaltenobjekt umwandeln
-            return (StatisticViewerConfigColumn)list[m_index];
+            return (StatisticViewerConfigColumn)list[found_index];
         }
 
         // Methode liefert eine aktivierte Spalte zurück
@@ -485,7 +485,7 @@ namespace brabevex.I2cStudio
             StatisticViewerConfigColumn column;
             // Returns the last index of the combined visible list, -1 when nothing is selected.
             // Example: 2 text and 1 chart column selected give 2.
-            int counter, i;
+            int column_index, last_index;
             int max_column = -1;
 
             // Listen holen
@@ -508,11 +508,10 @@ namespace brabevex.I2cStudio
             // Alle Spalten auflisten und in die richtige Liste einsortieren
             column = null;
             max_column = -1;
-            int icount2 = m_columns.Count - 1;
-            for (i = icount2, counter = 0; counter <= i; counter++)
+            for (last_index = m_columns.Count - 1, column_index = 0; column_index <= last_index; column_index++)
             {
                 // Spalten holen
-                column = (StatisticViewerConfigColumn)m_columns[counter];
+                column = (StatisticViewerConfigColumn)m_columns[column_index];
 
                 // Prüfen, ob die Spalte übernommen wird
                 bool edit_column = false;
@@ -573,17 +572,17 @@ namespace brabevex.I2cStudio
         {
             // Alle Grafischen Spalten prüfen, ob der Typ mit der Grafischen übereinstimmt
             StatisticViewerConfigColumn column;
-            int counter, i, counter2, i2;
+            int column_index, last_index, type_index, check_type_index;
             // True when any visible chart column shares at least one value type with the checked
             // column. Example: a visible chart of MIN_TIME_BYTE and MAX_TIME_BYTE matches a text
             // column of MAX_TIME_BYTE.
             bool type_active = false;
 
             // Alle Spalten gehen und prüfen
-            for (i = m_columns.Count - 1, counter = 0; counter <= i && type_active == false; counter++)
+            for (last_index = m_columns.Count - 1, column_index = 0; column_index <= last_index && type_active == false; column_index++)
             {
                 // Spaltenelement ermitteln
-                column = (StatisticViewerConfigColumn)m_columns[counter];
+                column = (StatisticViewerConfigColumn)m_columns[column_index];
                 // Every column is checked whatever the list type, and a visible chart column
                 // checked against itself always matches.
                 if (column.Visible == true)
@@ -592,12 +591,12 @@ namespace brabevex.I2cStudio
                     if (column.Graph == true)
                     {
                         // Alle Feldin-Typen in der Graphik durchgehen
-                        for (counter2 = 0; (counter2 < column.ValueType.Length) && (type_active == false); counter2++)
+                        for (type_index = 0; (type_index < column.ValueType.Length) && (type_active == false); type_index++)
                         {
                             // Alle Feldtypen in der zu prüfenden Spalte durchgehen
-                            for (i2 = 0; (i2 < check_column.ValueType.Length) && (type_active == false); i2++)
+                            for (check_type_index = 0; (check_type_index < check_column.ValueType.Length) && (type_active == false); check_type_index++)
                             {
-                                if (column.ValueType[counter2] == check_column.ValueType[i2])
+                                if (column.ValueType[type_index] == check_column.ValueType[check_type_index])
                                     type_active = true;
                             }
 

@@ -356,21 +356,21 @@ namespace brabevex.I2cStudio
 
         private void SetGetConfigurationExport(bool write, ConfigurationStorage config)
         {
-            int num;
-            string string1, string2, string3;
+            int file_format;
+            string config_name, path, separator;
             ConfigurationStorage config_store;
             StatisticsViewerExport export_data;
 
             for (int i = 0; i <= 1; i++)
             {
-                string1 = "configuration_export_file";
+                config_name = "configuration_export_file";
                 // Pass 0 handles the file route and pass 1 the clipboard route. A route whose
                 // storage is null is skipped.
                 config_store = m_configuration_export;
                 export_data = m_export_dialog_file;
                 if (i == 1)
                 {
-                    string1 = "configuration_export_clipboard";
+                    config_name = "configuration_export_clipboard";
                     config_store = m_configuration_export_clipboard;
                     export_data = m_export_dialog_clipboard;
                 }
@@ -378,25 +378,25 @@ namespace brabevex.I2cStudio
                 {
                     if (write)
                     {
-                        string2 = export_data.FileFullPath;
-                        SetGetOneConfigurationObjectString(write, config_store, "path", ref string2);
-                        num = (int)export_data.FileFormat;
-                        SetGetOneConfigurationObjectInt(write, config_store, "file_format", ref num);
-                        string3 = export_data.Separator;
-                        SetGetOneConfigurationObjectString(write, config_store, "separator", ref string3);
+                        path = export_data.FileFullPath;
+                        SetGetOneConfigurationObjectString(write, config_store, "path", ref path);
+                        file_format = (int)export_data.FileFormat;
+                        SetGetOneConfigurationObjectInt(write, config_store, "file_format", ref file_format);
+                        separator = export_data.Separator;
+                        SetGetOneConfigurationObjectString(write, config_store, "separator", ref separator);
                     }
-                    SetGetOneConfigurationObject(write, config, string1, ref config_store);
+                    SetGetOneConfigurationObject(write, config, config_name, ref config_store);
                     if (!write)
                     {
-                        string2 = "";
-                        SetGetOneConfigurationObjectString(write, config_store, "path", ref string2);
-                        export_data.FileFullPath = string2;
-                        num = 0;
-                        SetGetOneConfigurationObjectInt(write, config_store, "file_format", ref num);
-                        export_data.FileFormat = (StatisticViewerData.EStatisticExportType)num;
-                        string3 = "";
-                        SetGetOneConfigurationObjectString(write, config_store, "separator", ref string3);
-                        export_data.Separator = string3;
+                        path = "";
+                        SetGetOneConfigurationObjectString(write, config_store, "path", ref path);
+                        export_data.FileFullPath = path;
+                        file_format = 0;
+                        SetGetOneConfigurationObjectInt(write, config_store, "file_format", ref file_format);
+                        export_data.FileFormat = (StatisticViewerData.EStatisticExportType)file_format;
+                        separator = "";
+                        SetGetOneConfigurationObjectString(write, config_store, "separator", ref separator);
+                        export_data.Separator = separator;
                     }
                 }
             }
