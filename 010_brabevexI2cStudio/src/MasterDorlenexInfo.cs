@@ -605,10 +605,10 @@ namespace brabevex
             {
                 if (this.m_value_names.ContainsKey(path))
                 {
-                    DorlenexMaster.ValueGroups.ValueGroup.Value value2 = this.m_value_names[path];
-                    if (value2.Type is DorlenexDevice.TypeInt)
+                    DorlenexMaster.ValueGroups.ValueGroup.Value group_value = this.m_value_names[path];
+                    if (group_value.Type is DorlenexDevice.TypeInt)
                     {
-                        DorlenexDevice.TypeInt typeInt = (DorlenexDevice.TypeInt)value2.Type;
+                        DorlenexDevice.TypeInt typeInt = (DorlenexDevice.TypeInt)group_value.Type;
                         if (typeInt.ValueNames == null)
                         {
                             return null;
@@ -817,8 +817,8 @@ namespace brabevex
                         if (add)
                         {
                             List<DorlenexValuePath> gl = new List<DorlenexValuePath>(list.Count);
-                            for (int i1 = 0; i1 < list.Count; i1++)
-                                gl.Add((DorlenexValuePath)list[i1]);
+                            for (int path_index = 0; path_index < list.Count; path_index++)
+                                gl.Add((DorlenexValuePath)list[path_index]);
 
                             return gl;
                         }

@@ -171,34 +171,34 @@ namespace brabevex.I2cStudio
         /// This function insert element sorting the list by index_start
         /// </summary>
         /// <param name="list"></param>
-        /// <param name="obj"></param>
-        private void InsertElementIntoList (List<TracerMessageListRange> list, TracerMessageListRange obj)
+        /// <param name="new_range"></param>
+        private void InsertElementIntoList (List<TracerMessageListRange> list, TracerMessageListRange new_range)
         {
-            // Keeps the list sorted by index_start and joins obj with a neighbour that ends just
-            // before it or starts just after it. Needs obj not to overlap any stored range. obj
+            // Keeps the list sorted by index_start and joins new_range with a neighbour that ends just
+            // before it or starts just after it. Needs new_range not to overlap any stored range. new_range
             // itself may be stored, so the caller must not reuse it.
             if (list.Count == 0)
             {
-                list.Add(obj);
+                list.Add(new_range);
                 return;
             }
-            int i = 0, tmp_index;
+            int i = 0, stored_start;
             bool index_start_closed = false;
             bool index_stop_closed = false;
 
 
             while (i < list.Count)
             {
-                tmp_index = list[i].index_start;
-                if (list[i].index_stop + 1 == obj.index_start)
+                stored_start = list[i].index_start;
+                if (list[i].index_stop + 1 == new_range.index_start)
                 {
                     index_start_closed = true;
                     break;
                 }
-                if (tmp_index > obj.index_start)
+                if (stored_start > new_range.index_start)
                 {
-                    // obj belongs before list[i], so i becomes the range it follows. This is -1
-                    // when obj precedes them all, and then Insert(0) and list[0] are used.
+                    // new_range belongs before list[i], so i becomes the range it follows. This is -1
+                    // when new_range precedes them all, and then Insert(0) and list[0] are used.
                     i = i - 1;
                     break;
                 }
@@ -214,8 +214,8 @@ namespace brabevex.I2cStudio
             // Check if the ranges can be merged
             if ( (i + 1 < list.Count)  )
             {
-                tmp_index = list[i + 1].index_start;
-                if (obj.index_stop + 1 == tmp_index)
+                stored_start = list[i + 1].index_start;
+                if (new_range.index_stop + 1 == stored_start)
                 {
                     index_stop_closed = true;
                 }
@@ -226,22 +226,22 @@ namespace brabevex.I2cStudio
             {
                 if (index_stop_closed == false)
                 {
-                    list.Insert(i+1, obj);
+                    list.Insert(i+1, new_range);
                 }
                 else
                 {
-                    list[i + 1].index_start = obj.index_start;
+                    list[i + 1].index_start = new_range.index_start;
                 }
             }
             else
             {
                 if (index_stop_closed == false)
                 {
-                    list[i].index_stop = obj.index_stop;
+                    list[i].index_stop = new_range.index_stop;
                 }
                 else
                 {
-                    // obj fills the gap exactly: for example, [0..9] + [10..19] + [20..29] becomes
+                    // new_range fills the gap exactly: for example, [0..9] + [10..19] + [20..29] becomes
                     // [0..29].
                     list[i].index_stop = list[i + 1].index_stop;
                     list.RemoveAt(i + 1);

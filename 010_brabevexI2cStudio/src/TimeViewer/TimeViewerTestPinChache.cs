@@ -177,30 +177,30 @@ namespace brabevex.I2cStudio.TimeViewer
 		/// Inserts a range into a sorted list, merging it with a neighbour whose bounds touch
 		/// exactly (stop+1 == start). Overlapping ranges are not merged.
 		/// </summary>
-		private void InsertElementIntoList( ArrayList list, TestpinListRange obj )
+		private void InsertElementIntoList( ArrayList list, TestpinListRange new_range )
 		{
 			if( list.Count == 0 )
 			{
-				list.Add( obj );
+				list.Add( new_range );
 				return;
 			}
 
 
-			int i ,next_index, current_index;
+			int i ,stored_start, stored_stop;
 			bool pre_is_border = false;
 
 			for( i = 0 ; i<list.Count ; i++ )
 			{
-				next_index = ((TestpinListRange)list[i]).index_start;
-				current_index = ((TestpinListRange)list[i]).index_stop;
+				stored_start = ((TestpinListRange)list[i]).index_start;
+				stored_stop = ((TestpinListRange)list[i]).index_stop;
 
-				if( current_index + 1  == obj.index_start )
+				if( stored_stop + 1  == new_range.index_start )
 				{
 					pre_is_border = true;	
 					break;
 				}
 
-				if( next_index > obj.index_start )//wenn index rein wird, index-1 , da automat. danach wieter
+				if( stored_start > new_range.index_start )//wenn index rein wird, index-1 , da automat. danach wieter
 				{//item im speicherliste gefunden
 					i--;
 					break;
@@ -215,8 +215,8 @@ namespace brabevex.I2cStudio.TimeViewer
 			bool post_is_border = false;
 			if( i+1 < list.Count )
 			{
-				next_index = ((TestpinListRange)list[i+1]).index_start;
-				if(  obj.index_stop + 1 == next_index )
+				stored_start = ((TestpinListRange)list[i+1]).index_start;
+				if(  new_range.index_stop + 1 == stored_start )
 				{
 					post_is_border = true;
 				}
@@ -226,12 +226,12 @@ namespace brabevex.I2cStudio.TimeViewer
 			{
 				if( post_is_border )
 				{
-					((TestpinListRange)list[i+1]).index_start = obj.index_start;
+					((TestpinListRange)list[i+1]).index_start = new_range.index_start;
 					return;
 				}
 				else
 				{
-					list.Insert( i+1, obj );
+					list.Insert( i+1, new_range );
 					return;
 				}
 			}
@@ -245,7 +245,7 @@ namespace brabevex.I2cStudio.TimeViewer
 				}
 				else
 				{
-					((TestpinListRange)list[i]).index_stop = obj.index_stop;
+					((TestpinListRange)list[i]).index_stop = new_range.index_stop;
 					return;
 				}
 			}
