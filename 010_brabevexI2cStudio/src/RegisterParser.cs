@@ -366,7 +366,7 @@ namespace brabevex.I2cStudio
                     break;
             }
             // Text starts one icon width plus 2 px in, right of the address-size icon.
-            row.DrawTextBlock(2, 2, address, Font, Brush, StringAlignment.Near, m_icon_size.Height + 1, (int)(m_icon_size.Width + 2), position.Y);
+            row.DrawTextBlock(2, 2, address, Font, Brush, StringAlignment.Near, m_icon_size.Height + 1, m_icon_size.Width + 2, position.Y);
             return true;
         }
         private void DrawRegisterName(AdvListerRow row, string register, PointF position)

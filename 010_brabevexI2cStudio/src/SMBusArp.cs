@@ -168,7 +168,7 @@ namespace brabevex.I2cStudio
             int index = -1;
             if (m_lv_address_list.SelectedIndices.Count > 0)
             {
-                index = (int)m_lv_address_list.SelectedIndices[0];
+                index = m_lv_address_list.SelectedIndices[0];
             }
 
             try

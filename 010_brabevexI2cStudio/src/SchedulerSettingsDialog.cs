@@ -533,7 +533,7 @@ namespace brabevex.I2cStudio
 
       for (int pos = 0; pos < schedulers.Count; pos++)
       {
-        scheduler = schedulers[pos] as BoardRemote.Scheduler;
+        scheduler = schedulers[pos];
         if ((m_txt_remote_address.Text == scheduler.RemoteAddress) &&
             (m_nmb_remote_port.Value == scheduler.RemotePort))
         {

@@ -184,7 +184,7 @@ namespace brabevex.I2cStudio
             {
                 InitStatValue();
                 int i;
-                int last_index = (int)message_list.Count - 1;
+                int last_index = message_list.Count - 1;
                 if (last_index >= 0)
                 {
                     // Minimum fields start at ulong.MaxValue so the first included entry wins
@@ -397,7 +397,7 @@ namespace brabevex.I2cStudio
                     // 16777216. For the unset address -1, the default unchecked cast gives
                     // ulong.MaxValue in val_ulong.
                     result_value.val_float = (float)m_val_address;
-                    result_value.val_int = (int)m_val_address;
+                    result_value.val_int = m_val_address;
                     result_value.val_ulong = (ulong)m_val_address;
                     break;
                 case StatisticViewerConfigColumn.EColumnType.MESSAGES:

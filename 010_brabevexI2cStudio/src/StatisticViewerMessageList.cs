@@ -442,7 +442,7 @@ namespace brabevex.I2cStudio
                 // never starts.
                 return 0;
             }
-            return (int)m_msg_message.Count - 1;
+            return m_msg_message.Count - 1;
         }
 
         protected virtual bool GetMessageListEntry(int index, ref ECurrentMessageData current_message_data)

@@ -386,7 +386,7 @@ namespace brabevex.I2cStudio
             // - 18 - 4 = -3.
             m_zoomfactor = m_cmb_solution.SelectedIndex - m_reference_factor - 4;
 
-            m_current_config.Values["zoomfactor"] = (Object)m_zoomfactor;
+            m_current_config.Values["zoomfactor"] = m_zoomfactor;
             OnPreviewUpdateNecessary();
         }
 

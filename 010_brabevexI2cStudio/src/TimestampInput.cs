@@ -239,7 +239,7 @@ namespace brabevex.I2cStudio
       {
         // Built from the per-field values rather than from m_timestamp, so the result is not
         // rounded to the timebase.
-        return (ulong)(m_time_ns + m_time_us * 1000UL + m_time_ms * 1000UL * 1000 + m_time_s * 1000UL * 1000 * 1000 + m_time_min * 60UL * 1000 * 1000 * 1000 + m_time_h * 60UL * 60 * 1000 * 1000 * 1000);
+        return (m_time_ns + m_time_us * 1000UL + m_time_ms * 1000UL * 1000 + m_time_s * 1000UL * 1000 * 1000 + m_time_min * 60UL * 1000 * 1000 * 1000 + m_time_h * 60UL * 60 * 1000 * 1000 * 1000);
       }
     }
 

@@ -92,7 +92,7 @@ namespace brabevex.I2cStudio
                                 if (configuration_node.TypeOfCreator == "FindRuleRootNode")
                                 {
                                     time_rule_node.FindRuleRootNodes.Add(
-                                            (ConfigurationStorage)GetFindRuleRootNode(subnode));
+                                            GetFindRuleRootNode(subnode));
                                 }
 
                                 if (configuration_node.TypeOfCreator == "FindRuleNode")

@@ -296,7 +296,7 @@ namespace brabevex.I2cStudio
                             control.Status = BitState.LOW;
                         }
 
-                        mask = (UInt32)(mask << 1);
+                        mask = mask << 1;
                     }
 
                     break;
@@ -348,11 +348,11 @@ namespace brabevex.I2cStudio
 
             for (int i = 0; i < 8; i++)
             {
-                m_dont_care_mask = (UInt32)(m_dont_care_mask << 4);
+                m_dont_care_mask = m_dont_care_mask << 4;
 
                 if (mask_input[i] != 'X')
                 {
-                    m_dont_care_mask = (UInt32)(m_dont_care_mask + 0x0F);
+                    m_dont_care_mask = m_dont_care_mask + 0x0F;
                 }
             }
         }

@@ -1235,7 +1235,7 @@ namespace brabevex.I2cStudio
             Keys key = (keyData);
 
             //CONTROL BUTTONS
-            if ((((int)key & (int)Keys.Modifiers) & 0x20000) == (int)0x20000)
+            if ((((int)key & (int)Keys.Modifiers) & 0x20000) == 0x20000)
             {
                 //CONTROL = TRUE
                 control = true;

@@ -408,7 +408,7 @@ namespace brabevex.I2cStudio.CommonControls
 			try
 			{
 				// A value that cannot be parsed falls back to 0x00 with all bits relevant.
-				this.m_triggerData = (byte)byte.Parse( txtData, NumberStyles.HexNumber );
+				this.m_triggerData = byte.Parse( txtData, NumberStyles.HexNumber );
 			}
 			catch(System.Exception)
 			{
@@ -536,7 +536,7 @@ namespace brabevex.I2cStudio.CommonControls
 
 				try
 				{
-					this.m_triggerData = (byte)byte.Parse( byteValue, NumberStyles.HexNumber );
+					this.m_triggerData = byte.Parse( byteValue, NumberStyles.HexNumber );
 				}
 				catch(System.Exception)
 				{

@@ -131,7 +131,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
         private IntParsedMessageItem AddStartEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
             internalLine line = new internalLine();
             line.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
             line.Color = m_start_event_color;
@@ -146,7 +146,7 @@ namespace brabevex.I2cStudio.TimeViewer
         /// </summary>
         private IntParsedMessageItem AddPwrOnEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
 
             internalRect rect = new internalRect();
             // The box text and border use the power-off color while the fill uses the power-on
@@ -200,7 +200,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
         private IntParsedMessageItem AddPwrOffEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
             internalLine line = new internalLine();
             line.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
             line.Color = m_pwr_off_event_color;
@@ -210,7 +210,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
         private IntParsedMessageItem AddStopEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
             internalLine line = new internalLine();
             line.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
             line.Color = m_stop_event_color;
@@ -226,7 +226,7 @@ namespace brabevex.I2cStudio.TimeViewer
         /// </summary>
         private IntParsedMessageItem AddDataEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
             internalRect rect = new internalRect();
             rect.Color1 = m_data_string1_color;
             rect.Color2 = m_data_string2_color;
@@ -274,7 +274,7 @@ namespace brabevex.I2cStudio.TimeViewer
             }
             else
             {
-                temp_element = (TracerMessage)m_tracer_message_list[index - 1];
+                temp_element = m_tracer_message_list[index - 1];
                 rect.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
             }
 
@@ -294,7 +294,7 @@ namespace brabevex.I2cStudio.TimeViewer
         /// </summary>
         private IntParsedMessageItem AddErrorEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
             internalArea area = new internalArea();
             area.Brush = m_error_area_brush;
             area.X2Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
@@ -305,7 +305,7 @@ namespace brabevex.I2cStudio.TimeViewer
             }
             else
             {
-                temp_element = (TracerMessage)m_tracer_message_list[index - 1];
+                temp_element = m_tracer_message_list[index - 1];
                 area.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
             }
 
@@ -317,7 +317,7 @@ namespace brabevex.I2cStudio.TimeViewer
         /// </summary>
         private IntParsedMessageItem AddDataLostEvent(int index)
         {
-            TracerMessage temp_element = (TracerMessage)m_tracer_message_list[index];
+            TracerMessage temp_element = m_tracer_message_list[index];
             internalArea area = new internalArea();
             area.Brush = m_data_lost_area;
             area.X2Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
@@ -328,7 +328,7 @@ namespace brabevex.I2cStudio.TimeViewer
             }
             else
             {
-                temp_element = (TracerMessage)m_tracer_message_list[index - 1];
+                temp_element = m_tracer_message_list[index - 1];
                 area.X1Coord = m_convertor.TimeStamp2Coord(temp_element.timestamp);
             }
 

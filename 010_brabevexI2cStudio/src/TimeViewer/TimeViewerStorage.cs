@@ -1633,7 +1633,7 @@ namespace brabevex.I2cStudio.TimeViewer
             grph.TranslateTransform(xpos, ypos);
             // The clip starts one start space to the left, so scale ticks at the very start of the
             // data are not cut off.
-            clipRect = new Region(new Rectangle((int)-m_print_start_space, 0, image_width, m_time_scale_height));
+            clipRect = new Region(new Rectangle(-m_print_start_space, 0, image_width, m_time_scale_height));
             grph.Clip = clipRect;
             m_tv_time_draw.DrawGraph(grph);
 
@@ -1762,8 +1762,8 @@ namespace brabevex.I2cStudio.TimeViewer
                 HatchBrush hbrush = new HatchBrush(HatchStyle.BackwardDiagonal, Color.Black, Color.Transparent);
                 Pen hpen = new Pen(hbrush, 2);
                 //draw out of mode
-                grph.DrawLine(hpen, message_width, 1, message_width + ((int)m_print_start_space), 1);
-                grph.DrawLine(hpen, message_width, (m_message_drawer.Height) - 1, message_width + (int)m_print_start_space, (m_message_drawer.Height) - 1);
+                grph.DrawLine(hpen, message_width, 1, message_width + (m_print_start_space), 1);
+                grph.DrawLine(hpen, message_width, (m_message_drawer.Height) - 1, message_width + m_print_start_space, (m_message_drawer.Height) - 1);
 
                 //if FIRSTBIT outside visible: draw border
                 //draw-out border
@@ -2260,8 +2260,8 @@ namespace brabevex.I2cStudio.TimeViewer
                 {                        
                     //clear bottom
                     message_width = image_width - m_print_start_space;
-                    grph.DrawLine(hpen, message_width, 1, message_width + (int)m_print_start_space, 1);
-                    grph.DrawLine(hpen, message_width, (m_testpins_height) - 1, message_width + (int)m_print_start_space, (m_testpins_height) - 1);
+                    grph.DrawLine(hpen, message_width, 1, message_width + m_print_start_space, 1);
+                    grph.DrawLine(hpen, message_width, (m_testpins_height) - 1, message_width + m_print_start_space, (m_testpins_height) - 1);
                 }
                 m_black_pen.Width = 1f;
                 grph.DrawRectangle(m_black_pen, 0, 0, image_width, m_testpins_height);                    

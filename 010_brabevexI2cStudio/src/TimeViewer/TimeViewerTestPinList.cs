@@ -74,18 +74,18 @@ namespace brabevex.I2cStudio.TimeViewer
                     return 0;
                 if(m_testpin_list.Count == m_list_count)
                 {
-					ArrayList sublist = (ArrayList)(m_testpin_list[m_testpin_list.Count - 1]);
+					ArrayList sublist = m_testpin_list[m_testpin_list.Count - 1];
                     if(sublist.Count == m_item_count)
                         return m_count;
                 }
                 m_list_count = m_testpin_list.Count;
-				ArrayList list = (ArrayList)(m_testpin_list[m_testpin_list.Count - 1]);
+				ArrayList list = m_testpin_list[m_testpin_list.Count - 1];
                 m_item_count = list.Count;
                 m_count = 0;
 
                 for(int i = 0; i < m_testpin_list.Count; i++) 
                 {
-					ArrayList sublist = (ArrayList)(m_testpin_list[i]);
+					ArrayList sublist = m_testpin_list[i];
                     // One extra entry per segment for the gap; the subtraction below removes the
                     // one after the last segment.
                     m_count += sublist.Count + 1;
@@ -110,17 +110,17 @@ namespace brabevex.I2cStudio.TimeViewer
             // A single segment has no gaps, so indices past the end are clamped to the last item.
             if(m_testpin_list.Count == 1) 
             {
-                sublist = (ArrayList)(m_testpin_list[0]);
+                sublist = m_testpin_list[0];
                 if(index > sublist.Count - 1)
                     index = sublist.Count - 1;
                 return (InputTestpinsMessage)(sublist[index]);
             }
             else
             {
-				sublist = (ArrayList)(m_testpin_list[0]);
+				sublist = m_testpin_list[0];
 				for(i = 0; i < m_testpin_list.Count; i++)
 				{
-					sublist = (ArrayList)(m_testpin_list[i]);
+					sublist = m_testpin_list[i];
 					// Walks the segments subtracting each size. A negative result means the index
 					// lies in this segment; -1 after also subtracting the gap slot means the index
 					// is the gap itself.
@@ -159,10 +159,10 @@ namespace brabevex.I2cStudio.TimeViewer
 			int new_index = index;
 			int max_new_index = index;		
 			int i = 0;
-			ArrayList sublist = (ArrayList)(m_testpin_list[0]);
+			ArrayList sublist = m_testpin_list[0];
 			for(i = 0; i < m_testpin_list.Count; i++)
 			{
-				sublist = (ArrayList)(m_testpin_list[i]);
+				sublist = m_testpin_list[i];
 				new_index = new_index - sublist.Count;
 				if(new_index < 0)
 					break;
@@ -204,7 +204,7 @@ namespace brabevex.I2cStudio.TimeViewer
                 }
                 m_item = Get_Item(index);
                 list_pos = Get_ListPosition(index);
-				ArrayList list = (ArrayList)(m_testpin_list[list_pos.tst_list_index]);
+				ArrayList list = m_testpin_list[list_pos.tst_list_index];
                 // The first and last item of every segment are stops, so stepping never crosses a
                 // gap without halting on it.
                 if(list_pos.tst_index == list.Count - 1|| list_pos.tst_index == 0)
@@ -233,7 +233,7 @@ namespace brabevex.I2cStudio.TimeViewer
                     break;
                 m_item = Get_Item(index);
                 list_pos = Get_ListPosition(index);
-				ArrayList list = (ArrayList)(m_testpin_list[list_pos.tst_list_index]);
+				ArrayList list = m_testpin_list[list_pos.tst_list_index];
                 if(list_pos.tst_index == list.Count - 1|| list_pos.tst_index == 0)
                     break;
                 byte new_status = (byte)(m_item.status & m_testpin_number);
@@ -278,7 +278,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
         public InputTestpinsMessage Get_PositionItem(ListPosition list_pos)
         {
-            ArrayList list = (ArrayList)(m_testpin_list[list_pos.tst_list_index]);
+            ArrayList list = m_testpin_list[list_pos.tst_list_index];
             return (InputTestpinsMessage)(list[list_pos.tst_index]);
         }
 
@@ -291,11 +291,11 @@ namespace brabevex.I2cStudio.TimeViewer
         {
             ListPosition position = new ListPosition();
 
-            ArrayList list = (ArrayList)(m_testpin_list[0]);
+            ArrayList list = m_testpin_list[0];
 			int i = 0;
             for(i = 0; i < m_testpin_list.Count; i++)
             {
-                list = (ArrayList)(m_testpin_list[i]);
+                list = m_testpin_list[i];
                 m_item = (InputTestpinsMessage)(list[list.Count - 1]);
                 if(timestamp <= m_item.timestamp)
                 {
@@ -305,7 +305,7 @@ namespace brabevex.I2cStudio.TimeViewer
                     if(i > 0)
                     {
                         position.tst_list_index = i-1;
-                        list = (ArrayList)(m_testpin_list[position.tst_list_index]);
+                        list = m_testpin_list[position.tst_list_index];
                         position.tst_index = list.Count-1;
                     }
                     else

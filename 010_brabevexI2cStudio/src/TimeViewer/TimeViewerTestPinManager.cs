@@ -335,7 +335,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			position = m_testpin_virtual_list.Get_PositionItem( list_position );
 			if( timestamp > position.timestamp )
 			{
-				ArrayList temp_tst_list = (ArrayList)m_testpin_list[list_position.tst_list_index];
+				ArrayList temp_tst_list = m_testpin_list[list_position.tst_list_index];
 
 				// At the first or last entry of a recorded block, the block boundary itself is the
 				// target.

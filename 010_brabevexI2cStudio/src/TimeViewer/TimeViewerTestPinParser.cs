@@ -64,7 +64,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
 			// Testpin number is used as a bit mask on status, so any non-zero result means high.
 			byte virtual_status = (byte)(item.status & m_testpin_number);
-			temp_tst_list = (ArrayList)m_testpin_list[list_position.tst_list_index];
+			temp_tst_list = m_testpin_list[list_position.tst_list_index];
 
 			if( list_position.tst_index == 0 )
 			{

@@ -155,7 +155,7 @@ namespace brabevex.I2cStudio.TimeViewer
 			if( m_draw_list.arrTimeItems.Count == 0 )
 			{
 				graphics_data_image.Dispose();
-				m_data_picturebox.Image  = (Image)m_data_bitmap;
+				m_data_picturebox.Image  = m_data_bitmap;
 				return;
 			}
 
@@ -197,7 +197,7 @@ namespace brabevex.I2cStudio.TimeViewer
 
 			
 			graphics_data_image.Dispose();
-			m_data_picturebox.Image  = (Image)m_data_bitmap;
+			m_data_picturebox.Image  = m_data_bitmap;
 		}//DrawList()
 		
 
