@@ -642,22 +642,22 @@ namespace brabevex.I2cStudio
       {
         result = new String[3];
         int resultPos = 0;
-        string tmp = string.Empty;
+        string part = string.Empty;
         for(int j = 0; j < arg.Length; j++)
         {
           if(arg[j] != ';')
-            tmp += arg[j];
+            part += arg[j];
           else
           {
-            if(tmp != string.Empty)
-              result[resultPos++] = tmp;
+            if(part != string.Empty)
+              result[resultPos++] = part;
             if(resultPos > 2)
               return result;
-            tmp = string.Empty;
+            part = string.Empty;
           }
         }
-        if(tmp != string.Empty)
-          result[resultPos] = tmp;
+        if(part != string.Empty)
+          result[resultPos] = part;
       }
       else
       {

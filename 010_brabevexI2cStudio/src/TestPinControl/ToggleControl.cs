@@ -460,22 +460,22 @@ namespace TestPinControl
 			if (m_current_index == -1)
 				return;
 
-			int tmp = m_current_index + 1;
-			if (tmp >= m_enabled.Length)
-				tmp = 0;
+			int candidate = m_current_index + 1;
+			if (candidate >= m_enabled.Length)
+				candidate = 0;
 
 			do
 			{
-				if (m_enabled[tmp] == true)
+				if (m_enabled[candidate] == true)
 				{
-					m_current_index = tmp;
+					m_current_index = candidate;
 					return;
 				}
-				tmp++;
-				if (tmp >= m_enabled.Length)
-				tmp = 0;
+				candidate++;
+				if (candidate >= m_enabled.Length)
+				candidate = 0;
 
-			} while (tmp != m_current_index);
+			} while (candidate != m_current_index);
 		}
 
 		private void MoveToPrevious()
@@ -483,22 +483,22 @@ namespace TestPinControl
 			if (m_current_index == -1)
 				return;
 
-			int tmp = m_current_index - 1;
-			if (tmp < 0)
-				tmp = m_enabled.Length-1;
+			int candidate = m_current_index - 1;
+			if (candidate < 0)
+				candidate = m_enabled.Length-1;
 
 			do
 			{
-				if (m_enabled[tmp] == true)
+				if (m_enabled[candidate] == true)
 				{
-					m_current_index = tmp;
+					m_current_index = candidate;
 					return;
 				}
-				tmp--;
-				if (tmp < 0)
-					tmp = m_enabled.Length-1;
+				candidate--;
+				if (candidate < 0)
+					candidate = m_enabled.Length-1;
 
-			} while (tmp != m_current_index);
+			} while (candidate != m_current_index);
 		}
 
 		private void ToggleControl_Enter(object sender, EventArgs e)
