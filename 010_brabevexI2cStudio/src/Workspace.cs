@@ -635,10 +635,10 @@ namespace brabevex.I2cStudio
             String[] split_name = module_name.Split('_');
             for (int i = 0; i < split_name.Length; i++)
             {
-                string tmp = split_name[i];
-                tmp = tmp.Substring(0, 1).ToUpper() +
-                       tmp.Substring(1).ToLower();
-                formatted_name = formatted_name + tmp;
+                string word = split_name[i];
+                word = word.Substring(0, 1).ToUpper() +
+                       word.Substring(1).ToLower();
+                formatted_name = formatted_name + word;
 
                 if (i < split_name.Length - 1)
                 {
@@ -1230,12 +1230,11 @@ namespace brabevex.I2cStudio
                 return true;
             }
 
-            // 0x20000 is the value of Keys.Control, so control becomes true whenever Ctrl is held,
-            // also together with Shift or Alt.
+            // control becomes true whenever Ctrl is held, also together with Shift or Alt.
             Keys key = (keyData);
 
             //CONTROL BUTTONS
-            if ((((int)key & (int)Keys.Modifiers) & 0x20000) == 0x20000)
+            if ((((int)key & (int)Keys.Modifiers) & (int)Keys.Control) == (int)Keys.Control)
             {
                 //CONTROL = TRUE
                 control = true;
