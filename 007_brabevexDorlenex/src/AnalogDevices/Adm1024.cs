@@ -199,7 +199,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(6, "value__analog_output", (byte)value);
+                __SetValueUInt(6, "value__analog_output", value);
             }
         }
 
@@ -336,7 +336,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(19, "value__25v__external_temp_2_high_limit", (byte)value);
+                __SetValueUInt(19, "value__25v__external_temp_2_high_limit", value);
             }
         }
 
@@ -348,7 +348,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(20, "value__25v__external_temp_2_low_limit", (byte)value);
+                __SetValueUInt(20, "value__25v__external_temp_2_low_limit", value);
             }
         }
 
@@ -388,7 +388,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(23, "value__v_cc_high_limit", (byte)value);
+                __SetValueUInt(23, "value__v_cc_high_limit", value);
             }
         }
 
@@ -400,7 +400,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(24, "value__v_cc_low_limit", (byte)value);
+                __SetValueUInt(24, "value__v_cc_low_limit", value);
             }
         }
 
@@ -494,7 +494,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueInt(31, "value__external_temp_1_high_limit", (sbyte)value);
+                __SetValueInt(31, "value__external_temp_1_high_limit", value);
             }
         }
 
@@ -506,7 +506,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueInt(32, "value__external_temp_1_low_limit", (sbyte)value);
+                __SetValueInt(32, "value__external_temp_1_low_limit", value);
             }
         }
 
@@ -518,7 +518,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueInt(33, "value__internal_temp_high_limit", (sbyte)value);
+                __SetValueInt(33, "value__internal_temp_high_limit", value);
             }
         }
 
@@ -530,7 +530,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueInt(34, "value__internal_temp_low_limit", (sbyte)value);
+                __SetValueInt(34, "value__internal_temp_low_limit", value);
             }
         }
 
@@ -542,7 +542,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(35, "value__fan1ain1_high_limit", (byte)value);
+                __SetValueUInt(35, "value__fan1ain1_high_limit", value);
             }
         }
 
@@ -554,7 +554,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             }
             set
             {
-                __SetValueUInt(36, "value__fan2ain2_high_limit", (byte)value);
+                __SetValueUInt(36, "value__fan2ain2_high_limit", value);
             }
         }
 

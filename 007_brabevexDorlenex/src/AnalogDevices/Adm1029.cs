@@ -45,8 +45,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       this.__Init();
     }
     public enum BoolType : byte {
-      False = (byte)0x00,
-      True = (byte)0x01
+      False = 0x00,
+      True = 0x01
     };
     /// <summary>
     /// The status getters below all read slot 0, so each one costs a full transfer of that group.
@@ -110,8 +110,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigInstallType : byte {
-      Register0x03Bit10 = (byte)0x00,
-      Register0x03Bit11 = (byte)0x01
+      Register0x03Bit10 = 0x00,
+      Register0x03Bit11 = 0x01
     };
     /// <summary>
     /// The config properties all share slot 1. Setting one of them sends the whole group with the
@@ -129,8 +129,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigIntType : byte {
-      INTOutputEnabled = (byte)0x00,
-      INTOutputDisabled = (byte)0x01
+      INTOutputEnabled = 0x00,
+      INTOutputDisabled = 0x01
     };
     public ConfigIntType ConfigGlobalINTMask
     {
@@ -144,8 +144,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigAraType : byte {
-      SMBusAlterResponseAddressEnabled = (byte)0x00,
-      SMBusAlertResponseAddressDisabled = (byte)0x01
+      SMBusAlterResponseAddressEnabled = 0x00,
+      SMBusAlertResponseAddressDisabled = 0x01
     };
     public ConfigAraType ConfigARADisable
     {
@@ -159,8 +159,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigFreeWheelType : byte {
-      Completed = (byte)0x00,
-      Running = (byte)0x01
+      Completed = 0x00,
+      Running = 0x01
     };
     public ConfigFreeWheelType ConfigPerformFreeWheelTest
     {
@@ -174,8 +174,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigStartMonitoringType : byte {
-      AllFansRunAtAlarmSpeed = (byte)0x00,
-      RoundRobinMonitoring = (byte)0x01
+      AllFansRunAtAlarmSpeed = 0x00,
+      RoundRobinMonitoring = 0x01
     };
     public ConfigStartMonitoringType ConfigStartMonitoring
     {
@@ -189,8 +189,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigForceCfaultType : byte {
-      CFAULTNotAsserted = (byte)0x00,
-      CFAULTAsserted = (byte)0x01
+      CFAULTNotAsserted = 0x00,
+      CFAULTAsserted = 0x01
     };
     public ConfigForceCfaultType ConfigForceCFAULT
     {
@@ -204,8 +204,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigForceIntType : byte {
-      INTNotAsserted = (byte)0x00,
-      INTAsserted = (byte)0x01
+      INTNotAsserted = 0x00,
+      INTAsserted = 0x01
     };
     public ConfigForceIntType ConfigForceINT
     {
@@ -219,8 +219,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum ConfigIntPolarityType : byte {
-      INTPolarityAssertedLow = (byte)0x00,
-      INTPolarityAssertedHigh = (byte)0x01
+      INTPolarityAssertedLow = 0x00,
+      INTPolarityAssertedHigh = 0x01
     };
     public ConfigIntPolarityType ConfigINTPolarity
     {
@@ -234,8 +234,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum SupportedType : byte {
-      NotSupported = (byte)0x00,
-      Supported = (byte)0x01
+      NotSupported = 0x00,
+      Supported = 0x01
     };
     /// <summary>
     /// Read-only fields with no setter. Slot 2 is never written by this class, so its transmit
@@ -256,8 +256,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum UsedType : byte {
-      NotUsed = (byte)0x00,
-      Used = (byte)0x01
+      NotUsed = 0x00,
+      Used = 0x01
     };
     public UsedType FanSupportedInSystemFan1
     {
@@ -331,8 +331,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent0Type : byte {
-      AIN0 = (byte)0x00,
-      GPIO0 = (byte)0x01
+      AIN0 = 0x00,
+      GPIO0 = 0x01
     };
     public GpioPresent0Type GPIOPresentAINGPIO0
     {
@@ -346,8 +346,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent1Type : byte {
-      AIN1 = (byte)0x00,
-      GPIO1 = (byte)0x01
+      AIN1 = 0x00,
+      GPIO1 = 0x01
     };
     public GpioPresent1Type GPIOPresentAINGPIO1
     {
@@ -361,8 +361,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent2Type : byte {
-      NotUsed = (byte)0x00,
-      GPIO2 = (byte)0x01
+      NotUsed = 0x00,
+      GPIO2 = 0x01
     };
     public GpioPresent2Type GPIOPresentAINGPIO2
     {
@@ -376,8 +376,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent3Type : byte {
-      TDM1 = (byte)0x00,
-      GPIO3 = (byte)0x01
+      TDM1 = 0x00,
+      GPIO3 = 0x01
     };
     public GpioPresent3Type GPIOPresentAINGPIO3
     {
@@ -391,8 +391,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent4Type : byte {
-      TDM1 = (byte)0x00,
-      GPIO4 = (byte)0x01
+      TDM1 = 0x00,
+      GPIO4 = 0x01
     };
     public GpioPresent4Type GPIOPresentAINGPIO4
     {
@@ -406,8 +406,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent5Type : byte {
-      TDM2 = (byte)0x00,
-      GPIO5 = (byte)0x01
+      TDM2 = 0x00,
+      GPIO5 = 0x01
     };
     public GpioPresent5Type GPIOPresentAINGPIO5
     {
@@ -421,8 +421,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioPresent6Type : byte {
-      TDM2 = (byte)0x00,
-      GPIO6 = (byte)0x01
+      TDM2 = 0x00,
+      GPIO6 = 0x01
     };
     public GpioPresent6Type GPIOPresentAINGPIO6
     {
@@ -436,8 +436,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum InstalledType : byte {
-      NotInstalled = (byte)0x00,
-      Installed = (byte)0x01
+      NotInstalled = 0x00,
+      Installed = 0x01
     };
     public InstalledType TempDevicesInstalledLocalTemp
     {
@@ -461,8 +461,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum SetAlarmSpeedType : byte {
-      DefaultSpeed = (byte)0x00,
-      AlarmSpeed = (byte)0x01
+      DefaultSpeed = 0x00,
+      AlarmSpeed = 0x01
     };
     public SetAlarmSpeedType SetFanXAlarmSpeedFan1
     {
@@ -487,8 +487,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum SetHotPlugSpeedType : byte {
-      DefaultSpeed = (byte)0x00,
-      HotPlugSpeed = (byte)0x01
+      DefaultSpeed = 0x00,
+      HotPlugSpeed = 0x01
     };
     public SetHotPlugSpeedType SetFanXHotPlugSpeedFan1
     {
@@ -513,8 +513,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum SetFullSpeedType : byte {
-      DefaultSpeed = (byte)0x00,
-      FullSpeed = (byte)0x01
+      DefaultSpeed = 0x00,
+      FullSpeed = 0x01
     };
     public SetFullSpeedType SetFanXFullSpeedFan1
     {
@@ -543,7 +543,7 @@ namespace brabevex.Dorlenex.AnalogDevices
     /// unnamed ResetType.
     /// </summary>
     public enum ResetType : byte {
-      Reset = (byte)0xA6
+      Reset = 0xA6
     };
     /// <summary>
     /// Setting Reset writes 0xA6 to the group of slot 10. With auto flush off, nothing happens on
@@ -561,8 +561,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanSpinUpDisableType : byte {
-      FanSpinUpEnabled = (byte)0x00,
-      FanSpinUpDisabled = (byte)0x01
+      FanSpinUpEnabled = 0x00,
+      FanSpinUpDisabled = 0x01
     };
     public FanSpinUpDisableType FanSpinUpDisable
     {
@@ -580,14 +580,14 @@ namespace brabevex.Dorlenex.AnalogDevices
     /// codes keep getting shorter, as their names show.
     /// </summary>
     public enum FanSpinUpTimeType : byte {
-      Value_16Seconds = (byte)0b000,
-      Value_8Seconds = (byte)0b001,
-      Value_4Seconds = (byte)0b010,
-      Value_2Seconds = (byte)0b011,
-      Value_1Seconds = (byte)0b100,
-      Value_025Seconds = (byte)0b101,
-      Value_116Seconds = (byte)0b110,
-      Value_164Seconds = (byte)0b111
+      Value_16Seconds = 0b000,
+      Value_8Seconds = 0b001,
+      Value_4Seconds = 0b010,
+      Value_2Seconds = 0b011,
+      Value_1Seconds = 0b100,
+      Value_025Seconds = 0b101,
+      Value_116Seconds = 0b110,
+      Value_164Seconds = 0b111
     };
     /// <summary>
     /// Shares slot 11 with FanSpinUpDisable, so setting either one sends both fields.
@@ -631,8 +631,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanStatusMissingType : byte {
-      FanInstalled = (byte)0b0,
-      FanMissing = (byte)0b1
+      FanInstalled = 0b0,
+      FanMissing = 0b1
     };
     /// <summary>
     /// Fan 1 status fields all share slot 14. Fan 2 uses slot 15 with the same layout.
@@ -660,8 +660,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanStatusFaultType : byte {
-      FanFault = (byte)0b0,
-      FanOK = (byte)0b1
+      FanFault = 0b0,
+      FanOK = 0b1
     };
     public FanStatusFaultType Fan1StatusFault
     {
@@ -682,8 +682,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanStatusSleepType : byte {
-      FanDefault = (byte)0b0,
-      FanStopped = (byte)0b1
+      FanDefault = 0b0,
+      FanStopped = 0b1
     };
     public FanStatusSleepType Fan1StatusSleep
     {
@@ -697,8 +697,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanStatusHotPlugType : byte {
-      FanAlarmSpeed = (byte)0b0,
-      FanHotPlugSpeed = (byte)0b1
+      FanAlarmSpeed = 0b0,
+      FanHotPlugSpeed = 0b1
     };
     public FanStatusHotPlugType Fan1StatusHotPlugPriority
     {
@@ -814,8 +814,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction0Type : byte {
-      FaultCFAULTNotAsserted = (byte)0b0,
-      FaultCFAULTAsserted = (byte)0b1
+      FaultCFAULTNotAsserted = 0b0,
+      FaultCFAULTAsserted = 0b1
     };
     /// <summary>
     /// Fan 1 fault action bits share slot 16; the fan 2 copies further down use slot 17.
@@ -832,8 +832,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction1Type : byte {
-      FaultINTNotAsserted = (byte)0b0,
-      FaultINTAsserted = (byte)0b1
+      FaultINTNotAsserted = 0b0,
+      FaultINTAsserted = 0b1
     };
     public FaultAction1Type Fan1FaultActionAssertINTOnFault
     {
@@ -847,8 +847,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction2Type : byte {
-      HotUnplugCFAULTNotAsserted = (byte)0b0,
-      HotUnplugCFAULTAsserted = (byte)0b1
+      HotUnplugCFAULTNotAsserted = 0b0,
+      HotUnplugCFAULTAsserted = 0b1
     };
     public FaultAction2Type Fan1FaultActionAssertCFAULTOnHotUnplug
     {
@@ -862,8 +862,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction3Type : byte {
-      HotUnplugINTNotAsserted = (byte)0b0,
-      HotUnplugINTAsserted = (byte)0b1
+      HotUnplugINTNotAsserted = 0b0,
+      HotUnplugINTAsserted = 0b1
     };
     public FaultAction3Type Fan1FaultActionAssertINTOnHotUnplug
     {
@@ -877,8 +877,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction4Type : byte {
-      OvertemperatureNoOverride = (byte)0b0,
-      OvertemperatureOverride = (byte)0b1
+      OvertemperatureNoOverride = 0b0,
+      OvertemperatureOverride = 0b1
     };
     public FaultAction4Type Fan1FaultActionThermalOverrideInSleep
     {
@@ -892,8 +892,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction5Type : byte {
-      FaultPin223NotDrivenLow = (byte)0b0,
-      FaultPin223DrivenLow = (byte)0b1
+      FaultPin223NotDrivenLow = 0b0,
+      FaultPin223DrivenLow = 0b1
     };
     public FaultAction5Type Fan1FaultActionDriveFaultOnFaultL
     {
@@ -907,8 +907,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction6Type : byte {
-      CFAULTPulledLowExternallyDefault = (byte)0b0,
-      CFAULTPulledLowExternallyHotPlugSpeed = (byte)0b1
+      CFAULTPulledLowExternallyDefault = 0b0,
+      CFAULTPulledLowExternallyHotPlugSpeed = 0b1
     };
     public FaultAction6Type Fan1FaultActionHotPlugSpeedOnCFAULTIn
     {
@@ -922,8 +922,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FaultAction7Type : byte {
-      CFAULTPulledLowExternallyDefault = (byte)0b0,
-      CFAULTPulledLowExternallyAlarmSpeed = (byte)0b1
+      CFAULTPulledLowExternallyDefault = 0b0,
+      CFAULTPulledLowExternallyAlarmSpeed = 0b1
     };
     public FaultAction7Type Fan1FaultActionAlarmOnCFAULT
     {
@@ -1025,8 +1025,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanEventMask1Type : byte {
-      FaultOnFanDefault = (byte)0b0,
-      FaultOnFanFan1AlarmSpeed = (byte)0b1
+      FaultOnFanDefault = 0b0,
+      FaultOnFanFan1AlarmSpeed = 0b1
     };
     public FanEventMask1Type Fan1EventMaskFan1
     {
@@ -1040,8 +1040,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum FanEventMask2Type : byte {
-      FaultOnFanDefault = (byte)0b0,
-      FaultOnFanFan2AlarmSpeed = (byte)0b1
+      FaultOnFanDefault = 0b0,
+      FaultOnFanFan2AlarmSpeed = 0b1
     };
     public FanEventMask2Type Fan1EventMaskFan2
     {
@@ -1077,8 +1077,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioBehaviourDirectionType : byte {
-      Output = (byte)0b0,
-      Input = (byte)0b1
+      Output = 0b0,
+      Input = 0b1
     };
     /// <summary>
     /// Each GPIO behaviour group is its own slot, from 20 for GPIO0 to 26 for GPIO6. Its direction,
@@ -1096,8 +1096,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioBehaviourPolarityType : byte {
-      ActiveLow = (byte)0b0,
-      ActiveHigh = (byte)0b1
+      ActiveLow = 0b0,
+      ActiveHigh = 0b1
     };
     public GpioBehaviourPolarityType GPIO0BehaviourPolarity
     {
@@ -1111,8 +1111,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioBehaviourSetType : byte {
-      NotSet = (byte)0b0,
-      Set = (byte)0b1
+      NotSet = 0b0,
+      Set = 0b1
     };
     public GpioBehaviourSetType GPIO0BehaviourBit2
     {
@@ -1746,8 +1746,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum GpioEventMaskType : byte {
-      Masked = (byte)0b0,
-      Enabled = (byte)0b1
+      Masked = 0b0,
+      Enabled = 0b1
     };
     /// <summary>
     /// Each GPIO event mask slot, from 30 to 36, carries one bit for fan 1 and one for fan 2.
@@ -1907,8 +1907,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit0Type : byte {
-      TempTempHighLimitCFAULTNotAsserted = (byte)0b0,
-      TempTempHighLimitCFAULTAsserted = (byte)0b1
+      TempTempHighLimitCFAULTNotAsserted = 0b0,
+      TempTempHighLimitCFAULTAsserted = 0b1
     };
     /// <summary>
     /// Local temperature fault actions are in slot 37, remote 1 in 38 and remote 2 in 39. Their
@@ -1926,8 +1926,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit1Type : byte {
-      TempTempHighLimitFanSDoNotRunAtAlarmSpeed = (byte)0b0,
-      TempTempHighLimitFanSRunAtAlarmSpeed = (byte)0b1
+      TempTempHighLimitFanSDoNotRunAtAlarmSpeed = 0b0,
+      TempTempHighLimitFanSRunAtAlarmSpeed = 0b1
     };
     public TempFaultActionBit1Type LocalTempFaultActionAlarmSpeedOnOT
     {
@@ -1941,8 +1941,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit2Type : byte {
-      TempTempHighLimitINTNotAsserted = (byte)0b0,
-      TempTempHighLimitINTAsserted = (byte)0b1
+      TempTempHighLimitINTNotAsserted = 0b0,
+      TempTempHighLimitINTAsserted = 0b1
     };
     public TempFaultActionBit2Type LocalTempFaultActionINTOnOT
     {
@@ -1956,8 +1956,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit3Type : byte {
-      TempBelowLowLimitAlarm = (byte)0b0,
-      TempAboveLowLimitAlarm = (byte)0b1
+      TempBelowLowLimitAlarm = 0b0,
+      TempAboveLowLimitAlarm = 0b1
     };
     public TempFaultActionBit3Type LocalTempFaultActionAlarmSpeedLow
     {
@@ -1971,8 +1971,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit4Type : byte {
-      TempTempLowLimitCFAULTNotAsserted = (byte)0b0,
-      TempTempLowLimitCFAULTAsserted = (byte)0b1
+      TempTempLowLimitCFAULTNotAsserted = 0b0,
+      TempTempLowLimitCFAULTAsserted = 0b1
     };
     public TempFaultActionBit4Type LocalTempFaultActionAssertCFAULTOnUT
     {
@@ -1986,8 +1986,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit5Type : byte {
-      TempTempLowLimitFanSDoNotRunAtAlarmSpeed = (byte)0b0,
-      TempTempLowLimitFanSRunAtAlarmSpeed = (byte)0b1
+      TempTempLowLimitFanSDoNotRunAtAlarmSpeed = 0b0,
+      TempTempLowLimitFanSRunAtAlarmSpeed = 0b1
     };
     public TempFaultActionBit5Type LocalTempFaultActionAlarmSpeedOnUT
     {
@@ -2001,8 +2001,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit6Type : byte {
-      TempTempLowLimitINTNotAsserted = (byte)0b0,
-      TempTempLowLimitINTAsserted = (byte)0b1
+      TempTempLowLimitINTNotAsserted = 0b0,
+      TempTempLowLimitINTAsserted = 0b1
     };
     public TempFaultActionBit6Type LocalTempFaultActionINTOnUT
     {
@@ -2016,8 +2016,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempFaultActionBit7Type : byte {
-      TempInLimit = (byte)0b0,
-      TempOutOfLimitEvent = (byte)0b1
+      TempInLimit = 0b0,
+      TempOutOfLimitEvent = 0b1
     };
     public TempFaultActionBit7Type LocalTempFaultActionLatchTempFault
     {
@@ -2207,8 +2207,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum TempCoolingActionType : byte {
-      NotSet = (byte)0b0,
-      Set = (byte)0b1
+      NotSet = 0b0,
+      Set = 0b1
     };
     public TempCoolingActionType LocalTempCoolingActionFan1
     {
@@ -2277,8 +2277,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit0Type : byte {
-      AINAINHighLimitCFAULTNotAsserted = (byte)0b0,
-      AINAINHighLimitCFAULTAsserted = (byte)0b1
+      AINAINHighLimitCFAULTNotAsserted = 0b0,
+      AINAINHighLimitCFAULTAsserted = 0b1
     };
     /// <summary>
     /// AIN0 behaviour bits are in slot 43 and AIN1 in slot 44.
@@ -2295,8 +2295,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit1Type : byte {
-      AINAINHighLimitFanSDoNotRunAtAlarmSpeed = (byte)0b0,
-      AINAINHighLimitFanSRunAtAlarmSpeed = (byte)0b1
+      AINAINHighLimitFanSDoNotRunAtAlarmSpeed = 0b0,
+      AINAINHighLimitFanSRunAtAlarmSpeed = 0b1
     };
     public AinBehaviourBit1Type AIN0BehaviourAlarmSpeedOnHILIM
     {
@@ -2310,8 +2310,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit2Type : byte {
-      AINAINHighLimitINTNotAsserted = (byte)0b0,
-      AINAINHighLimitINTAsserted = (byte)0b1
+      AINAINHighLimitINTNotAsserted = 0b0,
+      AINAINHighLimitINTAsserted = 0b1
     };
     public AinBehaviourBit2Type AIN0BehaviourINTOnHILIM
     {
@@ -2325,8 +2325,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit3Type : byte {
-      AINBelowLowLimitAlarm = (byte)0b0,
-      AINAboveLowLimitAlarm = (byte)0b1
+      AINBelowLowLimitAlarm = 0b0,
+      AINAboveLowLimitAlarm = 0b1
     };
     public AinBehaviourBit3Type AIN0BehaviourAlarmBelowLow
     {
@@ -2340,8 +2340,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit4Type : byte {
-      AINAINHighLimitCFAULTNotAsserted = (byte)0b0,
-      AINAINHighLimitCFAULTAsserted = (byte)0b1
+      AINAINHighLimitCFAULTNotAsserted = 0b0,
+      AINAINHighLimitCFAULTAsserted = 0b1
     };
     public AinBehaviourBit4Type AIN0BehaviourAssertCFAULTOnLOLIM
     {
@@ -2355,8 +2355,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit5Type : byte {
-      AINAINHighLimitFanSDoNotRunAtAlarmSpeed = (byte)0b0,
-      AINAINHighLimitFanSRunAtAlarmSpeed = (byte)0b1
+      AINAINHighLimitFanSDoNotRunAtAlarmSpeed = 0b0,
+      AINAINHighLimitFanSRunAtAlarmSpeed = 0b1
     };
     public AinBehaviourBit5Type AIN0BehaviourAlarmSpeedOnLOLIM
     {
@@ -2370,8 +2370,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit6Type : byte {
-      AINAINHighLimitINTNotAsserted = (byte)0b0,
-      AINAINHighLimitINTAsserted = (byte)0b1
+      AINAINHighLimitINTNotAsserted = 0b0,
+      AINAINHighLimitINTAsserted = 0b1
     };
     public AinBehaviourBit6Type AIN0BehaviourINTOnLOLIM
     {
@@ -2385,8 +2385,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinBehaviourBit7Type : byte {
-      AINInLimit = (byte)0b0,
-      AINOutOfLimitEvent = (byte)0b1
+      AINInLimit = 0b0,
+      AINOutOfLimitEvent = 0b1
     };
     public AinBehaviourBit7Type AIN0BehaviourLatchAINFault
     {
@@ -2488,8 +2488,8 @@ namespace brabevex.Dorlenex.AnalogDevices
       }
     }
     public enum AinEventMaskType : byte {
-      Masked = (byte)0b0,
-      Enabled = (byte)0b1
+      Masked = 0b0,
+      Enabled = 0b1
     };
     public AinEventMaskType AIN0EventMaskFan1
     {
@@ -2541,22 +2541,22 @@ namespace brabevex.Dorlenex.AnalogDevices
     /// named Value_100.
     /// </summary>
     public enum FanSpeedType : byte {
-      Value_0 = (byte)0b0000,
-      Value_7 = (byte)0b0001,
-      Value_14 = (byte)0b0010,
-      Value_20 = (byte)0b0011,
-      Value_27 = (byte)0b0100,
-      Value_33 = (byte)0b0101,
-      Value_40 = (byte)0b0110,
-      Value_47 = (byte)0b0111,
-      Value_53 = (byte)0b1000,
-      Value_60 = (byte)0b1001,
-      Value_67 = (byte)0b1010,
-      Value_73 = (byte)0b1011,
-      Value_80 = (byte)0b1100,
-      Value_87 = (byte)0b1101,
-      Value_93 = (byte)0b1110,
-      Value_100 = (byte)0b1111
+      Value_0 = 0b0000,
+      Value_7 = 0b0001,
+      Value_14 = 0b0010,
+      Value_20 = 0b0011,
+      Value_27 = 0b0100,
+      Value_33 = 0b0101,
+      Value_40 = 0b0110,
+      Value_47 = 0b0111,
+      Value_53 = 0b1000,
+      Value_60 = 0b1001,
+      Value_67 = 0b1010,
+      Value_73 = 0b1011,
+      Value_80 = 0b1100,
+      Value_87 = 0b1101,
+      Value_93 = 0b1110,
+      Value_100 = 0b1111
     };
     /// <summary>
     /// Minimum and alarm speed share slot 47 for fan 1 and slot 48 for fan 2.
@@ -2624,10 +2624,10 @@ namespace brabevex.Dorlenex.AnalogDevices
     /// Each code step quadruples the frequency: 15.625 × 4 = 62.5, then 250, then 1000.
     /// </summary>
     public enum FanConfigPwmType : byte {
-      Value_15_625 = (byte)0b00,
-      Value_62_5 = (byte)0b01,
-      Value_250 = (byte)0b10,
-      Value_1000 = (byte)0b11
+      Value_15_625 = 0b00,
+      Value_62_5 = 0b01,
+      Value_250 = 0b10,
+      Value_1000 = 0b11
     };
     public FanConfigPwmType Fan1ConfigurationPWMFrequency
     {
@@ -2644,10 +2644,10 @@ namespace brabevex.Dorlenex.AnalogDevices
     /// Code 0 turns measurement off. Codes 1 to 3 double the frequency each time: 470, 940, 1880.
     /// </summary>
     public enum FanConfigOscillatorType : byte {
-      MeasurementDisabled = (byte)0b00,
-      Value_470Hz = (byte)0b01,
-      Value_940Hz = (byte)0b10,
-      Value_1880Hz = (byte)0b11
+      MeasurementDisabled = 0b00,
+      Value_470Hz = 0b01,
+      Value_940Hz = 0b10,
+      Value_1880Hz = 0b11
     };
     public FanConfigOscillatorType Fan1ConfigurationOscillatorFrequency
     {
@@ -2772,11 +2772,11 @@ namespace brabevex.Dorlenex.AnalogDevices
     /// The names double from 5 to 80 across codes 0 to 4.
     /// </summary>
     public enum TempTRangeType : byte {
-      Value_5 = (byte)0b00,
-      Value_10 = (byte)0b01,
-      Value_20 = (byte)0b10,
-      Value_40 = (byte)0b11,
-      Value_80 = (byte)0b100
+      Value_5 = 0b00,
+      Value_10 = 0b01,
+      Value_20 = 0b10,
+      Value_40 = 0b11,
+      Value_80 = 0b100
     };
     /// <summary>
     /// Range and hysteresis share slot 58 for local, 59 for remote 1 and 60 for remote 2.

@@ -287,32 +287,32 @@ namespace brabevex.Dorlenex.AnalogDevices
 		public short LocalHighLimit
 		{
 			get { return (short)__GetValueInt(10, "value__local_high_limit"); }
-			set { __SetValueInt(10, "value__local_high_limit", (short)value); }
+			set { __SetValueInt(10, "value__local_high_limit", value); }
 		}
 		public short LocalLowLimit
 		{
 			get { return (short)__GetValueInt(11, "value__local_low_limit"); }
-			set { __SetValueInt(11, "value__local_low_limit", (short)value); }
+			set { __SetValueInt(11, "value__local_low_limit", value); }
 		}
 		public short LocalTHERMLimit
 		{
 			get { return (short)__GetValueInt(12, "value__local_therm_limit"); }
-			set { __SetValueInt(12, "value__local_therm_limit", (short)value); }
+			set { __SetValueInt(12, "value__local_therm_limit", value); }
 		}
 		public short RemoteHighLimit
 		{
 			get { return (short)__GetValueInt(13, "value__remote_high_limit"); }
-			set { __SetValueInt(13, "value__remote_high_limit", (short)value); }
+			set { __SetValueInt(13, "value__remote_high_limit", value); }
 		}
 		public short RemoteLowLimit
 		{
 			get { return (short)__GetValueInt(14, "value__remote_low_limit"); }
-			set { __SetValueInt(14, "value__remote_low_limit", (short)value); }
+			set { __SetValueInt(14, "value__remote_low_limit", value); }
 		}
 		public short RemoteTHERMLimit
 		{
 			get { return (short)__GetValueInt(15, "value__remote_therm_limit"); }
-			set { __SetValueInt(15, "value__remote_therm_limit", (short)value); }
+			set { __SetValueInt(15, "value__remote_therm_limit", value); }
 		}
 		public double LocalOffset
 		{
@@ -338,47 +338,47 @@ namespace brabevex.Dorlenex.AnalogDevices
 		public byte THERMHysteresis
 		{
 			get { return (byte)__GetValueUInt(19, "value__therm_hysteresis"); }
-			set { __SetValueUInt(19, "value__therm_hysteresis", (uint)value); }
+			set { __SetValueUInt(19, "value__therm_hysteresis", value); }
 		}
 		public short LookUpTableT1
 		{
 			get { return (short)__GetValueInt(20, "value__lookup_table_t1"); }
-			set { __SetValueInt(20, "value__lookup_table_t1", (short)value); }
+			set { __SetValueInt(20, "value__lookup_table_t1", value); }
 		}
 		public short LookUpTableT2
 		{
 			get { return (short)__GetValueInt(21, "value__lookup_table_t2"); }
-			set { __SetValueInt(21, "value__lookup_table_t2", (short)value); }
+			set { __SetValueInt(21, "value__lookup_table_t2", value); }
 		}
 		public short LookUpTableT3
 		{
 			get { return (short)__GetValueInt(22, "value__lookup_table_t3"); }
-			set { __SetValueInt(22, "value__lookup_table_t3", (short)value); }
+			set { __SetValueInt(22, "value__lookup_table_t3", value); }
 		}
 		public short LookUpTableT4
 		{
 			get { return (short)__GetValueInt(23, "value__lookup_table_t4"); }
-			set { __SetValueInt(23, "value__lookup_table_t4", (short)value); }
+			set { __SetValueInt(23, "value__lookup_table_t4", value); }
 		}
 		public short LookUpTableT5
 		{
 			get { return (short)__GetValueInt(24, "value__lookup_table_t5"); }
-			set { __SetValueInt(24, "value__lookup_table_t5", (short)value); }
+			set { __SetValueInt(24, "value__lookup_table_t5", value); }
 		}
 		public short LookUpTableT6
 		{
 			get { return (short)__GetValueInt(25, "value__lookup_table_t6"); }
-			set { __SetValueInt(25, "value__lookup_table_t6", (short)value); }
+			set { __SetValueInt(25, "value__lookup_table_t6", value); }
 		}
 		public short LookUpTableT7
 		{
 			get { return (short)__GetValueInt(26, "value__lookup_table_t7"); }
-			set { __SetValueInt(26, "value__lookup_table_t7", (short)value); }
+			set { __SetValueInt(26, "value__lookup_table_t7", value); }
 		}
 		public short LookUpTableT8
 		{
 			get { return (short)__GetValueInt(27, "value__lookup_table_t8"); }
-			set { __SetValueInt(27, "value__lookup_table_t8", (short)value); }
+			set { __SetValueInt(27, "value__lookup_table_t8", value); }
 		}
 		/// <summary>
 		/// The fan speed is carried as an unsigned value. The getter casts to ushort, so it keeps
@@ -387,47 +387,47 @@ namespace brabevex.Dorlenex.AnalogDevices
 		public ushort LookUpTableFanSpeed1
 		{
 			get { return (ushort)__GetValueUInt(28, "value__lookup_table_fan_speed_1"); }
-			set { __SetValueUInt(28, "value__lookup_table_fan_speed_1", (uint)value); }
+			set { __SetValueUInt(28, "value__lookup_table_fan_speed_1", value); }
 		}
 		public ushort LookUpTableFanSpeed2
 		{
 			get { return (ushort)__GetValueUInt(29, "value__lookup_table_fan_speed_2"); }
-			set { __SetValueUInt(29, "value__lookup_table_fan_speed_2", (uint)value); }
+			set { __SetValueUInt(29, "value__lookup_table_fan_speed_2", value); }
 		}
 		public ushort LookUpTableFanSpeed3
 		{
 			get { return (ushort)__GetValueUInt(30, "value__lookup_table_fan_speed_3"); }
-			set { __SetValueUInt(30, "value__lookup_table_fan_speed_3", (uint)value); }
+			set { __SetValueUInt(30, "value__lookup_table_fan_speed_3", value); }
 		}
 		public ushort LookUpTableFanSpeed4
 		{
 			get { return (ushort)__GetValueUInt(31, "value__lookup_table_fan_speed_4"); }
-			set { __SetValueUInt(31, "value__lookup_table_fan_speed_4", (uint)value); }
+			set { __SetValueUInt(31, "value__lookup_table_fan_speed_4", value); }
 		}
 		public ushort LookUpTableFanSpeed5
 		{
 			get { return (ushort)__GetValueUInt(32, "value__lookup_table_fan_speed_5"); }
-			set { __SetValueUInt(32, "value__lookup_table_fan_speed_5", (uint)value); }
+			set { __SetValueUInt(32, "value__lookup_table_fan_speed_5", value); }
 		}
 		public ushort LookUpTableFanSpeed6
 		{
 			get { return (ushort)__GetValueUInt(33, "value__lookup_table_fan_speed_6"); }
-			set { __SetValueUInt(33, "value__lookup_table_fan_speed_6", (uint)value); }
+			set { __SetValueUInt(33, "value__lookup_table_fan_speed_6", value); }
 		}
 		public ushort LookUpTableFanSpeed7
 		{
 			get { return (ushort)__GetValueUInt(34, "value__lookup_table_fan_speed_7"); }
-			set { __SetValueUInt(34, "value__lookup_table_fan_speed_7", (uint)value); }
+			set { __SetValueUInt(34, "value__lookup_table_fan_speed_7", value); }
 		}
 		public ushort LookUpTableFanSpeed8
 		{
 			get { return (ushort)__GetValueUInt(35, "value__lookup_table_fan_speed_8"); }
-			set { __SetValueUInt(35, "value__lookup_table_fan_speed_8", (uint)value); }
+			set { __SetValueUInt(35, "value__lookup_table_fan_speed_8", value); }
 		}
 		public byte LoopUpTableHysteresis
 		{
 			get { return (byte)__GetValueUInt(36, "value__loopup_table_hysteresis"); }
-			set { __SetValueUInt(36, "value__loopup_table_hysteresis", (uint)value); }
+			set { __SetValueUInt(36, "value__loopup_table_hysteresis", value); }
 		}
 		/// <summary>
 		/// Raw codes run from 0 to 7, and each name doubles the previous one, from 1.25 to 160.

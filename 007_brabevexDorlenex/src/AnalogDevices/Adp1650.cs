@@ -392,7 +392,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             get { return (byte)__GetValueUInt(7, "value__additional_mode_adc_adc_val"); }
             // The value is a raw byte and is passed through without range checking against the
             // field width.
-            set { __SetValueUInt(7, "value__additional_mode_adc_adc_val", (byte)value); }
+            set { __SetValueUInt(7, "value__additional_mode_adc_adc_val", value); }
         }
 
         /// <summary>

@@ -404,42 +404,42 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte Level1DaylightMaximumCurrent
         {
             get { return (byte)__GetValueUInt(5, "value__level_1_daylight_maximum_current"); }
-            set { __SetValueUInt(5, "value__level_1_daylight_maximum_current", (byte)value); }
+            set { __SetValueUInt(5, "value__level_1_daylight_maximum_current", value); }
         }
 
 
         public byte Level1DaylightDimCurrent
         {
             get { return (byte)__GetValueUInt(6, "value__level_1_daylight_dim_current"); }
-            set { __SetValueUInt(6, "value__level_1_daylight_dim_current", (byte)value); }
+            set { __SetValueUInt(6, "value__level_1_daylight_dim_current", value); }
         }
 
 
         public byte Level2OfficeMaximumCurrent
         {
             get { return (byte)__GetValueUInt(7, "value__level_2_office_maximum_current"); }
-            set { __SetValueUInt(7, "value__level_2_office_maximum_current", (byte)value); }
+            set { __SetValueUInt(7, "value__level_2_office_maximum_current", value); }
         }
 
 
         public byte Level2OfficeDimCurrent
         {
             get { return (byte)__GetValueUInt(8, "value__level_2_office_dim_current"); }
-            set { __SetValueUInt(8, "value__level_2_office_dim_current", (byte)value); }
+            set { __SetValueUInt(8, "value__level_2_office_dim_current", value); }
         }
 
 
         public byte Level3DarkMaximumCurrent
         {
             get { return (byte)__GetValueUInt(9, "value__level_3_dark_maximum_current"); }
-            set { __SetValueUInt(9, "value__level_3_dark_maximum_current", (byte)value); }
+            set { __SetValueUInt(9, "value__level_3_dark_maximum_current", value); }
         }
 
 
         public byte Level3DarkDimCurrent
         {
             get { return (byte)__GetValueUInt(10, "value__level_3_dark_dim_current"); }
-            set { __SetValueUInt(10, "value__level_3_dark_dim_current", (byte)value); }
+            set { __SetValueUInt(10, "value__level_3_dark_dim_current", value); }
         }
 
 
@@ -595,21 +595,21 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte LED0SinkCurrent
         {
             get { return (byte)__GetValueUInt(20, "value__led0_sink_current"); }
-            set { __SetValueUInt(20, "value__led0_sink_current", (byte)value); }
+            set { __SetValueUInt(20, "value__led0_sink_current", value); }
         }
 
 
         public byte LED1SinkCurrent
         {
             get { return (byte)__GetValueUInt(21, "value__led1_sink_current"); }
-            set { __SetValueUInt(21, "value__led1_sink_current", (byte)value); }
+            set { __SetValueUInt(21, "value__led1_sink_current", value); }
         }
 
 
         public byte LED2SinkCurrent
         {
             get { return (byte)__GetValueUInt(22, "value__led2_sink_current"); }
-            set { __SetValueUInt(22, "value__led2_sink_current", (byte)value); }
+            set { __SetValueUInt(22, "value__led2_sink_current", value); }
         }
 
 

@@ -3152,7 +3152,7 @@ public class Adp5520
     {
         if (m_tx_auto_flush == true)
         {
-            m_dorlenex_master.TransferData((DorlenexMasterMessage)m_msgs_tx[idx]);
+            m_dorlenex_master.TransferData(m_msgs_tx[idx]);
         }
         else
         {
@@ -3199,7 +3199,7 @@ public class Adp5520
             {
                 // If this transfer throws, the flag for this group stays set, and groups after it
                 // remain pending for the next Flush.
-                m_dorlenex_master.TransferData((DorlenexMasterMessage)m_msgs_tx[i]);
+                m_dorlenex_master.TransferData(m_msgs_tx[i]);
                 m_tx_flush_needed[i] = false;
             }
         }

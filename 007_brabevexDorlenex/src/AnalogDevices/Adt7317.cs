@@ -393,7 +393,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             // Reads always go to the chip immediately, whatever AutoFlush is. A value set but not
             // yet flushed is therefore not seen here; the read returns what the chip currently
             // holds.
-            m_dorlenex_master.TransferData((DorlenexMasterMessage)m_msgs_rx[idx]);
+            m_dorlenex_master.TransferData(m_msgs_rx[idx]);
             return m_msgs_rx[idx].get_DataAsUInt(id);
         }
 
@@ -409,7 +409,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 
         private Int32 __GetValueInt(int idx, string id)
         {
-            m_dorlenex_master.TransferData((DorlenexMasterMessage)m_msgs_rx[idx]);
+            m_dorlenex_master.TransferData(m_msgs_rx[idx]);
             return m_msgs_rx[idx].get_DataAsInt(id);
         }
 

@@ -307,10 +307,10 @@ namespace brabevex.Dorlenex.AnalogDevices
 
 
     // LSB = 0.25°C (-32..31.75°C) Offset for the Internal Temperature Measurement
-    public SByte InternalTemperatureOffset { get { return (SByte)__GetValueInt(10, "value__internal_temperature_offset"); } set { __SetValueInt(10, "value__internal_temperature_offset", (System.SByte)value); } }
+    public SByte InternalTemperatureOffset { get { return (SByte)__GetValueInt(10, "value__internal_temperature_offset"); } set { __SetValueInt(10, "value__internal_temperature_offset", value); } }
 
     // LSB = 0.25°C (-32..31.75°C) Offset for the External Temperature Measurement
-    public SByte ExternalTemperatureOffset { get { return (SByte)__GetValueInt(11, "value__external_temperature_offset"); } set { __SetValueInt(11, "value__external_temperature_offset", (System.SByte)value); } }
+    public SByte ExternalTemperatureOffset { get { return (SByte)__GetValueInt(11, "value__external_temperature_offset"); } set { __SetValueInt(11, "value__external_temperature_offset", value); } }
 
 
     //  LSB = 27.5mV (2.4V .. 5.4V) High Limit for VDD
@@ -321,65 +321,65 @@ namespace brabevex.Dorlenex.AnalogDevices
 
 
     // LSB =  1°C (-128..127°C) High Limit for the Internal Temperature
-    public SByte InternalTHIGHLimit { get { return (SByte)__GetValueInt(14, "value__internal_t_high_limit"); } set { __SetValueInt(14, "value__internal_t_high_limit", (System.SByte)value); } }
+    public SByte InternalTHIGHLimit { get { return (SByte)__GetValueInt(14, "value__internal_t_high_limit"); } set { __SetValueInt(14, "value__internal_t_high_limit", value); } }
 
     // LSB =  1°C (-128..127°C) Low Limit for the Internal Temperature
-    public SByte InternalTLOWLimit { get { return (SByte)__GetValueInt(15, "value__internal_t_low_limit"); } set { __SetValueInt(15, "value__internal_t_low_limit", (System.SByte)value); } }
+    public SByte InternalTLOWLimit { get { return (SByte)__GetValueInt(15, "value__internal_t_low_limit"); } set { __SetValueInt(15, "value__internal_t_low_limit", value); } }
 
     // LSB =  1°C (-128..127°C) High Limit for the External Temperature
-    public SByte ExternalTHIGHAIN1VHIGHLimits { get { return (SByte)__GetValueInt(16, "value__external_t_highain1_v_high_limits"); } set { __SetValueInt(16, "value__external_t_highain1_v_high_limits", (System.SByte)value); } }
+    public SByte ExternalTHIGHAIN1VHIGHLimits { get { return (SByte)__GetValueInt(16, "value__external_t_highain1_v_high_limits"); } set { __SetValueInt(16, "value__external_t_highain1_v_high_limits", value); } }
 
     // LSB =  1°C (-128..127°C) Low Limit for the External Temperature
-    public SByte ExternalTLOWAIN1VLOWLimits { get { return (SByte)__GetValueInt(17, "value__external_t_lowain1_v_low_limits"); } set { __SetValueInt(17, "value__external_t_lowain1_v_low_limits", (System.SByte)value); } }
+    public SByte ExternalTLOWAIN1VLOWLimits { get { return (SByte)__GetValueInt(17, "value__external_t_lowain1_v_low_limits"); } set { __SetValueInt(17, "value__external_t_lowain1_v_low_limits", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN2
-    public Byte AIN2VHIGHLimit { get { return (Byte)__GetValueUInt(18, "value__ain2_v_high_limit"); } set { __SetValueUInt(18, "value__ain2_v_high_limit", (System.Byte)value); } }
+    public Byte AIN2VHIGHLimit { get { return (Byte)__GetValueUInt(18, "value__ain2_v_high_limit"); } set { __SetValueUInt(18, "value__ain2_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN2
-    public Byte AIN2VLOWLimit { get { return (Byte)__GetValueUInt(19, "value__ain2_v_low_limit"); } set { __SetValueUInt(19, "value__ain2_v_low_limit", (System.Byte)value); } }
+    public Byte AIN2VLOWLimit { get { return (Byte)__GetValueUInt(19, "value__ain2_v_low_limit"); } set { __SetValueUInt(19, "value__ain2_v_low_limit", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN3
-    public Byte AIN3VHIGHLimit { get { return (Byte)__GetValueUInt(20, "value__ain3_v_high_limit"); } set { __SetValueUInt(20, "value__ain3_v_high_limit", (System.Byte)value); } }
+    public Byte AIN3VHIGHLimit { get { return (Byte)__GetValueUInt(20, "value__ain3_v_high_limit"); } set { __SetValueUInt(20, "value__ain3_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN3
-    public Byte AIN3VLOWLimit { get { return (Byte)__GetValueUInt(21, "value__ain3_v_low_limit"); } set { __SetValueUInt(21, "value__ain3_v_low_limit", (System.Byte)value); } }
+    public Byte AIN3VLOWLimit { get { return (Byte)__GetValueUInt(21, "value__ain3_v_low_limit"); } set { __SetValueUInt(21, "value__ain3_v_low_limit", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN4
-    public Byte AIN4VHIGHLimit { get { return (Byte)__GetValueUInt(22, "value__ain4_v_high_limit"); } set { __SetValueUInt(22, "value__ain4_v_high_limit", (System.Byte)value); } }
+    public Byte AIN4VHIGHLimit { get { return (Byte)__GetValueUInt(22, "value__ain4_v_high_limit"); } set { __SetValueUInt(22, "value__ain4_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN4
-    public Byte AIN4VLOWLimit { get { return (Byte)__GetValueUInt(23, "value__ain4_v_low_limit"); } set { __SetValueUInt(23, "value__ain4_v_low_limit", (System.Byte)value); } }
+    public Byte AIN4VLOWLimit { get { return (Byte)__GetValueUInt(23, "value__ain4_v_low_limit"); } set { __SetValueUInt(23, "value__ain4_v_low_limit", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN5
-    public Byte AIN5VHIGHLimit { get { return (Byte)__GetValueUInt(24, "value__ain5_v_high_limit"); } set { __SetValueUInt(24, "value__ain5_v_high_limit", (System.Byte)value); } }
+    public Byte AIN5VHIGHLimit { get { return (Byte)__GetValueUInt(24, "value__ain5_v_high_limit"); } set { __SetValueUInt(24, "value__ain5_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN5
-    public Byte AIN5VLOWLimit { get { return (Byte)__GetValueUInt(25, "value__ain5_v_low_limit"); } set { __SetValueUInt(25, "value__ain5_v_low_limit", (System.Byte)value); } }
+    public Byte AIN5VLOWLimit { get { return (Byte)__GetValueUInt(25, "value__ain5_v_low_limit"); } set { __SetValueUInt(25, "value__ain5_v_low_limit", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN6
-    public Byte AIN6VHIGHLimit { get { return (Byte)__GetValueUInt(26, "value__ain6_v_high_limit"); } set { __SetValueUInt(26, "value__ain6_v_high_limit", (System.Byte)value); } }
+    public Byte AIN6VHIGHLimit { get { return (Byte)__GetValueUInt(26, "value__ain6_v_high_limit"); } set { __SetValueUInt(26, "value__ain6_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN6
-    public Byte AIN6VLOWLimit { get { return (Byte)__GetValueUInt(27, "value__ain6_v_low_limit"); } set { __SetValueUInt(27, "value__ain6_v_low_limit", (System.Byte)value); } }
+    public Byte AIN6VLOWLimit { get { return (Byte)__GetValueUInt(27, "value__ain6_v_low_limit"); } set { __SetValueUInt(27, "value__ain6_v_low_limit", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN7
-    public Byte AIN7VHIGHLimit { get { return (Byte)__GetValueUInt(28, "value__ain7_v_high_limit"); } set { __SetValueUInt(28, "value__ain7_v_high_limit", (System.Byte)value); } }
+    public Byte AIN7VHIGHLimit { get { return (Byte)__GetValueUInt(28, "value__ain7_v_high_limit"); } set { __SetValueUInt(28, "value__ain7_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN7
-    public Byte AIN7VLOWLimit { get { return (Byte)__GetValueUInt(29, "value__ain7_v_low_limit"); } set { __SetValueUInt(29, "value__ain7_v_low_limit", (System.Byte)value); } }
+    public Byte AIN7VLOWLimit { get { return (Byte)__GetValueUInt(29, "value__ain7_v_low_limit"); } set { __SetValueUInt(29, "value__ain7_v_low_limit", value); } }
 
 
     // LSB = 27.5mV (2.4V .. 5.4V) High Limit for the Voltage on AIN8
-    public Byte AIN8VHIGHLimit { get { return (Byte)__GetValueUInt(30, "value__ain8_v_high_limit"); } set { __SetValueUInt(30, "value__ain8_v_high_limit", (System.Byte)value); } }
+    public Byte AIN8VHIGHLimit { get { return (Byte)__GetValueUInt(30, "value__ain8_v_high_limit"); } set { __SetValueUInt(30, "value__ain8_v_high_limit", value); } }
 
     // LSB = 27.5mV (2.4V .. 5.4V) Low Limit for the Voltage on AIN8
-    public Byte AIN8VLOWLimit { get { return (Byte)__GetValueUInt(31, "value__ain8_v_low_limit"); } set { __SetValueUInt(31, "value__ain8_v_low_limit", (System.Byte)value); } }
+    public Byte AIN8VLOWLimit { get { return (Byte)__GetValueUInt(31, "value__ain8_v_low_limit"); } set { __SetValueUInt(31, "value__ain8_v_low_limit", value); } }
 
 
     // Device ID / Readonly

@@ -282,7 +282,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte TimeInact
         {
             get { return (byte)__GetValueUInt(6, "value__time_inact"); }
-            set { __SetValueUInt(6, "value__time_inact", (uint)value); }
+            set { __SetValueUInt(6, "value__time_inact", value); }
         }
         /// <summary>
         /// The act/inact control properties all share group 7; each setter re-sends the whole group
@@ -508,7 +508,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte FIFOCTLSamples
         {
             get { return (byte)__GetValueUInt(17, "value__fifo_ctl_samples"); }
-            set { __SetValueUInt(17, "value__fifo_ctl_samples", (uint)value); }
+            set { __SetValueUInt(17, "value__fifo_ctl_samples", value); }
         }
         public TypeFifoStatusFifoTrig FIFOStatusFIFOTrig
         {

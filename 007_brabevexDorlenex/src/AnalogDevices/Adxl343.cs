@@ -160,7 +160,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         /// Unit <see cref="s"/>
         /// Factor 1
         /// </summary>
-        public byte TimeInact { get { return (byte)__GetValueUInt(10, "value__time_inact"); } set { __SetValueUInt(10, "value__time_inact", (uint)value); } }
+        public byte TimeInact { get { return (byte)__GetValueUInt(10, "value__time_inact"); } set { __SetValueUInt(10, "value__time_inact", value); } }
 
         //////////////////////////////////////////////////////////////////////////
         /// <summary>
@@ -222,7 +222,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         /// <summary>
         /// Value ThreshFF
         /// </summary>
-        public byte ThreshFF { get { return (byte)__GetValueUInt(12, "value__thresh_ff"); } set { __SetValueUInt(12, "value__thresh_ff", (uint)value); } }
+        public byte ThreshFF { get { return (byte)__GetValueUInt(12, "value__thresh_ff"); } set { __SetValueUInt(12, "value__thresh_ff", value); } }
 
         //////////////////////////////////////////////////////////////////////////
         /// <summary>
@@ -604,7 +604,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         /// <summary>
         /// Value FIFOCTLSamples
         /// </summary>
-        public byte FIFOCTLSamples { get { return (byte)__GetValueUInt(25, "value__fifo_ctl_samples"); } set { __SetValueUInt(25, "value__fifo_ctl_samples", (uint)value); } }
+        public byte FIFOCTLSamples { get { return (byte)__GetValueUInt(25, "value__fifo_ctl_samples"); } set { __SetValueUInt(25, "value__fifo_ctl_samples", value); } }
 
         //////////////////////////////////////////////////////////////////////////
         /// <summary>

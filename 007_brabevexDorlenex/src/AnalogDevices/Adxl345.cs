@@ -787,7 +787,7 @@ namespace brabevex.Dorlenex.AnalogDevices {
         m_msgs_rx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx( m_i2c_addr, value_groups[elem_index] );
       }
       else {
-        m_msgs_rx[idx] = (brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx];
+        m_msgs_rx[idx] = m_msgs_tx[idx];
       }
     }
 
@@ -845,7 +845,7 @@ namespace brabevex.Dorlenex.AnalogDevices {
     /// </summary>
     private void __TransferDataTx( int idx ) {
       if ( m_tx_auto_flush ) {
-        m_dorlenex_master.TransferData( (brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx] );
+        m_dorlenex_master.TransferData( m_msgs_tx[idx] );
       }
       else {
         m_tx_flush_needed[idx] = true;
@@ -870,7 +870,7 @@ namespace brabevex.Dorlenex.AnalogDevices {
     /// therefore also resends the other fields at index 11 from this object's own copy.
     /// </summary>
     private void __SetValueUInt( int idx, string id, uint value ) {
-      ((brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx]).set_DataAsUInt( id, value );
+      m_msgs_tx[idx].set_DataAsUInt( id, value );
       __TransferDataTx( idx );
     }
 
@@ -888,7 +888,7 @@ namespace brabevex.Dorlenex.AnalogDevices {
     /// is resent from this object's copy.
     /// </summary>
     private void __SetValueInt( int idx, string id, int value ) {
-      ((brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx]).set_DataAsInt( id, value );
+      m_msgs_tx[idx].set_DataAsInt( id, value );
       __TransferDataTx( idx );
     }
 
@@ -901,7 +901,7 @@ namespace brabevex.Dorlenex.AnalogDevices {
     public void Flush() {
       for ( int idx = 0; idx < m_tx_flush_needed.Length; ++idx ) {
         if ( m_tx_flush_needed[idx] ) {
-          m_dorlenex_master.TransferData( (brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx] );
+          m_dorlenex_master.TransferData( m_msgs_tx[idx] );
           m_tx_flush_needed[idx] = false;
         }
       }
@@ -922,324 +922,324 @@ namespace brabevex.Dorlenex.AnalogDevices {
     }
 
     public enum TypeActInactCtlActAcDc : byte {
-      DetectActivityOfDCCoupledOperation = (byte)0,
-      DetectActivityOfACCoupledOperation = (byte)1,
+      DetectActivityOfDCCoupledOperation = 0,
+      DetectActivityOfACCoupledOperation = 1,
     }
 
     public enum TypeActInactCtlActX : byte {
-      DisableXAxisActivityDetection = (byte)0,
-      EnableXAxisActivityDetection = (byte)1,
+      DisableXAxisActivityDetection = 0,
+      EnableXAxisActivityDetection = 1,
     }
 
     public enum TypeActInactCtlActY : byte {
-      DisableYAxisActivityDetection = (byte)0,
-      EnableYAxisActivityDetection = (byte)1,
+      DisableYAxisActivityDetection = 0,
+      EnableYAxisActivityDetection = 1,
     }
 
     public enum TypeActInactCtlActZ : byte {
-      DisableZAxisActivityDetection = (byte)0,
-      EnableZAxisActivityDetection = (byte)1,
+      DisableZAxisActivityDetection = 0,
+      EnableZAxisActivityDetection = 1,
     }
 
     public enum TypeActInactCtlInactAcDc : byte {
-      DetectInactivityOfDCCoupledOperation = (byte)0,
-      DetectInactivityOfACCoupledOperation = (byte)1,
+      DetectInactivityOfDCCoupledOperation = 0,
+      DetectInactivityOfACCoupledOperation = 1,
     }
 
     public enum TypeActInactCtlInactX : byte {
-      DisableXAxisInactivityDetection = (byte)0,
-      EnableXAxisInactivityDetection = (byte)1,
+      DisableXAxisInactivityDetection = 0,
+      EnableXAxisInactivityDetection = 1,
     }
 
     public enum TypeActInactCtlInactY : byte {
-      DisableYAxisInactivityDetection = (byte)0,
-      EnableYAxisInactivityDetection = (byte)1,
+      DisableYAxisInactivityDetection = 0,
+      EnableYAxisInactivityDetection = 1,
     }
 
     public enum TypeActInactCtlInactZ : byte {
-      DisableZAxisInactivityDetection = (byte)0,
-      EnableZAxisInactivityDetection = (byte)1,
+      DisableZAxisInactivityDetection = 0,
+      EnableZAxisInactivityDetection = 1,
     }
 
     public enum TypeActTapStatusActXSrc : byte {
-      NoInvolvementInActivityEventInXAxis = (byte)0,
-      InvolvementInActivityEventInXAxis = (byte)1,
+      NoInvolvementInActivityEventInXAxis = 0,
+      InvolvementInActivityEventInXAxis = 1,
     }
 
     public enum TypeActTapStatusActYSrc : byte {
-      NoInvolvementInActivityEventInYAxis = (byte)0,
-      InvolvementInActivityEventInYAxis = (byte)1,
+      NoInvolvementInActivityEventInYAxis = 0,
+      InvolvementInActivityEventInYAxis = 1,
     }
 
     public enum TypeActTapStatusActZSrc : byte {
-      NoInvolvementInActivityEventInZAxis = (byte)0,
-      InvolvementInActivityEventInZAxis = (byte)1,
+      NoInvolvementInActivityEventInZAxis = 0,
+      InvolvementInActivityEventInZAxis = 1,
     }
 
     public enum TypeActTapStatusAsleep : byte {
-      ThePartIsNotAsleep = (byte)0,
-      ThePartIsAsleep = (byte)1,
+      ThePartIsNotAsleep = 0,
+      ThePartIsAsleep = 1,
     }
 
     public enum TypeActTapStatusTapXSrc : byte {
-      NoInvolvementInTapEventInXAxis = (byte)0,
-      InvolvementInTapEventInXAxis = (byte)1,
+      NoInvolvementInTapEventInXAxis = 0,
+      InvolvementInTapEventInXAxis = 1,
     }
 
     public enum TypeActTapStatusTapYSrc : byte {
-      NoInvolvementInTapEventInYAxis = (byte)0,
-      InvolvementInTapEventInYAxis = (byte)1,
+      NoInvolvementInTapEventInYAxis = 0,
+      InvolvementInTapEventInYAxis = 1,
     }
 
     public enum TypeActTapStatusTapZSrc : byte {
-      NoInvolvementInTapEventInZAxis = (byte)0,
-      InvolvementInTapEventInZAxis = (byte)1,
+      NoInvolvementInTapEventInZAxis = 0,
+      InvolvementInTapEventInZAxis = 1,
     }
 
     public enum TypeBwRateLowPower : byte {
-      NormalOperation = (byte)0,
-      ReducedPowerOperation = (byte)1,
+      NormalOperation = 0,
+      ReducedPowerOperation = 1,
     }
 
     public enum TypeBwRateRateBits : byte {
-      Value_0_10 = (byte)0,
-      Value_0_20 = (byte)1,
-      Value_0_39 = (byte)2,
-      Value_0_78 = (byte)3,
-      Value_1_56 = (byte)4,
-      Value_3_13 = (byte)5,
-      Value_6_25 = (byte)6,
-      Value_12_5 = (byte)7,
-      Value_25 = (byte)8,
-      Value_50 = (byte)9,
-      Value_100 = (byte)10,
-      Value_200 = (byte)11,
-      Value_400 = (byte)12,
-      Value_800 = (byte)13,
-      Value_1600 = (byte)14,
-      Value_3200 = (byte)15,
+      Value_0_10 = 0,
+      Value_0_20 = 1,
+      Value_0_39 = 2,
+      Value_0_78 = 3,
+      Value_1_56 = 4,
+      Value_3_13 = 5,
+      Value_6_25 = 6,
+      Value_12_5 = 7,
+      Value_25 = 8,
+      Value_50 = 9,
+      Value_100 = 10,
+      Value_200 = 11,
+      Value_400 = 12,
+      Value_800 = 13,
+      Value_1600 = 14,
+      Value_3200 = 15,
     }
 
     public enum TypeDataFormatFullRes : byte {
-      Value_10BitMode = (byte)0,
-      FullResolution = (byte)1,
+      Value_10BitMode = 0,
+      FullResolution = 1,
     }
 
     public enum TypeDataFormatIntInvert : byte {
-      SetInterruptsToActiveHigh = (byte)0,
-      SetInterruptsToActiveLow = (byte)1,
+      SetInterruptsToActiveHigh = 0,
+      SetInterruptsToActiveLow = 1,
     }
 
     public enum TypeDataFormatJustify : byte {
-      RightJustifiedModeWithSignExtension = (byte)0,
-      LeftMSBJustifiedMode = (byte)1,
+      RightJustifiedModeWithSignExtension = 0,
+      LeftMSBJustifiedMode = 1,
     }
 
     public enum TypeDataFormatRange : byte {
       /// <summary>
       /// Member names give the measurement range. The numbers are the raw field values.
       /// </summary>
-      Value_2g = (byte)0,
-      Value_4g = (byte)1,
-      Value_8g = (byte)2,
-      Value_16g = (byte)3,
+      Value_2g = 0,
+      Value_4g = 1,
+      Value_8g = 2,
+      Value_16g = 3,
     }
 
     public enum TypeDataFormatSelfTest : byte {
-      DisableTheSelfTestForce = (byte)0,
-      EnablesTheSelfTestForce = (byte)1,
+      DisableTheSelfTestForce = 0,
+      EnablesTheSelfTestForce = 1,
     }
 
     public enum TypeDataFormatSpi : byte {
-      Value_4WireSPI = (byte)0,
-      Value_3WireSPI = (byte)1,
+      Value_4WireSPI = 0,
+      Value_3WireSPI = 1,
     }
 
     public enum TypeFifoCtlFifoMode : byte {
-      BypassFIFOBypassed = (byte)0,
-      FIFOCollectUpTo32ValuesInFIFO = (byte)1,
-      StreamFIFOHoldsTheLast32DataValues = (byte)2,
-      TriggerFIFOHoldsTheLastDataSamplesBeforeTheTriggerEvent = (byte)3,
+      BypassFIFOBypassed = 0,
+      FIFOCollectUpTo32ValuesInFIFO = 1,
+      StreamFIFOHoldsTheLast32DataValues = 2,
+      TriggerFIFOHoldsTheLastDataSamplesBeforeTheTriggerEvent = 3,
     }
 
     public enum TypeFifoCtlTrigger : byte {
-      SetsTheTriggerEventOfTriggerModeToBeLinkedToINT1 = (byte)0,
-      SetsTheTriggerEventOfTriggerModeToBeLinkedToINT2 = (byte)1,
+      SetsTheTriggerEventOfTriggerModeToBeLinkedToINT1 = 0,
+      SetsTheTriggerEventOfTriggerModeToBeLinkedToINT2 = 1,
     }
 
     public enum TypeFifoStatusFifoTrig : byte {
-      FIFOTriggerEventHasNotOccurred = (byte)0,
-      FIFOTriggerEventOccurring = (byte)1,
+      FIFOTriggerEventHasNotOccurred = 0,
+      FIFOTriggerEventOccurring = 1,
     }
 
     public enum TypeIntEnableActivity : byte {
-      DisableActivityFunctionInterrupts = (byte)0,
-      EnableActivityFunctionInterrupts = (byte)1,
+      DisableActivityFunctionInterrupts = 0,
+      EnableActivityFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableDataReady : byte {
-      DisableDataReadyFunctionInterrupts = (byte)0,
-      EnableDataReadyFunctionInterrupts = (byte)1,
+      DisableDataReadyFunctionInterrupts = 0,
+      EnableDataReadyFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableDoubleTap : byte {
-      DisableDoubleTapFunctionInterrupts = (byte)0,
-      EnableDoubleTapFunctionInterrupts = (byte)1,
+      DisableDoubleTapFunctionInterrupts = 0,
+      EnableDoubleTapFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableFreeFall : byte {
-      DisableFreeFallFunctionInterrupts = (byte)0,
-      EnableFreeFallFunctionInterrupts = (byte)1,
+      DisableFreeFallFunctionInterrupts = 0,
+      EnableFreeFallFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableInactivity : byte {
-      DisableInactivityFunctionInterrupts = (byte)0,
-      EnableInactivityFunctionInterrupts = (byte)1,
+      DisableInactivityFunctionInterrupts = 0,
+      EnableInactivityFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableOverrun : byte {
-      DisableOverrunFunctionInterrupts = (byte)0,
-      EnableOverrunFunctionInterrupts = (byte)1,
+      DisableOverrunFunctionInterrupts = 0,
+      EnableOverrunFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableSingleTap : byte {
-      DisableSingleTapFunctionInterrupts = (byte)0,
-      EnableSingleTapFunctionInterrupts = (byte)1,
+      DisableSingleTapFunctionInterrupts = 0,
+      EnableSingleTapFunctionInterrupts = 1,
     }
 
     public enum TypeIntEnableWatermark : byte {
-      DisableWatermarkFunctionInterrupts = (byte)0,
-      EnableWatermarkFunctionInterrupts = (byte)1,
+      DisableWatermarkFunctionInterrupts = 0,
+      EnableWatermarkFunctionInterrupts = 1,
     }
 
     public enum TypeIntMapActivity : byte {
-      SendActivityInterruptToINT1Pin = (byte)0,
-      SendActivityInterruptToINT2Pin = (byte)1,
+      SendActivityInterruptToINT1Pin = 0,
+      SendActivityInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapDataReady : byte {
-      SendDataReadyInterruptToINT1Pin = (byte)0,
-      SendDataReadyInterruptToINT2Pin = (byte)1,
+      SendDataReadyInterruptToINT1Pin = 0,
+      SendDataReadyInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapDoubleTap : byte {
-      SendDoubleTapInterruptToINT1Pin = (byte)0,
-      SendDoubleTapInterruptToINT2Pin = (byte)1,
+      SendDoubleTapInterruptToINT1Pin = 0,
+      SendDoubleTapInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapFreeFall : byte {
-      SendFreeFallInterruptToINT1Pin = (byte)0,
-      SendFreeFallInterruptToINT2Pin = (byte)1,
+      SendFreeFallInterruptToINT1Pin = 0,
+      SendFreeFallInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapInactivity : byte {
-      SendInactivityInterruptToINT1Pin = (byte)0,
-      SendInactivityInterruptToINT2Pin = (byte)1,
+      SendInactivityInterruptToINT1Pin = 0,
+      SendInactivityInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapOverrun : byte {
-      SendOverrunInterruptToINT1Pin = (byte)0,
-      SendOverrunInterruptToINT2Pin = (byte)1,
+      SendOverrunInterruptToINT1Pin = 0,
+      SendOverrunInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapSingleTap : byte {
-      SendSingleTapInterruptToINT1Pin = (byte)0,
-      SendSingleTapInterruptToINT2Pin = (byte)1,
+      SendSingleTapInterruptToINT1Pin = 0,
+      SendSingleTapInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntMapWatermark : byte {
-      SendWatermarkInterruptToINT1Pin = (byte)0,
-      SendWatermarkInterruptToINT2Pin = (byte)1,
+      SendWatermarkInterruptToINT1Pin = 0,
+      SendWatermarkInterruptToINT2Pin = 1,
     }
 
     public enum TypeIntSourceActivity : byte {
-      ActivityFunctionEventNotOccurred = (byte)0,
-      ActivityFunctionHasTriggered = (byte)1,
+      ActivityFunctionEventNotOccurred = 0,
+      ActivityFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceDataReady : byte {
-      ActivityFunctionEventNotOccurred = (byte)0,
-      ActivityFunctionHasTriggered = (byte)1,
+      ActivityFunctionEventNotOccurred = 0,
+      ActivityFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceDoubleTap : byte {
-      DataReadyFunctionEventNotOccurred = (byte)0,
-      DataReadyFunctionHasTriggered = (byte)1,
+      DataReadyFunctionEventNotOccurred = 0,
+      DataReadyFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceFreeFall : byte {
-      FreeFallFunctionEventNotOccurred = (byte)0,
-      FreeFallFunctionHasTriggered = (byte)1,
+      FreeFallFunctionEventNotOccurred = 0,
+      FreeFallFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceInactivity : byte {
-      InactivityFunctionEventNotOccurred = (byte)0,
-      InactivityFunctionHasTriggered = (byte)1,
+      InactivityFunctionEventNotOccurred = 0,
+      InactivityFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceOverrun : byte {
-      ActivityFunctionEventNotOccurred = (byte)0,
-      ActivityFunctionHasTriggered = (byte)1,
+      ActivityFunctionEventNotOccurred = 0,
+      ActivityFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceSingleTap : byte {
-      OverrunFunctionEventNotOccurred = (byte)0,
-      OverrunFunctionHasTriggered = (byte)1,
+      OverrunFunctionEventNotOccurred = 0,
+      OverrunFunctionHasTriggered = 1,
     }
 
     public enum TypeIntSourceWatermark : byte {
-      WatermarkFunctionEventNotOccurred = (byte)0,
-      WatermarkFunctionHasTriggered = (byte)1,
+      WatermarkFunctionEventNotOccurred = 0,
+      WatermarkFunctionHasTriggered = 1,
     }
 
     public enum TypePowerCtlAutoSleep : byte {
-      DisableAutomaticSwitchingToSleepMode = (byte)0,
-      SwitchToSleepModeWhenInactivityIsDetected = (byte)1,
+      DisableAutomaticSwitchingToSleepMode = 0,
+      SwitchToSleepModeWhenInactivityIsDetected = 1,
     }
 
     public enum TypePowerCtlLink : byte {
-      InactivityAndActivityFunctionsAreConcurrent = (byte)0,
-      DelaysTheStartOfTheActivityFunctionUntilInactivityIsDetected = (byte)1,
+      InactivityAndActivityFunctionsAreConcurrent = 0,
+      DelaysTheStartOfTheActivityFunctionUntilInactivityIsDetected = 1,
     }
 
     public enum TypePowerCtlMeasure : byte {
-      StandbyMode = (byte)0,
-      MeasurementMode = (byte)1,
+      StandbyMode = 0,
+      MeasurementMode = 1,
     }
 
     public enum TypePowerCtlSleep : byte {
-      NormalOperation = (byte)0,
-      SleepMode = (byte)1,
+      NormalOperation = 0,
+      SleepMode = 1,
     }
 
     public enum TypePowerCtlWakeup : byte {
       /// <summary>
       /// The rate falls as the field value rises: 0 is 8 Hz and 3 is 1 Hz.
       /// </summary>
-      FrequencyReadingInSleepMode8Hz = (byte)0,
-      FrequencyReadingInSleepMode4Hz = (byte)1,
-      FrequencyReadingInSleepMode2Hz = (byte)2,
-      FrequencyReadingInSleepMode1Hz = (byte)3,
+      FrequencyReadingInSleepMode8Hz = 0,
+      FrequencyReadingInSleepMode4Hz = 1,
+      FrequencyReadingInSleepMode2Hz = 2,
+      FrequencyReadingInSleepMode1Hz = 3,
     }
 
     public enum TypeTapAxesSuppress : byte {
-      DoubleTapDetectionPossible = (byte)0,
-      DoubleTapDetectionSuppressed = (byte)1,
+      DoubleTapDetectionPossible = 0,
+      DoubleTapDetectionSuppressed = 1,
     }
 
     public enum TypeTapAxesTapXEn : byte {
-      ExcludesXAxisFromParticipation = (byte)0,
-      EnableXAxisParticipationInTapDetection = (byte)1,
+      ExcludesXAxisFromParticipation = 0,
+      EnableXAxisParticipationInTapDetection = 1,
     }
 
     public enum TypeTapAxesTapYEn : byte {
-      ExcludesYAxisFromParticipation = (byte)0,
-      EnableYAxisParticipationInTapDetection = (byte)1,
+      ExcludesYAxisFromParticipation = 0,
+      EnableYAxisParticipationInTapDetection = 1,
     }
 
     public enum TypeTapAxesTapZEn : byte {
-      ExcludesZAxisFromParticipation = (byte)0,
-      EnableZAxisParticipationInTapDetection = (byte)1,
+      ExcludesZAxisFromParticipation = 0,
+      EnableZAxisParticipationInTapDetection = 1,
     }
   }
 }

@@ -73,28 +73,28 @@ namespace brabevex.Dorlenex.AnalogDevices
         /// Hysteresis is passed through in raw counts with no scaling, unlike the high and low
         /// limits beside it.
         /// </summary>
-        public ushort CH0Hysteresis { get { return (ushort)GetValueUInt(6, "value__ch0_hysteresis"); } set { SetValueUInt(6, "value__ch0_hysteresis", (uint)value); } }
+        public ushort CH0Hysteresis { get { return (ushort)GetValueUInt(6, "value__ch0_hysteresis"); } set { SetValueUInt(6, "value__ch0_hysteresis", value); } }
         public double CH1DATAHIGH { get { return ((double)GetValueInt(7, "value__ch1_data_high")) / ((double)4); } set { SetValueInt(7, "value__ch1_data_high", (int)(value * ((double)4))); } }
         public double CH1DATALOW { get { return ((double)GetValueInt(8, "value__ch1_data_low")) / ((double)4); } set { SetValueInt(8, "value__ch1_data_low", (int)(value * ((double)4))); } }
-        public ushort CH1Hysteresis { get { return (ushort)GetValueUInt(9, "value__ch1_hysteresis"); } set { SetValueUInt(9, "value__ch1_hysteresis", (uint)value); } }
+        public ushort CH1Hysteresis { get { return (ushort)GetValueUInt(9, "value__ch1_hysteresis"); } set { SetValueUInt(9, "value__ch1_hysteresis", value); } }
         public double CH2DATAHIGH { get { return ((double)GetValueInt(10, "value__ch2_data_high")) / ((double)4); } set { SetValueInt(10, "value__ch2_data_high", (int)(value * ((double)4))); } }
         public double CH2DATALOW { get { return ((double)GetValueInt(11, "value__ch2_data_low")) / ((double)4); } set { SetValueInt(11, "value__ch2_data_low", (int)(value * ((double)4))); } }
-        public ushort CH2Hysteresis { get { return (ushort)GetValueUInt(12, "value__ch2_hysteresis"); } set { SetValueUInt(12, "value__ch2_hysteresis", (uint)value); } }
+        public ushort CH2Hysteresis { get { return (ushort)GetValueUInt(12, "value__ch2_hysteresis"); } set { SetValueUInt(12, "value__ch2_hysteresis", value); } }
         public double CH3DATAHIGH { get { return ((double)GetValueInt(13, "value__ch3_data_high")) / ((double)4); } set { SetValueInt(13, "value__ch3_data_high", (int)(value * ((double)4))); } }
         public double CH3DATALOW { get { return ((double)GetValueInt(14, "value__ch3_data_low")) / ((double)4); } set { SetValueInt(14, "value__ch3_data_low", (int)(value * ((double)4))); } }
-        public ushort CH3Hysteresis { get { return (ushort)GetValueUInt(15, "value__ch3_hysteresis"); } set { SetValueUInt(15, "value__ch3_hysteresis", (uint)value); } }
+        public ushort CH3Hysteresis { get { return (ushort)GetValueUInt(15, "value__ch3_hysteresis"); } set { SetValueUInt(15, "value__ch3_hysteresis", value); } }
         public double CH4DATAHIGH { get { return ((double)GetValueInt(16, "value__ch4_data_high")) / ((double)4); } set { SetValueInt(16, "value__ch4_data_high", (int)(value * ((double)4))); } }
         public double CH4DATALOW { get { return ((double)GetValueInt(17, "value__ch4_data_low")) / ((double)4); } set { SetValueInt(17, "value__ch4_data_low", (int)(value * ((double)4))); } }
-        public ushort CH4Hysteresis { get { return (ushort)GetValueUInt(18, "value__ch4_hysteresis"); } set { SetValueUInt(18, "value__ch4_hysteresis", (uint)value); } }
+        public ushort CH4Hysteresis { get { return (ushort)GetValueUInt(18, "value__ch4_hysteresis"); } set { SetValueUInt(18, "value__ch4_hysteresis", value); } }
         public double CH5DATAHIGH { get { return ((double)GetValueInt(19, "value__ch5_data_high")) / ((double)4); } set { SetValueInt(19, "value__ch5_data_high", (int)(value * ((double)4))); } }
         public double CH5DATALOW { get { return ((double)GetValueInt(20, "value__ch5_data_low")) / ((double)4); } set { SetValueInt(20, "value__ch5_data_low", (int)(value * ((double)4))); } }
-        public ushort CH5Hysteresis { get { return (ushort)GetValueUInt(21, "value__ch5_hysteresis"); } set { SetValueUInt(21, "value__ch5_hysteresis", (uint)value); } }
+        public ushort CH5Hysteresis { get { return (ushort)GetValueUInt(21, "value__ch5_hysteresis"); } set { SetValueUInt(21, "value__ch5_hysteresis", value); } }
         public double CH6DATAHIGH { get { return ((double)GetValueInt(22, "value__ch6_data_high")) / ((double)4); } set { SetValueInt(22, "value__ch6_data_high", (int)(value * ((double)4))); } }
         public double CH6DATALOW { get { return ((double)GetValueInt(23, "value__ch6_data_low")) / ((double)4); } set { SetValueInt(23, "value__ch6_data_low", (int)(value * ((double)4))); } }
-        public ushort CH6Hysteresis { get { return (ushort)GetValueUInt(24, "value__ch6_hysteresis"); } set { SetValueUInt(24, "value__ch6_hysteresis", (uint)value); } }
+        public ushort CH6Hysteresis { get { return (ushort)GetValueUInt(24, "value__ch6_hysteresis"); } set { SetValueUInt(24, "value__ch6_hysteresis", value); } }
         public double CH7DATAHIGH { get { return ((double)GetValueInt(25, "value__ch7_data_high")) / ((double)4); } set { SetValueInt(25, "value__ch7_data_high", (int)(value * ((double)4))); } }
         public double CH7DATALOW { get { return ((double)GetValueInt(26, "value__ch7_data_low")) / ((double)4); } set { SetValueInt(26, "value__ch7_data_low", (int)(value * ((double)4))); } }
-        public ushort CH7Hysteresis { get { return (ushort)GetValueUInt(27, "value__ch7_hysteresis"); } set { SetValueUInt(27, "value__ch7_hysteresis", (uint)value); } }
+        public ushort CH7Hysteresis { get { return (ushort)GetValueUInt(27, "value__ch7_hysteresis"); } set { SetValueUInt(27, "value__ch7_hysteresis", value); } }
 
         public TypeAlertStatus AlertStatusACH7HIGH { get { return (TypeAlertStatus)(byte)GetValueUInt(28, "value__alert_status_a_ch7_high"); } }
         public TypeAlertStatus AlertStatusACH7LOW { get { return (TypeAlertStatus)(byte)GetValueUInt(28, "value__alert_status_a_ch7_low"); } }
@@ -193,7 +193,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             // Every transmit buffer starts from the description file's default data, not from the
             // device. A setter sends the whole value group from this buffer, so fields never set
             // here go out with their defaults, not with what the chip currently holds.
-            foreach (DorlenexMasterMessageTx msg_tx in ((DorlenexMasterMessageTx[])m_msgs_tx))
+            foreach (DorlenexMasterMessageTx msg_tx in m_msgs_tx)
             {
                 msg_tx.SetDefaultData();
             }
@@ -496,7 +496,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             InitMsgs(dorlenex_value_groups, 1, "value__configuration_pd", false);
             InitMsgs(dorlenex_value_groups, 2, "value__t_high", false);
             InitMsgs(dorlenex_value_groups, 3, "value__t_low", false);
-            foreach (DorlenexMasterMessageTx msg_tx in ((DorlenexMasterMessageTx[])m_msgs_tx))
+            foreach (DorlenexMasterMessageTx msg_tx in m_msgs_tx)
             {
                 msg_tx.SetDefaultData();
             }

@@ -557,22 +557,22 @@ namespace brabevex.Dorlenex.AnalogDevices {
 		/// </summary>
 		public ushort AUXVBATHighLimit {
 			get { return (ushort)__GetValueUInt(3, "value__auxvbat_high_limit"); }
-			set { __SetValueUInt(3, "value__auxvbat_high_limit", (ushort)value); }
+			set { __SetValueUInt(3, "value__auxvbat_high_limit", value); }
 		}
 
 		public ushort AUXVBATLowLimit {
 			get { return (ushort)__GetValueUInt(4, "value__auxvbat_low_limit"); }
-			set { __SetValueUInt(4, "value__auxvbat_low_limit", (ushort)value); }
+			set { __SetValueUInt(4, "value__auxvbat_low_limit", value); }
 		}
 
 		public ushort TEMPHighLimit {
 			get { return (ushort)__GetValueUInt(5, "value__temp_high_limit"); }
-			set { __SetValueUInt(5, "value__temp_high_limit", (ushort)value); }
+			set { __SetValueUInt(5, "value__temp_high_limit", value); }
 		}
 
 		public ushort TEMPLowLimit {
 			get { return (ushort)__GetValueUInt(6, "value__temp_low_limit"); }
-			set { __SetValueUInt(6, "value__temp_low_limit", (ushort)value); }
+			set { __SetValueUInt(6, "value__temp_low_limit", value); }
 		}
 
 		/// <summary>

@@ -41,7 +41,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             get { return (byte)__GetValueUInt(0, "value__high_power_led_current"); }
             // The current fields share message 0, so setting one of them also resends the other's
             // buffered value.
-            set { __SetValueUInt(0, "value__high_power_led_current", (byte)value); }
+            set { __SetValueUInt(0, "value__high_power_led_current", value); }
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte IndicatorLEDCurrent
         {
             get { return (byte)__GetValueUInt(0, "value__indicator_led_current"); }
-            set { __SetValueUInt(0, "value__indicator_led_current", (byte)value); }
+            set { __SetValueUInt(0, "value__indicator_led_current", value); }
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte TimerConfiguration
         {
             get { return (byte)__GetValueUInt(1, "value__timer_configuration"); }
-            set { __SetValueUInt(1, "value__timer_configuration", (byte)value); }
+            set { __SetValueUInt(1, "value__timer_configuration", value); }
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte TimerPeriodSetting
         {
             get { return (byte)__GetValueUInt(1, "value__timer_period_setting"); }
-            set { __SetValueUInt(1, "value__timer_period_setting", (byte)value); }
+            set { __SetValueUInt(1, "value__timer_period_setting", value); }
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte SoftwareStrobeEnable
         {
             get { return (byte)__GetValueUInt(2, "value__software_strobe_enable"); }
-            set { __SetValueUInt(2, "value__software_strobe_enable", (byte)value); }
+            set { __SetValueUInt(2, "value__software_strobe_enable", value); }
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace brabevex.Dorlenex.AnalogDevices
             get { return (byte)__GetValueUInt(3, "value__shortcircuit_fault"); }
             // The fault fields are writable through message 3. Setting one sends all four fault
             // fields from the transmit buffer, which starts as the defaults.
-            set { __SetValueUInt(3, "value__shortcircuit_fault", (byte)value); }
+            set { __SetValueUInt(3, "value__shortcircuit_fault", value); }
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte OvertemperatureFault
         {
             get { return (byte)__GetValueUInt(3, "value__overtemperature_fault"); }
-            set { __SetValueUInt(3, "value__overtemperature_fault", (byte)value); }
+            set { __SetValueUInt(3, "value__overtemperature_fault", value); }
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte TimeoutFault
         {
             get { return (byte)__GetValueUInt(3, "value__timeout_fault"); }
-            set { __SetValueUInt(3, "value__timeout_fault", (byte)value); }
+            set { __SetValueUInt(3, "value__timeout_fault", value); }
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public byte OvervoltageFault
         {
             get { return (byte)__GetValueUInt(3, "value__overvoltage_fault"); }
-            set { __SetValueUInt(3, "value__overvoltage_fault", (byte)value); }
+            set { __SetValueUInt(3, "value__overvoltage_fault", value); }
         }
 
         /// <summary>

@@ -394,7 +394,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         {
             m_dorlenex_master.TransferData(m_msgs_rx[idx]);
 
-            return (UInt32)(m_msgs_rx[idx].get_DataAsUInt(id));
+            return m_msgs_rx[idx].get_DataAsUInt(id);
         }
 
         void __SetValueUInt(int idx, string id, UInt32 value)

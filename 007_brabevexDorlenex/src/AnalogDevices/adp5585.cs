@@ -1021,7 +1021,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         public double PWMOFFT
         {
             // The division by 0.5 doubles the raw count. A raw 10 reads back as 20.0.
-            get { return (uint)__GetValueUInt(47, "value__pwm_offt") / 0.5; }
+            get { return __GetValueUInt(47, "value__pwm_offt") / 0.5; }
             // The cast truncates toward zero after scaling, so 5.9 * 0.5 = 2.95 is stored as 2.
             set { __SetValueUInt(47, "value__pwm_offt", (uint)(value * 0.5)); }
         }
@@ -1031,7 +1031,7 @@ namespace brabevex.Dorlenex.AnalogDevices
         /// </summary>
         public double PWMONT
         {
-            get { return (uint)__GetValueUInt(48, "value__pwm_ont") / 0.5; }
+            get { return __GetValueUInt(48, "value__pwm_ont") / 0.5; }
             // Truncation here drops any odd remainder of the input. Setting 1 stores 0.
             set { __SetValueUInt(48, "value__pwm_ont", (uint)(value * 0.5)); }
         }
@@ -1406,9 +1406,9 @@ namespace brabevex.Dorlenex.AnalogDevices
         {
             if (m_tx_auto_flush)
             {
-                // The cast is needed because TransferData takes the base message type. The
-                // transmit message is stored as its derived type.
-                m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx]);
+                // TransferData takes the base message type, from which the stored transmit
+                // message derives.
+                m_dorlenex_master.TransferData(m_msgs_tx[idx]);
             }
             else
             {
@@ -1459,7 +1459,7 @@ namespace brabevex.Dorlenex.AnalogDevices
                 {
                     // If this transfer throws, its flag stays set and so do the flags of all later
                     // indexes. A later Flush retries them.
-                    m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx]);
+                    m_dorlenex_master.TransferData(m_msgs_tx[idx]);
                     // The flag is cleared only after the transfer returns, so a failed group is
                     // not lost.
                     m_tx_flush_needed[idx] = false;

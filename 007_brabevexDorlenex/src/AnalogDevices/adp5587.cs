@@ -214,7 +214,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(0, "value__device_id_device_id", (uint)value);
+				__SetValueUInt(0, "value__device_id_device_id", value);
 			}
 		}
 		
@@ -226,7 +226,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(0, "value__device_id_mfg_id", (uint)value);
+				__SetValueUInt(0, "value__device_id_mfg_id", value);
 			}
 		}
 		
@@ -415,7 +415,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(3, "value__keylock__event_counter_kec", (uint)value);
+				__SetValueUInt(3, "value__keylock__event_counter_kec", value);
 			}
 		}
 		
@@ -431,7 +431,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(4, "value__key_event_a_key_number", (uint)value);
+				__SetValueUInt(4, "value__key_event_a_key_number", value);
 			}
 		}
 		
@@ -455,7 +455,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(5, "value__key_event_b_key_number", (uint)value);
+				__SetValueUInt(5, "value__key_event_b_key_number", value);
 			}
 		}
 		
@@ -479,7 +479,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(6, "value__key_event_c_key_number", (uint)value);
+				__SetValueUInt(6, "value__key_event_c_key_number", value);
 			}
 		}
 		
@@ -503,7 +503,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(7, "value__key_event_d_key_number", (uint)value);
+				__SetValueUInt(7, "value__key_event_d_key_number", value);
 			}
 		}
 		
@@ -527,7 +527,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(8, "value__key_event_e_key_number", (uint)value);
+				__SetValueUInt(8, "value__key_event_e_key_number", value);
 			}
 		}
 		
@@ -551,7 +551,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(9, "value__key_event_f_key_number", (uint)value);
+				__SetValueUInt(9, "value__key_event_f_key_number", value);
 			}
 		}
 		
@@ -575,7 +575,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(10, "value__key_event_g_key_number", (uint)value);
+				__SetValueUInt(10, "value__key_event_g_key_number", value);
 			}
 		}
 		
@@ -599,7 +599,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(11, "value__key_event_h_key_number", (uint)value);
+				__SetValueUInt(11, "value__key_event_h_key_number", value);
 			}
 		}
 		
@@ -623,7 +623,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(12, "value__key_event_i_key_number", (uint)value);
+				__SetValueUInt(12, "value__key_event_i_key_number", value);
 			}
 		}
 		
@@ -647,7 +647,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(13, "value__key_event_j_key_number", (uint)value);
+				__SetValueUInt(13, "value__key_event_j_key_number", value);
 			}
 		}
 		
@@ -727,7 +727,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r7", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r7", value);
 			}
 		}
 		
@@ -739,7 +739,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r6", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r6", value);
 			}
 		}
 		
@@ -751,7 +751,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r5", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r5", value);
 			}
 		}
 		
@@ -763,7 +763,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r4", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r4", value);
 			}
 		}
 		
@@ -775,7 +775,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r3", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r3", value);
 			}
 		}
 		
@@ -787,7 +787,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r2", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r2", value);
 			}
 		}
 		
@@ -799,7 +799,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r1", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r1", value);
 			}
 		}
 		
@@ -811,7 +811,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(17, "value__gpio_interrupt_status_1_r0", (uint)value);
+				__SetValueUInt(17, "value__gpio_interrupt_status_1_r0", value);
 			}
 		}
 		
@@ -823,7 +823,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c7", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c7", value);
 			}
 		}
 		
@@ -835,7 +835,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c6", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c6", value);
 			}
 		}
 		
@@ -847,7 +847,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c5", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c5", value);
 			}
 		}
 		
@@ -859,7 +859,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c4", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c4", value);
 			}
 		}
 		
@@ -871,7 +871,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c3", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c3", value);
 			}
 		}
 		
@@ -883,7 +883,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c2", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c2", value);
 			}
 		}
 		
@@ -895,7 +895,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c1", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c1", value);
 			}
 		}
 		
@@ -907,7 +907,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(18, "value__gpio_interrupt_status_2_c0", (uint)value);
+				__SetValueUInt(18, "value__gpio_interrupt_status_2_c0", value);
 			}
 		}
 		
@@ -919,7 +919,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(19, "value__gpio_interrupt_status_3_c9", (uint)value);
+				__SetValueUInt(19, "value__gpio_interrupt_status_3_c9", value);
 			}
 		}
 		
@@ -931,7 +931,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(19, "value__gpio_interrupt_status_3_c8", (uint)value);
+				__SetValueUInt(19, "value__gpio_interrupt_status_3_c8", value);
 			}
 		}
 		
@@ -947,7 +947,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r7", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r7", value);
 			}
 		}
 		
@@ -959,7 +959,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r6", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r6", value);
 			}
 		}
 		
@@ -971,7 +971,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r5", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r5", value);
 			}
 		}
 		
@@ -983,7 +983,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r4", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r4", value);
 			}
 		}
 		
@@ -995,7 +995,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r3", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r3", value);
 			}
 		}
 		
@@ -1007,7 +1007,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r2", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r2", value);
 			}
 		}
 		
@@ -1019,7 +1019,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r1", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r1", value);
 			}
 		}
 		
@@ -1031,7 +1031,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(20, "value__gpio_data_status_1_r0", (uint)value);
+				__SetValueUInt(20, "value__gpio_data_status_1_r0", value);
 			}
 		}
 		
@@ -1043,7 +1043,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c7", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c7", value);
 			}
 		}
 		
@@ -1055,7 +1055,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c6", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c6", value);
 			}
 		}
 		
@@ -1067,7 +1067,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c5", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c5", value);
 			}
 		}
 		
@@ -1079,7 +1079,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c4", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c4", value);
 			}
 		}
 		
@@ -1091,7 +1091,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c3", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c3", value);
 			}
 		}
 		
@@ -1103,7 +1103,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c2", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c2", value);
 			}
 		}
 		
@@ -1115,7 +1115,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c1", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c1", value);
 			}
 		}
 		
@@ -1127,7 +1127,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(21, "value__gpio_data_status_2_c0", (uint)value);
+				__SetValueUInt(21, "value__gpio_data_status_2_c0", value);
 			}
 		}
 		
@@ -1139,7 +1139,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(22, "value__gpio_data_status_3_c9", (uint)value);
+				__SetValueUInt(22, "value__gpio_data_status_3_c9", value);
 			}
 		}
 		
@@ -1151,7 +1151,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(22, "value__gpio_data_status_3_c8", (uint)value);
+				__SetValueUInt(22, "value__gpio_data_status_3_c8", value);
 			}
 		}
 		
@@ -1168,7 +1168,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r7", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r7", value);
 			}
 		}
 		
@@ -1180,7 +1180,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r6", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r6", value);
 			}
 		}
 		
@@ -1192,7 +1192,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r5", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r5", value);
 			}
 		}
 		
@@ -1204,7 +1204,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r4", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r4", value);
 			}
 		}
 		
@@ -1216,7 +1216,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r3", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r3", value);
 			}
 		}
 		
@@ -1228,7 +1228,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r2", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r2", value);
 			}
 		}
 		
@@ -1240,7 +1240,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r1", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r1", value);
 			}
 		}
 		
@@ -1252,7 +1252,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(23, "value__gpio_data_out_1_r0", (uint)value);
+				__SetValueUInt(23, "value__gpio_data_out_1_r0", value);
 			}
 		}
 		
@@ -1264,7 +1264,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c7", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c7", value);
 			}
 		}
 		
@@ -1276,7 +1276,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c6", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c6", value);
 			}
 		}
 		
@@ -1288,7 +1288,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c5", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c5", value);
 			}
 		}
 		
@@ -1300,7 +1300,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c4", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c4", value);
 			}
 		}
 		
@@ -1312,7 +1312,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c3", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c3", value);
 			}
 		}
 		
@@ -1324,7 +1324,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c2", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c2", value);
 			}
 		}
 		
@@ -1336,7 +1336,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c1", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c1", value);
 			}
 		}
 		
@@ -1348,7 +1348,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(24, "value__gpio_data_out_2_c0", (uint)value);
+				__SetValueUInt(24, "value__gpio_data_out_2_c0", value);
 			}
 		}
 		
@@ -1360,7 +1360,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(25, "value__gpio_data_out_3_c9", (uint)value);
+				__SetValueUInt(25, "value__gpio_data_out_3_c9", value);
 			}
 		}
 		
@@ -1372,7 +1372,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(25, "value__gpio_data_out_3_c8", (uint)value);
+				__SetValueUInt(25, "value__gpio_data_out_3_c8", value);
 			}
 		}
 		
@@ -1387,7 +1387,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r7", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r7", value);
 			}
 		}
 		
@@ -1399,7 +1399,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r6", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r6", value);
 			}
 		}
 		
@@ -1411,7 +1411,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r5", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r5", value);
 			}
 		}
 		
@@ -1423,7 +1423,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r4", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r4", value);
 			}
 		}
 		
@@ -1435,7 +1435,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r3", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r3", value);
 			}
 		}
 		
@@ -1447,7 +1447,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r2", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r2", value);
 			}
 		}
 		
@@ -1459,7 +1459,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r1", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r1", value);
 			}
 		}
 		
@@ -1471,7 +1471,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r0", (uint)value);
+				__SetValueUInt(26, "value__gpio_interrupt_enable_1_r0", value);
 			}
 		}
 		
@@ -1483,7 +1483,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c7", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c7", value);
 			}
 		}
 		
@@ -1495,7 +1495,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c6", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c6", value);
 			}
 		}
 		
@@ -1507,7 +1507,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c5", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c5", value);
 			}
 		}
 		
@@ -1519,7 +1519,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c4", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c4", value);
 			}
 		}
 		
@@ -1531,7 +1531,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c3", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c3", value);
 			}
 		}
 		
@@ -1543,7 +1543,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c2", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c2", value);
 			}
 		}
 		
@@ -1555,7 +1555,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c1", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c1", value);
 			}
 		}
 		
@@ -1567,7 +1567,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c0", (uint)value);
+				__SetValueUInt(27, "value__gpio_interrupt_enable_2_c0", value);
 			}
 		}
 		
@@ -1579,7 +1579,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(28, "value__gpio_interrupt_enable_3_c9", (uint)value);
+				__SetValueUInt(28, "value__gpio_interrupt_enable_3_c9", value);
 			}
 		}
 		
@@ -1591,7 +1591,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(28, "value__gpio_interrupt_enable_3_c8", (uint)value);
+				__SetValueUInt(28, "value__gpio_interrupt_enable_3_c8", value);
 			}
 		}
 		
@@ -2485,7 +2485,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r7", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r7", value);
 			}
 		}
 		
@@ -2497,7 +2497,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r6", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r6", value);
 			}
 		}
 		
@@ -2509,7 +2509,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r5", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r5", value);
 			}
 		}
 		
@@ -2521,7 +2521,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r4", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r4", value);
 			}
 		}
 		
@@ -2533,7 +2533,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r3", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r3", value);
 			}
 		}
 		
@@ -2545,7 +2545,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r2", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r2", value);
 			}
 		}
 		
@@ -2557,7 +2557,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r1", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r1", value);
 			}
 		}
 		
@@ -2569,7 +2569,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(41, "value__debounce_disable_1_r0", (uint)value);
+				__SetValueUInt(41, "value__debounce_disable_1_r0", value);
 			}
 		}
 		
@@ -2581,7 +2581,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c7", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c7", value);
 			}
 		}
 		
@@ -2593,7 +2593,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c6", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c6", value);
 			}
 		}
 		
@@ -2605,7 +2605,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c5", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c5", value);
 			}
 		}
 		
@@ -2617,7 +2617,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c4", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c4", value);
 			}
 		}
 		
@@ -2629,7 +2629,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c3", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c3", value);
 			}
 		}
 		
@@ -2641,7 +2641,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c2", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c2", value);
 			}
 		}
 		
@@ -2653,7 +2653,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c1", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c1", value);
 			}
 		}
 		
@@ -2665,7 +2665,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(42, "value__debounce_disable_2_c0", (uint)value);
+				__SetValueUInt(42, "value__debounce_disable_2_c0", value);
 			}
 		}
 		
@@ -2677,7 +2677,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(43, "value__debounce_disable_3_c9", (uint)value);
+				__SetValueUInt(43, "value__debounce_disable_3_c9", value);
 			}
 		}
 		
@@ -2689,7 +2689,7 @@ namespace brabevex.Dorlenex.AnalogDevices
 			}
 			set
 			{
-				__SetValueUInt(43, "value__debounce_disable_3_c8", (uint)value);
+				__SetValueUInt(43, "value__debounce_disable_3_c8", value);
 			}
 		}
 		
