@@ -569,7 +569,7 @@ namespace brabevex.Dorlenex.CalteZa {
     /// </summary>
     public byte SystemResetNPR {
       get { return (byte)__GetValueUInt( 12, "value__system_reset_npr" ); } 
-      set { __SetValueUInt( 12, "value__system_reset_npr", (uint)value ); }
+      set { __SetValueUInt( 12, "value__system_reset_npr", value ); }
     }
 
     public TypeBckConfigurationBck BCKConfigurationMBST {
@@ -582,7 +582,7 @@ namespace brabevex.Dorlenex.CalteZa {
     /// </summary>
     public byte BCKConfigurationMSR {
       get { return (byte)__GetValueUInt( 13, "value__bck_configuration_msr" ); } 
-      set { __SetValueUInt( 13, "value__bck_configuration_msr", (uint)value ); }
+      set { __SetValueUInt( 13, "value__bck_configuration_msr", value ); }
     }
 
     public TypeBckConfigurationZero BCKConfigurationZCRS {

@@ -625,14 +625,14 @@ namespace brabevex.Dorlenex.CalteZa
             m_msgs_rx = new DorlenexMasterMessage[8];
             m_tx_flush_needed = new bool[8];
 
-            __InitMsgs(value_groups, (int)0, "value__attenuation_left_atl", false);
-            __InitMsgs(value_groups, (int)1, "value__attenuation_right_atr", false);
-            __InitMsgs(value_groups, (int)2, "value__audio_control_atld", false);
-            __InitMsgs(value_groups, (int)3, "value__operation_control_rev", false);
-            __InitMsgs(value_groups, (int)4, "value__signal_control_srst", false);
-            __InitMsgs(value_groups, (int)5, "value__zero_output_dz", false);
-            __InitMsgs(value_groups, (int)6, "value__zero_detection_zfgr", false);
-            __InitMsgs(value_groups, (int)7, "value__device_id_id", false);
+            __InitMsgs(value_groups, 0, "value__attenuation_left_atl", false);
+            __InitMsgs(value_groups, 1, "value__attenuation_right_atr", false);
+            __InitMsgs(value_groups, 2, "value__audio_control_atld", false);
+            __InitMsgs(value_groups, 3, "value__operation_control_rev", false);
+            __InitMsgs(value_groups, 4, "value__signal_control_srst", false);
+            __InitMsgs(value_groups, 5, "value__zero_output_dz", false);
+            __InitMsgs(value_groups, 6, "value__zero_detection_zfgr", false);
+            __InitMsgs(value_groups, 7, "value__device_id_id", false);
 
             // Cached transmit data starts at the DORLENEX defaults, not at the chip's current contents.
             // The first write to a group can therefore change fields in it that were never set.

@@ -574,7 +574,7 @@ namespace brabevex.Dorlenex.CalteZa
         /// </summary>
         public void Flush()
         {
-            for (int i = 0 ; i < (int) m_tx_flush_needed.Length; ++i)
+            for (int i = 0 ; i < m_tx_flush_needed.Length; ++i)
             {
                 if (m_tx_flush_needed[i])
                 {

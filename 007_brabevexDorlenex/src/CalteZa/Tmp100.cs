@@ -86,7 +86,7 @@ namespace brabevex.Dorlenex.CalteZa
         /// The raw field counts sixteenths of a degree. For example, raw 400 gives 400/16 = 25.0,
         /// and raw -160 gives -10.0.
         /// </summary>
-        public double Temperature { get { return ((Int32)__GetValueInt(0, "value__temperature"))/16.0; } }
+        public double Temperature { get { return __GetValueInt(0, "value__temperature")/16.0; } }
         public ConfigSdType ConfigurationShutdownMode { get { return (ConfigSdType)__GetValueUInt(1, "value__configuration_shutdown_mode"); } set { __SetValueUInt(1, "value__configuration_shutdown_mode", (byte)value); } }
         public ConfigTmType ConfigurationThermostatMode { get { return (ConfigTmType)__GetValueUInt(1, "value__configuration_thermostat_mode"); } set { __SetValueUInt(1, "value__configuration_thermostat_mode", (byte)value); } }
         public ConfigPolType ConfigurationPolarity { get { return (ConfigPolType)__GetValueUInt(1, "value__configuration_polarity"); } set { __SetValueUInt(1, "value__configuration_polarity", (byte)value); } }
@@ -102,8 +102,8 @@ namespace brabevex.Dorlenex.CalteZa
         /// Scaled by 16 and cut toward zero by the cast. For example, 25.03 becomes 400 (25.0), and
         /// -0.04 becomes 0.
         /// </summary>
-        public double TLOW { get { return ((Int32)__GetValueInt(2, "value__t_low"))/16.0; } set { __SetValueInt(2, "value__t_low", (Int32)(value*16.0)); } }
-        public double THIGH { get { return ((Int32)__GetValueInt(3, "value__t_high"))/16.0; } set { __SetValueInt(3, "value__t_high", (Int32)(value*16.0)); } }
+        public double TLOW { get { return __GetValueInt(2, "value__t_low")/16.0; } set { __SetValueInt(2, "value__t_low", (Int32)(value*16.0)); } }
+        public double THIGH { get { return __GetValueInt(3, "value__t_high")/16.0; } set { __SetValueInt(3, "value__t_high", (Int32)(value*16.0)); } }
 
         private void __InitMsgs(DorlenexMaster.ValueGroups value_groups, int idx, String id, Boolean process_call) {
             int group_idx = value_groups.FindIndexById(id);

@@ -194,7 +194,7 @@ public class Tmp101
     private uint __GetValueUInt(int idx, string id)
     {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-      return (uint)m_msgs_rx[idx].get_DataAsUInt(id);
+      return m_msgs_rx[idx].get_DataAsUInt(id);
     }
     private void __SetValueUInt(int idx, string id, uint value)
     {
@@ -204,7 +204,7 @@ public class Tmp101
     private int __GetValueInt(int idx, string id)
     {
       m_dorlenex_master.TransferData(m_msgs_rx[idx]);
-      return (int)m_msgs_rx[idx].get_DataAsInt(id);
+      return m_msgs_rx[idx].get_DataAsInt(id);
     }
     private void __SetValueInt(int idx, string id, int value)
     {

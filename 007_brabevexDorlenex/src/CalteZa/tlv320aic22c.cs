@@ -493,7 +493,7 @@ namespace brabevex.Dorlenex.CalteZa
         /// </summary>
         public byte Control2LREGC1
         {
-            set { __SetValueUInt(0, "value__control2_lregc1", (uint)value); }
+            set { __SetValueUInt(0, "value__control2_lregc1", value); }
             get { return (byte)__GetValueUInt(0, "value__control2_lregc1"); }
         }
 
@@ -602,7 +602,7 @@ namespace brabevex.Dorlenex.CalteZa
         /// </summary>
         public byte Control7LREGC2
         {
-            set { __SetValueUInt(4, "value__control7_lregc2", (uint)value); }
+            set { __SetValueUInt(4, "value__control7_lregc2", value); }
             get { return (byte)__GetValueUInt(4, "value__control7_lregc2"); }
         }
 
@@ -874,13 +874,13 @@ namespace brabevex.Dorlenex.CalteZa
         /// </summary>
         public byte Control17FRAMES
         {
-            set { __SetValueUInt(14, "value__control17_frames", (uint)value); }
+            set { __SetValueUInt(14, "value__control17_frames", value); }
             get { return (byte)__GetValueUInt(14, "value__control17_frames"); }
         }
 
         public byte Control21VERSION
         {
-            set { __SetValueUInt(15, "value__control21_version", (uint)value); }
+            set { __SetValueUInt(15, "value__control21_version", value); }
             get { return (byte)__GetValueUInt(15, "value__control21_version"); }
         }
 

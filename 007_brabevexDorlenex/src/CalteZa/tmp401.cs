@@ -226,7 +226,7 @@ namespace brabevex.Dorlenex.CalteZa
             {
                 // Shares slot 5 with the read-only extended field, whose tx copy goes out with
                 // this write.
-                __SetValueUInt(5, "value__local_temperature_high_limit_high", (byte)value);
+                __SetValueUInt(5, "value__local_temperature_high_limit_high", value);
             }
         }
 
@@ -250,7 +250,7 @@ namespace brabevex.Dorlenex.CalteZa
             }
             set
             {
-                __SetValueUInt(6, "value__local_temperature_low_limit_high", (byte)value);
+                __SetValueUInt(6, "value__local_temperature_low_limit_high", value);
             }
         }
 
@@ -274,7 +274,7 @@ namespace brabevex.Dorlenex.CalteZa
             }
             set
             {
-                __SetValueUInt(7, "value__remote_temperature_high_limit_high", (byte)value);
+                __SetValueUInt(7, "value__remote_temperature_high_limit_high", value);
             }
         }
 
@@ -298,7 +298,7 @@ namespace brabevex.Dorlenex.CalteZa
             }
             set
             {
-                __SetValueUInt(8, "value__remote_temperature_low_limit_high", (byte)value);
+                __SetValueUInt(8, "value__remote_temperature_low_limit_high", value);
             }
         }
 
@@ -320,7 +320,7 @@ namespace brabevex.Dorlenex.CalteZa
             // Flush.
             set
             {
-                __SetValueUInt(9, "value__oneshot_start", (byte)value);
+                __SetValueUInt(9, "value__oneshot_start", value);
             }
         }
         
@@ -419,7 +419,7 @@ namespace brabevex.Dorlenex.CalteZa
             }
             set
             {
-                __SetValueUInt(16, "value__remote_therm_limit", (byte)value);
+                __SetValueUInt(16, "value__remote_therm_limit", value);
             }
         }
 
@@ -459,7 +459,7 @@ namespace brabevex.Dorlenex.CalteZa
             }
             set
             {
-                __SetValueUInt(18, "value__local_therm_limit", (byte)value);
+                __SetValueUInt(18, "value__local_therm_limit", value);
             }
         }
 
@@ -483,7 +483,7 @@ namespace brabevex.Dorlenex.CalteZa
             }
             set
             {
-                __SetValueUInt(19, "value__therm_hysteresis", (byte)value);
+                __SetValueUInt(19, "value__therm_hysteresis", value);
             }
         }
         
