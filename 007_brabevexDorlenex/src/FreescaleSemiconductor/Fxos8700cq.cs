@@ -73,7 +73,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         {
             get { return (byte)__GetValueUInt( 4, "value__f_setup_f_wmrk"); }
             // Shares group 4 with FSETUPFMODE. Both setters send the same buffer.
-            set { __SetValueUInt( 4, "value__f_setup_f_wmrk", (UInt32)value); }
+            set { __SetValueUInt( 4, "value__f_setup_f_wmrk", value); }
         }
         public enum TypeTrigCfg : byte
         {
@@ -213,7 +213,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte HPFILTERCUTOFFSEL
         {
             get { return (byte)__GetValueUInt( 10, "value__hp_filter_cutoff_sel"); }
-            set { __SetValueUInt( 10, "value__hp_filter_cutoff_sel", (UInt32)value); }
+            set { __SetValueUInt( 10, "value__hp_filter_cutoff_sel", value); }
         }
         public enum TypePlStatusNewlp : byte
         {
@@ -276,12 +276,12 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte PLCOUNTDBNCE
         {
             get { return (byte)__GetValueUInt( 13, "value__pl_count_dbnce"); }
-            set { __SetValueUInt( 13, "value__pl_count_dbnce", (UInt32)value); }
+            set { __SetValueUInt( 13, "value__pl_count_dbnce", value); }
         }
         public byte PLBFZCOMPBKFR
         {
             get { return (byte)__GetValueUInt( 14, "value__pl_bf_zcomp_bkfr"); }
-            set { __SetValueUInt( 14, "value__pl_bf_zcomp_bkfr", (UInt32)value); }
+            set { __SetValueUInt( 14, "value__pl_bf_zcomp_bkfr", value); }
         }
         public enum TypePlBfZcompZlock : byte
         {
@@ -461,7 +461,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte AFFMTCOUNT
         {
             get { return (byte)__GetValueUInt( 19, "value__a_ffmt_count"); }
-            set { __SetValueUInt( 19, "value__a_ffmt_count", (UInt32)value); }
+            set { __SetValueUInt( 19, "value__a_ffmt_count", value); }
         }
         public enum TypeTransientCfgTranEle : byte
         {
@@ -597,7 +597,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte TRANSIENTCOUNT
         {
             get { return (byte)__GetValueUInt( 23, "value__transient_count"); }
-            set { __SetValueUInt( 23, "value__transient_count", (UInt32)value); }
+            set { __SetValueUInt( 23, "value__transient_count", value); }
         }
         public enum TypePulseCfgPlsDpa : byte
         {
@@ -771,22 +771,22 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte PULSETMLT
         {
             get { return (byte)__GetValueUInt( 29, "value__pulse_tmlt"); }
-            set { __SetValueUInt( 29, "value__pulse_tmlt", (UInt32)value); }
+            set { __SetValueUInt( 29, "value__pulse_tmlt", value); }
         }
         public byte PULSELTCY
         {
             get { return (byte)__GetValueUInt( 30, "value__pulse_ltcy"); }
-            set { __SetValueUInt( 30, "value__pulse_ltcy", (UInt32)value); }
+            set { __SetValueUInt( 30, "value__pulse_ltcy", value); }
         }
         public byte PULSEWIND
         {
             get { return (byte)__GetValueUInt( 31, "value__pulse_wind"); }
-            set { __SetValueUInt( 31, "value__pulse_wind", (UInt32)value); }
+            set { __SetValueUInt( 31, "value__pulse_wind", value); }
         }
         public byte ASLPCOUNT
         {
             get { return (byte)__GetValueUInt( 32, "value__aslp_count"); }
-            set { __SetValueUInt( 32, "value__aslp_count", (UInt32)value); }
+            set { __SetValueUInt( 32, "value__aslp_count", value); }
         }
         public enum TypeCtrlReg1AslpRate : byte
         {
@@ -803,7 +803,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte CTRLREG1DR
         {
             get { return (byte)__GetValueUInt( 33, "value__ctrl_reg1_dr"); }
-            set { __SetValueUInt( 33, "value__ctrl_reg1_dr", (UInt32)value); }
+            set { __SetValueUInt( 33, "value__ctrl_reg1_dr", value); }
         }
         public enum TypeCtrlReg1Inoise : byte
         {
@@ -1137,17 +1137,17 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         {
             get { return (sbyte)__GetValueInt( 38, "value__off_x"); }
             // The sbyte is widened to int with its sign, so -1 is passed as -1, not 255.
-            set { __SetValueInt( 38, "value__off_x", (int)value); }
+            set { __SetValueInt( 38, "value__off_x", value); }
         }
         public sbyte OFFY
         {
             get { return (sbyte)__GetValueInt( 39, "value__off_y"); }
-            set { __SetValueInt( 39, "value__off_y", (int)value); }
+            set { __SetValueInt( 39, "value__off_y", value); }
         }
         public sbyte OFFZ
         {
             get { return (sbyte)__GetValueInt( 40, "value__off_z"); }
-            set { __SetValueInt( 40, "value__off_z", (int)value); }
+            set { __SetValueInt( 40, "value__off_z", value); }
         }
         public enum TypeMDrStatusZyxow : byte
         {
@@ -1466,7 +1466,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte MTHSCOUNT
         {
             get { return (byte)__GetValueUInt( 63, "value__m_ths_count"); }
-            set { __SetValueUInt( 63, "value__m_ths_count", (UInt32)value); }
+            set { __SetValueUInt( 63, "value__m_ths_count", value); }
         }
         public enum TypeMCtrlReg1MAcal : byte
         {
@@ -1503,7 +1503,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte MCTRLREG1MOS
         {
             get { return (byte)__GetValueUInt( 64, "value__m_ctrl_reg1_m_os"); }
-            set { __SetValueUInt( 64, "value__m_ctrl_reg1_m_os", (UInt32)value); }
+            set { __SetValueUInt( 64, "value__m_ctrl_reg1_m_os", value); }
         }
         public enum TypeMCtrlReg1MHms : byte
         {
@@ -1519,7 +1519,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte MCTRLREG2HYBAUTOINCMODE
         {
             get { return (byte)__GetValueUInt( 65, "value__m_ctrl_reg2_hyb_autoinc_mode"); }
-            set { __SetValueUInt( 65, "value__m_ctrl_reg2_hyb_autoinc_mode", (UInt32)value); }
+            set { __SetValueUInt( 65, "value__m_ctrl_reg2_hyb_autoinc_mode", value); }
         }
         public enum TypeMCtrlReg2MMaxminDis : byte
         {
@@ -1577,7 +1577,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte MCTRLREG3MASLPOS
         {
             get { return (byte)__GetValueUInt( 66, "value__m_ctrl_reg3_m_aslp_os"); }
-            set { __SetValueUInt( 66, "value__m_ctrl_reg3_m_aslp_os", (UInt32)value); }
+            set { __SetValueUInt( 66, "value__m_ctrl_reg3_m_aslp_os", value); }
         }
         public enum TypeMCtrlReg3MThsXyzUpdate : byte
         {
@@ -1690,27 +1690,27 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         {
             // The cast keeps only the low 16 bits of the field value.
             get { return (UInt16)__GetValueUInt( 69, "value__a_vecm_ths_a_vecm_ths"); }
-            set { __SetValueUInt( 69, "value__a_vecm_ths_a_vecm_ths", (UInt32)value); }
+            set { __SetValueUInt( 69, "value__a_vecm_ths_a_vecm_ths", value); }
         }
         public byte AVECMCNT
         {
             get { return (byte)__GetValueUInt( 70, "value__a_vecm_cnt"); }
-            set { __SetValueUInt( 70, "value__a_vecm_cnt", (UInt32)value); }
+            set { __SetValueUInt( 70, "value__a_vecm_cnt", value); }
         }
         public Int16 AVECMINITX
         {
             get { return (Int16)__GetValueInt( 71, "value__a_vecm_initx"); }
-            set { __SetValueInt( 71, "value__a_vecm_initx", (Int32)value); }
+            set { __SetValueInt( 71, "value__a_vecm_initx", value); }
         }
         public Int16 AVECMINITY
         {
             get { return (Int16)__GetValueInt( 72, "value__a_vecm_inity"); }
-            set { __SetValueInt( 72, "value__a_vecm_inity", (Int32)value); }
+            set { __SetValueInt( 72, "value__a_vecm_inity", value); }
         }
         public Int16 AVECMINITZ
         {
             get { return (Int16)__GetValueInt( 73, "value__a_vecm_initz"); }
-            set { __SetValueInt( 73, "value__a_vecm_initz", (Int32)value); }
+            set { __SetValueInt( 73, "value__a_vecm_initz", value); }
         }
         public enum TypeMVecmCfgMVecmEle : byte
         {
@@ -1785,7 +1785,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte MVECMTHSMVECMDBCNTM
         {
             get { return (byte)__GetValueUInt( 75, "value__m_vecm_ths_m_vecm_dbcntm"); }
-            set { __SetValueUInt( 75, "value__m_vecm_ths_m_vecm_dbcntm", (UInt32)value); }
+            set { __SetValueUInt( 75, "value__m_vecm_ths_m_vecm_dbcntm", value); }
         }
         public Double MVECMTHSMVECMTHS
         {
@@ -1797,44 +1797,44 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         public byte MVECMCNT
         {
             get { return (byte)__GetValueUInt( 76, "value__m_vecm_cnt"); }
-            set { __SetValueUInt( 76, "value__m_vecm_cnt", (UInt32)value); }
+            set { __SetValueUInt( 76, "value__m_vecm_cnt", value); }
         }
         public Int16 MVECMINITX
         {
             get { return (Int16)__GetValueInt( 77, "value__m_vecm_initx"); }
-            set { __SetValueInt( 77, "value__m_vecm_initx", (Int32)value); }
+            set { __SetValueInt( 77, "value__m_vecm_initx", value); }
         }
         public Int16 MVECMINITY
         {
             get { return (Int16)__GetValueInt( 78, "value__m_vecm_inity"); }
-            set { __SetValueInt( 78, "value__m_vecm_inity", (Int32)value); }
+            set { __SetValueInt( 78, "value__m_vecm_inity", value); }
         }
         public Int16 MVECMINITZ
         {
             get { return (Int16)__GetValueInt( 79, "value__m_vecm_initz"); }
-            set { __SetValueInt( 79, "value__m_vecm_initz", (Int32)value); }
+            set { __SetValueInt( 79, "value__m_vecm_initz", value); }
         }
         public byte AFFMTTHSXAFFMTTHSXYZEN
         {
             get { return (byte)__GetValueUInt( 80, "value__a_ffmt_ths_x_a_ffmt_ths_xyz_en"); }
             // Shares group 80 with AFFMTTHSXAFFMTTHSX, so setting either one sends both from this
             // object's buffer.
-            set { __SetValueUInt( 80, "value__a_ffmt_ths_x_a_ffmt_ths_xyz_en", (UInt32)value); }
+            set { __SetValueUInt( 80, "value__a_ffmt_ths_x_a_ffmt_ths_xyz_en", value); }
         }
         public UInt16 AFFMTTHSXAFFMTTHSX
         {
             get { return (UInt16)__GetValueUInt( 80, "value__a_ffmt_ths_x_a_ffmt_ths_x"); }
-            set { __SetValueUInt( 80, "value__a_ffmt_ths_x_a_ffmt_ths_x", (UInt32)value); }
+            set { __SetValueUInt( 80, "value__a_ffmt_ths_x_a_ffmt_ths_x", value); }
         }
         public UInt16 AFFMTTHSY
         {
             get { return (UInt16)__GetValueUInt( 81, "value__a_ffmt_ths_y"); }
-            set { __SetValueUInt( 81, "value__a_ffmt_ths_y", (UInt32)value); }
+            set { __SetValueUInt( 81, "value__a_ffmt_ths_y", value); }
         }
         public UInt16 AFFMTTHSZ
         {
             get { return (UInt16)__GetValueUInt( 82, "value__a_ffmt_ths_z"); }
-            set { __SetValueUInt( 82, "value__a_ffmt_ths_z", (UInt32)value); }
+            set { __SetValueUInt( 82, "value__a_ffmt_ths_z", value); }
         }
         /// <summary>
         /// initializes all Value_Group-MSGs []
@@ -1987,7 +1987,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
             // fields of one group costs three transfers. With it off, only a flag is set, and
             // repeated sets to the same group collapse into one transfer at Flush.
             if( m_tx_auto_flush )
-                m_dorlenex_master.TransferData( (DorlenexMasterMessage)m_msgs_tx[idx]);
+                m_dorlenex_master.TransferData( m_msgs_tx[idx]);
             else
                 m_tx_flush_needed[idx] = true;
         }
@@ -2015,7 +2015,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         /// <param name="value">the TX-Value</param>
         private void __SetValueUInt( int idx, string id, UInt32 value)
         {
-            ((DorlenexMasterMessage)m_msgs_tx[idx]).set_DataAsUInt( id, value);
+            m_msgs_tx[idx].set_DataAsUInt( id, value);
             // The buffer is changed before the transfer decision. A held-back write is therefore
             // already in place when Flush later sends this index.
             __TransferDataTx( idx);
@@ -2039,7 +2039,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         /// <param name="value">the TX-Value</param>
         private void __SetValueInt( int idx, string id, Int32 value) 
         {
-            ((DorlenexMasterMessage)m_msgs_tx[idx]).set_DataAsInt( id, value);
+            m_msgs_tx[idx].set_DataAsInt( id, value);
             // Same rule as the unsigned setter: change the buffer first, then send now or mark the
             // group for Flush.
             __TransferDataTx( idx);
@@ -2059,7 +2059,7 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
                 {
                     // If this transfer throws, the flag stays set. The group and every later
                     // pending group stay queued for the next Flush.
-                    m_dorlenex_master.TransferData( (DorlenexMasterMessage)m_msgs_tx[i]);
+                    m_dorlenex_master.TransferData( m_msgs_tx[i]);
                     // The flag is cleared only after its group was sent. Calling Flush again with
                     // nothing pending does no transfers.
                     m_tx_flush_needed[i] = false;

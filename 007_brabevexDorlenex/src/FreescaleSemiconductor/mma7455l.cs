@@ -352,21 +352,21 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         {
             get { return (short)__GetValueInt( 11, "value__offset_drift_x" ); }
 
-            set { __SetValueInt( 11, "value__offset_drift_x", (int)value ); }
+            set { __SetValueInt( 11, "value__offset_drift_x", value ); }
         }
 
         public short OffsetDriftY
         {
             get { return (short)__GetValueInt( 12, "value__offset_drift_y" ); }
 
-            set { __SetValueInt( 12, "value__offset_drift_y", (int)value ); }
+            set { __SetValueInt( 12, "value__offset_drift_y", value ); }
         }
 
         public short OffsetDriftZ
         {
             get { return (short)__GetValueInt( 13, "value__offset_drift_z" ); }
 
-            set { __SetValueInt( 13, "value__offset_drift_z", (int)value ); }
+            set { __SetValueInt( 13, "value__offset_drift_z", value ); }
         }
 
         public TypeModeControlMode ModeControlMode
@@ -497,14 +497,14 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         {
             get { return (sbyte)__GetValueInt( 18, "value__level_detection_threshold_limit_value" ); }
 
-            set { __SetValueInt( 18, "value__level_detection_threshold_limit_value", (int)value ); }
+            set { __SetValueInt( 18, "value__level_detection_threshold_limit_value", value ); }
         }
 
         public byte PulseDetectionThresholdLimitValue
         {
             get { return (byte)__GetValueUInt( 19, "value__pulse_detection_threshold_limit_value" ); }
 
-            set { __SetValueUInt( 19, "value__pulse_detection_threshold_limit_value", (uint)value ); }
+            set { __SetValueUInt( 19, "value__pulse_detection_threshold_limit_value", value ); }
         }
 
         public double PulseDurationValue
@@ -522,14 +522,14 @@ namespace brabevex.Dorlenex.FreescaleSemiconductor
         {
             get { return (byte)__GetValueUInt( 21, "value__latency_time_value" ); }
 
-            set { __SetValueUInt( 21, "value__latency_time_value", (uint)value ); }
+            set { __SetValueUInt( 21, "value__latency_time_value", value ); }
         }
 
         public byte TimeWindowFor2ndPulseValue
         {
             get { return (byte)__GetValueUInt( 22, "value__time_window_for_2nd_pulse_value" ); }
 
-            set { __SetValueUInt( 22, "value__time_window_for_2nd_pulse_value", (uint)value ); }
+            set { __SetValueUInt( 22, "value__time_window_for_2nd_pulse_value", value ); }
         }
 
         /// <summary>
