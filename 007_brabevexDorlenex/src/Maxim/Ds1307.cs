@@ -288,7 +288,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Ch, "value__seconds", (byte)value);
+        __SetValueUInt((int)Tid.Ch, "value__seconds", value);
       }
     }
     public byte Minutes
@@ -299,7 +299,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Minuteswr, "value__minutes", (byte)value);
+        __SetValueUInt((int)Tid.Minuteswr, "value__minutes", value);
       }
     }
     public H1224Type Property_1224HourMode
@@ -323,7 +323,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Hourswr, "value__hours", (byte)value);
+        __SetValueUInt((int)Tid.Hourswr, "value__hours", value);
       }
     }
     public byte Day
@@ -334,7 +334,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Day, "value__day", (byte)value);
+        __SetValueUInt((int)Tid.Day, "value__day", value);
       }
     }
     public byte Date
@@ -345,7 +345,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Date, "value__date", (byte)value);
+        __SetValueUInt((int)Tid.Date, "value__date", value);
       }
     }
     public byte Month
@@ -356,7 +356,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Month, "value__month", (byte)value);
+        __SetValueUInt((int)Tid.Month, "value__month", value);
       }
     }
     public byte Year
@@ -367,7 +367,7 @@ namespace brabevex.Dorlenex.Maxim
       }
       set
       {
-        __SetValueUInt((int)Tid.Year, "value__year", (byte)value);
+        __SetValueUInt((int)Tid.Year, "value__year", value);
       }
     }
     public OutType OutputControlOUT

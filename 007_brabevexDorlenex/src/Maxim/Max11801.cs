@@ -796,7 +796,7 @@ namespace brabevex.Dorlenex.Maxim
             // slot has separate transmit and receive messages.
             if (process_call)
             {
-                m_msgs_rx[idx] = (brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx];
+                m_msgs_rx[idx] = m_msgs_tx[idx];
             }
             else
             {

@@ -105,7 +105,7 @@ namespace brabevex.Dorlenex.Maxim
     public byte EEPROMContentTransfer {
       set
       {
-        this.__SetValueUInt(6, "value__eeprom_content_transfer",(uint)value);
+        this.__SetValueUInt(6, "value__eeprom_content_transfer",value);
       }
     }
 
@@ -113,7 +113,7 @@ namespace brabevex.Dorlenex.Maxim
     public byte EEPROMProgramEnable {
       set
       {
-        this.__SetValueUInt(7, "value__eeprom_program_enable",(uint)value);
+        this.__SetValueUInt(7, "value__eeprom_program_enable",value);
       }
     }
 

@@ -228,7 +228,7 @@ namespace brabevex.Dorlenex.Maxim
             m_msgs_tx[idx]  = new brabevex.I2cApi.DotNet.DorlenexMasterMessageTx(m_i2c_addr, value_groups[i]);
             // When process_call is true, the read and write share one message. Every call here
             // passes false, so reads never overwrite the pending transmit data.
-            m_msgs_rx[idx]  = process_call ? (brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx] : new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[i]);
+            m_msgs_rx[idx]  = process_call ? m_msgs_tx[idx] : new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[i]);
         }
         private void __Init()
         {

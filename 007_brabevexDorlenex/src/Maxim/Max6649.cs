@@ -225,7 +225,7 @@ namespace brabevex.Dorlenex.Maxim
             m_msgs_tx[idx]  = new brabevex.I2cApi.DotNet.DorlenexMasterMessageTx(m_i2c_addr, value_groups[i]);
             // Every call here passes false, so receive buffers are kept apart from pending
             // transmit data.
-            m_msgs_rx[idx]  = process_call ? (brabevex.I2cApi.DotNet.DorlenexMasterMessage)m_msgs_tx[idx] : new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[i]);
+            m_msgs_rx[idx]  = process_call ? m_msgs_tx[idx] : new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[i]);
         }
         private void __Init()
         {

@@ -70,8 +70,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusOverheatType)__GetValueUInt(1, "value__status_overheat"); }
         }
         public enum StatusOverheatType : byte {
-            FanDriverOverheated = (byte)1,
-            FanDriverNotOverheated = (byte)0,
+            FanDriverOverheated = 1,
+            FanDriverNotOverheated = 0,
         };
 
         // value__status_alert
@@ -87,8 +87,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusAlertType)__GetValueUInt(1, "value__status_alert"); }
         }
         public enum StatusAlertType : byte {
-            ALERTActivated = (byte)1,
-            ALERTNotActivated = (byte)0,
+            ALERTActivated = 1,
+            ALERTNotActivated = 0,
         };
 
         // value__status_fan_driver_full_scale
@@ -104,8 +104,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusScaleType)__GetValueUInt(1, "value__status_fan_driver_full_scale"); }
         }
         public enum StatusScaleType : byte {
-            FanDriverFullScale = (byte)1,
-            FanDriverNotFullScale = (byte)0,
+            FanDriverFullScale = 1,
+            FanDriverNotFullScale = 0,
         };
 
         // value__status_remote_high
@@ -121,8 +121,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusRemoteHighType)__GetValueUInt(1, "value__status_remote_high"); }
         }
         public enum StatusRemoteHighType : byte {
-            RemoteJunctionTemperatureExceeded = (byte)1,
-            RemoteJunctionTemperatureNotExceeded = (byte)0,
+            RemoteJunctionTemperatureExceeded = 1,
+            RemoteJunctionTemperatureNotExceeded = 0,
         };
 
         // value__status_remote_low
@@ -138,8 +138,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusRemoteLowType)__GetValueUInt(1, "value__status_remote_low"); }
         }
         public enum StatusRemoteLowType : byte {
-            RemoteJunctionTemperatureLower = (byte)1,
-            RemoteJunctionTemperatureNotLower = (byte)0,
+            RemoteJunctionTemperatureLower = 1,
+            RemoteJunctionTemperatureNotLower = 0,
         };
 
         // value__status_diode_open
@@ -155,8 +155,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusOpenType)__GetValueUInt(1, "value__status_diode_open"); }
         }
         public enum StatusOpenType : byte {
-            RemoteJunctionDiodeOpen = (byte)1,
-            RemoteJunctionDiodeOK = (byte)0,
+            RemoteJunctionDiodeOpen = 1,
+            RemoteJunctionDiodeOK = 0,
         };
 
         // value__status_overt
@@ -172,8 +172,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusOvertType)__GetValueUInt(1, "value__status_overt"); }
         }
         public enum StatusOvertType : byte {
-            OVERTActivated = (byte)1,
-            OVERTNotActivated = (byte)0,
+            OVERTActivated = 1,
+            OVERTNotActivated = 0,
         };
 
         // value__status_fan_failure
@@ -189,8 +189,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusFanFailureType)__GetValueUInt(1, "value__status_fan_failure"); }
         }
         public enum StatusFanFailureType : byte {
-            FanTachometerCountLimitExceeded = (byte)1,
-            FanTachometerCountLimitNotExceeded = (byte)0,
+            FanTachometerCountLimitExceeded = 1,
+            FanTachometerCountLimitNotExceeded = 0,
         };
 
         // value__configuration_alert_mask
@@ -209,8 +209,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_alert_mask", (uint)value); }
         }
         public enum ConfigMaskType : byte {
-            ALERTMasked = (byte)1,
-            ALERTNotMasked = (byte)0,
+            ALERTMasked = 1,
+            ALERTNotMasked = 0,
         };
 
         // value__configuration_runstop
@@ -227,8 +227,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_runstop", (uint)value); }
         }
         public enum ConfigRunType : byte {
-            Standby = (byte)1,
-            Autoconvert = (byte)0,
+            Standby = 1,
+            Autoconvert = 0,
         };
 
         // value__configuration_overt_polarity
@@ -245,8 +245,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_overt_polarity", (uint)value); }
         }
         public enum ConfigPolType : byte {
-            ActiveHigh = (byte)1,
-            ActiveLow = (byte)0,
+            ActiveHigh = 1,
+            ActiveLow = 0,
         };
 
         // value__configuration_write_protect
@@ -263,8 +263,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_write_protect", (uint)value); }
         }
         public enum ConfigWpType : byte {
-            WriteProtectEnabled = (byte)1,
-            WriteProtectDisabled = (byte)0,
+            WriteProtectEnabled = 1,
+            WriteProtectDisabled = 0,
         };
 
         // value__configuration_thermal_closed__open_loop
@@ -281,8 +281,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_thermal_closed__open_loop", (uint)value); }
         }
         public enum ConfigThermalLoopType : byte {
-            ThermalLoopOpen = (byte)1,
-            ThermalLoopClose = (byte)0,
+            ThermalLoopOpen = 1,
+            ThermalLoopClose = 0,
         };
 
         // value__configuration_overt_input_inhibit
@@ -299,8 +299,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_overt_input_inhibit", (uint)value); }
         }
         public enum ConfigOvertType : byte {
-            OVERTMasked = (byte)1,
-            OVERTNotMasked = (byte)0,
+            OVERTMasked = 1,
+            OVERTNotMasked = 0,
         };
 
         // value__configuration_mask_overt_output
@@ -331,8 +331,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(2, "value__configuration_alert_clear_mode", (uint)value); }
         }
         public enum ConfigAlertClearType : byte {
-            ReadingStatusRegisterClearsALERT = (byte)1,
-            ReadingStatusRegisterDoesNotClearALERT = (byte)0,
+            ReadingStatusRegisterClearsALERT = 1,
+            ReadingStatusRegisterDoesNotClearALERT = 0,
         };
 
         // value__fanconversion_rate
@@ -353,13 +353,13 @@ namespace brabevex.Dorlenex.Maxim
         /// an unnamed enum value.
         /// </summary>
         public enum FcrType : byte {
-            Value_0_0625 = (byte)0,
-            Value_0_125 = (byte)1,
-            Value_0_25 = (byte)2,
-            Value_0_5 = (byte)3,
-            Value_1 = (byte)4,
-            Value_2 = (byte)5,
-            Value_4 = (byte)6,
+            Value_0_0625 = 0,
+            Value_0_125 = 1,
+            Value_0_25 = 2,
+            Value_0_5 = 3,
+            Value_1 = 4,
+            Value_2 = 5,
+            Value_4 = 6,
         };
 
         // value__remote_t_high
@@ -509,8 +509,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(12, "value__smbus_timeout", (uint)value); }
         }
         public enum FanGainSmbusType : byte {
-            Disabled = (byte)1,
-            Enabled = (byte)0,
+            Disabled = 1,
+            Enabled = 0,
         };
 
         // value__fan_feedback_mode
@@ -527,8 +527,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(12, "value__fan_feedback_mode", (uint)value); }
         }
         public enum FanGainFeedbackType : byte {
-            DriverCurrentSensing = (byte)1,
-            TachometerFeedback = (byte)0,
+            DriverCurrentSensing = 1,
+            TachometerFeedback = 0,
         };
 
         // value__fan_driver_mode
@@ -545,8 +545,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(12, "value__fan_driver_mode", (uint)value); }
         }
         public enum FanGainModeType : byte {
-            OpenLoopEnabled = (byte)1,
-            OpenLoopDisabled = (byte)0,
+            OpenLoopEnabled = 1,
+            OpenLoopDisabled = 0,
         };
 
         // value__fan_tachometer_count
@@ -618,8 +618,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(17, "value__mode_parasitic_resistance_cancellation", (uint)value); }
         }
         public enum ModePrcType : byte {
-            Enabled = (byte)1,
-            Disabled = (byte)0,
+            Enabled = 1,
+            Disabled = 0,
         };
 
         // value__mode_adc_gain

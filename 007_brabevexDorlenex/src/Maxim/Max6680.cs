@@ -49,7 +49,7 @@ namespace brabevex.Dorlenex.Maxim
             get { return (TempType)(__GetValueInt(0, "value__internal_temperature")); }
         }
         public enum TempType : sbyte {
-            DiodeFault = (sbyte)-128,
+            DiodeFault = -128,
         };
 
         // value__external_temperature
@@ -81,8 +81,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusBusyType)__GetValueUInt(2, "value__status_busy"); }
         }
         public enum StatusBusyType : byte {
-            ADCBusyConverting = (byte)1,
-            ADCNotBusyConverting = (byte)0,
+            ADCBusyConverting = 1,
+            ADCNotBusyConverting = 0,
         };
 
         // value__status_lhigh
@@ -98,8 +98,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusLhighType)__GetValueUInt(2, "value__status_lhigh"); }
         }
         public enum StatusLhighType : byte {
-            InternalHighTemperatureAlarmTripped = (byte)1,
-            InternalHighTemperatureAlarmNotTripped = (byte)0,
+            InternalHighTemperatureAlarmTripped = 1,
+            InternalHighTemperatureAlarmNotTripped = 0,
         };
 
         // value__status_llow
@@ -115,8 +115,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusLlowType)__GetValueUInt(2, "value__status_llow"); }
         }
         public enum StatusLlowType : byte {
-            InternalLowTemperatureAlarmTripped = (byte)1,
-            InternalLowTemperatureAlarmNotTripped = (byte)0,
+            InternalLowTemperatureAlarmTripped = 1,
+            InternalLowTemperatureAlarmNotTripped = 0,
         };
 
         // value__status_rhigh
@@ -132,8 +132,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusRhighType)__GetValueUInt(2, "value__status_rhigh"); }
         }
         public enum StatusRhighType : byte {
-            ExternalHighTemperatureAlarmTripped = (byte)1,
-            ExternalHighTemperatureAlarmNotTripped = (byte)0,
+            ExternalHighTemperatureAlarmTripped = 1,
+            ExternalHighTemperatureAlarmNotTripped = 0,
         };
 
         // value__status_rlow
@@ -149,8 +149,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusRlowType)__GetValueUInt(2, "value__status_rlow"); }
         }
         public enum StatusRlowType : byte {
-            ExternalLowTemperatureAlarmTripped = (byte)1,
-            ExternalLowTemperatureAlarmNotTripped = (byte)0,
+            ExternalLowTemperatureAlarmTripped = 1,
+            ExternalLowTemperatureAlarmNotTripped = 0,
         };
 
         // value__status_open
@@ -166,8 +166,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusOpenType)__GetValueUInt(2, "value__status_open"); }
         }
         public enum StatusOpenType : byte {
-            ExternalDiodeOpen = (byte)1,
-            ExternalDiodeOK = (byte)0,
+            ExternalDiodeOpen = 1,
+            ExternalDiodeOK = 0,
         };
 
         // value__status_ovi
@@ -183,8 +183,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusOviType)__GetValueUInt(2, "value__status_ovi"); }
         }
         public enum StatusOviType : byte {
-            RWOILimitExceeded = (byte)1,
-            RWOILimitNotExceeded = (byte)0,
+            RWOILimitExceeded = 1,
+            RWOILimitNotExceeded = 0,
         };
 
         // value__status_ove
@@ -200,8 +200,8 @@ namespace brabevex.Dorlenex.Maxim
             get { return (StatusOveType)__GetValueUInt(2, "value__status_ove"); }
         }
         public enum StatusOveType : byte {
-            RWOELimitExceeded = (byte)1,
-            RWOELimitNotExceeded = (byte)0,
+            RWOELimitExceeded = 1,
+            RWOELimitNotExceeded = 0,
         };
 
         // value__configuration_alert_mask
@@ -218,8 +218,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_alert_mask", (uint)value); }
         }
         public enum ConfigMaskType : byte {
-            ALERTInterruptsMasked = (byte)1,
-            ALERTInterruptsNotMasked = (byte)0,
+            ALERTInterruptsMasked = 1,
+            ALERTInterruptsNotMasked = 0,
         };
 
         // value__configuration_runstop
@@ -238,8 +238,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_runstop", (uint)value); }
         }
         public enum ConfigRunType : byte {
-            Standby = (byte)1,
-            OneShotTimerMode = (byte)0,
+            Standby = 1,
+            OneShotTimerMode = 0,
         };
 
         // value__configuration_spnp
@@ -256,8 +256,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_spnp", (uint)value); }
         }
         public enum ConfigSpnpType : byte {
-            RemoteSensorCommonCollectorSubstratePNP = (byte)1,
-            RemoteSensorDiodeConntectedTransistor = (byte)0,
+            RemoteSensorCommonCollectorSubstratePNP = 1,
+            RemoteSensorDiodeConntectedTransistor = 0,
         };
 
         // value__configuration_extended_resolution
@@ -274,8 +274,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_extended_resolution", (uint)value); }
         }
         public enum ConfigExtResType : byte {
-            RemoteSensorResolutionExtended = (byte)1,
-            RemoteSensorResolutionNormal = (byte)0,
+            RemoteSensorResolutionExtended = 1,
+            RemoteSensorResolutionNormal = 0,
         };
 
         // value__configuration_extended_range
@@ -292,8 +292,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_extended_range", (uint)value); }
         }
         public enum ConfigExtRangeType : byte {
-            TemperatureRangeExtendedTo64C = (byte)1,
-            TemperatureRangeNormal = (byte)0,
+            TemperatureRangeExtendedTo64C = 1,
+            TemperatureRangeNormal = 0,
         };
 
         // value__configuration_smbus_timeout
@@ -310,8 +310,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_smbus_timeout", (uint)value); }
         }
         public enum ConfigSmbusType : byte {
-            SMBUSTimeoutALERTResponseDisabled = (byte)1,
-            SMBUSTimeoutALERTResponseEnabled = (byte)0,
+            SMBUSTimeoutALERTResponseDisabled = 1,
+            SMBUSTimeoutALERTResponseEnabled = 0,
         };
 
         // value__configuration_software_reset
@@ -331,8 +331,8 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(3, "value__configuration_software_reset", (uint)value); }
         }
         public enum ConfigResetType : byte {
-            SoftwareReset = (byte)1,
-            Unmodified = (byte)0,
+            SoftwareReset = 1,
+            Unmodified = 0,
         };
 
         // value__conversion_rate
@@ -349,14 +349,14 @@ namespace brabevex.Dorlenex.Maxim
             set { __SetValueUInt(4, "value__conversion_rate", (uint)value); }
         }
         public enum ConversionRateType : byte {
-            Value_0_0625 = (byte)0,
-            Value_0_125 = (byte)1,
-            Value_0_25 = (byte)2,
-            Value_0_5 = (byte)3,
-            Value_1 = (byte)4,
-            Value_2 = (byte)5,
-            Value_4 = (byte)6,
-            Value_8 = (byte)7,
+            Value_0_0625 = 0,
+            Value_0_125 = 1,
+            Value_0_25 = 2,
+            Value_0_5 = 3,
+            Value_1 = 4,
+            Value_2 = 5,
+            Value_4 = 6,
+            Value_8 = 7,
         };
 
         // value__internal_alert_high_limit
@@ -443,14 +443,14 @@ namespace brabevex.Dorlenex.Maxim
             get { return (TempExtType)__GetValueUInt(10, "value__external_extended_temperature"); }
         }
         public enum TempExtType : byte {
-            Value_0_000 = (byte)0,
-            Value_0_125 = (byte)1,
-            Value_0_250 = (byte)2,
-            Value_0_375 = (byte)3,
-            Value_0_500 = (byte)4,
-            Value_0_625 = (byte)5,
-            Value_0_750 = (byte)6,
-            Value_0_875 = (byte)7,
+            Value_0_000 = 0,
+            Value_0_125 = 1,
+            Value_0_250 = 2,
+            Value_0_375 = 3,
+            Value_0_500 = 4,
+            Value_0_625 = 5,
+            Value_0_750 = 6,
+            Value_0_875 = 7,
         };
 
         // value__external_offset_high_byte

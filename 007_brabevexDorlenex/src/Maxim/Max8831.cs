@@ -471,7 +471,7 @@ namespace brabevex.Dorlenex.Maxim
             }
             set
             {
-                __SetValueUInt(6, "value__iled1_cntl_iled1", (uint)value);
+                __SetValueUInt(6, "value__iled1_cntl_iled1", value);
             }
         }
 
@@ -488,7 +488,7 @@ namespace brabevex.Dorlenex.Maxim
             }
             set
             {
-                __SetValueUInt(7, "value__iled2_cntl_iled2", (uint)value);
+                __SetValueUInt(7, "value__iled2_cntl_iled2", value);
             }
         }
 
@@ -505,7 +505,7 @@ namespace brabevex.Dorlenex.Maxim
             }
             set
             {
-                __SetValueUInt(8, "value__iled3_cntl_iled3", (uint)value);
+                __SetValueUInt(8, "value__iled3_cntl_iled3", value);
             }
         }
 
@@ -522,7 +522,7 @@ namespace brabevex.Dorlenex.Maxim
             }
             set
             {
-                __SetValueUInt(9, "value__iled4_cntl_iled4", (uint)value);
+                __SetValueUInt(9, "value__iled4_cntl_iled4", value);
             }
         }
 
@@ -539,7 +539,7 @@ namespace brabevex.Dorlenex.Maxim
             }
             set
             {
-                __SetValueUInt(10, "value__iled5_cntl_iled5", (uint)value);
+                __SetValueUInt(10, "value__iled5_cntl_iled5", value);
             }
         }
 

@@ -339,7 +339,7 @@ namespace brabevex.Dorlenex.Maxim
 			}
 			set
 			{
-				__SetValueUInt(5, "value__dac_interface_dacni", (uint)value);
+				__SetValueUInt(5, "value__dac_interface_dacni", value);
 			}
 		}
 		public ushort ADCInterfaceADCNI
@@ -350,7 +350,7 @@ namespace brabevex.Dorlenex.Maxim
 			}
 			set
 			{
-				__SetValueUInt(5, "value__adc_interface_adcni", (uint)value);
+				__SetValueUInt(5, "value__adc_interface_adcni", value);
 			}
 		}
 		public Max9856.TypeAdcSystemWordClock ADCSystemAWCI
@@ -445,7 +445,7 @@ namespace brabevex.Dorlenex.Maxim
 			}
 			set
 			{
-				__SetValueUInt(9, "value__highpass_filter_adchp", (uint)value);
+				__SetValueUInt(9, "value__highpass_filter_adchp", value);
 			}
 		}
 		public byte HighpassFilterDACHP
@@ -456,7 +456,7 @@ namespace brabevex.Dorlenex.Maxim
 			}
 			set
 			{
-				__SetValueUInt(9, "value__highpass_filter_dachp", (uint)value);
+				__SetValueUInt(9, "value__highpass_filter_dachp", value);
 			}
 		}
 		public Max9856.TypeAgcControlReleaseTime AGCControlAGCRLS
@@ -859,7 +859,7 @@ namespace brabevex.Dorlenex.Maxim
 			}
 			set
 			{
-				__SetValueUInt(22, "value__hpl_volume_hpmute", (uint)value);
+				__SetValueUInt(22, "value__hpl_volume_hpmute", value);
 			}
 		}
 		public Max9856.TypeHpVolumeGain HPLVolumeHPVOLL

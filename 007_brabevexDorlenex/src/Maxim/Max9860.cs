@@ -535,7 +535,7 @@ namespace brabevex.Dorlenex.Maxim
 		public ushort AudioClockNHINLO
 		{
 			get { return (ushort)__GetValueUInt (4, "value__audio_clock_nhinlo"); }
-			set { __SetValueUInt (4, "value__audio_clock_nhinlo", (uint)value); }
+			set { __SetValueUInt (4, "value__audio_clock_nhinlo", value); }
 		}
 
 		public TypeAudioInterface1Master AudioInterface1MAS
@@ -828,7 +828,7 @@ namespace brabevex.Dorlenex.Maxim
 
 		private void __SetValueUInt (int idx, string id, uint value)
 		{
-			((DorlenexMasterMessage)m_msgs_tx[idx]).set_DataAsUInt (id, value);
+			m_msgs_tx[idx].set_DataAsUInt (id, value);
 			__TransferDataTx (idx);
 		}
 

@@ -142,7 +142,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(0, "value__seconds", (uint) value);
+            __SetValueUInt(0, "value__seconds", value);
         }
     }
     
@@ -154,7 +154,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(1, "value__minutes", (uint) value);
+            __SetValueUInt(1, "value__minutes", value);
         }
     }
     
@@ -166,7 +166,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(2, "value__hours", (uint) value);
+            __SetValueUInt(2, "value__hours", value);
         }
     }
     
@@ -192,7 +192,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(3, "value__day", (uint) value);
+            __SetValueUInt(3, "value__day", value);
         }
     }
     
@@ -204,7 +204,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(4, "value__date", (uint) value);
+            __SetValueUInt(4, "value__date", value);
         }
     }
     
@@ -216,7 +216,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(5, "value__month", (uint) value);
+            __SetValueUInt(5, "value__month", value);
         }
     }
     
@@ -230,7 +230,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(5, "value__century", (uint) value);
+            __SetValueUInt(5, "value__century", value);
         }
     }
     
@@ -242,7 +242,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(6, "value__year", (uint) value);
+            __SetValueUInt(6, "value__year", value);
         }
     }
     
@@ -254,7 +254,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(7, "value__alarm_1_seconds", (uint) value);
+            __SetValueUInt(7, "value__alarm_1_seconds", value);
         }
     }
     
@@ -280,7 +280,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(7, "value__alarm_1_minutes", (uint) value);
+            __SetValueUInt(7, "value__alarm_1_minutes", value);
         }
     }
     
@@ -292,7 +292,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(7, "value__alarm_1_hours", (uint) value);
+            __SetValueUInt(7, "value__alarm_1_hours", value);
         }
     }
     
@@ -316,7 +316,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(7, "value__alarm_1_date", (uint) value);
+            __SetValueUInt(7, "value__alarm_1_date", value);
         }
     }
     
@@ -341,7 +341,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(8, "value__alarm_2_minutes", (uint) value);
+            __SetValueUInt(8, "value__alarm_2_minutes", value);
         }
     }
     
@@ -365,7 +365,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(8, "value__alarm_2_hours", (uint) value);
+            __SetValueUInt(8, "value__alarm_2_hours", value);
         }
     }
     
@@ -389,7 +389,7 @@ public class Ds1337
         }
         set
         {
-            __SetValueUInt(8, "value__alarm_2_date", (uint) value);
+            __SetValueUInt(8, "value__alarm_2_date", value);
         }
     }
     

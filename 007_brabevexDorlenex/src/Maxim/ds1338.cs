@@ -108,7 +108,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(0, "value__seconds", (uint) value);
+            __SetValueUInt(0, "value__seconds", value);
         }
     }
     
@@ -120,7 +120,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(1, "value__minutes", (uint) value);
+            __SetValueUInt(1, "value__minutes", value);
         }
     }
     
@@ -146,7 +146,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(2, "value__hours", (uint) value);
+            __SetValueUInt(2, "value__hours", value);
         }
     }
     
@@ -158,7 +158,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(3, "value__day", (uint) value);
+            __SetValueUInt(3, "value__day", value);
         }
     }
     
@@ -170,7 +170,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(4, "value__date", (uint) value);
+            __SetValueUInt(4, "value__date", value);
         }
     }
     
@@ -182,7 +182,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(5, "value__month", (uint) value);
+            __SetValueUInt(5, "value__month", value);
         }
     }
     
@@ -194,7 +194,7 @@ public class Ds1338
         }
         set
         {
-            __SetValueUInt(6, "value__year", (uint) value);
+            __SetValueUInt(6, "value__year", value);
         }
     }
     

@@ -134,7 +134,7 @@ namespace brabevex.Dorlenex.Maxim
         {
             // The field is 5 bits wide, and the byte cast does not limit the value to that width.
             get { return (byte)this.__GetValueUInt(0, "value__status_config_address"); }
-            set { this.__SetValueUInt(0, "value__status_config_address", (byte)value); }
+            set { this.__SetValueUInt(0, "value__status_config_address", value); }
         }
 
         /**

@@ -909,7 +909,7 @@ namespace brabevex.Dorlenex.Maxim
         public byte I2CAddressConfiguration
         {
             get { return (byte)this.__GetValueUInt(29, "value__i2c_address_configuration"); }
-            set { this.__SetValueUInt(29, "value__i2c_address_configuration", (byte)value); }
+            set { this.__SetValueUInt(29, "value__i2c_address_configuration", value); }
         }
 
         /**
@@ -943,7 +943,7 @@ namespace brabevex.Dorlenex.Maxim
         public byte UserEEPROM
         {
             get { return (byte)this.__GetValueUInt(31, "value__user_eeprom"); }
-            set { this.__SetValueUInt(31, "value__user_eeprom", (byte)value); }
+            set { this.__SetValueUInt(31, "value__user_eeprom", value); }
         }
 
         /**

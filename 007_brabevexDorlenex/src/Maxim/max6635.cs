@@ -84,16 +84,16 @@ namespace brabevex.Dorlenex.Maxim
 		public SmbTimeoutType             SMBTimeoutDisable             { get { return (SmbTimeoutType)             __GetValueUInt   (__idx_value__shutdown, "value__smb_timeout_disable");                                    } set { __SetValueUInt   (__idx_value__shutdown, "value__smb_timeout_disable",        (uint)value); } }
 		
 		// value__temperature_hysteresis_t_hyst
-		public short                      TemperatureHysteresisTHYST    { get { return (short)                      __GetValueInt    (__idx_value__temperature_hysteresis_t_hyst, "value__temperature_hysteresis_t_hyst");                 } set { __SetValueInt    (__idx_value__temperature_hysteresis_t_hyst, "value__temperature_hysteresis_t_hyst",  (int)value);  } }
+		public short                      TemperatureHysteresisTHYST    { get { return (short)                      __GetValueInt    (__idx_value__temperature_hysteresis_t_hyst, "value__temperature_hysteresis_t_hyst");                 } set { __SetValueInt    (__idx_value__temperature_hysteresis_t_hyst, "value__temperature_hysteresis_t_hyst",  value);  } }
 		
 		// value__maximum_temperature_t_max
-		public short                      MaximumTemperatureTMAX        { get { return (short)                      __GetValueInt    (__idx_value__maximum_temperature_t_max, "value__maximum_temperature_t_max");                         } set { __SetValueInt    (__idx_value__maximum_temperature_t_max, "value__maximum_temperature_t_max",     (int)value);  } }
+		public short                      MaximumTemperatureTMAX        { get { return (short)                      __GetValueInt    (__idx_value__maximum_temperature_t_max, "value__maximum_temperature_t_max");                         } set { __SetValueInt    (__idx_value__maximum_temperature_t_max, "value__maximum_temperature_t_max",     value);  } }
 		
 		// value__low_temperature_t_low
-		public short                      LowTemperatureTLOW            { get { return (short)                      __GetValueInt    (__idx_value__low_temperature_t_low, "value__low_temperature_t_low");                                 } set { __SetValueInt    (__idx_value__low_temperature_t_low, "value__low_temperature_t_low",             (int)value);  } }
+		public short                      LowTemperatureTLOW            { get { return (short)                      __GetValueInt    (__idx_value__low_temperature_t_low, "value__low_temperature_t_low");                                 } set { __SetValueInt    (__idx_value__low_temperature_t_low, "value__low_temperature_t_low",             value);  } }
 		
 		// value__high_temperature_t_high
-		public short                      HighTemperatureTHIGH          { get { return (short)                      __GetValueInt    (__idx_value__high_temperature_t_high, "value__high_temperature_t_high");                             } set { __SetValueInt    (__idx_value__high_temperature_t_high, "value__high_temperature_t_high",         (int)value);  } }
+		public short                      HighTemperatureTHIGH          { get { return (short)                      __GetValueInt    (__idx_value__high_temperature_t_high, "value__high_temperature_t_high");                             } set { __SetValueInt    (__idx_value__high_temperature_t_high, "value__high_temperature_t_high",         value);  } }
 		
 		
 		// Private Methods

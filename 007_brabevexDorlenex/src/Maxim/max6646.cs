@@ -161,25 +161,25 @@ namespace brabevex.Dorlenex.Maxim
 		public FaultQueueType             FaultQueueFQx                 { get { return (FaultQueueType)__GetValueUInt(__idx_value__fault_queue_fqx, "value__fault_queue_fqx");                                            } set { __SetValueUInt(__idx_value__fault_queue_fqx, "value__fault_queue_fqx", (uint)value); } }
 		
 		// value__local_internal_alert_high_limit_rlhnwlho
-		public byte                        LocalInternalALERTHighLimitRLHNWLHO { get { return (byte)          __GetValueUInt(__idx_value__local_internal_alert_high_limit_rlhnwlho, "value__local_internal_alert_high_limit_rlhnwlho"); } set { __SetValueUInt(__idx_value__local_internal_alert_high_limit_rlhnwlho, "value__local_internal_alert_high_limit_rlhnwlho", (uint)value); } }
+		public byte                        LocalInternalALERTHighLimitRLHNWLHO { get { return (byte)          __GetValueUInt(__idx_value__local_internal_alert_high_limit_rlhnwlho, "value__local_internal_alert_high_limit_rlhnwlho"); } set { __SetValueUInt(__idx_value__local_internal_alert_high_limit_rlhnwlho, "value__local_internal_alert_high_limit_rlhnwlho", value); } }
 		
 		// value__local_internal_alert_low_limit_rlliwllm
-		public byte                        LocalInternalALERTLowLimitRLLIWLLM { get { return (byte)          __GetValueUInt(__idx_value__local_internal_alert_low_limit_rlliwllm, "value__local_internal_alert_low_limit_rlliwllm"); } set { __SetValueUInt(__idx_value__local_internal_alert_low_limit_rlliwllm, "value__local_internal_alert_low_limit_rlliwllm", (uint)value); } }
+		public byte                        LocalInternalALERTLowLimitRLLIWLLM { get { return (byte)          __GetValueUInt(__idx_value__local_internal_alert_low_limit_rlliwllm, "value__local_internal_alert_low_limit_rlliwllm"); } set { __SetValueUInt(__idx_value__local_internal_alert_low_limit_rlliwllm, "value__local_internal_alert_low_limit_rlliwllm", value); } }
 		
 		// value__remote_external_alert_high_limit_rrhiwrha
-		public byte                        RemoteExternalALERTHighLimitRRHIWRHA  { get { return (byte)          __GetValueUInt(__idx_value__remote_external_alert_high_limit_rrhiwrha, "value__remote_external_alert_high_limit_rrhiwrha"); } set { __SetValueUInt(__idx_value__remote_external_alert_high_limit_rrhiwrha, "value__remote_external_alert_high_limit_rrhiwrha", (uint)value); } }
+		public byte                        RemoteExternalALERTHighLimitRRHIWRHA  { get { return (byte)          __GetValueUInt(__idx_value__remote_external_alert_high_limit_rrhiwrha, "value__remote_external_alert_high_limit_rrhiwrha"); } set { __SetValueUInt(__idx_value__remote_external_alert_high_limit_rrhiwrha, "value__remote_external_alert_high_limit_rrhiwrha", value); } }
 		
 		// value__remote_external_alert_low_limit_rrlswrln
-		public byte                        RemoteExternalALERTLowLimitRRLSWRLN { get { return (byte)          __GetValueUInt(__idx_value__remote_external_alert_low_limit_rrlswrln, "value__remote_external_alert_low_limit_rrlswrln"); } set { __SetValueUInt(__idx_value__remote_external_alert_low_limit_rrlswrln, "value__remote_external_alert_low_limit_rrlswrln", (uint)value); } }
+		public byte                        RemoteExternalALERTLowLimitRRLSWRLN { get { return (byte)          __GetValueUInt(__idx_value__remote_external_alert_low_limit_rrlswrln, "value__remote_external_alert_low_limit_rrlswrln"); } set { __SetValueUInt(__idx_value__remote_external_alert_low_limit_rrlswrln, "value__remote_external_alert_low_limit_rrlswrln", value); } }
 		
 		// value__remote_external_overt_limit_rwoe
-		public byte                        RemoteExternalOVERTLimitRWOE  { get { return (byte)          __GetValueUInt(__idx_value__remote_external_overt_limit_rwoe, "value__remote_external_overt_limit_rwoe");           } set { __SetValueUInt(__idx_value__remote_external_overt_limit_rwoe, "value__remote_external_overt_limit_rwoe", (uint)value); } }
+		public byte                        RemoteExternalOVERTLimitRWOE  { get { return (byte)          __GetValueUInt(__idx_value__remote_external_overt_limit_rwoe, "value__remote_external_overt_limit_rwoe");           } set { __SetValueUInt(__idx_value__remote_external_overt_limit_rwoe, "value__remote_external_overt_limit_rwoe", value); } }
 		
 		// value__local_internal_overt_limit_rwoi
-		public byte                        LocalInternalOVERTLimitRWOI   { get { return (byte)          __GetValueUInt(__idx_value__local_internal_overt_limit_rwoi, "value__local_internal_overt_limit_rwoi");              } set { __SetValueUInt(__idx_value__local_internal_overt_limit_rwoi, "value__local_internal_overt_limit_rwoi", (uint)value); } }
+		public byte                        LocalInternalOVERTLimitRWOI   { get { return (byte)          __GetValueUInt(__idx_value__local_internal_overt_limit_rwoi, "value__local_internal_overt_limit_rwoi");              } set { __SetValueUInt(__idx_value__local_internal_overt_limit_rwoi, "value__local_internal_overt_limit_rwoi", value); } }
 		
 		// value__overtemperature_hysteresis_hys
-		public byte                        OvertemperatureHysteresisHYS  { get { return (byte)          __GetValueUInt(__idx_value__overtemperature_hysteresis_hys, "value__overtemperature_hysteresis_hys");                 } set { __SetValueUInt(__idx_value__overtemperature_hysteresis_hys, "value__overtemperature_hysteresis_hys", (uint)value); } }
+		public byte                        OvertemperatureHysteresisHYS  { get { return (byte)          __GetValueUInt(__idx_value__overtemperature_hysteresis_hys, "value__overtemperature_hysteresis_hys");                 } set { __SetValueUInt(__idx_value__overtemperature_hysteresis_hys, "value__overtemperature_hysteresis_hys", value); } }
 		
 		// value__manufacture_id
 		public byte                        ManufactureID                 { get { return (byte)          __GetValueUInt(__idx_value__manufacture_id, "value__manufacture_id");                                                 }  }
