@@ -917,7 +917,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 	return (byte) __GetValueUInt(9, "value__cmp_0_lsb");
       }
       set {
-	__SetValueUInt(9, "value__cmp_0_lsb", (uint) value);
+	__SetValueUInt(9, "value__cmp_0_lsb", value);
       }
     }
     
@@ -926,7 +926,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 	return (byte) __GetValueUInt(10, "value__cmp_0_msb");
       }
       set {
-	__SetValueUInt(10, "value__cmp_0_msb", (uint) value);
+	__SetValueUInt(10, "value__cmp_0_msb", value);
       }
     }
     
@@ -938,7 +938,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 	return (byte) __GetValueUInt(11, "value__cmp_1_lsb");
       }
       set {
-	__SetValueUInt(11, "value__cmp_1_lsb", (uint) value);
+	__SetValueUInt(11, "value__cmp_1_lsb", value);
       }
     }
     
@@ -947,7 +947,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 	return (byte) __GetValueUInt(12, "value__cmp_1_msb");
       }
       set {
-	__SetValueUInt(12, "value__cmp_1_msb", (uint) value);
+	__SetValueUInt(12, "value__cmp_1_msb", value);
       }
     }
     
@@ -959,7 +959,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 	return (byte) __GetValueUInt(13, "value__cmp_2_lsb");
       }
       set {
-	__SetValueUInt(13, "value__cmp_2_lsb", (uint) value);
+	__SetValueUInt(13, "value__cmp_2_lsb", value);
       }
     }
     
@@ -968,7 +968,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 	return (byte) __GetValueUInt(14, "value__cmp_2_msb");
       }
       set {
-	__SetValueUInt(14, "value__cmp_2_msb", (uint) value);
+	__SetValueUInt(14, "value__cmp_2_msb", value);
       }
     }
     

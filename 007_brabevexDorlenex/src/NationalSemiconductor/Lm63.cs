@@ -180,7 +180,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       get {return (byte) __GetValueUInt(3, "value__PWM_Value");}
       // The byte widens losslessly to UInt32. Any range limit on the field is left to the message
       // layer.
-      set {__SetValueUInt(3, "value__PWM_Value", (UInt32) value);}
+      set {__SetValueUInt(3, "value__PWM_Value", value);}
     }
        
     public byte LookupTableTemperatureEntry1
@@ -188,103 +188,103 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       // Temperature and PWM entries of the lookup table alternate, from slot 4 to slot 19. Entry n
       // uses slot 2n+2 for the temperature and 2n+3 for the PWM value.
       get {return (byte) __GetValueUInt(4, "value__Lookup_Table_Temperature_Entry_1");}
-      set {__SetValueUInt(4, "value__Lookup_Table_Temperature_Entry_1", (UInt32) value);}
+      set {__SetValueUInt(4, "value__Lookup_Table_Temperature_Entry_1", value);}
     }
        
     public byte LookupTablePWMEntry1
     {
       get {return (byte) __GetValueUInt(5, "value__Lookup_Table_PWM_entry_1");}
-      set {__SetValueUInt(5, "value__Lookup_Table_PWM_entry_1", (UInt32) value);}
+      set {__SetValueUInt(5, "value__Lookup_Table_PWM_entry_1", value);}
     }
        
     public byte LookupTableTemperatureEntry2
     {
       get {return (byte) __GetValueUInt(6, "value__Lookup_Table_Temperature_Entry_2");}
-      set {__SetValueUInt(6, "value__Lookup_Table_Temperature_Entry_2", (UInt32) value);}
+      set {__SetValueUInt(6, "value__Lookup_Table_Temperature_Entry_2", value);}
     }
        
     public byte LookupTablePWMEntry2
     {
       get {return (byte) __GetValueUInt(7, "value__Lookup_Table_PWM_entry_2");}
-      set {__SetValueUInt(7, "value__Lookup_Table_PWM_entry_2", (UInt32) value);}
+      set {__SetValueUInt(7, "value__Lookup_Table_PWM_entry_2", value);}
     }
        
     public byte LookupTableTemperatureEntry3
     {
       get {return (byte) __GetValueUInt(8, "value__Lookup_Table_Temperature_Entry_3");}
-      set {__SetValueUInt(8, "value__Lookup_Table_Temperature_Entry_3", (UInt32) value);}
+      set {__SetValueUInt(8, "value__Lookup_Table_Temperature_Entry_3", value);}
     }
        
     public byte LookupTablePWMEntry3
     {
       get {return (byte) __GetValueUInt(9, "value__Lookup_Table_PWM_entry_3");}
-      set {__SetValueUInt(9, "value__Lookup_Table_PWM_entry_3", (UInt32) value);}
+      set {__SetValueUInt(9, "value__Lookup_Table_PWM_entry_3", value);}
     }
        
     public byte LookupTableTemperatureEntry4
     {
       get {return (byte) __GetValueUInt(10, "value__Lookup_Table_Temperature_Entry_4");}
-      set {__SetValueUInt(10, "value__Lookup_Table_Temperature_Entry_4", (UInt32) value);}
+      set {__SetValueUInt(10, "value__Lookup_Table_Temperature_Entry_4", value);}
     }
        
     public byte LookupTablePWMEntry4
     {
       get {return (byte) __GetValueUInt(11, "value__Lookup_Table_PWM_entry_4");}
-      set {__SetValueUInt(11, "value__Lookup_Table_PWM_entry_4", (UInt32) value);}
+      set {__SetValueUInt(11, "value__Lookup_Table_PWM_entry_4", value);}
     }
        
     public byte LookupTableTemperatureEntry5
     {
       get {return (byte) __GetValueUInt(12, "value__Lookup_Table_Temperature_Entry_5");}
-      set {__SetValueUInt(12, "value__Lookup_Table_Temperature_Entry_5", (UInt32) value);}
+      set {__SetValueUInt(12, "value__Lookup_Table_Temperature_Entry_5", value);}
     }
        
     public byte LookupTablePWMEntry5
     {
       get {return (byte) __GetValueUInt(13, "value__Lookup_Table_PWM_entry_5");}
-      set {__SetValueUInt(13, "value__Lookup_Table_PWM_entry_5", (UInt32) value);}
+      set {__SetValueUInt(13, "value__Lookup_Table_PWM_entry_5", value);}
     }
        
     public byte LookupTableTemperatureEntry6
     {
       get {return (byte) __GetValueUInt(14, "value__Lookup_Table_Temperature_Entry_6");}
-      set {__SetValueUInt(14, "value__Lookup_Table_Temperature_Entry_6", (UInt32) value);}
+      set {__SetValueUInt(14, "value__Lookup_Table_Temperature_Entry_6", value);}
     }
        
     public byte LookupTablePWMEntry6
     {
       get {return (byte) __GetValueUInt(15, "value__Lookup_Table_PWM_entry_6");}
-      set {__SetValueUInt(15, "value__Lookup_Table_PWM_entry_6", (UInt32) value);}
+      set {__SetValueUInt(15, "value__Lookup_Table_PWM_entry_6", value);}
     }
        
     public byte LookupTableTemperatureEntry7
     {
       get {return (byte) __GetValueUInt(16, "value__Lookup_Table_Temperature_Entry_7");}
-      set {__SetValueUInt(16, "value__Lookup_Table_Temperature_Entry_7", (UInt32) value);}
+      set {__SetValueUInt(16, "value__Lookup_Table_Temperature_Entry_7", value);}
     }
        
     public byte LookupTablePWMEntry7
     {
       get {return (byte) __GetValueUInt(17, "value__Lookup_Table_PWM_entry_7");}
-      set {__SetValueUInt(17, "value__Lookup_Table_PWM_entry_7", (UInt32) value);}
+      set {__SetValueUInt(17, "value__Lookup_Table_PWM_entry_7", value);}
     }
        
     public byte LookupTableTemperatureEntry8
     {
       get {return (byte) __GetValueUInt(18, "value__Lookup_Table_Temperature_Entry_8");}
-      set {__SetValueUInt(18, "value__Lookup_Table_Temperature_Entry_8", (UInt32) value);}
+      set {__SetValueUInt(18, "value__Lookup_Table_Temperature_Entry_8", value);}
     }
        
     public byte LookupTablePWMEntry8
     {
       get {return (byte) __GetValueUInt(19, "value__Lookup_Table_PWM_entry_8");}
-      set {__SetValueUInt(19, "value__Lookup_Table_PWM_entry_8", (UInt32) value);}
+      set {__SetValueUInt(19, "value__Lookup_Table_PWM_entry_8", value);}
     }
        
     public byte LookupTableHysteresis
     {
       get {return (byte) __GetValueUInt(20, "value__Lookup_Table_Hysteresis");}
-      set {__SetValueUInt(20, "value__Lookup_Table_Hysteresis", (UInt32) value);}
+      set {__SetValueUInt(20, "value__Lookup_Table_Hysteresis", value);}
     }
        
     /// <summary>
@@ -461,7 +461,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       // The signed field is narrowed to sbyte. The value is returned as read, with no scaling,
       // unlike the remote values below.
       get {return (sbyte) __GetValueInt(26, "value__Local_High_Setpoint");}
-      set {__SetValueInt(26, "value__Local_High_Setpoint", (Int32) value);}
+      set {__SetValueInt(26, "value__Local_High_Setpoint", value);}
     }
        
     /// <summary>
@@ -471,7 +471,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     public sbyte LocalHighSetpointMirrow
     {
       // Write-only. There is no getter, so the value can only be checked through another register.
-      set {__SetValueInt(27, "value__Local_High_Setpoint__Mirrow_", (Int32) value);}
+      set {__SetValueInt(27, "value__Local_High_Setpoint__Mirrow_", value);}
     }
        
     /// <summary>
@@ -485,7 +485,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       // The raw value is in units of one eighth of a degree. For example, a raw 200 gives 25.0,
       // and a raw -12 gives -1.5.
-      get {return (Int32) __GetValueInt(28, "value__Remote_Diode_Temperature_Reading") / 8.0;}
+      get {return __GetValueInt(28, "value__Remote_Diode_Temperature_Reading") / 8.0;}
     }
        
     /// <summary>
@@ -499,7 +499,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     public double RemoteTemperatureOFFSET
     {
       // Same eighth-degree scaling as the reading. A raw 4 reads back as 0.5.
-      get {return (Int32) __GetValueInt(29, "value__Remote_Temperature_OFFSET") / 8.0;}
+      get {return __GetValueInt(29, "value__Remote_Temperature_OFFSET") / 8.0;}
       // The value is multiplied by 8 and cast, which truncates toward zero. For example, 1.3
       // becomes 10 (1.25 on read-back), and -0.1 becomes 0. Values outside Int32 after scaling do
       // not round-trip.
@@ -513,7 +513,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     public double RemoteHIGHSetpoint
     {
       // Read-only view of slot 30, scaled by one eighth. Writes go through RemoteHIGHSetpoint__1.
-      get {return (Int32) __GetValueInt(30, "value__Remote_HIGH_Setpoint") / 8.0;}
+      get {return __GetValueInt(30, "value__Remote_HIGH_Setpoint") / 8.0;}
     }
        
     public double RemoteHIGHSetpoint__1
@@ -530,7 +530,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     public double RemoteLOWSetpoint
     {
       // Read-only view of slot 31, scaled by one eighth. Writes go through RemoteLOWSetpoint__1.
-      get {return (Int32) __GetValueInt(31, "value__Remote_LOW_Setpoint") / 8.0;}
+      get {return __GetValueInt(31, "value__Remote_LOW_Setpoint") / 8.0;}
     }
        
     public double RemoteLOWSetpoint__1
@@ -547,7 +547,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       // Whole degrees, with no eighth scaling. The value is narrowed to sbyte on read.
       get {return (sbyte) __GetValueInt(32, "value__Remote_Diode_T_CRIT_Limit");}
-      set {__SetValueInt(32, "value__Remote_Diode_T_CRIT_Limit", (Int32) value);}
+      set {__SetValueInt(32, "value__Remote_Diode_T_CRIT_Limit", value);}
     }
        
     /// <summary>
@@ -557,7 +557,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     public sbyte RemoteDiodeTCRITHysteresis
     {
       get {return (sbyte) __GetValueInt(33, "value__Remote_Diode_T_CRIT_Hysteresis");}
-      set {__SetValueInt(33, "value__Remote_Diode_T_CRIT_Hysteresis", (Int32) value);}
+      set {__SetValueInt(33, "value__Remote_Diode_T_CRIT_Hysteresis", value);}
     }
        
     /// <summary>
@@ -727,7 +727,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       // Write-only. Each assignment is a write to the device, or one pending flush in buffered
       // mode. The value written is whatever the caller passes.
-      set {__SetValueUInt(39, "value__One_Shot_Register", (UInt32) value);}
+      set {__SetValueUInt(39, "value__One_Shot_Register", value);}
     }
        
     public byte IDRegisters
@@ -771,31 +771,31 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       get {return (byte) __GetValueUInt(43, "value__GPO_1");}
       // Slot 43 holds all five outputs. Setting one output sends all five from the transmit
       // buffer, so outputs never set through this object go out at their defaults from __Init.
-      set {__SetValueUInt(43, "value__GPO_1", (UInt32) value);}
+      set {__SetValueUInt(43, "value__GPO_1", value);}
     }
     
     public byte GPO2
     {
       get {return (byte) __GetValueUInt(43, "value__GPO_2");}
-      set {__SetValueUInt(43, "value__GPO_2", (UInt32) value);}
+      set {__SetValueUInt(43, "value__GPO_2", value);}
     }
     
     public byte GPO3
     {
       get {return (byte) __GetValueUInt(43, "value__GPO_3");}
-      set {__SetValueUInt(43, "value__GPO_3", (UInt32) value);}
+      set {__SetValueUInt(43, "value__GPO_3", value);}
     }
     
     public byte GPO4
     {
       get {return (byte) __GetValueUInt(43, "value__GPO_4");}
-      set {__SetValueUInt(43, "value__GPO_4", (UInt32) value);}
+      set {__SetValueUInt(43, "value__GPO_4", value);}
     }
     
     public byte GPO5
     {
       get {return (byte) __GetValueUInt(43, "value__GPO_5");}
-      set {__SetValueUInt(43, "value__GPO_5", (UInt32) value);}
+      set {__SetValueUInt(43, "value__GPO_5", value);}
     }
     
     /// <summary>

@@ -207,109 +207,109 @@ namespace brabevex.Dorlenex.NationalSemiconductor
         public Byte PWMValue
         {
             get { return (Byte)__GetValueUInt(3, "value__PWM_Value"); }
-            set { __SetValueUInt(3, "value__PWM_Value", (UInt32)value); }
+            set { __SetValueUInt(3, "value__PWM_Value", value); }
         }
 
         public Byte LookupTableTemperatureEntry1
         {
             get { return (Byte)__GetValueUInt(4, "value__Lookup_Table_Temperature_Entry_1"); }
-            set { __SetValueUInt(4, "value__Lookup_Table_Temperature_Entry_1", (UInt32)value); }
+            set { __SetValueUInt(4, "value__Lookup_Table_Temperature_Entry_1", value); }
         }
 
         public Byte LookupTablePWMEntry1
         {
             get { return (Byte)__GetValueUInt(5, "value__Lookup_Table_PWM_entry_1"); }
-            set { __SetValueUInt(5, "value__Lookup_Table_PWM_entry_1", (UInt32)value); }
+            set { __SetValueUInt(5, "value__Lookup_Table_PWM_entry_1", value); }
         }
 
         public Byte LookupTableTemperatureEntry2
         {
             get { return (Byte)__GetValueUInt(6, "value__Lookup_Table_Temperature_Entry_2"); }
-            set { __SetValueUInt(6, "value__Lookup_Table_Temperature_Entry_2", (UInt32)value); }
+            set { __SetValueUInt(6, "value__Lookup_Table_Temperature_Entry_2", value); }
         }
 
         public Byte LookupTablePWMEntry2
         {
             get { return (Byte)__GetValueUInt(7, "value__Lookup_Table_PWM_entry_2"); }
-            set { __SetValueUInt(7, "value__Lookup_Table_PWM_entry_2", (UInt32)value); }
+            set { __SetValueUInt(7, "value__Lookup_Table_PWM_entry_2", value); }
         }
 
         public Byte LookupTableTemperatureEntry3
         {
             get { return (Byte)__GetValueUInt(8, "value__Lookup_Table_Temperature_Entry_3"); }
-            set { __SetValueUInt(8, "value__Lookup_Table_Temperature_Entry_3", (UInt32)value); }
+            set { __SetValueUInt(8, "value__Lookup_Table_Temperature_Entry_3", value); }
         }
 
         public Byte LookupTablePWMEntry3
         {
             get { return (Byte)__GetValueUInt(9, "value__Lookup_Table_PWM_entry_3"); }
-            set { __SetValueUInt(9, "value__Lookup_Table_PWM_entry_3", (UInt32)value); }
+            set { __SetValueUInt(9, "value__Lookup_Table_PWM_entry_3", value); }
         }
 
         public Byte LookupTableTemperatureEntry4
         {
             get { return (Byte)__GetValueUInt(10, "value__Lookup_Table_Temperature_Entry_4"); }
-            set { __SetValueUInt(10, "value__Lookup_Table_Temperature_Entry_4", (UInt32)value); }
+            set { __SetValueUInt(10, "value__Lookup_Table_Temperature_Entry_4", value); }
         }
 
         public Byte LookupTablePWMEntry4
         {
             get { return (Byte)__GetValueUInt(11, "value__Lookup_Table_PWM_entry_4"); }
-            set { __SetValueUInt(11, "value__Lookup_Table_PWM_entry_4", (UInt32)value); }
+            set { __SetValueUInt(11, "value__Lookup_Table_PWM_entry_4", value); }
         }
 
         public Byte LookupTableTemperatureEntry5
         {
             get { return (Byte)__GetValueUInt(12, "value__Lookup_Table_Temperature_Entry_5"); }
-            set { __SetValueUInt(12, "value__Lookup_Table_Temperature_Entry_5", (UInt32)value); }
+            set { __SetValueUInt(12, "value__Lookup_Table_Temperature_Entry_5", value); }
         }
 
         public Byte LookupTablePWMEntry5
         {
             get { return (Byte)__GetValueUInt(13, "value__Lookup_Table_PWM_entry_5"); }
-            set { __SetValueUInt(13, "value__Lookup_Table_PWM_entry_5", (UInt32)value); }
+            set { __SetValueUInt(13, "value__Lookup_Table_PWM_entry_5", value); }
         }
 
         public Byte LookupTableTemperatureEntry6
         {
             get { return (Byte)__GetValueUInt(14, "value__Lookup_Table_Temperature_Entry_6"); }
-            set { __SetValueUInt(14, "value__Lookup_Table_Temperature_Entry_6", (UInt32)value); }
+            set { __SetValueUInt(14, "value__Lookup_Table_Temperature_Entry_6", value); }
         }
 
         public Byte LookupTablePWMEntry6
         {
             get { return (Byte)__GetValueUInt(15, "value__Lookup_Table_PWM_entry_6"); }
-            set { __SetValueUInt(15, "value__Lookup_Table_PWM_entry_6", (UInt32)value); }
+            set { __SetValueUInt(15, "value__Lookup_Table_PWM_entry_6", value); }
         }
 
         public Byte LookupTableTemperatureEntry7
         {
             get { return (Byte)__GetValueUInt(16, "value__Lookup_Table_Temperature_Entry_7"); }
-            set { __SetValueUInt(16, "value__Lookup_Table_Temperature_Entry_7", (UInt32)value); }
+            set { __SetValueUInt(16, "value__Lookup_Table_Temperature_Entry_7", value); }
         }
 
         public Byte LookupTablePWMEntry7
         {
             get { return (Byte)__GetValueUInt(17, "value__Lookup_Table_PWM_entry_7"); }
-            set { __SetValueUInt(17, "value__Lookup_Table_PWM_entry_7", (UInt32)value); }
+            set { __SetValueUInt(17, "value__Lookup_Table_PWM_entry_7", value); }
         }
 
         public Byte LookupTableTemperatureEntry8
         {
             get { return (Byte)__GetValueUInt(18, "value__Lookup_Table_Temperature_Entry_8"); }
-            set { __SetValueUInt(18, "value__Lookup_Table_Temperature_Entry_8", (UInt32)value); }
+            set { __SetValueUInt(18, "value__Lookup_Table_Temperature_Entry_8", value); }
         }
 
         public Byte LookupTablePWMEntry8
         {
             get { return (Byte)__GetValueUInt(19, "value__Lookup_Table_PWM_entry_8"); }
-            set { __SetValueUInt(19, "value__Lookup_Table_PWM_entry_8", (UInt32)value); }
+            set { __SetValueUInt(19, "value__Lookup_Table_PWM_entry_8", value); }
         }
 
         public Byte LookupTableHysteresis
         {
             get { return (Byte)__GetValueUInt(20, "value__Lookup_Table_Hysteresis"); }
-            set { __SetValueUInt(20, "value__Lookup_Table_Hysteresis", (UInt32)value); }
+            set { __SetValueUInt(20, "value__Lookup_Table_Hysteresis", value); }
         }
 
         public enum TYPIDCONFIGURATIONREGISTER0 : byte
@@ -418,7 +418,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
         public SByte LocalHighSetpoint
         {
             get { return (SByte)__GetValueInt(26, "value__Local_High_Setpoint"); }
-            set { __SetValueInt(26, "value__Local_High_Setpoint", (Int32)value); }
+            set { __SetValueInt(26, "value__Local_High_Setpoint", value); }
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
         /// </summary>
         public SByte LocalHighSetpointMirrow
         {
-            set { __SetValueInt(27, "value__Local_High_Setpoint__Mirrow_", (Int32)value); }
+            set { __SetValueInt(27, "value__Local_High_Setpoint__Mirrow_", value); }
         }
 
         /// <summary>
@@ -478,13 +478,13 @@ namespace brabevex.Dorlenex.NationalSemiconductor
         public SByte RemoteDiodeTCRITLimit
         {
             get { return (SByte)__GetValueInt(32, "value__Remote_Diode_T_CRIT_Limit"); }
-            set { __SetValueInt(32, "value__Remote_Diode_T_CRIT_Limit", (Int32)value); }
+            set { __SetValueInt(32, "value__Remote_Diode_T_CRIT_Limit", value); }
         }
 
         public SByte RemoteDiodeTCRITHysteresis
         {
             get { return (SByte)__GetValueInt(33, "value__Remote_Diode_T_CRIT_Hysteresis"); }
-            set { __SetValueInt(33, "value__Remote_Diode_T_CRIT_Hysteresis", (Int32)value); }
+            set { __SetValueInt(33, "value__Remote_Diode_T_CRIT_Hysteresis", value); }
         }
 
         public enum TYPIDREMOTEDIODETEMPPERATUREFILTER0 : byte
@@ -693,7 +693,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
         /// </summary>
         public Byte OneShotRegister
         {
-            set { __SetValueUInt(39, "value__One_Shot_Register", (UInt32)value); }
+            set { __SetValueUInt(39, "value__One_Shot_Register", value); }
         }
 
         public Byte IDRegisters
@@ -740,31 +740,31 @@ namespace brabevex.Dorlenex.NationalSemiconductor
         public Byte GPO1
         {
             get { return (Byte)__GetValueUInt(43, "value__GPO_1"); }
-            set { __SetValueUInt(43, "value__GPO_1", (UInt32)value); }
+            set { __SetValueUInt(43, "value__GPO_1", value); }
         }
 
         public Byte GPO2
         {
             get { return (Byte)__GetValueUInt(43, "value__GPO_2"); }
-            set { __SetValueUInt(43, "value__GPO_2", (UInt32)value); }
+            set { __SetValueUInt(43, "value__GPO_2", value); }
         }
 
         public Byte GPO3
         {
             get { return (Byte)__GetValueUInt(43, "value__GPO_3"); }
-            set { __SetValueUInt(43, "value__GPO_3", (UInt32)value); }
+            set { __SetValueUInt(43, "value__GPO_3", value); }
         }
 
         public Byte GPO4
         {
             get { return (Byte)__GetValueUInt(43, "value__GPO_4"); }
-            set { __SetValueUInt(43, "value__GPO_4", (UInt32)value); }
+            set { __SetValueUInt(43, "value__GPO_4", value); }
         }
 
         public Byte GPO5
         {
             get { return (Byte)__GetValueUInt(43, "value__GPO_5"); }
-            set { __SetValueUInt(43, "value__GPO_5", (UInt32)value); }
+            set { __SetValueUInt(43, "value__GPO_5", value); }
         }
 
         // Initialization and data transfers

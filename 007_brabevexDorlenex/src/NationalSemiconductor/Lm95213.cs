@@ -118,7 +118,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(7, "value__configuration_standby", (uint)(byte)value);
+				this.__SetValueUInt(7, "value__configuration_standby", (byte)value);
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(8, "value__conversion_rate", (uint)(byte)value);
+				this.__SetValueUInt(8, "value__conversion_rate", (byte)value);
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(9, "value__channel_conversion_enable_remote_2", (uint)(byte)value);
+				this.__SetValueUInt(9, "value__channel_conversion_enable_remote_2", (byte)value);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(9, "value__channel_conversion_enable_remote_1", (uint)(byte)value);
+				this.__SetValueUInt(9, "value__channel_conversion_enable_remote_1", (byte)value);
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(9, "value__channel_conversion_enable_local", (uint)(byte)value);
+				this.__SetValueUInt(9, "value__channel_conversion_enable_local", (byte)value);
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(10, "value__filter_setting_remote_2", (uint)(byte)value);
+				this.__SetValueUInt(10, "value__filter_setting_remote_2", (byte)value);
 			}
 		}
 
@@ -194,7 +194,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(10, "value__filter_setting_remote_1", (uint)(byte)value);
+				this.__SetValueUInt(10, "value__filter_setting_remote_1", (byte)value);
 			}
 		}
 
@@ -369,7 +369,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(17, "value__tcrit1_mask_remote_2", (uint)(byte)value);
+				this.__SetValueUInt(17, "value__tcrit1_mask_remote_2", (byte)value);
 			}
 		}
 
@@ -381,7 +381,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(17, "value__tcrit1_mask_remote_1", (uint)(byte)value);
+				this.__SetValueUInt(17, "value__tcrit1_mask_remote_1", (byte)value);
 			}
 		}
 
@@ -393,7 +393,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(17, "value__tcrit1_mask_local", (uint)(byte)value);
+				this.__SetValueUInt(17, "value__tcrit1_mask_local", (byte)value);
 			}
 		}
 
@@ -405,7 +405,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(18, "value__tcrit2_mask_remote_2", (uint)(byte)value);
+				this.__SetValueUInt(18, "value__tcrit2_mask_remote_2", (byte)value);
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(18, "value__tcrit2_mask_remote_1", (uint)(byte)value);
+				this.__SetValueUInt(18, "value__tcrit2_mask_remote_1", (byte)value);
 			}
 		}
 
@@ -429,7 +429,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(18, "value__tcrit2_mask_local", (uint)(byte)value);
+				this.__SetValueUInt(18, "value__tcrit2_mask_local", (byte)value);
 			}
 		}
 
@@ -441,7 +441,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(19, "value__tcrit3_mask_remote_2", (uint)(byte)value);
+				this.__SetValueUInt(19, "value__tcrit3_mask_remote_2", (byte)value);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(19, "value__tcrit3_mask_remote_1", (uint)(byte)value);
+				this.__SetValueUInt(19, "value__tcrit3_mask_remote_1", (byte)value);
 			}
 		}
 
@@ -465,7 +465,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(19, "value__tcrit3_mask_local", (uint)(byte)value);
+				this.__SetValueUInt(19, "value__tcrit3_mask_local", (byte)value);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(20, "value__local_tcrit_limit", (uint)value);
+				this.__SetValueUInt(20, "value__local_tcrit_limit", value);
 			}
 		}
 
@@ -492,7 +492,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(21, "value__remote_1_tcrit1_limit", (uint)value);
+				this.__SetValueUInt(21, "value__remote_1_tcrit1_limit", value);
 			}
 		}
 
@@ -504,7 +504,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(22, "value__remote_2_tcrit1_limit", (uint)value);
+				this.__SetValueUInt(22, "value__remote_2_tcrit1_limit", value);
 			}
 		}
 
@@ -516,7 +516,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(23, "value__remote_1_tcrit2_and_tcrit3_limit", (uint)value);
+				this.__SetValueUInt(23, "value__remote_1_tcrit2_and_tcrit3_limit", value);
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(24, "value__remote_2_tcrit2_and_tcrit3_limit", (uint)value);
+				this.__SetValueUInt(24, "value__remote_2_tcrit2_and_tcrit3_limit", value);
 			}
 		}
 
@@ -540,7 +540,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			}
 			set
 			{
-				this.__SetValueUInt(25, "value__common_tcrit_hysteresis", (uint)value);
+				this.__SetValueUInt(25, "value__common_tcrit_hysteresis", value);
 			}
 		}
 
@@ -636,7 +636,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			// once as a single transfer on flush.
 			if (true == this.m_tx_auto_flush)
 			{
-				this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+				this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
 			}
 			else
 			{
@@ -685,7 +685,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
 			{
 				if (true == this.m_tx_flush_needed[idx])
 				{
-					this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+					this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
 					this.m_tx_flush_needed[idx] = false;
 				}
 			}

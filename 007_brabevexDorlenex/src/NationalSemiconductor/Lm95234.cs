@@ -739,7 +739,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(28, "value__local_tcrit_limit", (byte)value); 
+        __SetValueUInt(28, "value__local_tcrit_limit", value); 
       }
     }
 
@@ -750,7 +750,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(29, "value__remote_1_tcrit1_limit", (byte)value); 
+        __SetValueUInt(29, "value__remote_1_tcrit1_limit", value); 
       }
     }
 
@@ -761,7 +761,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(30, "value__remote_2_tcrit1_limit", (byte)value); 
+        __SetValueUInt(30, "value__remote_2_tcrit1_limit", value); 
       }
     }
 
@@ -772,7 +772,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(31, "value__remote_3_tcrit_limit", (byte)value); 
+        __SetValueUInt(31, "value__remote_3_tcrit_limit", value); 
       }
     }
 
@@ -783,7 +783,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(32, "value__remote_4_tcrit_limit", (byte)value); 
+        __SetValueUInt(32, "value__remote_4_tcrit_limit", value); 
       }
     }
 
@@ -794,7 +794,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(33, "value__remote_1_tcrit2_and_tcrit3_limit", (byte)value); 
+        __SetValueUInt(33, "value__remote_1_tcrit2_and_tcrit3_limit", value); 
       }
     }
 
@@ -805,7 +805,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(34, "value__remote_2_tcrit2_and_tcrit3_limit", (byte)value); 
+        __SetValueUInt(34, "value__remote_2_tcrit2_and_tcrit3_limit", value); 
       }
     }
 
@@ -816,7 +816,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor  {
       }
 
       set {
-        __SetValueUInt(35, "value__common_tcrit_hysteresis", (byte)value); 
+        __SetValueUInt(35, "value__common_tcrit_hysteresis", value); 
       }
     }
 

@@ -462,8 +462,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       
       set
       {
-        // The cast to byte here is a no-op, because value is already a byte.
-        __SetValueUInt(12, "value__remote_os_limit_0x07", (byte)value);
+        __SetValueUInt(12, "value__remote_os_limit_0x07", value);
       }
     }
     
@@ -476,7 +475,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       
       set
       {
-        __SetValueUInt(13, "value__remote_os_limit_0x0d", (byte)value);
+        __SetValueUInt(13, "value__remote_os_limit_0x0d", value);
       }
     }
     
@@ -489,7 +488,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       
       set
       {
-        __SetValueUInt(14, "value__local_shared_os__t_crit_limit", (byte)value);
+        __SetValueUInt(14, "value__local_shared_os__t_crit_limit", value);
       }
     }
     
@@ -502,7 +501,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       
       set
       {
-        __SetValueUInt(15, "value__remote_t_crit_limit", (byte)value);
+        __SetValueUInt(15, "value__remote_t_crit_limit", value);
       }
     }
     
@@ -515,7 +514,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
       
       set
       {
-        __SetValueUInt(16, "value__common_hysteresis", (byte)value);
+        __SetValueUInt(16, "value__common_hysteresis", value);
       }
     }
     

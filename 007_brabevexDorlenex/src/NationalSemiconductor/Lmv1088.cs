@@ -510,7 +510,7 @@ namespace brabevex.Dorlenex.NationalSemiconductor
     {
       set
       {
-        __SetValueUInt((int)Tid.Eepromq, "value__eeprom_q", (byte)value);
+        __SetValueUInt((int)Tid.Eepromq, "value__eeprom_q", value);
       }
     }
     public TypeQStoreBar StoreBar
