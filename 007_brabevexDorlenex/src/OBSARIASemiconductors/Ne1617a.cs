@@ -164,9 +164,9 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                // The cast to SByte and the widening back to Int32 keep the sign, so -10 is passed
-                // as -10 and not as 246.
-                __SetValueInt(4, "value__internal_temperature_low_limit", (SByte)value);
+                // The SByte widens to Int32 with its sign, so -10 is passed as -10 and not as
+                // 246.
+                __SetValueInt(4, "value__internal_temperature_low_limit", value);
             }
         }
         public SByte InternalTemperatureHighLimit
@@ -177,7 +177,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueInt(5, "value__internal_temperature_high_limit", (SByte)value);
+                __SetValueInt(5, "value__internal_temperature_high_limit", value);
             }
         }
         public SByte ExternalTemperatureLowLimit
@@ -188,7 +188,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueInt(6, "value__external_temperature_low_limit", (SByte)value);
+                __SetValueInt(6, "value__external_temperature_low_limit", value);
             }
         }
         public SByte ExternalTemperatureHighLimit
@@ -199,7 +199,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueInt(7, "value__external_temperature_high_limit", (SByte)value);
+                __SetValueInt(7, "value__external_temperature_high_limit", value);
             }
         }
 

@@ -501,195 +501,195 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         public byte OutputPortIO00
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_0"); }
-            // The (byte) cast truncates before storing. Example: a value is already a byte here,
-            // so it passes unchanged; only enum setters rely on the cast to narrow.
-            set { __SetValueUInt(4, "value__output_port_io0_0", (byte) value); }
+            // The value is already a byte here, so it passes unchanged; only enum setters rely
+            // on a cast to narrow.
+            set { __SetValueUInt(4, "value__output_port_io0_0", value); }
         }
         
         public byte OutputPortIO01
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_1"); }
-            set { __SetValueUInt(4, "value__output_port_io0_1", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_1", value); }
         }
         
         public byte OutputPortIO02
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_2"); }
-            set { __SetValueUInt(4, "value__output_port_io0_2", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_2", value); }
         }
         
         public byte OutputPortIO03
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_3"); }
-            set { __SetValueUInt(4, "value__output_port_io0_3", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_3", value); }
         }
         
         public byte OutputPortIO04
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_4"); }
-            set { __SetValueUInt(4, "value__output_port_io0_4", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_4", value); }
         }
         
         public byte OutputPortIO05
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_5"); }
-            set { __SetValueUInt(4, "value__output_port_io0_5", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_5", value); }
         }
         
         public byte OutputPortIO06
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_6"); }
-            set { __SetValueUInt(4, "value__output_port_io0_6", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_6", value); }
         }
         
         public byte OutputPortIO07
         {
             get { return (byte) __GetValueUInt(4, "value__output_port_io0_7"); }
-            set { __SetValueUInt(4, "value__output_port_io0_7", (byte) value); }
+            set { __SetValueUInt(4, "value__output_port_io0_7", value); }
         }
         
         public byte OutputPortIO10
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_0"); }
-            set { __SetValueUInt(5, "value__output_port_io1_0", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_0", value); }
         }
         
         public byte OutputPortIO11
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_1"); }
-            set { __SetValueUInt(5, "value__output_port_io1_1", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_1", value); }
         }
         
         public byte OutputPortIO12
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_2"); }
-            set { __SetValueUInt(5, "value__output_port_io1_2", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_2", value); }
         }
         
         public byte OutputPortIO13
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_3"); }
-            set { __SetValueUInt(5, "value__output_port_io1_3", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_3", value); }
         }
         
         public byte OutputPortIO14
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_4"); }
-            set { __SetValueUInt(5, "value__output_port_io1_4", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_4", value); }
         }
         
         public byte OutputPortIO15
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_5"); }
-            set { __SetValueUInt(5, "value__output_port_io1_5", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_5", value); }
         }
         
         public byte OutputPortIO16
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_6"); }
-            set { __SetValueUInt(5, "value__output_port_io1_6", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_6", value); }
         }
         
         public byte OutputPortIO17
         {
             get { return (byte) __GetValueUInt(5, "value__output_port_io1_7"); }
-            set { __SetValueUInt(5, "value__output_port_io1_7", (byte) value); }
+            set { __SetValueUInt(5, "value__output_port_io1_7", value); }
         }
         
         public byte OutputPortIO20
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_0"); }
-            set { __SetValueUInt(6, "value__output_port_io2_0", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_0", value); }
         }
         
         public byte OutputPortIO21
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_1"); }
-            set { __SetValueUInt(6, "value__output_port_io2_1", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_1", value); }
         }
         
         public byte OutputPortIO22
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_2"); }
-            set { __SetValueUInt(6, "value__output_port_io2_2", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_2", value); }
         }
         
         public byte OutputPortIO23
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_3"); }
-            set { __SetValueUInt(6, "value__output_port_io2_3", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_3", value); }
         }
         
         public byte OutputPortIO24
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_4"); }
-            set { __SetValueUInt(6, "value__output_port_io2_4", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_4", value); }
         }
         
         public byte OutputPortIO25
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_5"); }
-            set { __SetValueUInt(6, "value__output_port_io2_5", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_5", value); }
         }
         
         public byte OutputPortIO26
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_6"); }
-            set { __SetValueUInt(6, "value__output_port_io2_6", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_6", value); }
         }
         
         public byte OutputPortIO27
         {
             get { return (byte) __GetValueUInt(6, "value__output_port_io2_7"); }
-            set { __SetValueUInt(6, "value__output_port_io2_7", (byte) value); }
+            set { __SetValueUInt(6, "value__output_port_io2_7", value); }
         }
         
         public byte OutputPortIO30
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_0"); }
-            set { __SetValueUInt(7, "value__output_port_io3_0", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_0", value); }
         }
         
         public byte OutputPortIO31
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_1"); }
-            set { __SetValueUInt(7, "value__output_port_io3_1", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_1", value); }
         }
         
         public byte OutputPortIO32
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_2"); }
-            set { __SetValueUInt(7, "value__output_port_io3_2", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_2", value); }
         }
         
         public byte OutputPortIO33
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_3"); }
-            set { __SetValueUInt(7, "value__output_port_io3_3", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_3", value); }
         }
         
         public byte OutputPortIO34
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_4"); }
-            set { __SetValueUInt(7, "value__output_port_io3_4", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_4", value); }
         }
         
         public byte OutputPortIO35
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_5"); }
-            set { __SetValueUInt(7, "value__output_port_io3_5", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_5", value); }
         }
         
         public byte OutputPortIO36
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_6"); }
-            set { __SetValueUInt(7, "value__output_port_io3_6", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_6", value); }
         }
         
         public byte OutputPortIO37
         {
             get { return (byte) __GetValueUInt(7, "value__output_port_io3_7"); }
-            set { __SetValueUInt(7, "value__output_port_io3_7", (byte) value); }
+            set { __SetValueUInt(7, "value__output_port_io3_7", value); }
         }
         
         public TypePi PolarityInversionIO00
@@ -1324,37 +1324,37 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         {
             // The bank and BSEL fields share group 21, so any of these setters resends all six.
             get { return (byte) __GetValueUInt(21, "value__control_all_banks_bank_0"); }
-            set { __SetValueUInt(21, "value__control_all_banks_bank_0", (byte) value); }
+            set { __SetValueUInt(21, "value__control_all_banks_bank_0", value); }
         }
         
         public byte ControlAllBanksBank1
         {
             get { return (byte) __GetValueUInt(21, "value__control_all_banks_bank_1"); }
-            set { __SetValueUInt(21, "value__control_all_banks_bank_1", (byte) value); }
+            set { __SetValueUInt(21, "value__control_all_banks_bank_1", value); }
         }
         
         public byte ControlAllBanksBank2
         {
             get { return (byte) __GetValueUInt(21, "value__control_all_banks_bank_2"); }
-            set { __SetValueUInt(21, "value__control_all_banks_bank_2", (byte) value); }
+            set { __SetValueUInt(21, "value__control_all_banks_bank_2", value); }
         }
         
         public byte ControlAllBanksBank3
         {
             get { return (byte) __GetValueUInt(21, "value__control_all_banks_bank_3"); }
-            set { __SetValueUInt(21, "value__control_all_banks_bank_3", (byte) value); }
+            set { __SetValueUInt(21, "value__control_all_banks_bank_3", value); }
         }
         
         public byte ControlAllBanksBank4
         {
             get { return (byte) __GetValueUInt(21, "value__control_all_banks_bank_4"); }
-            set { __SetValueUInt(21, "value__control_all_banks_bank_4", (byte) value); }
+            set { __SetValueUInt(21, "value__control_all_banks_bank_4", value); }
         }
         
         public byte ControlAllBanksBSEL
         {
             get { return (byte) __GetValueUInt(21, "value__control_all_banks_bsel"); }
-            set { __SetValueUInt(21, "value__control_all_banks_bsel", (byte) value); }
+            set { __SetValueUInt(21, "value__control_all_banks_bsel", value); }
         }
         
         public TypeModeOepol ModeOEPOL
@@ -1553,193 +1553,193 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_0_ai"); }
             // Writes here mark only group 27. A pending write to OutputPortIO00 (group 4) is
             // flushed on its own.
-            set { __SetValueUInt(27, "value__output_port_io0_0_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_0_ai", value); }
         }
         
         public byte OutputPortIO01AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_1_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_1_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_1_ai", value); }
         }
         
         public byte OutputPortIO02AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_2_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_2_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_2_ai", value); }
         }
         
         public byte OutputPortIO03AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_3_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_3_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_3_ai", value); }
         }
         
         public byte OutputPortIO04AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_4_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_4_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_4_ai", value); }
         }
         
         public byte OutputPortIO05AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_5_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_5_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_5_ai", value); }
         }
         
         public byte OutputPortIO06AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_6_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_6_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_6_ai", value); }
         }
         
         public byte OutputPortIO07AI
         {
             get { return (byte) __GetValueUInt(27, "value__output_port_io0_7_ai"); }
-            set { __SetValueUInt(27, "value__output_port_io0_7_ai", (byte) value); }
+            set { __SetValueUInt(27, "value__output_port_io0_7_ai", value); }
         }
         
         public byte OutputPortIO10AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_0_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_0_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_0_ai", value); }
         }
         
         public byte OutputPortIO11AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_1_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_1_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_1_ai", value); }
         }
         
         public byte OutputPortIO12AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_2_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_2_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_2_ai", value); }
         }
         
         public byte OutputPortIO13AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_3_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_3_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_3_ai", value); }
         }
         
         public byte OutputPortIO14AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_4_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_4_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_4_ai", value); }
         }
         
         public byte OutputPortIO15AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_5_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_5_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_5_ai", value); }
         }
         
         public byte OutputPortIO16AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_6_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_6_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_6_ai", value); }
         }
         
         public byte OutputPortIO17AI
         {
             get { return (byte) __GetValueUInt(28, "value__output_port_io1_7_ai"); }
-            set { __SetValueUInt(28, "value__output_port_io1_7_ai", (byte) value); }
+            set { __SetValueUInt(28, "value__output_port_io1_7_ai", value); }
         }
         
         public byte OutputPortIO20AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_0_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_0_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_0_ai", value); }
         }
         
         public byte OutputPortIO21AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_1_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_1_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_1_ai", value); }
         }
         
         public byte OutputPortIO22AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_2_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_2_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_2_ai", value); }
         }
         
         public byte OutputPortIO23AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_3_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_3_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_3_ai", value); }
         }
         
         public byte OutputPortIO24AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_4_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_4_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_4_ai", value); }
         }
         
         public byte OutputPortIO25AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_5_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_5_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_5_ai", value); }
         }
         
         public byte OutputPortIO26AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_6_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_6_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_6_ai", value); }
         }
         
         public byte OutputPortIO27AI
         {
             get { return (byte) __GetValueUInt(29, "value__output_port_io2_7_ai"); }
-            set { __SetValueUInt(29, "value__output_port_io2_7_ai", (byte) value); }
+            set { __SetValueUInt(29, "value__output_port_io2_7_ai", value); }
         }
         
         public byte OutputPortIO30AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_0_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_0_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_0_ai", value); }
         }
         
         public byte OutputPortIO31AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_1_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_1_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_1_ai", value); }
         }
         
         public byte OutputPortIO32AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_2_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_2_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_2_ai", value); }
         }
         
         public byte OutputPortIO33AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_3_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_3_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_3_ai", value); }
         }
         
         public byte OutputPortIO34AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_4_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_4_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_4_ai", value); }
         }
         
         public byte OutputPortIO35AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_5_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_5_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_5_ai", value); }
         }
         
         public byte OutputPortIO36AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_6_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_6_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_6_ai", value); }
         }
         
         public byte OutputPortIO37AI
         {
             get { return (byte) __GetValueUInt(30, "value__output_port_io3_7_ai"); }
-            set { __SetValueUInt(30, "value__output_port_io3_7_ai", (byte) value); }
+            set { __SetValueUInt(30, "value__output_port_io3_7_ai", value); }
         }
         
         public TypePi PolarityInversionIO00AI
@@ -2369,37 +2369,37 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         public byte ControlAllBanksBank0AI
         {
             get { return (byte) __GetValueUInt(44, "value__control_all_banks_bank_0_ai"); }
-            set { __SetValueUInt(44, "value__control_all_banks_bank_0_ai", (byte) value); }
+            set { __SetValueUInt(44, "value__control_all_banks_bank_0_ai", value); }
         }
         
         public byte ControlAllBanksBank1AI
         {
             get { return (byte) __GetValueUInt(44, "value__control_all_banks_bank_1_ai"); }
-            set { __SetValueUInt(44, "value__control_all_banks_bank_1_ai", (byte) value); }
+            set { __SetValueUInt(44, "value__control_all_banks_bank_1_ai", value); }
         }
         
         public byte ControlAllBanksBank2AI
         {
             get { return (byte) __GetValueUInt(44, "value__control_all_banks_bank_2_ai"); }
-            set { __SetValueUInt(44, "value__control_all_banks_bank_2_ai", (byte) value); }
+            set { __SetValueUInt(44, "value__control_all_banks_bank_2_ai", value); }
         }
         
         public byte ControlAllBanksBank3AI
         {
             get { return (byte) __GetValueUInt(44, "value__control_all_banks_bank_3_ai"); }
-            set { __SetValueUInt(44, "value__control_all_banks_bank_3_ai", (byte) value); }
+            set { __SetValueUInt(44, "value__control_all_banks_bank_3_ai", value); }
         }
         
         public byte ControlAllBanksBank4AI
         {
             get { return (byte) __GetValueUInt(44, "value__control_all_banks_bank_4_ai"); }
-            set { __SetValueUInt(44, "value__control_all_banks_bank_4_ai", (byte) value); }
+            set { __SetValueUInt(44, "value__control_all_banks_bank_4_ai", value); }
         }
         
         public byte ControlAllBanksBSELAI
         {
             get { return (byte) __GetValueUInt(44, "value__control_all_banks_bsel_ai"); }
-            set { __SetValueUInt(44, "value__control_all_banks_bsel_ai", (byte) value); }
+            set { __SetValueUInt(44, "value__control_all_banks_bsel_ai", value); }
         }
         
         public TypeModeOepol ModeOEPOLAI

@@ -135,7 +135,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         }
         void __SetValueUInt(int idx, string id, UInt32 value)
         {
-            ((DorlenexMasterMessage)m_msgs_tx[idx]).set_DataAsUInt(id, value);
+            m_msgs_tx[idx].set_DataAsUInt(id, value);
             __TransferDataTx(idx);
         }
 

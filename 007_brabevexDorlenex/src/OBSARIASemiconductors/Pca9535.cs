@@ -211,7 +211,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_7", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_7", value);
       }
     }
 
@@ -223,7 +223,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_6", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_6", value);
       }
     }
 
@@ -235,7 +235,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_5", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_5", value);
       }
     }
 
@@ -247,7 +247,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_4", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_4", value);
       }
     }
 
@@ -259,7 +259,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_3", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_3", value);
       }
     }
 
@@ -271,7 +271,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_2", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_2", value);
       }
     }
 
@@ -283,7 +283,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_1", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_1", value);
       }
     }
 
@@ -295,7 +295,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__output_port_io0_0", (uint)value);
+        __SetValueUInt(2, "value__output_port_io0_0", value);
       }
     }
 
@@ -311,7 +311,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_7", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_7", value);
       }
     }
 
@@ -323,7 +323,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_6", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_6", value);
       }
     }
 
@@ -335,7 +335,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_5", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_5", value);
       }
     }
 
@@ -347,7 +347,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_4", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_4", value);
       }
     }
 
@@ -359,7 +359,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_3", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_3", value);
       }
     }
 
@@ -371,7 +371,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_2", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_2", value);
       }
     }
 
@@ -383,7 +383,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_1", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_1", value);
       }
     }
 
@@ -395,7 +395,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__output_port_io1_0", (uint)value);
+        __SetValueUInt(3, "value__output_port_io1_0", value);
       }
     }
 

@@ -94,7 +94,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(1, "value__output_port_io3", (uint)value);
+        __SetValueUInt(1, "value__output_port_io3", value);
       }
     }
 
@@ -106,7 +106,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(1, "value__output_port_io2", (uint)value);
+        __SetValueUInt(1, "value__output_port_io2", value);
       }
     }
 
@@ -118,7 +118,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(1, "value__output_port_io1", (uint)value);
+        __SetValueUInt(1, "value__output_port_io1", value);
       }
     }
 
@@ -130,7 +130,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(1, "value__output_port_io0", (uint)value);
+        __SetValueUInt(1, "value__output_port_io0", value);
       }
     }
 

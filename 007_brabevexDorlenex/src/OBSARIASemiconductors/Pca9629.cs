@@ -180,7 +180,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       {
         // The byte widens to uint without loss. Any value from 0 to 255 is accepted, with no range
         // check here.
-        __SetValueUInt(1, "value__subadr1", (uint)value);
+        __SetValueUInt(1, "value__subadr1", value);
       }
     }
 
@@ -192,7 +192,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(2, "value__subadr2", (uint)value);
+        __SetValueUInt(2, "value__subadr2", value);
       }
     }
 
@@ -204,7 +204,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(3, "value__subadr3", (uint)value);
+        __SetValueUInt(3, "value__subadr3", value);
       }
     }
 
@@ -216,7 +216,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(4, "value__allcalladr", (uint)value);
+        __SetValueUInt(4, "value__allcalladr", value);
       }
     }
 
@@ -228,7 +228,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(5, "value__wdtoi", (uint)value);
+        __SetValueUInt(5, "value__wdtoi", value);
       }
     }
 
@@ -394,7 +394,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(9, "value__op", (uint)value);
+        __SetValueUInt(9, "value__op", value);
       }
     }
 
@@ -818,7 +818,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(20, "value__srotnl", (uint)value);
+        __SetValueUInt(20, "value__srotnl", value);
       }
     }
 
@@ -830,7 +830,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(21, "value__srotnh", (uint)value);
+        __SetValueUInt(21, "value__srotnh", value);
       }
     }
 
@@ -842,7 +842,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(22, "value__cwpwl", (uint)value);
+        __SetValueUInt(22, "value__cwpwl", value);
       }
     }
 
@@ -854,7 +854,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(23, "value__cwpwh", (uint)value);
+        __SetValueUInt(23, "value__cwpwh", value);
       }
     }
 
@@ -866,7 +866,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(24, "value__ccwpwl", (uint)value);
+        __SetValueUInt(24, "value__ccwpwl", value);
       }
     }
 
@@ -878,7 +878,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(25, "value__ccwpwh", (uint)value);
+        __SetValueUInt(25, "value__ccwpwh", value);
       }
     }
 
@@ -890,7 +890,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(26, "value__cwscountl", (uint)value);
+        __SetValueUInt(26, "value__cwscountl", value);
       }
     }
 
@@ -902,7 +902,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(27, "value__cwscounth", (uint)value);
+        __SetValueUInt(27, "value__cwscounth", value);
       }
     }
 
@@ -914,7 +914,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(28, "value__ccwscountl", (uint)value);
+        __SetValueUInt(28, "value__ccwscountl", value);
       }
     }
 
@@ -926,7 +926,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(29, "value__ccwscounth", (uint)value);
+        __SetValueUInt(29, "value__ccwscounth", value);
       }
     }
 
@@ -938,7 +938,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(30, "value__cwrcountl", (uint)value);
+        __SetValueUInt(30, "value__cwrcountl", value);
       }
     }
 
@@ -950,7 +950,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(31, "value__cwrcounth", (uint)value);
+        __SetValueUInt(31, "value__cwrcounth", value);
       }
     }
 
@@ -962,7 +962,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(32, "value__ccwrcountl", (uint)value);
+        __SetValueUInt(32, "value__ccwrcountl", value);
       }
     }
 
@@ -974,7 +974,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(33, "value__ccwrcounth", (uint)value);
+        __SetValueUInt(33, "value__ccwrcounth", value);
       }
     }
 
@@ -986,7 +986,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(34, "value__extrasteps0", (uint)value);
+        __SetValueUInt(34, "value__extrasteps0", value);
       }
     }
 
@@ -998,7 +998,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(35, "value__extrasteps1", (uint)value);
+        __SetValueUInt(35, "value__extrasteps1", value);
       }
     }
 
@@ -1064,7 +1064,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(37, "value__loopdly", (uint)value);
+        __SetValueUInt(37, "value__loopdly", value);
       }
     }
 
@@ -1246,7 +1246,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(40, "value__subadr1_ai", (uint)value);
+        __SetValueUInt(40, "value__subadr1_ai", value);
       }
     }
 
@@ -1258,7 +1258,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(41, "value__subadr2_ai", (uint)value);
+        __SetValueUInt(41, "value__subadr2_ai", value);
       }
     }
 
@@ -1270,7 +1270,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(42, "value__subadr3_ai", (uint)value);
+        __SetValueUInt(42, "value__subadr3_ai", value);
       }
     }
 
@@ -1282,7 +1282,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(43, "value__allcalladr_ai", (uint)value);
+        __SetValueUInt(43, "value__allcalladr_ai", value);
       }
     }
 
@@ -1294,7 +1294,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(44, "value__wdtoi_ai", (uint)value);
+        __SetValueUInt(44, "value__wdtoi_ai", value);
       }
     }
 
@@ -1398,7 +1398,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(48, "value__op_ai", (uint)value);
+        __SetValueUInt(48, "value__op_ai", value);
       }
     }
 
@@ -1686,7 +1686,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(59, "value__srotnl_ai", (uint)value);
+        __SetValueUInt(59, "value__srotnl_ai", value);
       }
     }
 
@@ -1698,7 +1698,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(60, "value__srotnh_ai", (uint)value);
+        __SetValueUInt(60, "value__srotnh_ai", value);
       }
     }
 
@@ -1710,7 +1710,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(61, "value__cwpwl_ai", (uint)value);
+        __SetValueUInt(61, "value__cwpwl_ai", value);
       }
     }
 
@@ -1722,7 +1722,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(62, "value__cwpwh_ai", (uint)value);
+        __SetValueUInt(62, "value__cwpwh_ai", value);
       }
     }
 
@@ -1734,7 +1734,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(63, "value__ccwpwl_ai", (uint)value);
+        __SetValueUInt(63, "value__ccwpwl_ai", value);
       }
     }
 
@@ -1746,7 +1746,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(64, "value__ccwpwh_ai", (uint)value);
+        __SetValueUInt(64, "value__ccwpwh_ai", value);
       }
     }
 
@@ -1758,7 +1758,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(65, "value__cwscountl_ai", (uint)value);
+        __SetValueUInt(65, "value__cwscountl_ai", value);
       }
     }
 
@@ -1770,7 +1770,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(66, "value__cwscounth_ai", (uint)value);
+        __SetValueUInt(66, "value__cwscounth_ai", value);
       }
     }
 
@@ -1782,7 +1782,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(67, "value__ccwscountl_ai", (uint)value);
+        __SetValueUInt(67, "value__ccwscountl_ai", value);
       }
     }
 
@@ -1794,7 +1794,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(68, "value__ccwscounth_ai", (uint)value);
+        __SetValueUInt(68, "value__ccwscounth_ai", value);
       }
     }
 
@@ -1806,7 +1806,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(69, "value__cwrcountl_ai", (uint)value);
+        __SetValueUInt(69, "value__cwrcountl_ai", value);
       }
     }
 
@@ -1818,7 +1818,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(70, "value__cwrcounth_ai", (uint)value);
+        __SetValueUInt(70, "value__cwrcounth_ai", value);
       }
     }
 
@@ -1830,7 +1830,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(71, "value__ccwrcountl_ai", (uint)value);
+        __SetValueUInt(71, "value__ccwrcountl_ai", value);
       }
     }
 
@@ -1842,7 +1842,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(72, "value__ccwrcounth_ai", (uint)value);
+        __SetValueUInt(72, "value__ccwrcounth_ai", value);
       }
     }
 
@@ -1854,7 +1854,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(73, "value__extrasteps0_ai", (uint)value);
+        __SetValueUInt(73, "value__extrasteps0_ai", value);
       }
     }
 
@@ -1866,7 +1866,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(74, "value__extrasteps1_ai", (uint)value);
+        __SetValueUInt(74, "value__extrasteps1_ai", value);
       }
     }
 
@@ -1914,7 +1914,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
       }
       set
       {
-        __SetValueUInt(76, "value__loopdly_ai", (uint)value);
+        __SetValueUInt(76, "value__loopdly_ai", value);
       }
     }
 

@@ -429,7 +429,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             set
             {
                 // The value is widened to int before being stored as a signed field.
-                __SetValueInt(2, "value__offset_offset", (sbyte)value);
+                __SetValueInt(2, "value__offset_offset", value);
             }
         }
         
@@ -441,7 +441,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__ram", (byte)value);
+                __SetValueUInt(3, "value__ram", value);
             }
         }
         
@@ -465,7 +465,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(4, "value__seconds_seconds", (byte)value);
+                __SetValueUInt(4, "value__seconds_seconds", value);
             }
         }
         
@@ -477,7 +477,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(5, "value__minutes", (byte)value);
+                __SetValueUInt(5, "value__minutes", value);
             }
         }
         
@@ -494,7 +494,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(11, "value__second_alarm_second_alarm", (byte)value);
+                __SetValueUInt(11, "value__second_alarm_second_alarm", value);
             }
         }
         
@@ -506,7 +506,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(6, "value__hours", (byte)value);
+                __SetValueUInt(6, "value__hours", value);
             }
         }
         
@@ -518,7 +518,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(7, "value__days", (byte)value);
+                __SetValueUInt(7, "value__days", value);
             }
         }
         
@@ -554,7 +554,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(10, "value__years", (byte)value);
+                __SetValueUInt(10, "value__years", value);
             }
         }
         
@@ -590,7 +590,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(12, "value__minute_alarm_minute_alarm", (byte)value);
+                __SetValueUInt(12, "value__minute_alarm_minute_alarm", value);
             }
         }
         
@@ -614,7 +614,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(13, "value__hour_alarm_hour_alarm", (byte)value);
+                __SetValueUInt(13, "value__hour_alarm_hour_alarm", value);
             }
         }
         
@@ -638,7 +638,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(14, "value__day_alarm_day_alarm", (byte)value);
+                __SetValueUInt(14, "value__day_alarm_day_alarm", value);
             }
         }
         
@@ -674,7 +674,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(16, "value__timer_value", (byte)value);
+                __SetValueUInt(16, "value__timer_value", value);
             }
         }
         

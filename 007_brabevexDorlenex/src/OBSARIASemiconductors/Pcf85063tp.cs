@@ -327,7 +327,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueInt(2, "value__offset_offset", (sbyte)value);
+                __SetValueInt(2, "value__offset_offset", value);
             }
         }
         
@@ -339,7 +339,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__ram", (byte)value);
+                __SetValueUInt(3, "value__ram", value);
             }
         }
         
@@ -363,7 +363,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(4, "value__seconds_seconds", (byte)value);
+                __SetValueUInt(4, "value__seconds_seconds", value);
             }
         }
         
@@ -375,7 +375,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(5, "value__minutes", (byte)value);
+                __SetValueUInt(5, "value__minutes", value);
             }
         }
         
@@ -387,7 +387,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(6, "value__hours", (byte)value);
+                __SetValueUInt(6, "value__hours", value);
             }
         }
         
@@ -399,7 +399,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(7, "value__days", (byte)value);
+                __SetValueUInt(7, "value__days", value);
             }
         }
         
@@ -435,7 +435,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(10, "value__years", (byte)value);
+                __SetValueUInt(10, "value__years", value);
             }
         }
         

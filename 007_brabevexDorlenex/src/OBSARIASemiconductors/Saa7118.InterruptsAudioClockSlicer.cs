@@ -276,9 +276,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                // The cast to uint is redundant because value is already uint. It is kept only to
-                // match the pattern of the other setters.
-                __SetValueUInt(30, "value__audio_master_clock_cycles_per_field", (uint)value);
+                __SetValueUInt(30, "value__audio_master_clock_cycles_per_field", value);
             }
         }
         
@@ -294,7 +292,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(31, "value__audio_master_clock_nominal_increment", (uint)value);
+                __SetValueUInt(31, "value__audio_master_clock_nominal_increment", value);
             }
         }
         

@@ -127,7 +127,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Analog Input Control 3
         // Read/Write Status: RW
         // Physical Address: AnalogInputControl3
-        public ushort AnalogInputControl3 { get { return (ushort)(__GetValueUInt(3 , "value__analog_input_control_3")); } set { __SetValueUInt(3, "value__analog_input_control_3", (ushort)value); } }
+        public ushort AnalogInputControl3 { get { return (ushort)(__GetValueUInt(3 , "value__analog_input_control_3")); } set { __SetValueUInt(3, "value__analog_input_control_3", value); } }
 
 
         // Identifier: AnalogInputControl4
@@ -135,7 +135,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Analog Input Control 4
         // Read/Write Status: RW
         // Physical Address: AnalogInputControl4
-        public ushort AnalogInputControl4 { get { return (ushort)(__GetValueUInt(3 , "value__analog_input_control_4")); } set { __SetValueUInt(3, "value__analog_input_control_4", (ushort)value); } }
+        public ushort AnalogInputControl4 { get { return (ushort)(__GetValueUInt(3 , "value__analog_input_control_4")); } set { __SetValueUInt(3, "value__analog_input_control_4", value); } }
 
 
         // Identifier: HorizontalSyncStartDelayTimeStepSize8LLC
@@ -143,7 +143,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Horizontal Sync Start Delay Time Step Size 8 LLC
         // Read/Write Status: RW
         // Physical Address: AnalogInputControl5
-        public sbyte HorizontalSyncStartDelayTimeStepSize8LLC { get { return (sbyte)(__GetValueInt(4 , "value__horizontal_sync_start__delay_time__step_size_8_llc_")); } set { __SetValueInt(4, "value__horizontal_sync_start__delay_time__step_size_8_llc_", (sbyte)value); } }
+        public sbyte HorizontalSyncStartDelayTimeStepSize8LLC { get { return (sbyte)(__GetValueInt(4 , "value__horizontal_sync_start__delay_time__step_size_8_llc_")); } set { __SetValueInt(4, "value__horizontal_sync_start__delay_time__step_size_8_llc_", value); } }
 
 
         // Identifier: HorizontalSyncStopDelayTimeStepSize8LLC
@@ -151,7 +151,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Horizontal Sync Stop Delay Time Step Size 8 LLC
         // Read/Write Status: RW
         // Physical Address: AnalogInputControl6
-        public sbyte HorizontalSyncStopDelayTimeStepSize8LLC { get { return (sbyte)(__GetValueInt(5 , "value__horizontal_sync_stop__delay_time__step_size_8_llc_")); } set { __SetValueInt(5, "value__horizontal_sync_stop__delay_time__step_size_8_llc_", (sbyte)value); } }
+        public sbyte HorizontalSyncStopDelayTimeStepSize8LLC { get { return (sbyte)(__GetValueInt(5 , "value__horizontal_sync_stop__delay_time__step_size_8_llc_")); } set { __SetValueInt(5, "value__horizontal_sync_stop__delay_time__step_size_8_llc_", value); } }
 
 
         // Identifier: VerticalNoiseReduction
@@ -327,7 +327,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: ADC Sample Clock Phase Delay
         // Read/Write Status: RW
         // Physical Address: AnalogADCAutocibilityControl0
-        public byte ADCSampleClockPhaseDelay { get { return (byte)(__GetValueUInt(12 , "value__adc_sample_clock_phase_delay")); } set { __SetValueUInt(12, "value__adc_sample_clock_phase_delay", (byte)value); } }
+        public byte ADCSampleClockPhaseDelay { get { return (byte)(__GetValueUInt(12 , "value__adc_sample_clock_phase_delay")); } set { __SetValueUInt(12, "value__adc_sample_clock_phase_delay", value); } }
 
 
         // Identifier: XTOUTOutputEnable
@@ -399,7 +399,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Analog Input Control 6
         // Read/Write Status: RW
         // Physical Address: AnalogInputControl6
-        public ushort AnalogInputControl6 { get { return (ushort)(__GetValueUInt(12 , "value__analog_input_control_6")); } set { __SetValueUInt(12, "value__analog_input_control_6", (ushort)value); } }
+        public ushort AnalogInputControl6 { get { return (ushort)(__GetValueUInt(12 , "value__analog_input_control_6")); } set { __SetValueUInt(12, "value__analog_input_control_6", value); } }
 
 
         // Identifier: AnalogInputControl7
@@ -407,7 +407,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Analog Input Control 7
         // Read/Write Status: RW
         // Physical Address: AnalogInputControl7
-        public ushort AnalogInputControl7 { get { return (ushort)(__GetValueUInt(12 , "value__analog_input_control_7")); } set { __SetValueUInt(12, "value__analog_input_control_7", (ushort)value); } }
+        public ushort AnalogInputControl7 { get { return (ushort)(__GetValueUInt(12 , "value__analog_input_control_7")); } set { __SetValueUInt(12, "value__analog_input_control_7", value); } }
 
 
         // Identifier: ChrominanceGainValue
@@ -463,7 +463,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Luminance delay compensation
         // Read/Write Status: RW
         // Physical Address: ModeDelayControl0
-        public sbyte LuminanceDelayCompensation { get { return (sbyte)(__GetValueInt(15 , "value__luminance_delay_compensation")); } set { __SetValueInt(15, "value__luminance_delay_compensation", (sbyte)value); } }
+        public sbyte LuminanceDelayCompensation { get { return (sbyte)(__GetValueInt(15 , "value__luminance_delay_compensation")); } set { __SetValueInt(15, "value__luminance_delay_compensation", value); } }
 
 
         // Identifier: PolarityOfRTS0OutputSignal
@@ -479,7 +479,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Fine position of HS
         // Read/Write Status: RW
         // Physical Address: ModeDelayControl1
-        public byte FinePositionOfHS { get { return (byte)(__GetValueUInt(15 , "value__fine_position_of_hs")); } set { __SetValueUInt(15, "value__fine_position_of_hs", (byte)value); } }
+        public byte FinePositionOfHS { get { return (byte)(__GetValueUInt(15 , "value__fine_position_of_hs")); } set { __SetValueUInt(15, "value__fine_position_of_hs", value); } }
 
 
         // Identifier: PolarityOfRTS1OutputSignal
@@ -615,7 +615,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Raw data offset control
         // Read/Write Status: RW
         // Physical Address: RawDataOffsetControl
-        public sbyte RawDataOffsetControl { get { return (sbyte)(__GetValueInt(20 , "value__raw_data_offset_control")); } set { __SetValueInt(20, "value__raw_data_offset_control", (sbyte)value); } }
+        public sbyte RawDataOffsetControl { get { return (sbyte)(__GetValueInt(20 , "value__raw_data_offset_control")); } set { __SetValueInt(20, "value__raw_data_offset_control", value); } }
 
 
         // Identifier: DetectedColourStandard
@@ -743,7 +743,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         // Description: Fast switch input delay adjustment relative to component input signal
         // Read/Write Status: RW
         // Physical Address: ComponentFastSwitch
-        public sbyte FastSwitchInputDelayAdjustmentRelativeToComponentInputSignal { get { return (sbyte)(__GetValueInt(23 , "value__fast_switch_input_delay_adjustment_relative_to_component_input_signal")); } set { __SetValueInt(23, "value__fast_switch_input_delay_adjustment_relative_to_component_input_signal", (sbyte)value); } }
+        public sbyte FastSwitchInputDelayAdjustmentRelativeToComponentInputSignal { get { return (sbyte)(__GetValueInt(23 , "value__fast_switch_input_delay_adjustment_relative_to_component_input_signal")); } set { __SetValueInt(23, "value__fast_switch_input_delay_adjustment_relative_to_component_input_signal", value); } }
 
     }
 }

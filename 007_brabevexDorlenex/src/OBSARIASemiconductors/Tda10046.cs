@@ -3053,7 +3053,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(37, "value__command_sampling_error_correction_algorithm_wref_xbandwidth7fsamp231", (uint)value);
+				__SetValueUInt(37, "value__command_sampling_error_correction_algorithm_wref_xbandwidth7fsamp231", value);
 			}
 		}
 
@@ -3220,9 +3220,8 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			get
 			{
-				// This is cast to UInt32, the same width as the helper's result, so nothing is
-				// truncated here.
-				return (UInt32)__GetValueUInt(47, "value__error_counter_used_in_the_viterbi_decoder_output_bit_error_rate_measurement_vber");
+				// The helper's result is already a UInt32, so nothing is truncated here.
+				return __GetValueUInt(47, "value__error_counter_used_in_the_viterbi_decoder_output_bit_error_rate_measurement_vber");
 			}
 		}
 

@@ -250,7 +250,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_7", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_7", value);
             }
         }
 
@@ -265,7 +265,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_6", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_6", value);
             }
         }
 
@@ -280,7 +280,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_5", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_5", value);
             }
         }
 
@@ -295,7 +295,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_4", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_4", value);
             }
         }
 
@@ -310,7 +310,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_3", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_3", value);
             }
         }
 
@@ -325,7 +325,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_2", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_2", value);
             }
         }
 
@@ -340,7 +340,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_1", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_1", value);
             }
         }
 
@@ -355,7 +355,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(2, "value__output_port_io0_0", (uint)value);
+                __SetValueUInt(2, "value__output_port_io0_0", value);
             }
         }
 
@@ -370,7 +370,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_7", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_7", value);
             }
         }
 
@@ -385,7 +385,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_6", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_6", value);
             }
         }
 
@@ -400,7 +400,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_5", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_5", value);
             }
         }
 
@@ -415,7 +415,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_4", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_4", value);
             }
         }
 
@@ -430,7 +430,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_3", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_3", value);
             }
         }
 
@@ -445,7 +445,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_2", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_2", value);
             }
         }
 
@@ -460,7 +460,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_1", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_1", value);
             }
         }
 
@@ -475,7 +475,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
             }
             set
             {
-                __SetValueUInt(3, "value__output_port_io1_0", (uint)value);
+                __SetValueUInt(3, "value__output_port_io1_0", value);
             }
         }
 

@@ -142,9 +142,9 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				// The value is cast to byte and then stored into a one-bit field. How any value
-				// other than 0 or 1 is truncated depends on set_DataAsUInt.
-				__SetValueUInt(1, "value__output_port_o7", (byte)value);
+				// The byte value is stored into a one-bit field. How any value other than 0 or 1
+				// is truncated depends on set_DataAsUInt.
+				__SetValueUInt(1, "value__output_port_o7", value);
 			}
 			get
 			{
@@ -155,7 +155,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o6", (byte)value);
+				__SetValueUInt(1, "value__output_port_o6", value);
 			}
 			get
 			{
@@ -166,7 +166,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o5", (byte)value);
+				__SetValueUInt(1, "value__output_port_o5", value);
 			}
 			get
 			{
@@ -177,7 +177,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o4", (byte)value);
+				__SetValueUInt(1, "value__output_port_o4", value);
 			}
 			get
 			{
@@ -188,7 +188,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o3", (byte)value);
+				__SetValueUInt(1, "value__output_port_o3", value);
 			}
 			get
 			{
@@ -199,7 +199,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o2", (byte)value);
+				__SetValueUInt(1, "value__output_port_o2", value);
 			}
 			get
 			{
@@ -210,7 +210,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o1", (byte)value);
+				__SetValueUInt(1, "value__output_port_o1", value);
 			}
 			get
 			{
@@ -221,7 +221,7 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 		{
 			set
 			{
-				__SetValueUInt(1, "value__output_port_o0", (byte)value);
+				__SetValueUInt(1, "value__output_port_o0", value);
 			}
 			get
 			{
