@@ -109,7 +109,7 @@ namespace brabevex.Dorlenex.SBSForum {
       // Each getter performs its own bus read. Reading two properties in a row gives values from
       // two separate transfers, which may come from different moments.
       get { return (ushort)__GetValueUInt((int)Message.ManufacturerAccess, "value__manufacturer_access"); }
-      set { __SetValueUInt((int)Message.ManufacturerAccess, "value__manufacturer_access", (UInt32)value); }
+      set { __SetValueUInt((int)Message.ManufacturerAccess, "value__manufacturer_access", value); }
     }
 
     /// <summary>
@@ -137,7 +137,7 @@ namespace brabevex.Dorlenex.SBSForum {
       get { return (short)__GetValueInt((int)Message.AtRate, "value__at_rate"); }
       // A signed value is passed through __SetValueInt. For example, -100 goes out as a negative
       // field rather than as 65436 unsigned.
-      set { __SetValueInt((int)Message.AtRate, "value__at_rate", (Int16)value); }
+      set { __SetValueInt((int)Message.AtRate, "value__at_rate", value); }
     }
 
     /// <summary>

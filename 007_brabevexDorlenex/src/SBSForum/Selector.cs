@@ -49,21 +49,21 @@ namespace brabevex.Dorlenex.SBSForum
 
         public enum OkToUseType : byte
         {
-            DisallowTheUse = (byte)0x00,
-            AllowTheUse = (byte)0x01,
+            DisallowTheUse = 0x00,
+            AllowTheUse = 0x01,
         };
 
         public enum PresentType : byte
         {
-            NotPresent = (byte)0x00,
-            Present = (byte)0x01,
+            NotPresent = 0x00,
+            Present = 0x01,
         };
 
         public enum SelectorRevisionType : byte
         {
-            Version10 = (byte)0x01,
-            Version11 = (byte)0x02,
-            Version11WithPEC = (byte)0x03,
+            Version10 = 0x01,
+            Version11 = 0x02,
+            Version11WithPEC = 0x03,
         };
 
         public enum SelectorStateChargeReadType : byte
@@ -72,20 +72,20 @@ namespace brabevex.Dorlenex.SBSForum
             /// Batteries A, B, C and D map to the single bits 0x01, 0x02, 0x04 and 0x08. The other
             /// codes combine or invert those bits.
             /// </summary>
-            BatteryConnectedToChargerUnknownNone = (byte)0x00,
-            BatteryConnectedToChargerBatteryAACNotPresent = (byte)0x01,
-            BatteryConnectedToChargerBatteryBACNotPresent = (byte)0x02,
-            Reserved = (byte)0x03,
-            BatteryConnectedToChargerBatteryCACNotPresent = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            BatteryConnectedToChargerBatteryDACPresent = (byte)0x07,
-            BatteryConnectedToChargerBatteryDACNotPresent = (byte)0x08,
-            Reserved__2 = (byte)0x09,
-            BatteryConnectedToChargerBatteryCACPresent = (byte)0x0b,
-            Reserved__3 = (byte)0x0c,
-            BatteryConnectedToChargerBatteryBACPresent = (byte)0x0d,
-            BatteryConnectedToChargerBatteryAACPresent = (byte)0x0e,
-            BatteryConnectedToChargerUnknownNoneACPresent = (byte)0x0f,
+            BatteryConnectedToChargerUnknownNone = 0x00,
+            BatteryConnectedToChargerBatteryAACNotPresent = 0x01,
+            BatteryConnectedToChargerBatteryBACNotPresent = 0x02,
+            Reserved = 0x03,
+            BatteryConnectedToChargerBatteryCACNotPresent = 0x04,
+            Reserved__1 = 0x05,
+            BatteryConnectedToChargerBatteryDACPresent = 0x07,
+            BatteryConnectedToChargerBatteryDACNotPresent = 0x08,
+            Reserved__2 = 0x09,
+            BatteryConnectedToChargerBatteryCACPresent = 0x0b,
+            Reserved__3 = 0x0c,
+            BatteryConnectedToChargerBatteryBACPresent = 0x0d,
+            BatteryConnectedToChargerBatteryAACPresent = 0x0e,
+            BatteryConnectedToChargerUnknownNoneACPresent = 0x0f,
         };
 
         /// <summary>
@@ -94,33 +94,33 @@ namespace brabevex.Dorlenex.SBSForum
         /// </summary>
         public enum SelectorStateChargeWriteType : byte
         {
-            BatteryConnectedToChargerUnknownNone = (byte)0x00,
-            BatteryConnectedToChargerBatteryAACNotPresent = (byte)0x01,
-            BatteryConnectedToChargerBatteryBACNotPresent = (byte)0x02,
-            Reserved = (byte)0x03,
-            BatteryConnectedToChargerBatteryCACNotPresent = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            BatteryConnectedToChargerBatteryDACNotPresent = (byte)0x08,
-            Reserved__2 = (byte)0x09,
-            NotChanged = (byte)0x0f,
+            BatteryConnectedToChargerUnknownNone = 0x00,
+            BatteryConnectedToChargerBatteryAACNotPresent = 0x01,
+            BatteryConnectedToChargerBatteryBACNotPresent = 0x02,
+            Reserved = 0x03,
+            BatteryConnectedToChargerBatteryCACNotPresent = 0x04,
+            Reserved__1 = 0x05,
+            BatteryConnectedToChargerBatteryDACNotPresent = 0x08,
+            Reserved__2 = 0x09,
+            NotChanged = 0x0f,
         };
 
         public enum SelectorStatePowerByReadType : byte
         {
-            SystemIsPoweredByACPower = (byte)0x00,
-            SystemCommunicatesWithAndIsPoweredByBatteryAChargerDisabledUnknown = (byte)0x01,
-            SystemCommunicatesWithAndIsPoweredByBatteryBChargerDisabledUnknown = (byte)0x02,
-            Reserved = (byte)0x03,
-            SystemCommunicatesWithAndIsPoweredByBatteryCChargerDisabledUnknown = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            SystemCommunicatesWithAndIsPoweredByBatteryDChargerEnabled = (byte)0x07,
-            SystemCommunicatesWithAndIsPoweredByBatteryDChargerDisabledUnknown = (byte)0x08,
-            Reserved__2 = (byte)0x09,
-            SystemCommunicatesWithAndIsPoweredByBatteryCChargerEnabled = (byte)0x0b,
-            Reserved__3 = (byte)0x0c,
-            SystemCommunicatesWithAndIsPoweredByBatteryBChargerEnabled = (byte)0x0d,
-            SystemCommunicatesWithAndIsPoweredByBatteryAChargerEnabled = (byte)0x0e,
-            SystemIsPoweredByACPowerChargerEnabled = (byte)0x0f,
+            SystemIsPoweredByACPower = 0x00,
+            SystemCommunicatesWithAndIsPoweredByBatteryAChargerDisabledUnknown = 0x01,
+            SystemCommunicatesWithAndIsPoweredByBatteryBChargerDisabledUnknown = 0x02,
+            Reserved = 0x03,
+            SystemCommunicatesWithAndIsPoweredByBatteryCChargerDisabledUnknown = 0x04,
+            Reserved__1 = 0x05,
+            SystemCommunicatesWithAndIsPoweredByBatteryDChargerEnabled = 0x07,
+            SystemCommunicatesWithAndIsPoweredByBatteryDChargerDisabledUnknown = 0x08,
+            Reserved__2 = 0x09,
+            SystemCommunicatesWithAndIsPoweredByBatteryCChargerEnabled = 0x0b,
+            Reserved__3 = 0x0c,
+            SystemCommunicatesWithAndIsPoweredByBatteryBChargerEnabled = 0x0d,
+            SystemCommunicatesWithAndIsPoweredByBatteryAChargerEnabled = 0x0e,
+            SystemIsPoweredByACPowerChargerEnabled = 0x0f,
         };
 
         /// <summary>
@@ -128,58 +128,58 @@ namespace brabevex.Dorlenex.SBSForum
         /// </summary>
         public enum SelectorStatePowerByWriteType : byte
         {
-            SystemIsPoweredByACPower = (byte)0x00,
-            SystemCommunicatesWithAndIsPoweredByBatteryAChargerDisabledUnknown = (byte)0x01,
-            SystemCommunicatesWithAndIsPoweredByBatteryBChargerDisabledUnknown = (byte)0x02,
-            Reserved = (byte)0x03,
-            SystemCommunicatesWithAndIsPoweredByBatteryCChargerDisabledUnknown = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            SystemCommunicatesWithAndIsPoweredByBatteryDChargerDisabledUnknown = (byte)0x08,
-            Reserved__2 = (byte)0x09,
-            NotChanged = (byte)0x0f,
+            SystemIsPoweredByACPower = 0x00,
+            SystemCommunicatesWithAndIsPoweredByBatteryAChargerDisabledUnknown = 0x01,
+            SystemCommunicatesWithAndIsPoweredByBatteryBChargerDisabledUnknown = 0x02,
+            Reserved = 0x03,
+            SystemCommunicatesWithAndIsPoweredByBatteryCChargerDisabledUnknown = 0x04,
+            Reserved__1 = 0x05,
+            SystemCommunicatesWithAndIsPoweredByBatteryDChargerDisabledUnknown = 0x08,
+            Reserved__2 = 0x09,
+            NotChanged = 0x0f,
         };
 
         public enum SelectorStateSmbReadType : byte
         {
-            SMBusHostIsConnectedToNoUnknownBattery = (byte)0x00,
-            SMBusHostIsConnectedToBatteryA = (byte)0x01,
-            SMBusHostIsConnectedToBatteryB = (byte)0x02,
-            Reserved = (byte)0x03,
-            SMBusHostIsConnectedToBatteryC = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            SMBusHostIsConnectedToBatteryD = (byte)0x08,
-            Reserved__2 = (byte)0x09,
+            SMBusHostIsConnectedToNoUnknownBattery = 0x00,
+            SMBusHostIsConnectedToBatteryA = 0x01,
+            SMBusHostIsConnectedToBatteryB = 0x02,
+            Reserved = 0x03,
+            SMBusHostIsConnectedToBatteryC = 0x04,
+            Reserved__1 = 0x05,
+            SMBusHostIsConnectedToBatteryD = 0x08,
+            Reserved__2 = 0x09,
         };
 
         public enum SelectorStateSmbWriteType : byte
         {
-            SMBusHostIsConnectedToNoUnknownBattery = (byte)0x00,
-            SMBusHostIsConnectedToBatteryA = (byte)0x01,
-            SMBusHostIsConnectedToBatteryB = (byte)0x02,
-            Reserved = (byte)0x03,
-            SMBusHostIsConnectedToBatteryC = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            SMBusHostIsConnectedToBatteryD = (byte)0x08,
-            Reserved__2 = (byte)0x09,
-            NotChanged = (byte)0x0f,
+            SMBusHostIsConnectedToNoUnknownBattery = 0x00,
+            SMBusHostIsConnectedToBatteryA = 0x01,
+            SMBusHostIsConnectedToBatteryB = 0x02,
+            Reserved = 0x03,
+            SMBusHostIsConnectedToBatteryC = 0x04,
+            Reserved__1 = 0x05,
+            SMBusHostIsConnectedToBatteryD = 0x08,
+            Reserved__2 = 0x09,
+            NotChanged = 0x0f,
         };
 
         public enum SupportedType : byte
         {
-            NotSupported = (byte)0x00,
-            Supported = (byte)0x01,
+            NotSupported = 0x00,
+            Supported = 0x01,
         };
 
         public enum UseNextType : byte
         {
-            NextToBeDischargedChoosenBySelector = (byte)0x00,
-            NextToBeDischargedBatteryA = (byte)0x01,
-            NextToBeDischargedBatteryB = (byte)0x02,
-            Reserved = (byte)0x03,
-            NextToBeDischargedBatteryC = (byte)0x04,
-            Reserved__1 = (byte)0x05,
-            NextToBeDischargedBatteryD = (byte)0x08,
-            Reserved__2 = (byte)0x09,
+            NextToBeDischargedChoosenBySelector = 0x00,
+            NextToBeDischargedBatteryA = 0x01,
+            NextToBeDischargedBatteryB = 0x02,
+            Reserved = 0x03,
+            NextToBeDischargedBatteryC = 0x04,
+            Reserved__1 = 0x05,
+            NextToBeDischargedBatteryD = 0x08,
+            Reserved__2 = 0x09,
         };
 
 
@@ -191,116 +191,116 @@ namespace brabevex.Dorlenex.SBSForum
         {
             // The raw value is cast without a check, so a code with no name in the enum comes back
             // as a bare number.
-            get { return (SelectorStateSmbReadType)__GetValueUInt((int)0, "value__smb_r"); }
+            get { return (SelectorStateSmbReadType)__GetValueUInt(0, "value__smb_r"); }
         }
 
         public SelectorStateSmbWriteType SMB__1
         {
             // Write-only. The chip's read and write codes for this field differ, so reading uses
             // SMB instead.
-            set { __SetValueUInt((int)0, "value__smb_w", (byte)value); }
+            set { __SetValueUInt(0, "value__smb_w", (byte)value); }
         }
 
         public SelectorStatePowerByReadType PowerBy
         {
-            get { return (SelectorStatePowerByReadType)__GetValueUInt((int)0, "value__power_by_r"); }
+            get { return (SelectorStatePowerByReadType)__GetValueUInt(0, "value__power_by_r"); }
         }
 
         public SelectorStatePowerByWriteType PowerBy__1
         {
-            set { __SetValueUInt((int)0, "value__power_by_w", (byte)value); }
+            set { __SetValueUInt(0, "value__power_by_w", (byte)value); }
         }
 
         public SelectorStateChargeReadType Charge
         {
-            get { return (SelectorStateChargeReadType)__GetValueUInt((int)0, "value__charge_r"); }
+            get { return (SelectorStateChargeReadType)__GetValueUInt(0, "value__charge_r"); }
         }
 
         public SelectorStateChargeWriteType Charge__1
         {
-            set { __SetValueUInt((int)0, "value__charge_w", (byte)value); }
+            set { __SetValueUInt(0, "value__charge_w", (byte)value); }
         }
 
         public PresentType PresentBatteryD
         {
-            get { return (PresentType)__GetValueUInt((int)0, "value__present_battery_d"); }
+            get { return (PresentType)__GetValueUInt(0, "value__present_battery_d"); }
         }
 
         public PresentType PresentBatteryC
         {
-            get { return (PresentType)__GetValueUInt((int)0, "value__present_battery_c"); }
+            get { return (PresentType)__GetValueUInt(0, "value__present_battery_c"); }
         }
 
         public PresentType PresentBatteryB
         {
-            get { return (PresentType)__GetValueUInt((int)0, "value__present_battery_b"); }
+            get { return (PresentType)__GetValueUInt(0, "value__present_battery_b"); }
         }
 
         public PresentType PresentBatteryA
         {
-            get { return (PresentType)__GetValueUInt((int)0, "value__present_battery_a"); }
+            get { return (PresentType)__GetValueUInt(0, "value__present_battery_a"); }
         }
 
         public UseNextType UseNext
         {
             // UseNext and the OKToUse flags share group 1. Setting one of them also resends the
             // others from the transmit buffer.
-            get { return (UseNextType)__GetValueUInt((int)1, "value__use_next"); }
-            set { __SetValueUInt((int)1, "value__use_next", (byte)value); }
+            get { return (UseNextType)__GetValueUInt(1, "value__use_next"); }
+            set { __SetValueUInt(1, "value__use_next", (byte)value); }
         }
 
         public OkToUseType OKToUseBatteryD
         {
-            get { return (OkToUseType)__GetValueUInt((int)1, "value__ok_to_use_battery_d"); }
-            set { __SetValueUInt((int)1, "value__ok_to_use_battery_d", (byte)value); }
+            get { return (OkToUseType)__GetValueUInt(1, "value__ok_to_use_battery_d"); }
+            set { __SetValueUInt(1, "value__ok_to_use_battery_d", (byte)value); }
         }
 
         public OkToUseType OKToUseBatteryC
         {
-            get { return (OkToUseType)__GetValueUInt((int)1, "value__ok_to_use_battery_c"); }
-            set { __SetValueUInt((int)1, "value__ok_to_use_battery_c", (byte)value); }
+            get { return (OkToUseType)__GetValueUInt(1, "value__ok_to_use_battery_c"); }
+            set { __SetValueUInt(1, "value__ok_to_use_battery_c", (byte)value); }
         }
 
         public OkToUseType OKToUseBatteryB
         {
-            get { return (OkToUseType)__GetValueUInt((int)1, "value__ok_to_use_battery_b"); }
-            set { __SetValueUInt((int)1, "value__ok_to_use_battery_b", (byte)value); }
+            get { return (OkToUseType)__GetValueUInt(1, "value__ok_to_use_battery_b"); }
+            set { __SetValueUInt(1, "value__ok_to_use_battery_b", (byte)value); }
         }
 
         public OkToUseType OKToUseBatteryA
         {
-            get { return (OkToUseType)__GetValueUInt((int)1, "value__ok_to_use_battery_a"); }
-            set { __SetValueUInt((int)1, "value__ok_to_use_battery_a", (byte)value); }
+            get { return (OkToUseType)__GetValueUInt(1, "value__ok_to_use_battery_a"); }
+            set { __SetValueUInt(1, "value__ok_to_use_battery_a", (byte)value); }
         }
 
         public SupportedType BatteriesSupportedBatteryA
         {
-            get { return (SupportedType)__GetValueUInt((int)2, "value__batteries_supported_battery_a"); }
+            get { return (SupportedType)__GetValueUInt(2, "value__batteries_supported_battery_a"); }
         }
 
         public SupportedType BatteriesSupportedBatteryB
         {
-            get { return (SupportedType)__GetValueUInt((int)2, "value__batteries_supported_battery_b"); }
+            get { return (SupportedType)__GetValueUInt(2, "value__batteries_supported_battery_b"); }
         }
 
         public SupportedType BatteriesSupportedBatteryC
         {
-            get { return (SupportedType)__GetValueUInt((int)2, "value__batteries_supported_battery_c"); }
+            get { return (SupportedType)__GetValueUInt(2, "value__batteries_supported_battery_c"); }
         }
 
         public SupportedType BatteriesSupportedBatteryD
         {
-            get { return (SupportedType)__GetValueUInt((int)2, "value__batteries_supported_battery_d"); }
+            get { return (SupportedType)__GetValueUInt(2, "value__batteries_supported_battery_d"); }
         }
 
         public SelectorRevisionType SelectorRevision
         {
-            get { return (SelectorRevisionType)__GetValueUInt((int)2, "value__selector_revision"); }
+            get { return (SelectorRevisionType)__GetValueUInt(2, "value__selector_revision"); }
         }
 
         public SupportedType ChargingIndicator
         {
-            get { return (SupportedType)__GetValueUInt((int)2, "value__charging_indicator"); }
+            get { return (SupportedType)__GetValueUInt(2, "value__charging_indicator"); }
         }
 
 

@@ -133,7 +133,7 @@ namespace brabevex.Dorlenex.SBSForum
     /// UInt32 to UInt32, so the full raw value is returned.
     /// </summary>
     public UInt32 GetUDIDGeneralVendorSpecificID {
-      get { return (UInt32)__GetValueUInt(2, "value__get_udid_general_vendor_specific_id"); }
+      get { return __GetValueUInt(2, "value__get_udid_general_vendor_specific_id"); }
     }
 
     /// <summary>
