@@ -51,55 +51,55 @@ namespace brabevex.Dorlenex.ST
         public byte SYSCTRL1SOFTRESET
         {
             get { return (byte)this.__GetValueUInt(2, "value__sys_ctrl1_soft_reset"); }
-            set { this.__SetValueUInt(2, "value__sys_ctrl1_soft_reset", (uint) value); }
+            set { this.__SetValueUInt(2, "value__sys_ctrl1_soft_reset", value); }
         }
 
         public byte SYSCTRL1HIBERNATE
         {
             get { return (byte)this.__GetValueUInt(2, "value__sys_ctrl1_hibernate"); }
-            set { this.__SetValueUInt(2, "value__sys_ctrl1_hibernate", (uint) value); }
+            set { this.__SetValueUInt(2, "value__sys_ctrl1_hibernate", value); }
         }
 
         public byte SYSCTRL2TSOFF
         {
             get { return (byte)this.__GetValueUInt(3, "value__sys_ctrl2_ts_off"); }
-            set { this.__SetValueUInt(3, "value__sys_ctrl2_ts_off", (uint) value); }
+            set { this.__SetValueUInt(3, "value__sys_ctrl2_ts_off", value); }
         }
 
         public byte SYSCTRL2GPIOOFF
         {
             get { return (byte)this.__GetValueUInt(3, "value__sys_ctrl2_gpio_off"); }
-            set { this.__SetValueUInt(3, "value__sys_ctrl2_gpio_off", (uint) value); }
+            set { this.__SetValueUInt(3, "value__sys_ctrl2_gpio_off", value); }
         }
 
         public byte SYSCTRL2TSCOFF
         {
             get { return (byte)this.__GetValueUInt(3, "value__sys_ctrl2_tsc_off"); }
-            set { this.__SetValueUInt(3, "value__sys_ctrl2_tsc_off", (uint) value); }
+            set { this.__SetValueUInt(3, "value__sys_ctrl2_tsc_off", value); }
         }
 
         public byte SYSCTRL2ADCOFF
         {
             get { return (byte)this.__GetValueUInt(3, "value__sys_ctrl2_adc_off"); }
-            set { this.__SetValueUInt(3, "value__sys_ctrl2_adc_off", (uint) value); }
+            set { this.__SetValueUInt(3, "value__sys_ctrl2_adc_off", value); }
         }
 
         public byte SPICFGAUTOINCR
         {
             get { return (byte)this.__GetValueUInt(4, "value__spi_cfg_auto_incr"); }
-            set { this.__SetValueUInt(4, "value__spi_cfg_auto_incr", (uint) value); }
+            set { this.__SetValueUInt(4, "value__spi_cfg_auto_incr", value); }
         }
 
         public byte SPICFGSPICLKMOD1
         {
             get { return (byte)this.__GetValueUInt(4, "value__spi_cfg_spi_clk_mod1"); }
-            set { this.__SetValueUInt(4, "value__spi_cfg_spi_clk_mod1", (uint) value); }
+            set { this.__SetValueUInt(4, "value__spi_cfg_spi_clk_mod1", value); }
         }
 
         public byte SPICFGSPICLKMOD0
         {
             get { return (byte)this.__GetValueUInt(4, "value__spi_cfg_spi_clk_mod0"); }
-            set { this.__SetValueUInt(4, "value__spi_cfg_spi_clk_mod0", (uint) value); }
+            set { this.__SetValueUInt(4, "value__spi_cfg_spi_clk_mod0", value); }
         }
 
         /// <summary>
@@ -127,55 +127,55 @@ namespace brabevex.Dorlenex.ST
         public byte INTENGPIO
         {
             get { return (byte)this.__GetValueUInt(6, "value__int_en_gpio"); }
-            set { this.__SetValueUInt(6, "value__int_en_gpio", (uint) value); }
+            set { this.__SetValueUInt(6, "value__int_en_gpio", value); }
         }
 
         public byte INTENADC
         {
             get { return (byte)this.__GetValueUInt(6, "value__int_en_adc"); }
-            set { this.__SetValueUInt(6, "value__int_en_adc", (uint) value); }
+            set { this.__SetValueUInt(6, "value__int_en_adc", value); }
         }
 
         public byte INTENTEMPSENS
         {
             get { return (byte)this.__GetValueUInt(6, "value__int_en_temp_sens"); }
-            set { this.__SetValueUInt(6, "value__int_en_temp_sens", (uint) value); }
+            set { this.__SetValueUInt(6, "value__int_en_temp_sens", value); }
         }
 
         public byte INTENFIFOEMPTY
         {
             get { return (byte)this.__GetValueUInt(6, "value__int_en_fifo_empty"); }
-            set { this.__SetValueUInt(6, "value__int_en_fifo_empty", (uint) value); }
+            set { this.__SetValueUInt(6, "value__int_en_fifo_empty", value); }
         }
 
         public byte INTENFIFOFULL
         {
             get { return (byte)this.__GetValueUInt(6, "value__int_en_fifo_full"); }
-            set { this.__SetValueUInt(6, "value__int_en_fifo_full", (uint) value); }
+            set { this.__SetValueUInt(6, "value__int_en_fifo_full", value); }
         }
 
         public byte INTENFIFOOFLOW
         {
             get { return (byte)this.__GetValueUInt(6, "value__int_en_fifo_oflow"); }
-            set { this.__SetValueUInt(6, "value__int_en_fifo_oflow", (uint) value); }
+            set { this.__SetValueUInt(6, "value__int_en_fifo_oflow", value); }
         }
 
         public byte GPIOINTEN
         {
             get { return (byte)this.__GetValueUInt(6, "value__gpio_int_en"); }
-            set { this.__SetValueUInt(6, "value__gpio_int_en", (uint) value); }
+            set { this.__SetValueUInt(6, "value__gpio_int_en", value); }
         }
 
         public byte INTENFIFOTH
         {
             get { return (byte)this.__GetValueUInt(7, "value__int_en_fifo_th"); }
-            set { this.__SetValueUInt(7, "value__int_en_fifo_th", (uint) value); }
+            set { this.__SetValueUInt(7, "value__int_en_fifo_th", value); }
         }
 
         public byte INTENTOUCHDET
         {
             get { return (byte)this.__GetValueUInt(7, "value__int_en_touch_det"); }
-            set { this.__SetValueUInt(7, "value__int_en_touch_det", (uint) value); }
+            set { this.__SetValueUInt(7, "value__int_en_touch_det", value); }
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace brabevex.Dorlenex.ST
         public byte ADCINTEN
         {
             get { return (byte)this.__GetValueUInt(10, "value__adc_int_en"); }
-            set { this.__SetValueUInt(10, "value__adc_int_en", (uint) value); }
+            set { this.__SetValueUInt(10, "value__adc_int_en", value); }
         }
 
         public byte ADCINTSTA
@@ -241,49 +241,49 @@ namespace brabevex.Dorlenex.ST
         public byte GPIOSETPIN
         {
             get { return (byte)this.__GetValueUInt(12, "value__gpio_set_pin"); }
-            set { this.__SetValueUInt(12, "value__gpio_set_pin", (uint) value); }
+            set { this.__SetValueUInt(12, "value__gpio_set_pin", value); }
         }
 
         public byte GPIOCLRPIN
         {
             get { return (byte)this.__GetValueUInt(13, "value__gpio_clr_pin"); }
-            set { this.__SetValueUInt(13, "value__gpio_clr_pin", (uint) value); }
+            set { this.__SetValueUInt(13, "value__gpio_clr_pin", value); }
         }
 
         public byte GPIOMPSTA
         {
             get { return (byte)this.__GetValueUInt(14, "value__gpio_mp_sta"); }
-            set { this.__SetValueUInt(14, "value__gpio_mp_sta", (uint) value); }
+            set { this.__SetValueUInt(14, "value__gpio_mp_sta", value); }
         }
 
         public byte GPIODIR
         {
             get { return (byte)this.__GetValueUInt(15, "value__gpio_dir"); }
-            set { this.__SetValueUInt(15, "value__gpio_dir", (uint) value); }
+            set { this.__SetValueUInt(15, "value__gpio_dir", value); }
         }
 
         public byte GPIOEDSTA
         {
             get { return (byte)this.__GetValueUInt(16, "value__gpio_ed_sta"); }
-            set { this.__SetValueUInt(16, "value__gpio_ed_sta", (uint) value); }
+            set { this.__SetValueUInt(16, "value__gpio_ed_sta", value); }
         }
 
         public byte GPIORE
         {
             get { return (byte)this.__GetValueUInt(17, "value__gpio_re"); }
-            set { this.__SetValueUInt(17, "value__gpio_re", (uint) value); }
+            set { this.__SetValueUInt(17, "value__gpio_re", value); }
         }
 
         public byte GPIOFE
         {
             get { return (byte)this.__GetValueUInt(18, "value__gpio_fe"); }
-            set { this.__SetValueUInt(18, "value__gpio_fe", (uint) value); }
+            set { this.__SetValueUInt(18, "value__gpio_fe", value); }
         }
 
         public byte GPIOALTFUNCT
         {
             get { return (byte)this.__GetValueUInt(19, "value__gpio_alt_funct"); }
-            set { this.__SetValueUInt(19, "value__gpio_alt_funct", (uint) value); }
+            set { this.__SetValueUInt(19, "value__gpio_alt_funct", value); }
         }
 
         public AdcCtrl1SampleTime ADCCTRL1SAMPLETIME
@@ -313,7 +313,7 @@ namespace brabevex.Dorlenex.ST
         public byte ADCCAPT
         {
             get { return (byte)this.__GetValueUInt(22, "value__adc_capt"); }
-            set { this.__SetValueUInt(22, "value__adc_capt", (uint) value); }
+            set { this.__SetValueUInt(22, "value__adc_capt", value); }
         }
 
         public UInt16 ADCDATACH0
@@ -377,7 +377,7 @@ namespace brabevex.Dorlenex.ST
         public byte TSCCTRLEN
         {
             get { return (byte)this.__GetValueUInt(31, "value__tsc_ctrl_en"); }
-            set { this.__SetValueUInt(31, "value__tsc_ctrl_en", (uint) value); }
+            set { this.__SetValueUInt(31, "value__tsc_ctrl_en", value); }
         }
 
         public TscCfgAveCtrl TSCCFGAVECTRL
@@ -401,61 +401,61 @@ namespace brabevex.Dorlenex.ST
         public UInt16 WDWTRX
         {
             get { return (UInt16)this.__GetValueUInt(33, "value__wdw_tr_x"); }
-            set { this.__SetValueUInt(33, "value__wdw_tr_x", (uint) value); }
+            set { this.__SetValueUInt(33, "value__wdw_tr_x", value); }
         }
 
         public UInt16 WDWTRY
         {
             get { return (UInt16)this.__GetValueUInt(34, "value__wdw_tr_y"); }
-            set { this.__SetValueUInt(34, "value__wdw_tr_y", (uint) value); }
+            set { this.__SetValueUInt(34, "value__wdw_tr_y", value); }
         }
 
         public UInt16 WDWBLX
         {
             get { return (UInt16)this.__GetValueUInt(35, "value__wdw_bl_x"); }
-            set { this.__SetValueUInt(35, "value__wdw_bl_x", (uint) value); }
+            set { this.__SetValueUInt(35, "value__wdw_bl_x", value); }
         }
 
         public UInt16 WDWBLY
         {
             get { return (UInt16)this.__GetValueUInt(36, "value__wdw_bl_y"); }
-            set { this.__SetValueUInt(36, "value__wdw_bl_y", (uint) value); }
+            set { this.__SetValueUInt(36, "value__wdw_bl_y", value); }
         }
 
         public byte FIFOTH
         {
             get { return (byte)this.__GetValueUInt(37, "value__fifo_th"); }
-            set { this.__SetValueUInt(37, "value__fifo_th", (uint) value); }
+            set { this.__SetValueUInt(37, "value__fifo_th", value); }
         }
 
         public byte FIFOSTAFIFORESET
         {
             get { return (byte)this.__GetValueUInt(38, "value__fifo_sta_fifo_reset"); }
-            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_reset", (uint) value); }
+            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_reset", value); }
         }
 
         public byte FIFOSTAFIFOOFLOW
         {
             get { return (byte)this.__GetValueUInt(38, "value__fifo_sta_fifo_oflow"); }
-            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_oflow", (uint) value); }
+            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_oflow", value); }
         }
 
         public byte FIFOSTAFIFOFULL
         {
             get { return (byte)this.__GetValueUInt(38, "value__fifo_sta_fifo_full"); }
-            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_full", (uint) value); }
+            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_full", value); }
         }
 
         public byte FIFOSTAFIFOEMPTY
         {
             get { return (byte)this.__GetValueUInt(38, "value__fifo_sta_fifo_empty"); }
-            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_empty", (uint) value); }
+            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_empty", value); }
         }
 
         public byte FIFOSTAFIFOTHTRIG
         {
             get { return (byte)this.__GetValueUInt(38, "value__fifo_sta_fifo_th_trig"); }
-            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_th_trig", (uint) value); }
+            set { this.__SetValueUInt(38, "value__fifo_sta_fifo_th_trig", value); }
         }
 
         public byte FIFOSIZE
@@ -484,7 +484,7 @@ namespace brabevex.Dorlenex.ST
         /// </summary>
         public UInt32 TSCDATAXYZ
         {
-            get { return (UInt32)this.__GetValueUInt(43, "value__tsc_data_xyz"); }
+            get { return this.__GetValueUInt(43, "value__tsc_data_xyz"); }
         }
 
         public byte TSCFRACTIONZ
@@ -501,55 +501,55 @@ namespace brabevex.Dorlenex.ST
         public byte TSCSHIELDX
         {
             get { return (byte)this.__GetValueUInt(46, "value__tsc_shield_x"); }
-            set { this.__SetValueUInt(46, "value__tsc_shield_x", (uint) value); }
+            set { this.__SetValueUInt(46, "value__tsc_shield_x", value); }
         }
 
         public byte TSCSHIELDX__1
         {
             get { return (byte)this.__GetValueUInt(46, "value__1492666933"); }
-            set { this.__SetValueUInt(46, "value__1492666933", (uint) value); }
+            set { this.__SetValueUInt(46, "value__1492666933", value); }
         }
 
         public byte TSCSHIELDY
         {
             get { return (byte)this.__GetValueUInt(46, "value__tsc_shield_y"); }
-            set { this.__SetValueUInt(46, "value__tsc_shield_y", (uint) value); }
+            set { this.__SetValueUInt(46, "value__tsc_shield_y", value); }
         }
 
         public byte TSCSHIELDY__1
         {
             get { return (byte)this.__GetValueUInt(46, "value__2001626975"); }
-            set { this.__SetValueUInt(46, "value__2001626975", (uint) value); }
+            set { this.__SetValueUInt(46, "value__2001626975", value); }
         }
 
         public byte TEMPCTRLTHRESRANGE
         {
             get { return (byte)this.__GetValueUInt(47, "value__temp_ctrl_thres_range"); }
-            set { this.__SetValueUInt(47, "value__temp_ctrl_thres_range", (uint) value); }
+            set { this.__SetValueUInt(47, "value__temp_ctrl_thres_range", value); }
         }
 
         public byte TEMPCTRLTHRESEN
         {
             get { return (byte)this.__GetValueUInt(47, "value__temp_ctrl_thres_en"); }
-            set { this.__SetValueUInt(47, "value__temp_ctrl_thres_en", (uint) value); }
+            set { this.__SetValueUInt(47, "value__temp_ctrl_thres_en", value); }
         }
 
         public byte TEMPCTRLACQMOD
         {
             get { return (byte)this.__GetValueUInt(47, "value__temp_ctrl_acq_mod"); }
-            set { this.__SetValueUInt(47, "value__temp_ctrl_acq_mod", (uint) value); }
+            set { this.__SetValueUInt(47, "value__temp_ctrl_acq_mod", value); }
         }
 
         public byte TEMPCTRLACQ
         {
             get { return (byte)this.__GetValueUInt(47, "value__temp_ctrl_acq"); }
-            set { this.__SetValueUInt(47, "value__temp_ctrl_acq", (uint) value); }
+            set { this.__SetValueUInt(47, "value__temp_ctrl_acq", value); }
         }
 
         public byte TEMPCTRLENABLE
         {
             get { return (byte)this.__GetValueUInt(47, "value__temp_ctrl_enable"); }
-            set { this.__SetValueUInt(47, "value__temp_ctrl_enable", (uint) value); }
+            set { this.__SetValueUInt(47, "value__temp_ctrl_enable", value); }
         }
 
         public UInt16 TEMPDATA
@@ -560,7 +560,7 @@ namespace brabevex.Dorlenex.ST
         public UInt16 TEMPTH
         {
             get { return (UInt16)this.__GetValueUInt(49, "value__temp_th"); }
-            set { this.__SetValueUInt(49, "value__temp_th", (uint) value); }
+            set { this.__SetValueUInt(49, "value__temp_th", value); }
         }
 
         /// <summary>
@@ -731,14 +731,14 @@ namespace brabevex.Dorlenex.ST
 
         public enum AdcCtrl1Mod12b : byte
         {
-            Value_12 = (byte)1,
-            Value_10 = (byte)0
+            Value_12 = 1,
+            Value_10 = 0
         }
 
         public enum AdcCtrl1RefSel : byte
         {
-            ExternalReference = (byte)1,
-            InternalReference = (byte)0
+            ExternalReference = 1,
+            InternalReference = 0
         }
 
         /// <summary>
@@ -747,14 +747,14 @@ namespace brabevex.Dorlenex.ST
         /// </summary>
         public enum AdcCtrl1SampleTime : byte
         {
-            Value_36 = (byte)0,
-            Value_44 = (byte)1,
-            Value_56 = (byte)2,
-            Value_64 = (byte)3,
-            Value_80 = (byte)4,
-            Value_96 = (byte)5,
-            Value_124 = (byte)6,
-            Reserved = (byte)7
+            Value_36 = 0,
+            Value_44 = 1,
+            Value_56 = 2,
+            Value_64 = 3,
+            Value_80 = 4,
+            Value_96 = 5,
+            Value_124 = 6,
+            Reserved = 7
         }
 
         /// <summary>
@@ -762,27 +762,27 @@ namespace brabevex.Dorlenex.ST
         /// </summary>
         public enum AdcCtrl2AdcFreq : byte
         {
-            Value_1_625 = (byte)0,
-            Value_3_25 = (byte)1,
-            Value_6_5 = (byte)2
+            Value_1_625 = 0,
+            Value_3_25 = 1,
+            Value_6_5 = 2
         }
 
         public enum IntCtrlGlobalInt : byte
         {
-            GlobalInterrupt = (byte)1,
-            StopsAllInterrupts = (byte)0
+            GlobalInterrupt = 1,
+            StopsAllInterrupts = 0
         }
 
         public enum IntCtrlPolarity : byte
         {
-            ActiveHighRisingEdge = (byte)1,
-            ActiveLowFallingEdge = (byte)0
+            ActiveHighRisingEdge = 1,
+            ActiveLowFallingEdge = 0
         }
 
         public enum IntCtrlType : byte
         {
-            EdgeInterrupt = (byte)1,
-            LevelInterrupt = (byte)0
+            EdgeInterrupt = 1,
+            LevelInterrupt = 0
         }
 
         /// <summary>
@@ -790,34 +790,34 @@ namespace brabevex.Dorlenex.ST
         /// </summary>
         public enum TscCfgAveCtrl : byte
         {
-            Value_1 = (byte)0,
-            Value_2 = (byte)1,
-            Value_4 = (byte)2,
-            Value_8 = (byte)3
+            Value_1 = 0,
+            Value_2 = 1,
+            Value_4 = 2,
+            Value_8 = 3
         }
 
         public enum TscCfgSettling : byte
         {
-            Value_10Us = (byte)0,
-            Value_100Us = (byte)1,
-            Value_500Us = (byte)2,
-            Value_1Ms = (byte)3,
-            Value_5Ms = (byte)4,
-            Value_10Ms = (byte)5,
-            Value_50Ms = (byte)6,
-            Value_100Ms = (byte)7
+            Value_10Us = 0,
+            Value_100Us = 1,
+            Value_500Us = 2,
+            Value_1Ms = 3,
+            Value_5Ms = 4,
+            Value_10Ms = 5,
+            Value_50Ms = 6,
+            Value_100Ms = 7
         }
 
         public enum TscCfgTouchDetDelay : byte
         {
-            Value_10Us = (byte)0,
-            Value_50Us = (byte)1,
-            Value_100Us = (byte)2,
-            Value_500Us = (byte)3,
-            Value_1Ms = (byte)4,
-            Value_5Ms = (byte)5,
-            Value_10Ms = (byte)6,
-            Value_50Ms = (byte)7
+            Value_10Us = 0,
+            Value_50Us = 1,
+            Value_100Us = 2,
+            Value_500Us = 3,
+            Value_1Ms = 4,
+            Value_5Ms = 5,
+            Value_10Ms = 6,
+            Value_50Ms = 7
         }
 
         /// <summary>
@@ -825,18 +825,18 @@ namespace brabevex.Dorlenex.ST
         /// </summary>
         public enum TscCtrlOpMod : byte
         {
-            XYZ = (byte)0,
-            XY = (byte)1,
-            X = (byte)2,
-            Y = (byte)3,
-            Z = (byte)4,
-            Reserved = (byte)5
+            XYZ = 0,
+            XY = 1,
+            X = 2,
+            Y = 3,
+            Z = 4,
+            Reserved = 5
         }
 
         public enum TscCtrlSta : byte
         {
-            Detected = (byte)1,
-            NotDetected = (byte)0
+            Detected = 1,
+            NotDetected = 0
         }
 
         /// <summary>
@@ -845,20 +845,20 @@ namespace brabevex.Dorlenex.ST
         /// </summary>
         public enum TscCtrlTrack : byte
         {
-            NoWindowTracking = (byte)0,
-            Value_4 = (byte)1,
-            Value_8 = (byte)2,
-            Value_16 = (byte)3,
-            Value_32 = (byte)4,
-            Value_64 = (byte)5,
-            Value_92 = (byte)6,
-            Value_127 = (byte)7
+            NoWindowTracking = 0,
+            Value_4 = 1,
+            Value_8 = 2,
+            Value_16 = 3,
+            Value_32 = 4,
+            Value_64 = 5,
+            Value_92 = 6,
+            Value_127 = 7
         }
 
         public enum TscIDrive : byte
         {
-            Value_20MATypical35MAMax = (byte)0,
-            Value_50MATypical80MAMax = (byte)1
+            Value_20MATypical35MAMax = 0,
+            Value_50MATypical80MAMax = 1
         }
     }
 }
