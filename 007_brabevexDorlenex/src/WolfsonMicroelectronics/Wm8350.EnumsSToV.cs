@@ -8,50 +8,50 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeStatus2MaskDcomp1: byte
     {
-      AUXADCComparator1DoNotMaskInterrupt=(byte)0,
-      AUXADCComparator1MaskInterrupt=(byte)1,
+      AUXADCComparator1DoNotMaskInterrupt=0,
+      AUXADCComparator1MaskInterrupt=1,
 
     }//TypeStatus2MaskDcomp1
 
     public enum TypeStatus2MaskDcomp2: byte
     {
-      AUXADCComparator2DoNotMaskInterrupt=(byte)0,
-      AUXADCComparator2MaskInterrupt=(byte)1,
+      AUXADCComparator2DoNotMaskInterrupt=0,
+      AUXADCComparator2MaskInterrupt=1,
 
     }//TypeStatus2MaskDcomp2
 
     public enum TypeStatus2MaskDcomp3: byte
     {
-      AUXADCComparator3DoNotMaskInterrupt=(byte)0,
-      AUXADCComparator3MaskInterrupt=(byte)1,
+      AUXADCComparator3DoNotMaskInterrupt=0,
+      AUXADCComparator3MaskInterrupt=1,
 
     }//TypeStatus2MaskDcomp3
 
     public enum TypeStatus2MaskDcomp4: byte
     {
-      AUXADCComparator4DoNotMaskInterrupt=(byte)0,
-      AUXADCComparator4MaskInterrupt=(byte)1,
+      AUXADCComparator4DoNotMaskInterrupt=0,
+      AUXADCComparator4MaskInterrupt=1,
 
     }//TypeStatus2MaskDcomp4
 
     public enum TypeStatus2MaskHystComp: byte
     {
-      HysteresisComparatorDoNotMaskInterrupt=(byte)0,
-      HysteresisComparatorMaskInterrupt=(byte)1,
+      HysteresisComparatorDoNotMaskInterrupt=0,
+      HysteresisComparatorMaskInterrupt=1,
 
     }//TypeStatus2MaskHystComp
 
     public enum TypeStatus2MaskUsbLimit: byte
     {
-      USBCurrentLimitDoNotMaskInterrupt=(byte)0,
-      USBCurrentLimitMaskInterrupt=(byte)1,
+      USBCurrentLimitDoNotMaskInterrupt=0,
+      USBCurrentLimitMaskInterrupt=1,
 
     }//TypeStatus2MaskUsbLimit
 
     public enum TypeStatus2MaskWdogTo: byte
     {
-      WatchdogTimeoutDoNotMaskInterrupt=(byte)0,
-      WatchdogTimeoutMaskInterrupt=(byte)1,
+      WatchdogTimeoutDoNotMaskInterrupt=0,
+      WatchdogTimeoutMaskInterrupt=1,
 
     }//TypeStatus2MaskWdogTo
 
@@ -62,106 +62,106 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSupplyOverrides1Dc1: byte
     {
-      NOOverrideOfTheDCDC1Signal=(byte)0,
-      OverrideOfTheDCDC1Signal=(byte)1,
+      NOOverrideOfTheDCDC1Signal=0,
+      OverrideOfTheDCDC1Signal=1,
 
     }//TypeSupplyOverrides1Dc1
 
     public enum TypeSupplyOverrides1Dc3: byte
     {
-      NOOverrideOfTheDCDC3Signal=(byte)0,
-      OverrideOfTheDCDC3Signal=(byte)1,
+      NOOverrideOfTheDCDC3Signal=0,
+      OverrideOfTheDCDC3Signal=1,
 
     }//TypeSupplyOverrides1Dc3
 
     public enum TypeSupplyOverrides1Dc4: byte
     {
-      NOOverrideOfTheDCDC4Signal=(byte)0,
-      OverrideOfTheDCDC4Signal=(byte)1,
+      NOOverrideOfTheDCDC4Signal=0,
+      OverrideOfTheDCDC4Signal=1,
 
     }//TypeSupplyOverrides1Dc4
 
     public enum TypeSupplyOverrides1Dc6: byte
     {
-      NOOverrideOfTheDCDC6Signal=(byte)0,
-      OverrideOfTheDCDC6Signal=(byte)1,
+      NOOverrideOfTheDCDC6Signal=0,
+      OverrideOfTheDCDC6Signal=1,
 
     }//TypeSupplyOverrides1Dc6
 
     public enum TypeSupplyOverrides2Dc1: byte
     {
-      NoOverrrideOfTheUnderVoltageDCDC1Signal=(byte)0,
-      OverrrideOfTheUnderVoltageDCDC1Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageDCDC1Signal=0,
+      OverrrideOfTheUnderVoltageDCDC1Signal=1,
 
     }//TypeSupplyOverrides2Dc1
 
     public enum TypeSupplyOverrides2Dc2: byte
     {
-      NoOverrrideOfTheUnderVoltageDCDC2Signal=(byte)0,
-      OverrrideOfTheUnderVoltageDCDC2Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageDCDC2Signal=0,
+      OverrrideOfTheUnderVoltageDCDC2Signal=1,
 
     }//TypeSupplyOverrides2Dc2
 
     public enum TypeSupplyOverrides2Dc3: byte
     {
-      NoOverrrideOfTheUnderVoltageDCDC3Signal=(byte)0,
-      OverrrideOfTheUnderVoltageDCDC3Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageDCDC3Signal=0,
+      OverrrideOfTheUnderVoltageDCDC3Signal=1,
 
     }//TypeSupplyOverrides2Dc3
 
     public enum TypeSupplyOverrides2Dc4: byte
     {
-      NoOverrrideOfTheUnderVoltageDCDC4Signal=(byte)0,
-      OverrrideOfTheUnderVoltageDCDC4Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageDCDC4Signal=0,
+      OverrrideOfTheUnderVoltageDCDC4Signal=1,
 
     }//TypeSupplyOverrides2Dc4
 
     public enum TypeSupplyOverrides2Dc5: byte
     {
-      NoOverrrideOfTheUnderVoltageDCDC5Signal=(byte)0,
-      OverrrideOfTheUnderVoltageDCDC5Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageDCDC5Signal=0,
+      OverrrideOfTheUnderVoltageDCDC5Signal=1,
 
     }//TypeSupplyOverrides2Dc5
 
     public enum TypeSupplyOverrides2Dc6: byte
     {
-      NoOverrrideOfTheUnderVoltageDCDC6Signal=(byte)0,
-      OverrrideOfTheUnderVoltageDCDC6Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageDCDC6Signal=0,
+      OverrrideOfTheUnderVoltageDCDC6Signal=1,
 
     }//TypeSupplyOverrides2Dc6
 
     public enum TypeSupplyOverrides2Ldo1: byte
     {
-      NoOverrrideOfTheUnderVoltageLDO1Signal=(byte)0,
-      OverrrideOfTheUnderVoltageLDO1Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageLDO1Signal=0,
+      OverrrideOfTheUnderVoltageLDO1Signal=1,
 
     }//TypeSupplyOverrides2Ldo1
 
     public enum TypeSupplyOverrides2Ldo2: byte
     {
-      NoOverrrideOfTheUnderVoltageLDO2Signal=(byte)0,
-      OverrrideOfTheUnderVoltageLDO2Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageLDO2Signal=0,
+      OverrrideOfTheUnderVoltageLDO2Signal=1,
 
     }//TypeSupplyOverrides2Ldo2
 
     public enum TypeSupplyOverrides2Ldo3: byte
     {
-      NoOverrrideOfTheUnderVoltageLDO3Signal=(byte)0,
-      OverrrideOfTheUnderVoltageLDO3Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageLDO3Signal=0,
+      OverrrideOfTheUnderVoltageLDO3Signal=1,
 
     }//TypeSupplyOverrides2Ldo3
 
     public enum TypeSupplyOverrides2Ldo4: byte
     {
-      NoOverrrideOfTheUnderVoltageLDO4Signal=(byte)0,
-      OverrrideOfTheUnderVoltageLDO4Signal=(byte)1,
+      NoOverrrideOfTheUnderVoltageLDO4Signal=0,
+      OverrrideOfTheUnderVoltageLDO4Signal=1,
 
     }//TypeSupplyOverrides2Ldo4
 
     public enum TypeSupplyOverrides2Ovcr: byte
     {
-      NoOverrrideOfTheOverCurrentLimitSwitchSignal=(byte)0,
-      OverrrideOfTheOverCurrentLimitSwitchSignal=(byte)1,
+      NoOverrrideOfTheOverCurrentLimitSwitchSignal=0,
+      OverrrideOfTheOverCurrentLimitSwitchSignal=1,
 
     }//TypeSupplyOverrides2Ovcr
 
@@ -170,8 +170,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1ChipOn: byte
     {
-      PowerDownWholeChip=(byte)0,
-      NoPowerDown=(byte)1,
+      PowerDownWholeChip=0,
+      NoPowerDown=1,
 
     }//TypeSystemControl1ChipOn
 
@@ -181,14 +181,14 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1ChipReset: byte
     {
-      ResetByStateMachine=(byte)0,
+      ResetByStateMachine=0,
 
     }//TypeSystemControl1ChipReset
 
     public enum TypeSystemControl1Debug: byte
     {
-      WatchdogTimerNormalOperation=(byte)0,
-      WatchdogTimerHaltWDOG=(byte)1,
+      WatchdogTimerNormalOperation=0,
+      WatchdogTimerHaltWDOG=1,
 
     }//TypeSystemControl1Debug
 
@@ -198,8 +198,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1Irq: byte
     {
-      IRQPinPolarityActiveLow=(byte)0,
-      IRQPinPolarityActiveHigh=(byte)1,
+      IRQPinPolarityActiveLow=0,
+      IRQPinPolarityActiveHigh=1,
 
     }//TypeSystemControl1Irq
 
@@ -209,8 +209,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1MemValid: byte
     {
-      ExternalMemoryNotValidNeedsRestoring=(byte)0,
-      ExternalMemoryValid=(byte)1,
+      ExternalMemoryNotValidNeedsRestoring=0,
+      ExternalMemoryValid=1,
 
     }//TypeSystemControl1MemValid
 
@@ -220,8 +220,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1OnDeb: byte
     {
-      ShutdownFunctionDebounceTime10S=(byte)0,
-      ShutdownFunctionDebounceTime5S=(byte)1,
+      ShutdownFunctionDebounceTime10S=0,
+      ShutdownFunctionDebounceTime5S=1,
 
     }//TypeSystemControl1OnDeb
 
@@ -231,8 +231,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1OnPol: byte
     {
-      ONPinPolarityActiveHigh=(byte)0,
-      ONPinPolarityActiveLow=(byte)1,
+      ONPinPolarityActiveHigh=0,
+      ONPinPolarityActiveLow=1,
 
     }//TypeSystemControl1OnPol
 
@@ -241,8 +241,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1Power: byte
     {
-      FaultActionShutDown=(byte)0,
-      FaultActionShutDownStartup=(byte)1,
+      FaultActionShutDown=0,
+      FaultActionShutDownStartup=1,
 
     }//TypeSystemControl1Power
 
@@ -252,31 +252,31 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1RstPin: byte
     {
-      RSTMEMRSTHeldLow15Ms=(byte)0,
-      RSTMEMRSTHeldLow30Ms=(byte)1,
-      RSTMEMRSTHeldLow60Ms=(byte)2,
-      RSTMEMRSTHeldLow120Ms=(byte)3,
+      RSTMEMRSTHeldLow15Ms=0,
+      RSTMEMRSTHeldLow30Ms=1,
+      RSTMEMRSTHeldLow60Ms=2,
+      RSTMEMRSTHeldLow120Ms=3,
 
     }//TypeSystemControl1RstPin
 
     public enum TypeSystemControl1Setup: byte
     {
-      ChipNotConfigured=(byte)0,
-      ChipConfigured=(byte)1,
+      ChipNotConfigured=0,
+      ChipConfigured=1,
 
     }//TypeSystemControl1Setup
 
     public enum TypeSystemControl1Sleep: byte
     {
-      BandgapNeverInSleepMode=(byte)0,
-      BandgapSleepModeControlledByMainSM=(byte)1,
+      BandgapNeverInSleepMode=0,
+      BandgapSleepModeControlledByMainSM=1,
 
     }//TypeSystemControl1Sleep
 
     public enum TypeSystemControl1SysRst: byte
     {
-      ProcessorResetDisabled=(byte)0,
-      ProcessorResetEnabled=(byte)1,
+      ProcessorResetDisabled=0,
+      ProcessorResetEnabled=1,
 
     }//TypeSystemControl1SysRst
 
@@ -285,8 +285,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl1Vcc: byte
     {
-      OverVoltageNotIncludedInVCCFAULTSignal=(byte)0,
-      OverVoltageIncludedInVCCFAULTSignal=(byte)1,
+      OverVoltageNotIncludedInVCCFAULTSignal=0,
+      OverVoltageIncludedInVCCFAULTSignal=1,
 
     }//TypeSystemControl1Vcc
 
@@ -296,15 +296,15 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl2HibMode: byte
     {
-      WatchdogDisabledInHibernate=(byte)0,
-      WatchdogControlledByWDOGMODEInHibernate=(byte)1,
+      WatchdogDisabledInHibernate=0,
+      WatchdogControlledByWDOGMODEInHibernate=1,
 
     }//TypeSystemControl2HibMode
 
     public enum TypeSystemControl2Mstr: byte
     {
-      Slave=(byte)0,
-      Master=(byte)1,
+      Slave=0,
+      Master=1,
 
     }//TypeSystemControl2Mstr
 
@@ -314,15 +314,15 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl2Mstr500ma: byte
     {
-      USBMasterModeCurrent100MA=(byte)0,
-      USBMasterModeCurrent500MA=(byte)1,
+      USBMasterModeCurrent100MA=0,
+      USBMasterModeCurrent500MA=1,
 
     }//TypeSystemControl2Mstr500ma
 
     public enum TypeSystemControl2MstrSrc: byte
     {
-      MasterModeSourceDCDC25=(byte)0,
-      MasterModeSourceLINE=(byte)1,
+      MasterModeSourceDCDC25=0,
+      MasterModeSourceLINE=1,
 
     }//TypeSystemControl2MstrSrc
 
@@ -331,15 +331,15 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl2Nolim: byte
     {
-      USBCurrentLimitPerSetting=(byte)0,
-      NoUSBCurrentLimit=(byte)1,
+      USBCurrentLimitPerSetting=0,
+      NoUSBCurrentLimit=1,
 
     }//TypeSystemControl2Nolim
 
     public enum TypeSystemControl2Slv500ma: byte
     {
-      USBSlaveModeCurrent100MA=(byte)0,
-      USBSlaveModeCurrent500MA=(byte)1,
+      USBSlaveModeCurrent100MA=0,
+      USBSlaveModeCurrent500MA=1,
 
     }//TypeSystemControl2Slv500ma
 
@@ -348,15 +348,15 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl2Susp: byte
     {
-      USBEnabled=(byte)0,
-      USBSuspended=(byte)1,
+      USBEnabled=0,
+      USBSuspended=1,
 
     }//TypeSystemControl2Susp
 
     public enum TypeSystemControl2Susp8ma: byte
     {
-      USBNotSuspended=(byte)0,
-      USBSuspended8MAOptionEnabled=(byte)1,
+      USBNotSuspended=0,
+      USBSuspended8MAOptionEnabled=1,
 
     }//TypeSystemControl2Susp8ma
 
@@ -367,10 +367,10 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl2WdMode: byte
     {
-      WatchdogModeDisabled=(byte)0,
-      WatchdogModeSYSWDOGTOInterruptOnTimeOut=(byte)1,
-      WatchdogModeWKUPWDOGRSTInterruptAndSystemResetOnTimeOut=(byte)2,
-      WatchdogModeWKUPWDOGTOInterruptOnFirstTimeOut=(byte)3,
+      WatchdogModeDisabled=0,
+      WatchdogModeSYSWDOGTOInterruptOnTimeOut=1,
+      WatchdogModeWKUPWDOGRSTInterruptAndSystemResetOnTimeOut=2,
+      WatchdogModeWKUPWDOGTOInterruptOnFirstTimeOut=3,
 
     }//TypeSystemControl2WdMode
 
@@ -382,26 +382,26 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemControl2WdTo: byte
     {
-      WatchdogTimeout0125S=(byte)0,
-      WatchdogTimeout0250S=(byte)1,
-      WatchdogTimeout0500S=(byte)2,
-      WatchdogTimeout1000S=(byte)3,
-      WatchdogTimeout2000S=(byte)4,
-      WatchdogTimeout4000S=(byte)5,
+      WatchdogTimeout0125S=0,
+      WatchdogTimeout0250S=1,
+      WatchdogTimeout0500S=2,
+      WatchdogTimeout1000S=3,
+      WatchdogTimeout2000S=4,
+      WatchdogTimeout4000S=5,
 
     }//TypeSystemControl2WdTo
 
     public enum TypeSystemHibernateHiber: byte
     {
-      ChipStateActive=(byte)0,
-      ChipStateHibernate=(byte)1,
+      ChipStateActive=0,
+      ChipStateHibernate=1,
 
     }//TypeSystemHibernateHiber
 
     public enum TypeSystemHibernateIrgHib: byte
     {
-      IRQPinStateInHibernateModeNormalOperation=(byte)0,
-      IRQPinStateInHibernateModeForcedToIndicateNoIRQ=(byte)1,
+      IRQPinStateInHibernateModeNormalOperation=0,
+      IRQPinStateInHibernateModeForcedToIndicateNoIRQ=1,
 
     }//TypeSystemHibernateIrgHib
 
@@ -410,15 +410,15 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemHibernateMemrstHib: byte
     {
-      MEMRSTPinStateInHibernateModeAssertedLow=(byte)0,
-      MEMRSTPinStateInHibernateModeNotAssertedHigh=(byte)1,
+      MEMRSTPinStateInHibernateModeAssertedLow=0,
+      MEMRSTPinStateInHibernateModeNotAssertedHigh=1,
 
     }//TypeSystemHibernateMemrstHib
 
     public enum TypeSystemHibernatePccompHib: byte
     {
-      HysteresisCompNotUsedInHibernate=(byte)0,
-      HysteresisCompIsOnInHibernate=(byte)1,
+      HysteresisCompNotUsedInHibernate=0,
+      HysteresisCompIsOnInHibernate=1,
 
     }//TypeSystemHibernatePccompHib
 
@@ -428,8 +428,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemHibernateResetHib: byte
     {
-      LeavingHibernateStateDoRegisterReset=(byte)0,
-      LeavingHibernateStateDoNoRegisterReset=(byte)1,
+      LeavingHibernateStateDoRegisterReset=0,
+      LeavingHibernateStateDoNoRegisterReset=1,
 
     }//TypeSystemHibernateResetHib
 
@@ -438,22 +438,22 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemHibernateRstHib: byte
     {
-      RSTPinInHibernateModeAssertedLow=(byte)0,
-      RSTPinInHibernateModeNotAssertedHigh=(byte)1,
+      RSTPinInHibernateModeAssertedLow=0,
+      RSTPinInHibernateModeNotAssertedHigh=1,
 
     }//TypeSystemHibernateRstHib
 
     public enum TypeSystemHibernateStartup: byte
     {
-      HibernateToActiveNotThroughStartupState=(byte)0,
-      HibernateToActiveThroughStartupSequence=(byte)1,
+      HibernateToActiveNotThroughStartupState=0,
+      HibernateToActiveThroughStartupSequence=1,
 
     }//TypeSystemHibernateStartup
 
     public enum TypeSystemHibernateTempmonHib: byte
     {
-      TempMonitoringOffInHibernateState=(byte)0,
-      TempMonitoringOnInHibernateState=(byte)1,
+      TempMonitoringOffInHibernateState=0,
+      TempMonitoringOnInHibernateState=1,
 
     }//TypeSystemHibernateTempmonHib
 
@@ -463,8 +463,8 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemHibernateWdogHib: byte
     {
-      WatchdogDisabledInHibernate=(byte)0,
-      WatchdogControlledByWDOGMODEInHibernate=(byte)1,
+      WatchdogDisabledInHibernate=0,
+      WatchdogControlledByWDOGMODEInHibernate=1,
 
     }//TypeSystemHibernateWdogHib
 
@@ -474,85 +474,85 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeSystemInterruptsAuxadc: byte
     {
-      FirstLevelAUXADCComparatorInterruptNotOccurred=(byte)0,
-      FirstLevelAUXADCComparatorInterruptOccurred=(byte)1,
+      FirstLevelAUXADCComparatorInterruptNotOccurred=0,
+      FirstLevelAUXADCComparatorInterruptOccurred=1,
 
     }//TypeSystemInterruptsAuxadc
 
     public enum TypeSystemInterruptsChg: byte
     {
-      FirstLevelChargerInterruptNotOccurred=(byte)0,
-      FirstLevelChargerInterruptOccurred=(byte)1,
+      FirstLevelChargerInterruptNotOccurred=0,
+      FirstLevelChargerInterruptOccurred=1,
 
     }//TypeSystemInterruptsChg
 
     public enum TypeSystemInterruptsCodec: byte
     {
-      FirstLevelCodecInterruptNotOccurred=(byte)0,
-      FirstLevelCodecInterruptOccurred=(byte)1,
+      FirstLevelCodecInterruptNotOccurred=0,
+      FirstLevelCodecInterruptOccurred=1,
 
     }//TypeSystemInterruptsCodec
 
     public enum TypeSystemInterruptsCs: byte
     {
-      FirstLevelCurrentSinkInterruptNotOccurred=(byte)0,
-      FirstLevelCurrentSinkInterruptOccurred=(byte)1,
+      FirstLevelCurrentSinkInterruptNotOccurred=0,
+      FirstLevelCurrentSinkInterruptOccurred=1,
 
     }//TypeSystemInterruptsCs
 
     public enum TypeSystemInterruptsExt: byte
     {
-      FirstLevelExternalInterruptNotOccurred=(byte)0,
-      FirstLevelExternalInterruptOccurred=(byte)1,
+      FirstLevelExternalInterruptNotOccurred=0,
+      FirstLevelExternalInterruptOccurred=1,
 
     }//TypeSystemInterruptsExt
 
     public enum TypeSystemInterruptsGp: byte
     {
-      FirstLevelGPIOInterruptNotOccurred=(byte)0,
-      FirstLevelGPIOInterruptOccurred=(byte)1,
+      FirstLevelGPIOInterruptNotOccurred=0,
+      FirstLevelGPIOInterruptOccurred=1,
 
     }//TypeSystemInterruptsGp
 
     public enum TypeSystemInterruptsOc: byte
     {
-      FirstLevelOverCurrentInterruptNotOccurred=(byte)0,
-      FirstLevelOverCurrentInterruptOccurred=(byte)1,
+      FirstLevelOverCurrentInterruptNotOccurred=0,
+      FirstLevelOverCurrentInterruptOccurred=1,
 
     }//TypeSystemInterruptsOc
 
     public enum TypeSystemInterruptsRtc: byte
     {
-      FirstLevelRTCInterruptNotOccurred=(byte)0,
-      FirstLevelRTCInterruptOccurred=(byte)1,
+      FirstLevelRTCInterruptNotOccurred=0,
+      FirstLevelRTCInterruptOccurred=1,
 
     }//TypeSystemInterruptsRtc
 
     public enum TypeSystemInterruptsSys: byte
     {
-      FirstLevelSystemInterruptNotOccurred=(byte)0,
-      FirstLevelSystemInterruptOccurred=(byte)1,
+      FirstLevelSystemInterruptNotOccurred=0,
+      FirstLevelSystemInterruptOccurred=1,
 
     }//TypeSystemInterruptsSys
 
     public enum TypeSystemInterruptsUsb: byte
     {
-      FirstLevelUSBInterruptNotOccurred=(byte)0,
-      FirstLevelUSBInterruptOccurred=(byte)1,
+      FirstLevelUSBInterruptNotOccurred=0,
+      FirstLevelUSBInterruptOccurred=1,
 
     }//TypeSystemInterruptsUsb
 
     public enum TypeSystemInterruptsUv: byte
     {
-      FirstLevelUnderVoltageInterruptNotOccurred=(byte)0,
-      FirstLevelUnderVoltageInterruptOccurred=(byte)1,
+      FirstLevelUnderVoltageInterruptNotOccurred=0,
+      FirstLevelUnderVoltageInterruptOccurred=1,
 
     }//TypeSystemInterruptsUv
 
     public enum TypeSystemInterruptsWkup: byte
     {
-      FirstLevelWakeUpInterruptNotOccurred=(byte)0,
-      FirstLevelWakeUpInterruptOccurred=(byte)1,
+      FirstLevelWakeUpInterruptNotOccurred=0,
+      FirstLevelWakeUpInterruptOccurred=1,
 
     }//TypeSystemInterruptsWkup
 
@@ -561,71 +561,71 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeUnderVoltageDc1: byte
     {
-      DCDC1UnderVoltageInterruptNotOccurred=(byte)0,
-      DCDC1UnderVoltageInterruptOccurred=(byte)1,
+      DCDC1UnderVoltageInterruptNotOccurred=0,
+      DCDC1UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageDc1
 
     public enum TypeUnderVoltageDc2: byte
     {
-      DCDC2UnderVoltageInterruptNotOccurred=(byte)0,
-      DCDC2UnderVoltageInterruptOccurred=(byte)1,
+      DCDC2UnderVoltageInterruptNotOccurred=0,
+      DCDC2UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageDc2
 
     public enum TypeUnderVoltageDc3: byte
     {
-      DCDC3UnderVoltageInterruptNotOccurred=(byte)0,
-      DCDC3UnderVoltageInterruptOccurred=(byte)1,
+      DCDC3UnderVoltageInterruptNotOccurred=0,
+      DCDC3UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageDc3
 
     public enum TypeUnderVoltageDc4: byte
     {
-      DCDC4UnderVoltageInterruptNotOccurred=(byte)0,
-      DCDC4UnderVoltageInterruptOccurred=(byte)1,
+      DCDC4UnderVoltageInterruptNotOccurred=0,
+      DCDC4UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageDc4
 
     public enum TypeUnderVoltageDc5: byte
     {
-      DCDC5UnderVoltageInterruptNotOccurred=(byte)0,
-      DCDC5UnderVoltageInterruptOccurred=(byte)1,
+      DCDC5UnderVoltageInterruptNotOccurred=0,
+      DCDC5UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageDc5
 
     public enum TypeUnderVoltageDc6: byte
     {
-      DCDC6UnderVoltageInterruptNotOccurred=(byte)0,
-      DCDC6UnderVoltageInterruptOccurred=(byte)1,
+      DCDC6UnderVoltageInterruptNotOccurred=0,
+      DCDC6UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageDc6
 
     public enum TypeUnderVoltageLdo1: byte
     {
-      LDO1UnderVoltageInterruptNotOccurred=(byte)0,
-      LDO1UnderVoltageInterruptOccurred=(byte)1,
+      LDO1UnderVoltageInterruptNotOccurred=0,
+      LDO1UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageLdo1
 
     public enum TypeUnderVoltageLdo2: byte
     {
-      LDO2UnderVoltageInterruptNotOccurred=(byte)0,
-      LDO2UnderVoltageInterruptOccurred=(byte)1,
+      LDO2UnderVoltageInterruptNotOccurred=0,
+      LDO2UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageLdo2
 
     public enum TypeUnderVoltageLdo3: byte
     {
-      LDO3UnderVoltageInterruptNotOccurred=(byte)0,
-      LDO3UnderVoltageInterruptOccurred=(byte)1,
+      LDO3UnderVoltageInterruptNotOccurred=0,
+      LDO3UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageLdo3
 
     public enum TypeUnderVoltageLdo4: byte
     {
-      LDO4UnderVoltageInterruptNotOccurred=(byte)0,
-      LDO4UnderVoltageInterruptOccurred=(byte)1,
+      LDO4UnderVoltageInterruptNotOccurred=0,
+      LDO4UnderVoltageInterruptOccurred=1,
 
     }//TypeUnderVoltageLdo4
 
@@ -634,64 +634,64 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
     /// </summary>
     public enum TypeUnderVoltageMaskDc1: byte
     {
-      DCDCConverter1DoNotMaskInterrupt=(byte)0,
-      DCDCConverter1MaskInterrupt=(byte)1,
+      DCDCConverter1DoNotMaskInterrupt=0,
+      DCDCConverter1MaskInterrupt=1,
 
     }//TypeUnderVoltageMaskDc1
 
     public enum TypeUnderVoltageMaskDc2: byte
     {
-      DCDCConverter2DoNotMaskInterrupt=(byte)0,
-      DCDCConverter2MaskInterrupt=(byte)1,
+      DCDCConverter2DoNotMaskInterrupt=0,
+      DCDCConverter2MaskInterrupt=1,
 
     }//TypeUnderVoltageMaskDc2
 
     public enum TypeUnderVoltageMaskDc3: byte
     {
-      DCDCConverter3DoNotMaskInterrupt=(byte)0,
-      DCDCConverter3MaskInterrupt=(byte)1,
+      DCDCConverter3DoNotMaskInterrupt=0,
+      DCDCConverter3MaskInterrupt=1,
 
     }//TypeUnderVoltageMaskDc3
 
     public enum TypeUnderVoltageMaskDc4: byte
     {
-      DCDCConverter4DoNotMaskInterrupt=(byte)0,
-      DCDCConverter4MaskInterrupt=(byte)1,
+      DCDCConverter4DoNotMaskInterrupt=0,
+      DCDCConverter4MaskInterrupt=1,
 
     }//TypeUnderVoltageMaskDc4
 
     public enum TypeUnderVoltageMaskDc5: byte
     {
-      DCDCConverter5DoNotMaskInterrupt=(byte)0,
-      DCDCConverter5MaskInterrupt=(byte)1,
+      DCDCConverter5DoNotMaskInterrupt=0,
+      DCDCConverter5MaskInterrupt=1,
 
     }//TypeUnderVoltageMaskDc5
 
     public enum TypeUnderVoltageMaskDc6: byte
     {
-      DCDCConverter6DoNotMaskInterrupt=(byte)0,
-      DCDCConverter6MaskInterrupt=(byte)1,
+      DCDCConverter6DoNotMaskInterrupt=0,
+      DCDCConverter6MaskInterrupt=1,
 
     }//TypeUnderVoltageMaskDc6
 
     public enum TypeUnderVoltageMaskLdo1: byte
     {
-      LDO1RegulatorDoNotMaskInterrupt=(byte)0,
-      LDO1RegulatorMaskInterrupt=(byte)1,
+      LDO1RegulatorDoNotMaskInterrupt=0,
+      LDO1RegulatorMaskInterrupt=1,
 
     }//TypeUnderVoltageMaskLdo1
 
     public enum TypeUnderVoltageMaskLdo2: byte
     {
-      LDO2RegulatorDoNotMaskInterrupt=(byte)0,
-      LDO2RegulatorMaskInterrupt=(byte)1,
+      LDO2RegulatorDoNotMaskInterrupt=0,
+      LDO2RegulatorMaskInterrupt=1,
 
     }//TypeUnderVoltageMaskLdo2
 
     public enum TypeUnderVoltageMaskLdo3: byte
     {
-      LDO3RegulatorDoNotMaskInterrupt=(byte)0,
-      LDO3RegulatorMaskInterrupt=(byte)1,
+      LDO3RegulatorDoNotMaskInterrupt=0,
+      LDO3RegulatorMaskInterrupt=1,
 
     }//TypeUnderVoltageMaskLdo3
 
@@ -701,85 +701,85 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
       /// The names describe a mask, so 1 takes this converter's fault out of the fault signal and 0
       /// keeps it in. The same rule holds for every VccFault enum below.
       /// </summary>
-      LDO4RegulatorDoNotMaskInterrupt=(byte)0,
-      LDO4RegulatorMaskInterrupt=(byte)1,
+      LDO4RegulatorDoNotMaskInterrupt=0,
+      LDO4RegulatorMaskInterrupt=1,
 
     }//TypeUnderVoltageMaskLdo4
 
     public enum TypeVccFaultDc1: byte
     {
-      DCDC1DonTMaskConverterFault=(byte)0,
-      DCDC1MaskConverterFault=(byte)1,
+      DCDC1DonTMaskConverterFault=0,
+      DCDC1MaskConverterFault=1,
 
     }//TypeVccFaultDc1
 
     public enum TypeVccFaultDc2: byte
     {
-      DCDC2DonTMaskConverterFault=(byte)0,
-      DCDC2MaskConverterFault=(byte)1,
+      DCDC2DonTMaskConverterFault=0,
+      DCDC2MaskConverterFault=1,
 
     }//TypeVccFaultDc2
 
     public enum TypeVccFaultDc3: byte
     {
-      DCDC3DonTMaskConverterFault=(byte)0,
-      DCDC3MaskConverterFault=(byte)1,
+      DCDC3DonTMaskConverterFault=0,
+      DCDC3MaskConverterFault=1,
 
     }//TypeVccFaultDc3
 
     public enum TypeVccFaultDc4: byte
     {
-      DCDC4DonTMaskConverterFault=(byte)0,
-      DCDC4MaskConverterFault=(byte)1,
+      DCDC4DonTMaskConverterFault=0,
+      DCDC4MaskConverterFault=1,
 
     }//TypeVccFaultDc4
 
     public enum TypeVccFaultDc5: byte
     {
-      DCDC5DonTMaskConverterFault=(byte)0,
-      DCDC5MaskConverterFault=(byte)1,
+      DCDC5DonTMaskConverterFault=0,
+      DCDC5MaskConverterFault=1,
 
     }//TypeVccFaultDc5
 
     public enum TypeVccFaultDc6: byte
     {
-      DCDC6DonTMaskConverterFault=(byte)0,
-      DCDC6MaskConverterFault=(byte)1,
+      DCDC6DonTMaskConverterFault=0,
+      DCDC6MaskConverterFault=1,
 
     }//TypeVccFaultDc6
 
     public enum TypeVccFaultLdo1: byte
     {
-      LDO1DonTMaskConverterFault=(byte)0,
-      LDO1MaskConverterFault=(byte)1,
+      LDO1DonTMaskConverterFault=0,
+      LDO1MaskConverterFault=1,
 
     }//TypeVccFaultLdo1
 
     public enum TypeVccFaultLdo2: byte
     {
-      LDO2DonTMaskConverterFault=(byte)0,
-      LDO2MaskConverterFault=(byte)1,
+      LDO2DonTMaskConverterFault=0,
+      LDO2MaskConverterFault=1,
 
     }//TypeVccFaultLdo2
 
     public enum TypeVccFaultLdo3: byte
     {
-      LDO3DonTMaskConverterFault=(byte)0,
-      LDO3MaskConverterFault=(byte)1,
+      LDO3DonTMaskConverterFault=0,
+      LDO3MaskConverterFault=1,
 
     }//TypeVccFaultLdo3
 
     public enum TypeVccFaultLdo4: byte
     {
-      LDO4DonTMaskConverterFault=(byte)0,
-      LDO4MaskConverterFault=(byte)1,
+      LDO4DonTMaskConverterFault=0,
+      LDO4MaskConverterFault=1,
 
     }//TypeVccFaultLdo4
 
     public enum TypeVccFaultLs: byte
     {
-      LimitSwitchDonTMaskConverterFault=(byte)0,
-      LimitSwitchMaskConverterFault=(byte)1,
+      LimitSwitchDonTMaskConverterFault=0,
+      LimitSwitchMaskConverterFault=1,
 
     }//TypeVccFaultLs
 

@@ -250,7 +250,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
         public Byte FLLControl2FLLRATIO
         {
             get { return (Byte)__GetValueUInt(39, ("value__fll_control2_fll_ratio")); }
-            set { __SetValueUInt(39, ("value__fll_control2_fll_ratio"), (UInt32)value); }
+            set { __SetValueUInt(39, ("value__fll_control2_fll_ratio"), value); }
         }
         /// <summary>
         /// Exposed as UInt16 while the ratio in the same register is a Byte, so this field can hold
@@ -259,7 +259,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
         public UInt16 FLLControl2FLLN
         {
             get { return (UInt16)__GetValueUInt(39, ("value__fll_control2_fll_n")); }
-            set { __SetValueUInt(39, ("value__fll_control2_fll_n"), (UInt32)value); }
+            set { __SetValueUInt(39, ("value__fll_control2_fll_n"), value); }
         }
         /// <summary>
         /// K is the only field shown in register 40, exposed as a 16-bit unsigned value.
@@ -267,7 +267,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
         public UInt16 FLLControl3FLLK
         {
             get { return (UInt16)__GetValueUInt(40, ("value__fll_control3_fll_k")); }
-            set { __SetValueUInt(40, ("value__fll_control3_fll_k"), (UInt32)value); }
+            set { __SetValueUInt(40, ("value__fll_control3_fll_k"), value); }
         }
         /// <summary>
         /// Register 41 holds the FLL reference frequency, fractional-mode and clock-source fields.

@@ -204,7 +204,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
             if (m_tx_auto_flush)
             {
                 // The write message is passed to TransferData through its base message type.
-                m_dorlenex_master.TransferData((DorlenexMasterMessage)m_msgs_tx[idx]);
+                m_dorlenex_master.TransferData(m_msgs_tx[idx]);
             }
             else
             {
@@ -272,7 +272,7 @@ namespace brabevex.Dorlenex.WolfsonMicroelectronics
                     // The mark is cleared only after TransferData returns. If a transfer throws,
                     // that entry and all later ones stay marked, and the next Flush sends them
                     // again.
-                    m_dorlenex_master.TransferData((DorlenexMasterMessage)m_msgs_tx[i]);
+                    m_dorlenex_master.TransferData(m_msgs_tx[i]);
                     m_tx_flush_needed[i] = false;
                 }
             }
