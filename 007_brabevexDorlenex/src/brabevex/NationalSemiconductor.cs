@@ -217,7 +217,7 @@ namespace brabevex {
                 /// </summary>
                 private void __TransferDataTx(int idx) {
                     if ((this.m_tx_auto_flush == true)) {
-                        this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+                        this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
                     }
                     else {
                         this.m_tx_flush_needed[idx] = true;
@@ -257,7 +257,7 @@ namespace brabevex {
                 public void Flush() {
                     for (int idx = 0; (idx < this.m_tx_flush_needed.Length); idx = (idx + 1)) {
                         if ((this.m_tx_flush_needed[idx] == true)) {
-                            this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+                            this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
                             this.m_tx_flush_needed[idx] = false;
                         }
                     }
@@ -546,7 +546,7 @@ namespace brabevex {
                 
                 private void __TransferDataTx(int idx) {
                     if ((this.m_tx_auto_flush == true)) {
-                        this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+                        this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
                     }
                     else {
                         this.m_tx_flush_needed[idx] = true;
@@ -576,7 +576,7 @@ namespace brabevex {
                 public void Flush() {
                     for (int idx = 0; (idx < this.m_tx_flush_needed.Length); idx = (idx + 1)) {
                         if ((this.m_tx_flush_needed[idx] == true)) {
-                            this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+                            this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
                             this.m_tx_flush_needed[idx] = false;
                         }
                     }
@@ -921,7 +921,7 @@ namespace brabevex {
                 
                 private void __TransferDataTx(int idx) {
                     if ((this.m_tx_auto_flush == true)) {
-                        this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+                        this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
                     }
                     else {
                         this.m_tx_flush_needed[idx] = true;
@@ -951,7 +951,7 @@ namespace brabevex {
                 public void Flush() {
                     for (int idx = 0; (idx < this.m_tx_flush_needed.Length); idx = (idx + 1)) {
                         if ((this.m_tx_flush_needed[idx] == true)) {
-                            this.m_dorlenex_master.TransferData((brabevex.I2cApi.DotNet.DorlenexMasterMessage)this.m_msgs_tx[idx]);
+                            this.m_dorlenex_master.TransferData(this.m_msgs_tx[idx]);
                             this.m_tx_flush_needed[idx] = false;
                         }
                     }

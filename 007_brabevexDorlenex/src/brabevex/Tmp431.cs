@@ -223,7 +223,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(5, "value__local_temperature_high_limit_high", (uint)value);
+            __SetValueUInt(5, "value__local_temperature_high_limit_high", value);
           }
         }
 
@@ -243,7 +243,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(6, "value__local_temperature_low_limit_high", (uint)value);
+            __SetValueUInt(6, "value__local_temperature_low_limit_high", value);
           }
         }
 
@@ -263,7 +263,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(7, "value__remote_temperature_high_limit_high", (uint)value);
+            __SetValueUInt(7, "value__remote_temperature_high_limit_high", value);
           }
         }
 
@@ -283,7 +283,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(8, "value__remote_temperature_low_limit_high", (uint)value);
+            __SetValueUInt(8, "value__remote_temperature_low_limit_high", value);
           }
         }
 
@@ -303,7 +303,7 @@ namespace brabevex {
         {
           set
           {
-            __SetValueUInt(9, "value__oneshot_start", (uint)value);
+            __SetValueUInt(9, "value__oneshot_start", value);
           }
         }
 
@@ -407,7 +407,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(17, "value__remote_therm_limit", (uint)value);
+            __SetValueUInt(17, "value__remote_therm_limit", value);
           }
         }
 
@@ -465,7 +465,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(19, "value__channel_mask_rimask", (uint)value);
+            __SetValueUInt(19, "value__channel_mask_rimask", value);
           }
         }
 
@@ -477,7 +477,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(19, "value__channel_mask_lmask", (uint)value);
+            __SetValueUInt(19, "value__channel_mask_lmask", value);
           }
         }
         
@@ -490,7 +490,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(20, "value__local_therm_limit", (uint)value);
+            __SetValueUInt(20, "value__local_therm_limit", value);
           }
         }
 
@@ -511,7 +511,7 @@ namespace brabevex {
           }
           set
           {
-            __SetValueUInt(21, "value__therm_hysteresis", (uint)value);
+            __SetValueUInt(21, "value__therm_hysteresis", value);
           }
         }
         
@@ -562,7 +562,7 @@ namespace brabevex {
         {
           set
           {
-            __SetValueUInt(24, "value__software_reset", (uint)value);
+            __SetValueUInt(24, "value__software_reset", value);
           }
         }
 

@@ -228,11 +228,11 @@ public class Max1619
         // transfer of the last value.
         if (m_tx_auto_flush)
         {
-            m_dorlenex_master.TransferData(m_msgs_tx[(Int32)(idx)]);
+            m_dorlenex_master.TransferData(m_msgs_tx[idx]);
         }
         else
         {
-            m_tx_flush_needed[(Int32)(idx)] = true;
+            m_tx_flush_needed[idx] = true;
         }
     }
     
@@ -240,25 +240,25 @@ public class Max1619
     {
         // Reads bypass the buffer and hit the bus each time, so pending writes are not visible in
         // them.
-        m_dorlenex_master.TransferData(m_msgs_rx[(Int32)(idx)]);
-        return m_msgs_rx[(Int32)(idx)].get_DataAsUInt(id);
+        m_dorlenex_master.TransferData(m_msgs_rx[idx]);
+        return m_msgs_rx[idx].get_DataAsUInt(id);
     }
     
     private void __SetValueUInt(Int32 idx, String id, UInt32 value)
     {
-        m_msgs_tx[(Int32)(idx)].set_DataAsUInt(id, value);
+        m_msgs_tx[idx].set_DataAsUInt(id, value);
         __TransferDataTx(idx);
     }
     
     private Int32 __GetValueInt(Int32 idx, String id)
     {
-        m_dorlenex_master.TransferData(m_msgs_rx[(Int32)(idx)]);
-        return m_msgs_rx[(Int32)(idx)].get_DataAsInt(id);
+        m_dorlenex_master.TransferData(m_msgs_rx[idx]);
+        return m_msgs_rx[idx].get_DataAsInt(id);
     }
     
     private void __SetValueInt(Int32 idx, String id, Int32 value)
     {
-        m_msgs_tx[(Int32)(idx)].set_DataAsInt(id, value);
+        m_msgs_tx[idx].set_DataAsInt(id, value);
         __TransferDataTx(idx);
     }
     

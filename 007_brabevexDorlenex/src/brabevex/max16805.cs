@@ -106,23 +106,23 @@ public class Max16805
     {
         if (m_tx_auto_flush)
         {
-            m_dorlenex_master.TransferData(m_msgs_tx[(Int32)(idx)]);
+            m_dorlenex_master.TransferData(m_msgs_tx[idx]);
         }
         else
         {
-            m_tx_flush_needed[(Int32)(idx)] = true;
+            m_tx_flush_needed[idx] = true;
         }
     }
     
     private UInt32 __GetValueUInt(Int32 idx, String id)
     {
-        m_dorlenex_master.TransferData(m_msgs_rx[(Int32)(idx)]);
-        return m_msgs_rx[(Int32)(idx)].get_DataAsUInt(id);
+        m_dorlenex_master.TransferData(m_msgs_rx[idx]);
+        return m_msgs_rx[idx].get_DataAsUInt(id);
     }
     
     private void __SetValueUInt(Int32 idx, String id, UInt32 value)
     {
-        m_msgs_tx[(Int32)(idx)].set_DataAsUInt(id, value);
+        m_msgs_tx[idx].set_DataAsUInt(id, value);
         __TransferDataTx(idx);
     }
     #endregion
