@@ -785,12 +785,12 @@ namespace brabevex.Dorlenex.Maxim
         /// </summary>
         private void __InitMsgs(brabevex.I2cApi.DotNet.DorlenexMaster.ValueGroups value_groups, int idx, string id, bool process_call)
         {
-            int tmp = value_groups.FindIndexById(id);
-            if (tmp == -1)
+            int vg_idx = value_groups.FindIndexById(id);
+            if (vg_idx == -1)
             {
                 throw new System.Exception("This class has been created using an other version of the DORLENEX file.");
             }
-            m_msgs_tx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageTx(m_i2c_addr, value_groups[tmp]);
+            m_msgs_tx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageTx(m_i2c_addr, value_groups[vg_idx]);
             // When process_call is set, the receive slot reuses the transmit message itself, so
             // reading and writing share one buffer. Every call in __Init passes false, so each
             // slot has separate transmit and receive messages.
@@ -800,7 +800,7 @@ namespace brabevex.Dorlenex.Maxim
             }
             else
             {
-                m_msgs_rx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[tmp]);
+                m_msgs_rx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[vg_idx]);
             }
             return;
         }

@@ -111,12 +111,12 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
         /// </summary>
         void __InitMsgs(DorlenexMaster.ValueGroups value_groups, int idx, string id, bool process_call)
         {
-            int idx1 = value_groups.FindIndexById(id);
+            int vg_idx = value_groups.FindIndexById(id);
             // A description file missing any id used here fails construction instead of a later
             // property access.
-            if (idx1 == -1) { throw new System.Exception("This class has been created using an other version of the DORLENEX file."); }
-            m_msgs_tx[idx] = new DorlenexMasterMessageTx(m_i2c_addr, value_groups[idx1]);
-            if (!process_call) { m_msgs_rx[idx] = new DorlenexMasterMessageRx(m_i2c_addr, value_groups[idx1]); }
+            if (vg_idx == -1) { throw new System.Exception("This class has been created using an other version of the DORLENEX file."); }
+            m_msgs_tx[idx] = new DorlenexMasterMessageTx(m_i2c_addr, value_groups[vg_idx]);
+            if (!process_call) { m_msgs_rx[idx] = new DorlenexMasterMessageRx(m_i2c_addr, value_groups[vg_idx]); }
             else { m_msgs_rx[idx] = m_msgs_tx[idx]; }
         }
 

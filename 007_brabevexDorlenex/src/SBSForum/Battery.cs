@@ -718,20 +718,20 @@ namespace brabevex.Dorlenex.SBSForum
     /// </summary>
     private void __InitMsgs(brabevex.I2cApi.DotNet.DorlenexMaster.ValueGroups value_groups, int idx, string id, bool process_call)
     {
-      int idx2;
+      int vg_idx;
 
-      idx2 = value_groups.FindIndexById(id);
+      vg_idx = value_groups.FindIndexById(id);
       // FindIndexById returns -1 when the DORLENEX file has no such id; this is the only check that the
       // file matches the slot layout below.
-      if (idx2 == -1)
+      if (vg_idx == -1)
         throw new Exception("This class has been created using an other version of the DORLENEX file.");
 
-      m_msgs_tx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageTx(m_i2c_addr, value_groups[idx2]);
+      m_msgs_tx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageTx(m_i2c_addr, value_groups[vg_idx]);
       // For a process call the same message object both sends and receives, so the rx slot aliases
       // the tx slot and a read also returns what was last written into it. No slot in this class
       // uses that path.
       if (!process_call)
-        m_msgs_rx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[idx2]);
+        m_msgs_rx[idx] = new brabevex.I2cApi.DotNet.DorlenexMasterMessageRx(m_i2c_addr, value_groups[vg_idx]);
       else
         m_msgs_rx[idx] = m_msgs_tx[idx];
       }
