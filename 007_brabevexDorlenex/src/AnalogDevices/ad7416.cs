@@ -164,8 +164,7 @@ public class Ad7416
     	{
     		// Scaled by 2 and truncated toward zero. 40.7 becomes 81, which is 40.5, and -10.3
     		// becomes -20, which is -10.0.
-    		var value2 = (int)(value * 2.0f);
-    		__SetValueInt(2, "value__t_hyst", value2);
+    		__SetValueInt(2, "value__t_hyst", (int)(value * 2.0f));
     	}
     }
 
@@ -183,8 +182,7 @@ public class Ad7416
     	set
     	{
     		// Uses the same truncation as THYST: 80.9 is stored as 161, which is 80.5.
-    		var value2 = (int)(value * 2.0f);
-    		__SetValueInt(3, "value__t_oti", value2);
+    		__SetValueInt(3, "value__t_oti", (int)(value * 2.0f));
     	}
     }
 

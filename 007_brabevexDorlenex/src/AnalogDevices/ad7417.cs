@@ -199,8 +199,7 @@ public class Ad7417
     	set
     	{
     		// Doubled and truncated toward zero: 22.75 becomes 45, which reads back as 22.5.
-    		var value2 = (int)(value * 2.0f);
-    		__SetValueInt(2, "value__t_hyst", value2);
+    		__SetValueInt(2, "value__t_hyst", (int)(value * 2.0f));
     	}
     }
 
@@ -218,8 +217,7 @@ public class Ad7417
     	set
     	{
     		// Doubled and truncated toward zero: -5.6 becomes -11, which reads back as -5.5.
-    		var value2 = (int)(value * 2.0f);
-    		__SetValueInt(3, "value__t_oti", value2);
+    		__SetValueInt(3, "value__t_oti", (int)(value * 2.0f));
     	}
     }
 

@@ -196,8 +196,7 @@ public class Ad7418
     	set
     	{
     		// Doubled and truncated toward zero: 30.3 becomes 60, which reads back as 30.0.
-    		var value2 = (int)(value * 2.0f);
-    		__SetValueInt(2, "value__t_hyst", value2);
+    		__SetValueInt(2, "value__t_hyst", (int)(value * 2.0f));
     	}
     }
 
@@ -215,8 +214,7 @@ public class Ad7418
     	set
     	{
     		// Doubled and truncated toward zero: 85.5 becomes 171, which is exact.
-    		var value2 = (int)(value * 2.0f);
-    		__SetValueInt(3, "value__t_oti", value2);
+    		__SetValueInt(3, "value__t_oti", (int)(value * 2.0f));
     	}
     }
 

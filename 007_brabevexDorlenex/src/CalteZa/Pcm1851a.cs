@@ -44,17 +44,14 @@ namespace brabevex.Dorlenex.CalteZa
 			get
 			{
 				uint __pg = __GetValueUInt(0, "value__gain_control_pg");
-				double gain_control_pg = -16.0 + (0.5 * __pg);
-				return gain_control_pg;
+				return -16.0 + (0.5 * __pg);
 			}
 			set
 			{
-				double gain_control_pg = value;
 				// The cast truncates toward zero, so 4.3 gives (20.3 / 0.5) = 40.6, which becomes
 				// code 40. Values below -16.0 give a negative double, and converting that to uint
 				// has no defined result in an unchecked context.
-				uint __pg = (uint) ((gain_control_pg - -16.0) / 0.5);
-				__SetValueUInt(0, "value__gain_control_pg", __pg);
+				__SetValueUInt(0, "value__gain_control_pg", (uint) ((value - -16.0) / 0.5));
 			}
 		}
 		

@@ -49,8 +49,7 @@ namespace brabevex.Dorlenex.CalteZa
 			{
 				// Setters pass the enum's numeric value through unchecked. A value cast from an
 				// out-of-range number is written as is.
-				uint value_u = (uint)value;
-				__SetValueUInt(0, "value__dac_mode_control_mrst", value_u);
+				__SetValueUInt(0, "value__dac_mode_control_mrst", (uint)value);
 			}
 		}
 
@@ -67,8 +66,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(0, "value__dac_mode_control_srst", value_u);
+				__SetValueUInt(0, "value__dac_mode_control_srst", (uint)value);
 			}
 		}
 
@@ -85,8 +83,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(0, "value__dac_mode_control_srda", value_u);
+				__SetValueUInt(0, "value__dac_mode_control_srda", (uint)value);
 			}
 		}
 
@@ -103,8 +100,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(1, "value__dac_mode_select_psmda", value_u);
+				__SetValueUInt(1, "value__dac_mode_select_psmda", (uint)value);
 			}
 		}
 
@@ -117,8 +113,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(1, "value__dac_mode_select_msda", value_u);
+				__SetValueUInt(1, "value__dac_mode_select_msda", (uint)value);
 			}
 		}
 
@@ -135,8 +130,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(1, "value__dac_mode_select_fmtda", value_u);
+				__SetValueUInt(1, "value__dac_mode_select_fmtda", (uint)value);
 			}
 		}
 
@@ -153,8 +147,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_opeda3", value_u);
+				__SetValueUInt(2, "value__dac_operation_opeda3", (uint)value);
 			}
 		}
 
@@ -167,8 +160,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_opeda2", value_u);
+				__SetValueUInt(2, "value__dac_operation_opeda2", (uint)value);
 			}
 		}
 
@@ -186,8 +178,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operarion_opeda1", value_u);
+				__SetValueUInt(2, "value__dac_operarion_opeda1", (uint)value);
 			}
 		}
 
@@ -200,8 +191,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_opeda0", value_u);
+				__SetValueUInt(2, "value__dac_operation_opeda0", (uint)value);
 			}
 		}
 
@@ -214,8 +204,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_flt3", value_u);
+				__SetValueUInt(2, "value__dac_operation_flt3", (uint)value);
 			}
 		}
 
@@ -228,8 +217,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_flt2", value_u);
+				__SetValueUInt(2, "value__dac_operation_flt2", (uint)value);
 			}
 		}
 
@@ -242,8 +230,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_flt1", value_u);
+				__SetValueUInt(2, "value__dac_operation_flt1", (uint)value);
 			}
 		}
 
@@ -256,8 +243,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(2, "value__dac_operation_flt0", value_u);
+				__SetValueUInt(2, "value__dac_operation_flt0", (uint)value);
 			}
 		}
 
@@ -274,8 +260,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda8", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda8", (uint)value);
 			}
 		}
 
@@ -288,8 +273,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda7", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda7", (uint)value);
 			}
 		}
 
@@ -302,8 +286,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda6", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda6", (uint)value);
 			}
 		}
 
@@ -316,8 +299,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda5", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda5", (uint)value);
 			}
 		}
 
@@ -330,8 +312,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda4", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda4", (uint)value);
 			}
 		}
 
@@ -344,8 +325,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda3", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda3", (uint)value);
 			}
 		}
 
@@ -358,8 +338,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda2", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda2", (uint)value);
 			}
 		}
 
@@ -372,8 +351,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(3, "value__dac_phase_revda1", value_u);
+				__SetValueUInt(3, "value__dac_phase_revda1", (uint)value);
 			}
 		}
 
@@ -390,8 +368,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda8", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda8", (uint)value);
 			}
 		}
 
@@ -404,8 +381,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda7", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda7", (uint)value);
 			}
 		}
 
@@ -418,8 +394,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda6", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda6", (uint)value);
 			}
 		}
 
@@ -432,8 +407,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda5", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda5", (uint)value);
 			}
 		}
 
@@ -446,8 +420,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda4", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda4", (uint)value);
 			}
 		}
 
@@ -460,8 +433,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda3", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda3", (uint)value);
 			}
 		}
 
@@ -474,8 +446,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda2", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda2", (uint)value);
 			}
 		}
 
@@ -488,8 +459,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(4, "value__dac_mute_mutda1", value_u);
+				__SetValueUInt(4, "value__dac_mute_mutda1", (uint)value);
 			}
 		}
 
@@ -582,8 +552,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(6, "value__dac_attenuation_control_atmdda", value_u);
+				__SetValueUInt(6, "value__dac_attenuation_control_atmdda", (uint)value);
 			}
 		}
 
@@ -596,8 +565,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(6, "value__dac_attenuation_control_atspda", value_u);
+				__SetValueUInt(6, "value__dac_attenuation_control_atspda", (uint)value);
 			}
 		}
 
@@ -610,8 +578,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(6, "value__dac_attenuation_control_demp", value_u);
+				__SetValueUInt(6, "value__dac_attenuation_control_demp", (uint)value);
 			}
 		}
 
@@ -627,8 +594,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(6, "value__dac_attenuation_control_azro", value_u);
+				__SetValueUInt(6, "value__dac_attenuation_control_azro", (uint)value);
 			}
 		}
 
@@ -641,8 +607,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(6, "value__dac_attenuation_control_zrev", value_u);
+				__SetValueUInt(6, "value__dac_attenuation_control_zrev", (uint)value);
 			}
 		}
 
@@ -660,8 +625,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(7, "value__dac_attenuation0_atda0", value_u);
+				__SetValueUInt(7, "value__dac_attenuation0_atda0", (uint)value);
 			}
 		}
 
@@ -674,8 +638,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(8, "value__dac_attenuation1_atda1", value_u);
+				__SetValueUInt(8, "value__dac_attenuation1_atda1", (uint)value);
 			}
 		}
 
@@ -688,8 +651,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(9, "value__dac_attenuation2_atda2", value_u);
+				__SetValueUInt(9, "value__dac_attenuation2_atda2", (uint)value);
 			}
 		}
 
@@ -702,8 +664,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(10, "value__dac_attenuation3_atda3", value_u);
+				__SetValueUInt(10, "value__dac_attenuation3_atda3", (uint)value);
 			}
 		}
 
@@ -716,8 +677,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(11, "value__dac_attenuation4_atda4", value_u);
+				__SetValueUInt(11, "value__dac_attenuation4_atda4", (uint)value);
 			}
 		}
 
@@ -730,8 +690,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(12, "value__dac_attenuation5_atda5", value_u);
+				__SetValueUInt(12, "value__dac_attenuation5_atda5", (uint)value);
 			}
 		}
 
@@ -744,8 +703,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(13, "value__dac_attenuation6_atda6", value_u);
+				__SetValueUInt(13, "value__dac_attenuation6_atda6", (uint)value);
 			}
 		}
 
@@ -758,8 +716,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(14, "value__dac_attenuation7_atda7", value_u);
+				__SetValueUInt(14, "value__dac_attenuation7_atda7", (uint)value);
 			}
 		}
 
@@ -772,8 +729,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(15, "value__dac_attenuation8_atda8", value_u);
+				__SetValueUInt(15, "value__dac_attenuation8_atda8", (uint)value);
 			}
 		}
 
@@ -789,8 +745,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(16, "value__adc_mode_control_srad", value_u);
+				__SetValueUInt(16, "value__adc_mode_control_srad", (uint)value);
 			}
 		}
 
@@ -806,8 +761,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(17, "value__adc_mode_select_msad", value_u);
+				__SetValueUInt(17, "value__adc_mode_select_msad", (uint)value);
 			}
 		}
 
@@ -820,8 +774,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(17, "value__adc_mode_select_fmtad", value_u);
+				__SetValueUInt(17, "value__adc_mode_select_fmtad", (uint)value);
 			}
 		}
 
@@ -838,8 +791,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(18, "value__adc_power_control_psvad2", value_u);
+				__SetValueUInt(18, "value__adc_power_control_psvad2", (uint)value);
 			}
 		}
 
@@ -852,8 +804,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(18, "value__adc_power_control_psvad1", value_u);
+				__SetValueUInt(18, "value__adc_power_control_psvad1", (uint)value);
 			}
 		}
 
@@ -866,8 +817,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(18, "value__adc_power_control_psvad0", value_u);
+				__SetValueUInt(18, "value__adc_power_control_psvad0", (uint)value);
 			}
 		}
 
@@ -880,8 +830,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(18, "value__adc_power_control_byp2", value_u);
+				__SetValueUInt(18, "value__adc_power_control_byp2", (uint)value);
 			}
 		}
 
@@ -894,8 +843,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(18, "value__adc_power_control_byp1", value_u);
+				__SetValueUInt(18, "value__adc_power_control_byp1", (uint)value);
 			}
 		}
 
@@ -908,8 +856,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(18, "value__adc_power_control_byp0", value_u);
+				__SetValueUInt(18, "value__adc_power_control_byp0", (uint)value);
 			}
 		}
 
@@ -926,8 +873,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(19, "value__adc_config_control_sead6", value_u);
+				__SetValueUInt(19, "value__adc_config_control_sead6", (uint)value);
 			}
 		}
 
@@ -940,8 +886,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(19, "value__adc_config_control_sead5", value_u);
+				__SetValueUInt(19, "value__adc_config_control_sead5", (uint)value);
 			}
 		}
 
@@ -954,8 +899,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(19, "value__adc_config_control_sead4", value_u);
+				__SetValueUInt(19, "value__adc_config_control_sead4", (uint)value);
 			}
 		}
 
@@ -968,8 +912,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(19, "value__adc_config_control_sead3", value_u);
+				__SetValueUInt(19, "value__adc_config_control_sead3", (uint)value);
 			}
 		}
 
@@ -982,8 +925,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(19, "value__adc_config_control_sead2", value_u);
+				__SetValueUInt(19, "value__adc_config_control_sead2", (uint)value);
 			}
 		}
 
@@ -996,8 +938,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(19, "value__adc_config_control_sead1", value_u);
+				__SetValueUInt(19, "value__adc_config_control_sead1", (uint)value);
 			}
 		}
 
@@ -1013,8 +954,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(20, "value__adc_phase_revad6", value_u);
+				__SetValueUInt(20, "value__adc_phase_revad6", (uint)value);
 			}
 		}
 
@@ -1027,8 +967,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(20, "value__adc_phase_revad5", value_u);
+				__SetValueUInt(20, "value__adc_phase_revad5", (uint)value);
 			}
 		}
 
@@ -1041,8 +980,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(20, "value__adc_phase_revad4", value_u);
+				__SetValueUInt(20, "value__adc_phase_revad4", (uint)value);
 			}
 		}
 
@@ -1055,8 +993,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(20, "value__adc_phase_revad3", value_u);
+				__SetValueUInt(20, "value__adc_phase_revad3", (uint)value);
 			}
 		}
 
@@ -1069,8 +1006,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(20, "value__adc_phase_revad2", value_u);
+				__SetValueUInt(20, "value__adc_phase_revad2", (uint)value);
 			}
 		}
 
@@ -1083,8 +1019,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(20, "value__adc_phase_revad1", value_u);
+				__SetValueUInt(20, "value__adc_phase_revad1", (uint)value);
 			}
 		}
 
@@ -1100,8 +1035,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(21, "value__adc_mute_mutad6", value_u);
+				__SetValueUInt(21, "value__adc_mute_mutad6", (uint)value);
 			}
 		}
 
@@ -1114,8 +1048,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(21, "value__adc_mute_mutad5", value_u);
+				__SetValueUInt(21, "value__adc_mute_mutad5", (uint)value);
 			}
 		}
 
@@ -1128,8 +1061,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(21, "value__adc_mute_mutad4", value_u);
+				__SetValueUInt(21, "value__adc_mute_mutad4", (uint)value);
 			}
 		}
 
@@ -1142,8 +1074,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(21, "value__adc_mute_mutad3", value_u);
+				__SetValueUInt(21, "value__adc_mute_mutad3", (uint)value);
 			}
 		}
 
@@ -1156,8 +1087,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(21, "value__adc_mute_mutad2", value_u);
+				__SetValueUInt(21, "value__adc_mute_mutad2", (uint)value);
 			}
 		}
 
@@ -1170,8 +1100,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(21, "value__adc_mute_mutad1", value_u);
+				__SetValueUInt(21, "value__adc_mute_mutad1", (uint)value);
 			}
 		}
 
@@ -1245,8 +1174,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(23, "value__adc_attenuation_control_atmdad", value_u);
+				__SetValueUInt(23, "value__adc_attenuation_control_atmdad", (uint)value);
 			}
 		}
 
@@ -1259,8 +1187,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(23, "value__adc_attenuation_control_atspad", value_u);
+				__SetValueUInt(23, "value__adc_attenuation_control_atspad", (uint)value);
 			}
 		}
 
@@ -1273,8 +1200,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(23, "value__adc_attenuation_control_ovfp", value_u);
+				__SetValueUInt(23, "value__adc_attenuation_control_ovfp", (uint)value);
 			}
 		}
 
@@ -1292,8 +1218,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(24, "value__adc_attenuation0_atad0", value_u);
+				__SetValueUInt(24, "value__adc_attenuation0_atad0", (uint)value);
 			}
 		}
 
@@ -1306,8 +1231,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(25, "value__adc_attenuation1_atad1", value_u);
+				__SetValueUInt(25, "value__adc_attenuation1_atad1", (uint)value);
 			}
 		}
 
@@ -1320,8 +1244,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(26, "value__adc_attenuation2_atad2", value_u);
+				__SetValueUInt(26, "value__adc_attenuation2_atad2", (uint)value);
 			}
 		}
 
@@ -1334,8 +1257,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(27, "value__adc_attenuation3_atad3", value_u);
+				__SetValueUInt(27, "value__adc_attenuation3_atad3", (uint)value);
 			}
 		}
 
@@ -1348,8 +1270,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(28, "value__adc_attenuation4_atad4", value_u);
+				__SetValueUInt(28, "value__adc_attenuation4_atad4", (uint)value);
 			}
 		}
 
@@ -1362,8 +1283,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(29, "value__adc_attenuation5_atad5", value_u);
+				__SetValueUInt(29, "value__adc_attenuation5_atad5", (uint)value);
 			}
 		}
 
@@ -1376,8 +1296,7 @@ namespace brabevex.Dorlenex.CalteZa
 			}
 			set
 			{
-				uint value_u = (uint)value;
-				__SetValueUInt(30, "value__adc_attenuation6_atad6", value_u);
+				__SetValueUInt(30, "value__adc_attenuation6_atad6", (uint)value);
 			}
 		}
 

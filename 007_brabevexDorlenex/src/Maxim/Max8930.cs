@@ -1056,8 +1056,7 @@ namespace brabevex.Dorlenex.Maxim
                 UInt32 value_uint = __GetValueUInt(5, "value__dimming_current_main_wled_imled");
                 // This is the inverse of the setter: the code is 0.1 × (code + 1), so raw 0 reads
                 // as 0.1 and raw 15 as 1.6. Zero current cannot be expressed.
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1083,8 +1082,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(6, "value__dimming_current_wled5_isled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1108,8 +1106,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(7, "value__dimming_current_wled6_isled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1135,8 +1132,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(8, "value__dimming_current_wled7_isled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1161,8 +1157,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(9, "value__dimming_current_wled8_isled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1646,8 +1641,7 @@ namespace brabevex.Dorlenex.Maxim
             {
                 UInt32 value_uint = __GetValueUInt(14, "value__keypad_control_kydt");
                 // The value reads back as raw × 6.25, so raw 0 is 0 and raw 15 is 93.75.
-                double value_double = 6.25 * value_uint;
-                return value_double;
+                return 6.25 * value_uint;
             }
         }
 
@@ -1787,8 +1781,7 @@ namespace brabevex.Dorlenex.Maxim
             {
                 UInt32 value_uint = __GetValueUInt(16, "value__control_alc1_cada");
                 // Raw 0 reads as 0.1 and raw 15 as 1.6.
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1803,8 +1796,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(17, "value__control_alc2_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1819,8 +1811,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(18, "value__control_alc3_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1835,8 +1826,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(19, "value__control_alc4_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1851,8 +1841,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(20, "value__control_alc5_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1867,8 +1856,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint =  __GetValueUInt(21, "value__control_alc6_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1883,8 +1871,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint =  __GetValueUInt(22, "value__control_alc7_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1899,8 +1886,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(23, "value__control_alc8_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1915,8 +1901,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint =  __GetValueUInt(24, "value__control_alc9_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1931,8 +1916,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint =  __GetValueUInt(25, "value__control_alc10_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1947,8 +1931,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(26, "value__control_alc11_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1963,8 +1946,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(27, "value__control_alc12_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1979,8 +1961,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint =  __GetValueUInt(28, "value__control_alc13_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -1995,8 +1976,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint =  __GetValueUInt(29, "value__control_alc14_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -2011,8 +1991,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(30, "value__control_alc15_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -2027,8 +2006,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(31, "value__control_alc16_cada");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -2201,8 +2179,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(33, "value__red_led_dimming_current_rled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -2226,8 +2203,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(34, "value__green_led_dimming_current_gled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 
@@ -2251,8 +2227,7 @@ namespace brabevex.Dorlenex.Maxim
             get
             {
                 UInt32 value_uint = __GetValueUInt(35, "value__blue_led_dimming_current_bled");
-                double value_double = 0.1 * (1 + value_uint);
-                return value_double;
+                return 0.1 * (1 + value_uint);
             }
         }
 

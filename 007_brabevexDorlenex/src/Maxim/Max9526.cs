@@ -1163,10 +1163,10 @@ namespace brabevex.Dorlenex.Maxim
 			// The raw value is an unsigned fixed-point number with 128 per unit. For example, raw
 			// 128 reads as 1.0 and raw 64 as 0.5. On set, 1.5 becomes 192, and fractions below one
 			// step are truncated, so 1.004 becomes 128.
-			get { double d = __GetValueUInt(5, "value__contrast"), r = 0.0; r = (d / 128); return r; }
+			get { double d = __GetValueUInt(5, "value__contrast"); return d / 128; }
 			// The cast truncates toward zero. Range and sign are not checked here, so what reaches
 			// the field depends on how set_DataAsUInt handles the width of the field.
-			set { UInt32 v0 = (UInt32)(value * 128); __SetValueUInt(5, "value__contrast", v0);  }
+			set { __SetValueUInt(5, "value__contrast", (UInt32)(value * 128)); }
 		}
 
 		/// <summary>0x11 - R/W - Brightness adjust</summary>
@@ -1174,25 +1174,25 @@ namespace brabevex.Dorlenex.Maxim
 		{
 			// The raw value is signed, at 0.59546875 per step. For example, raw 10 reads as about
 			// 5.95 and raw -10 as about -5.95.
-			get { double d = __GetValueInt(6, "value__brightness"), r = 0.0; r = (0.59546875 * d); return r; }
+			get { double d = __GetValueInt(6, "value__brightness"); return 0.59546875 * d; }
 			// The division result is truncated toward zero, so 5.9 becomes raw 9 rather than 10,
 			// and reading it back gives about 5.36.
-			set { Int32 v0 = (Int32)(value / 0.59546875); __SetValueInt(6, "value__brightness", v0);  }
+			set { __SetValueInt(6, "value__brightness", (Int32)(value / 0.59546875)); }
 		}
 
 		/// <summary>0x12 - R/W - Hue adjust</summary>
 		public double Hue
 		{
-			get { double d = __GetValueUInt(7, "value__hue"), r = 0.0; r = (-45 + 0 * d); return r; }
-			set { UInt32 v0 = (UInt32)((value - -45) / 0.0); __SetValueUInt(7, "value__hue", v0);  }
+			get { double d = __GetValueUInt(7, "value__hue"); return -45 + 0 * d; }
+			set { __SetValueUInt(7, "value__hue", (UInt32)((value - -45) / 0.0)); }
 		}
 
 		/// <summary>0x13 - R/W - Chrominance saturation</summary>
 		public double Saturation
 		{
 			// Uses the same 1/128 scaling as Contrast. Raw 128 is 1.0, and setting 0.75 stores 96.
-			get { double d = __GetValueUInt(8, "value__saturation"), r = 0.0; r = (d / 128); return r; }
-			set { UInt32 v0 = (UInt32)(value * 128); __SetValueUInt(8, "value__saturation", v0);  }
+			get { double d = __GetValueUInt(8, "value__saturation"); return d / 128; }
+			set { __SetValueUInt(8, "value__saturation", (UInt32)(value * 128)); }
 		}
 
 		/// <summary>0x14 - R/W - Automatic input selector configuration</summary>
@@ -1392,8 +1392,8 @@ namespace brabevex.Dorlenex.Maxim
 		/// <summary>0x1E - R/W - Luma slice offset</summary>
 		public double MiscellaneousSSLICE
 		{
-			get { double d = __GetValueUInt(15, "value__miscellaneous_sslice"), r = 0.0; r = (d / 0.0625); return r; }
-			set { UInt32 v0 = (UInt32)(value * 0.0625); __SetValueUInt(15, "value__miscellaneous_sslice", v0);  }
+			get { double d = __GetValueUInt(15, "value__miscellaneous_sslice"); return d / 0.0625; }
+			set { __SetValueUInt(15, "value__miscellaneous_sslice", (UInt32)(value * 0.0625)); }
 		}
 
 		//-------------------------------------------------------------------------

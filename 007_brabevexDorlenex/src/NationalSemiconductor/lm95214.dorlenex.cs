@@ -465,8 +465,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     {
                         // The enum is narrowed to its byte value before it is widened to uint for
                         // the field.
-                        uint _value = (byte)value;
-                        __SetValueUInt(13, "value__configuration_standby", _value);
+                        __SetValueUInt(13, "value__configuration_standby", (byte)value);
                     }
                 }
 
@@ -483,8 +482,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(13, "value__configuration_fault_queue_remote_4", _value);
+                        __SetValueUInt(13, "value__configuration_fault_queue_remote_4", (byte)value);
                     }
                 }
 
@@ -497,8 +495,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(13, "value__configuration_fault_queue_remote_3", _value);
+                        __SetValueUInt(13, "value__configuration_fault_queue_remote_3", (byte)value);
                     }
                 }
 
@@ -515,8 +512,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(14, "value__conversion_rate", _value);
+                        __SetValueUInt(14, "value__conversion_rate", (byte)value);
                     }
                 }
 
@@ -533,8 +529,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(15, "value__channel_conversion_enable_remote_4", _value);
+                        __SetValueUInt(15, "value__channel_conversion_enable_remote_4", (byte)value);
                     }
                 }
 
@@ -547,8 +542,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(15, "value__channel_conversion_enable_remote_3", _value);
+                        __SetValueUInt(15, "value__channel_conversion_enable_remote_3", (byte)value);
                     }
                 }
 
@@ -561,8 +555,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(15, "value__channel_conversion_enable_remote_2", _value);
+                        __SetValueUInt(15, "value__channel_conversion_enable_remote_2", (byte)value);
                     }
                 }
 
@@ -575,8 +568,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(15, "value__channel_conversion_enable_remote_1", _value);
+                        __SetValueUInt(15, "value__channel_conversion_enable_remote_1", (byte)value);
                     }
                 }
 
@@ -589,8 +581,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(15, "value__channel_conversion_enable_local", _value);
+                        __SetValueUInt(15, "value__channel_conversion_enable_local", (byte)value);
                     }
                 }
 
@@ -607,8 +598,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(16, "value__filter_setting_remote_2", _value);
+                        __SetValueUInt(16, "value__filter_setting_remote_2", (byte)value);
                     }
                 }
 
@@ -621,8 +611,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(16, "value__filter_setting_remote_1", _value);
+                        __SetValueUInt(16, "value__filter_setting_remote_1", (byte)value);
                     }
                 }
 
@@ -919,8 +908,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(23, "value__tcrit1_mask_remote_4", _value);
+                        __SetValueUInt(23, "value__tcrit1_mask_remote_4", (byte)value);
                     }
                 }
 
@@ -933,8 +921,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(23, "value__tcrit1_mask_remote_3", _value);
+                        __SetValueUInt(23, "value__tcrit1_mask_remote_3", (byte)value);
                     }
                 }
 
@@ -947,8 +934,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(23, "value__tcrit1_mask_remote_2", _value);
+                        __SetValueUInt(23, "value__tcrit1_mask_remote_2", (byte)value);
                     }
                 }
 
@@ -961,8 +947,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(23, "value__tcrit1_mask_remote_1", _value);
+                        __SetValueUInt(23, "value__tcrit1_mask_remote_1", (byte)value);
                     }
                 }
 
@@ -975,8 +960,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(23, "value__tcrit1_mask_local", _value);
+                        __SetValueUInt(23, "value__tcrit1_mask_local", (byte)value);
                     }
                 }
 
@@ -993,8 +977,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(24, "value__tcrit2_mask_remote_4", _value);
+                        __SetValueUInt(24, "value__tcrit2_mask_remote_4", (byte)value);
                     }
                 }
 
@@ -1007,8 +990,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(24, "value__tcrit2_mask_remote_3", _value);
+                        __SetValueUInt(24, "value__tcrit2_mask_remote_3", (byte)value);
                     }
                 }
 
@@ -1021,8 +1003,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(24, "value__tcrit2_mask_remote_2", _value);
+                        __SetValueUInt(24, "value__tcrit2_mask_remote_2", (byte)value);
                     }
                 }
 
@@ -1035,8 +1016,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(24, "value__tcrit2_mask_remote_1", _value);
+                        __SetValueUInt(24, "value__tcrit2_mask_remote_1", (byte)value);
                     }
                 }
 
@@ -1049,8 +1029,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(24, "value__tcrit2_mask_local", _value);
+                        __SetValueUInt(24, "value__tcrit2_mask_local", (byte)value);
                     }
                 }
 
@@ -1066,8 +1045,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(25, "value__tcrit3_mask_remote_4", _value);
+                        __SetValueUInt(25, "value__tcrit3_mask_remote_4", (byte)value);
                     }
                 }
 
@@ -1080,8 +1058,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(25, "value__tcrit3_mask_remote_3", _value);
+                        __SetValueUInt(25, "value__tcrit3_mask_remote_3", (byte)value);
                     }
                 }
 
@@ -1094,8 +1071,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(25, "value__tcrit3_mask_remote_2", _value);
+                        __SetValueUInt(25, "value__tcrit3_mask_remote_2", (byte)value);
                     }
                 }
 
@@ -1108,8 +1084,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(25, "value__tcrit3_mask_remote_1", _value);
+                        __SetValueUInt(25, "value__tcrit3_mask_remote_1", (byte)value);
                     }
                 }
 
@@ -1122,8 +1097,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = (byte)value;
-                        __SetValueUInt(25, "value__tcrit3_mask_local", _value);
+                        __SetValueUInt(25, "value__tcrit3_mask_local", (byte)value);
                     }
                 }
 
@@ -1140,8 +1114,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     {
                         // A byte widens to uint without loss, so every value from 0 to 255 reaches
                         // the field unchanged. Any range check is left to the field description.
-                        uint _value = value;
-                        __SetValueUInt(26, "value__local_tcrit_limit", _value);
+                        __SetValueUInt(26, "value__local_tcrit_limit", value);
                     }
                 }
 
@@ -1153,8 +1126,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(27, "value__remote_1_tcrit1_limit", _value);
+                        __SetValueUInt(27, "value__remote_1_tcrit1_limit", value);
                     }
                 }
 
@@ -1166,8 +1138,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(28, "value__remote_2_tcrit1_limit", _value);
+                        __SetValueUInt(28, "value__remote_2_tcrit1_limit", value);
                     }
                 }
 
@@ -1182,8 +1153,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(29, "value__remote_3_tcrit1_limit", _value);
+                        __SetValueUInt(29, "value__remote_3_tcrit1_limit", value);
                     }
                 }
 
@@ -1198,8 +1168,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(30, "value__remote_4_tcrit1_limit", _value);
+                        __SetValueUInt(30, "value__remote_4_tcrit1_limit", value);
                     }
                 }
 
@@ -1214,8 +1183,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(31, "value__remote_1_tcrit2_and_tcrit3_limit", _value);
+                        __SetValueUInt(31, "value__remote_1_tcrit2_and_tcrit3_limit", value);
                     }
                 }
 
@@ -1227,8 +1195,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(32, "value__remote_2_tcrit2_and_tcrit3_limit", _value);
+                        __SetValueUInt(32, "value__remote_2_tcrit2_and_tcrit3_limit", value);
                     }
                 }
 
@@ -1240,8 +1207,7 @@ __InitMsgs(value_groups, 35, "value__revision_id", false);
                     }
                     set
                     {
-                        uint _value = value;
-                        __SetValueUInt(33, "value__common_tcrit_hysteresis", _value);
+                        __SetValueUInt(33, "value__common_tcrit_hysteresis", value);
                     }
                 }
 
