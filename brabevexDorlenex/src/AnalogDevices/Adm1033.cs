@@ -228,9 +228,9 @@ namespace brabevex.Dorlenex.AnalogDevices
 			RemoteTemperature = 1,
 			FullSpeed = 3,
 		}
-		public TypeDisabledEnabled DRIVEBHVR
+		public TypeDriveBhvr DRIVEBHVR
 		{
-			get { return (TypeDisabledEnabled)(byte)__GetValueUInt(6, "value__drive_bhvr"); }
+			get { return (TypeDriveBhvr)(byte)__GetValueUInt(6, "value__drive_bhvr"); }
 			set { __SetValueUInt(6, "value__drive_bhvr", (byte)value); }
 		}
 		public enum TypeIrqMask : byte
