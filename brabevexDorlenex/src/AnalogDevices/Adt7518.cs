@@ -642,27 +642,27 @@ namespace brabevex.Dorlenex.AnalogDevices
             set { __SetValueUInt(13, "value__interrupt_mask_1_d3", (byte) value); }
         }
 
-        public IrqMask1D0Type InterruptMask1D4
+        public IrqMask1D4Type InterruptMask1D4
         {
-            get { return (IrqMask1D0Type) __GetValueUInt(13, "value__interrupt_mask_1_d4"); }
+            get { return (IrqMask1D4Type) __GetValueUInt(13, "value__interrupt_mask_1_d4"); }
             set { __SetValueUInt(13, "value__interrupt_mask_1_d4", (byte) value); }
         }
 
-        public IrqMask1D0Type InterruptMask1D5
+        public IrqMask1D5Type InterruptMask1D5
         {
-            get { return (IrqMask1D0Type) __GetValueUInt(13, "value__interrupt_mask_1_d5"); }
+            get { return (IrqMask1D5Type) __GetValueUInt(13, "value__interrupt_mask_1_d5"); }
             set { __SetValueUInt(13, "value__interrupt_mask_1_d5", (byte) value); }
         }
 
-        public IrqMask1D0Type InterruptMask1D6
+        public IrqMask1D6Type InterruptMask1D6
         {
-            get { return (IrqMask1D0Type) __GetValueUInt(13, "value__interrupt_mask_1_d6"); }
+            get { return (IrqMask1D6Type) __GetValueUInt(13, "value__interrupt_mask_1_d6"); }
             set { __SetValueUInt(13, "value__interrupt_mask_1_d6", (byte) value); }
         }
 
-        public IrqMask1D0Type InterruptMask1D7
+        public IrqMask1D7Type InterruptMask1D7
         {
-            get { return (IrqMask1D0Type) __GetValueUInt(13, "value__interrupt_mask_1_d7"); }
+            get { return (IrqMask1D7Type) __GetValueUInt(13, "value__interrupt_mask_1_d7"); }
             set { __SetValueUInt(13, "value__interrupt_mask_1_d7", (byte) value); }
         }
 
