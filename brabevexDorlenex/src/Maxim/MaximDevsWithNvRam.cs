@@ -891,11 +891,9 @@ namespace brabevex.Dorlenex.Maxim
         /// <summary>
         /// Trigger selection
         /// </summary>
-        public DurationSelectType   TriggerSelectTRx
+        public TriggerSelectType    TriggerSelectTRx
         {
-            // This property is typed as DurationSelectType, so its enum names differ from
-            // TriggerSelectType, even though both are cast to the same byte.
-            get { return (DurationSelectType)__GetValueUInt(9, "value__trigger_select_trx"); }
+            get { return (TriggerSelectType)__GetValueUInt(9, "value__trigger_select_trx"); }
             set { __SetValueUInt(9, "value__trigger_select_trx", (byte)value); }
         }
 
