@@ -609,7 +609,7 @@ public class Pmbus
 
   public void RESTOREUSERALL()
   {	// BEGIN RESTOREUSERALL
-    // This shares slot 15 with RESTOREUSERCODE, so both are sent from the same message.
+    // Send-byte command. When buffered, it waits for Flush like any setter.
     __TriggerValueEmpty(15);
   }	// END RESTOREUSERALL
 
@@ -618,8 +618,8 @@ public class Pmbus
   /// </summary>
   public byte RESTOREUSERCODE
   {	// BEGIN RESTOREUSERCODE
-    // This writes into slot 15, the same message used by RESTOREUSERALL.
-    set { __SetValueUInt(15, "value__restore_user_code", value); }
+    // This writes into slot 160, the message set up from the restore_user_code id.
+    set { __SetValueUInt(160, "value__restore_user_code", value); }
   }	// END RESTOREUSERCODE
 
   /// <summary>
@@ -2823,15 +2823,15 @@ public class Pmbus
 	{
 		DorlenexMaster.ValueGroups value_groups = m_dorlenex_master.GetValueGroups(m_i2c_addr);
 
-		// 160 is the number of slots, 0 to 159, and it must match the highest index passed to
+		// 161 is the number of slots, 0 to 160, and it must match the highest index passed to
 		// __InitMsgs plus one. The rx array and the flush flags use the same size and the same
 		// indexing.
-		m_msgs_tx = new DorlenexMasterMessageTx[160];
+		m_msgs_tx = new DorlenexMasterMessageTx[161];
 		// This array is typed as the base message class so that a process-call slot can hold the
 		// transmit message itself.
-		m_msgs_rx = new DorlenexMasterMessage[160];
+		m_msgs_rx = new DorlenexMasterMessage[161];
 
-		m_tx_flush_needed = new bool[160];
+		m_tx_flush_needed = new bool[161];
 
 		// For commands with several fields, the id passed here is only the first field, used to
 		// find the value group. Properties then address the other fields of the same group by
@@ -3002,12 +3002,13 @@ public class Pmbus
 		__InitMsgs(value_groups, 157,  "value__user_data_13", false);
 		__InitMsgs(value_groups, 158,  "value__user_data_14", false);
 		__InitMsgs(value_groups, 159,  "value__user_data_15", false);
+		__InitMsgs(value_groups, 160,  "value__restore_user_code", false);
 
 		foreach (DorlenexMasterMessageTx msg_tx in m_msgs_tx)
 		{
 			// Every slot starts from its default data. Without this, a setter that changes only
 			// one field of a multi-field command (for example FANCONFIG12Fan1Installed) would send
-			// undefined values in the other fields. This relies on all 160 slots having been
+			// undefined values in the other fields. This relies on all 161 slots having been
 			// filled above, because a null entry would throw here.
 			msg_tx.SetDefaultData();
 		}
@@ -3121,7 +3122,7 @@ public class Pmbus
 
 	public void Flush()
 	{
-		// Buffered writes go out in slot order (0 to 159), not in the order the setters were
+		// Buffered writes go out in slot order (0 to 160), not in the order the setters were
 		// called. For example, setting VOUTCOMMAND (slot 21) and then OPERATION (slot 1) with
 		// AutoFlush off sends OPERATION first. Call Flush between setters when the device must see
 		// them in a set order.
