@@ -111,8 +111,8 @@ public class M41t64 {
   }
 
   public TypeS SignS {
-    get      { return (TypeS)(byte)__GetValueUInt(  0, "value__sign_s"); }
-    set      {               __SetValueUInt(        0, "value__sign_s", (byte)value); }
+    get      { return (TypeS)(byte)__GetValueUInt(  8, "value__sign_s"); }
+    set      {               __SetValueUInt(        8, "value__sign_s", (byte)value); }
   }
   
   /// <summary>
