@@ -96,15 +96,15 @@ public class Max1619
         set { __SetValueUInt(3, "value__configuration_prot", (Byte)value); }
     }
 
-    public ConfigProtType ConfigurationID1
+    public ConfigId1Type ConfigurationID1
     {
-        get { return (ConfigProtType)(Byte)__GetValueUInt(3, "value__configuration_id1"); }
+        get { return (ConfigId1Type)(Byte)__GetValueUInt(3, "value__configuration_id1"); }
         set { __SetValueUInt(3, "value__configuration_id1", (Byte)value); }
     }
 
-    public ConfigProtType ConfigurationID2
+    public ConfigId2Type ConfigurationID2
     {
-        get { return (ConfigProtType)(Byte)__GetValueUInt(3, "value__configuration_id2"); }
+        get { return (ConfigId2Type)(Byte)__GetValueUInt(3, "value__configuration_id2"); }
         set { __SetValueUInt(3, "value__configuration_id2", (Byte)value); }
     }
 
