@@ -795,8 +795,8 @@ namespace brabevex.I2cApi.DotNet
 		// See SearchPrev() for an overview.
 		private bool MatchAddressStatus(ParsedTraceData msg)
 		{
-			// Once a status filter is set, only transfers with status NACK or OK can match. Every
-			// other parsed status fails.
+			// Once a status filter is set, only transfers with status NACK, OK or NO_CONFIRMATION
+			// can match. Every other parsed status fails.
 			if(m_addr_status == I2cAddressStatus.I2C_ADDRESS_DONT_CARE)
 				return true;
 
@@ -808,6 +808,10 @@ namespace brabevex.I2cApi.DotNet
 					break;
 				case ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_OK:
 					if(m_addr_status == I2cAddressStatus.I2C_ADDRESS_OK)
+						return true;
+					break;
+				case ParsedTraceData.I2cAddressStatus.I2C_ADDRESS_NO_CONFIRMATION:
+					if(m_addr_status == I2cAddressStatus.I2C_ADDRESS_NO_CONFIRMATION)
 						return true;
 					break;
 				default:

@@ -16,6 +16,9 @@ sealed class TraceBuilder
 		return Add( TracerMessageType.MSG_FRAME_DATA, b, ack ? TracerMessageDataConfirmation.DATA_CONFIRMATION_ACK : TracerMessageDataConfirmation.DATA_CONFIRMATION_NACK );
 	}
 
+	/// a frame whose acknowledge bit was not recorded
+	public TraceBuilder Unconfirmed( byte b ) { return Add( TracerMessageType.MSG_FRAME_DATA, b, TracerMessageDataConfirmation.DATA_CONFIRMATION_NONE ); }
+
 	/// START, the address with the write bit and the bytes, all acknowledged
 	public TraceBuilder Write( byte addr, params byte[] data ) {
 		Start().Data( (byte)(addr << 1) );

@@ -328,6 +328,20 @@ public class TracerWindowTests
 		Assert.Equal( 1, find.Find( 2, TraceDataFind.Direction.BACKWARD ) );
 	}
 
+	[Theory]
+	[InlineData( TraceDataFind.I2cAddressStatus.I2C_ADDRESS_OK, 0 )]
+	[InlineData( TraceDataFind.I2cAddressStatus.I2C_ADDRESS_NACK, 1 )]
+	[InlineData( TraceDataFind.I2cAddressStatus.I2C_ADDRESS_NO_CONFIRMATION, 2 )]
+	public void AddressStatusSearchFindsTheTransferWithThatStatus( TraceDataFind.I2cAddressStatus status, int index )
+	{
+		ParsedTracerMessageList parsed = new TraceBuilder().Write( 0x50, 0x10 ).Stop()
+			.Start().Data( 0x23 << 1, false ).Stop()
+			.Start().Unconfirmed( 0x48 << 1 ).Stop().Parsed;
+		TraceDataFind find = new TraceDataFind( parsed, StandInInfo() );
+		find.I2cAddressesStatus = status;
+		Assert.Equal( index, find.SearchNext( 0, true ) );
+	}
+
 	[Fact]
 	public void TimeViewMapsTimestampsToPositionsAndBack()
 	{
