@@ -164,11 +164,10 @@ namespace brabevex.I2cStudio
 
         private UInt64 CalcTimestamp(double frequency)
         {
-            // The quotient is truncated before the multiplication, so the result is always a
-            // multiple of 9 ticks and a round trip may not give back the entered frequency. With a
-            // timebase of 1000000 and 300000 Hz, 3.33 becomes 3, and 3 times 9 gives 27 ticks,
-            // which CalcByteFreq shows as 333333.33.
-            return ((UInt64)(m_timebase / frequency))*BIT_PER_BYTE;
+            // The byte time is truncated to whole ticks only after the multiplication. With a
+            // timebase of 1000000 and 400000 Hz, 22.5 ticks become 22, which CalcByteFreq shows
+            // as 409090.91.
+            return (UInt64)(m_timebase * (double)BIT_PER_BYTE / frequency);
         }
 
         private bool CheckFrequencyRange()

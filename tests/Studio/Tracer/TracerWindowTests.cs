@@ -342,6 +342,30 @@ public class TracerWindowTests
 		Assert.Equal( index, find.SearchNext( 0, true ) );
 	}
 
+	/// 400 kHz on a 1 MHz timebase is 2.5 ticks a bit, 22.5 ticks a byte
+	[Fact]
+	public void ByteTimeFollowsTheEnteredFrequency()
+	{
+		Gui.Run( () => {
+			using (Form host = new Form())
+			using (FindRuleInputTime input = new FindRuleInputTime()) {
+				input.UseFrequencyMode = true;
+				input.TimeBase = 1000000;
+				Button other = new Button();
+				host.Controls.Add( input );
+				host.Controls.Add( other );
+				host.Show();
+				TextBox max = (TextBox)typeof( FindRuleInputTime ).GetField( "m_txt_frequency_max", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic ).GetValue( input );
+				max.Focus();
+				max.Text = "400k";
+				other.Focus();
+				TimeRange range = new TimeRange();
+				range.Configuration = (ConfigurationStorage)input.Configuration.Values["time_range"];
+				Assert.Equal( 22UL, range.TimestampMin );
+			}
+		} );
+	}
+
 	[Fact]
 	public void TimeViewMapsTimestampsToPositionsAndBack()
 	{
