@@ -328,6 +328,44 @@ public class TracerWindowTests
 		Assert.Equal( 1, find.Find( 2, TraceDataFind.Direction.BACKWARD ) );
 	}
 
+	[Theory]
+	[InlineData( TraceDataFind.I2cAddressStatus.I2C_ADDRESS_OK, 0 )]
+	[InlineData( TraceDataFind.I2cAddressStatus.I2C_ADDRESS_NACK, 1 )]
+	[InlineData( TraceDataFind.I2cAddressStatus.I2C_ADDRESS_NO_CONFIRMATION, 2 )]
+	public void AddressStatusSearchFindsTheTransferWithThatStatus( TraceDataFind.I2cAddressStatus status, int index )
+	{
+		ParsedTracerMessageList parsed = new TraceBuilder().Write( 0x50, 0x10 ).Stop()
+			.Start().Data( 0x23 << 1, false ).Stop()
+			.Start().Unconfirmed( 0x48 << 1 ).Stop().Parsed;
+		TraceDataFind find = new TraceDataFind( parsed, StandInInfo() );
+		find.I2cAddressesStatus = status;
+		Assert.Equal( index, find.SearchNext( 0, true ) );
+	}
+
+	/// 400 kHz on a 1 MHz timebase is 2.5 ticks a bit, 22.5 ticks a byte
+	[Fact]
+	public void ByteTimeFollowsTheEnteredFrequency()
+	{
+		Gui.Run( () => {
+			using (Form host = new Form())
+			using (FindRuleInputTime input = new FindRuleInputTime()) {
+				input.UseFrequencyMode = true;
+				input.TimeBase = 1000000;
+				Button other = new Button();
+				host.Controls.Add( input );
+				host.Controls.Add( other );
+				host.Show();
+				TextBox max = (TextBox)typeof( FindRuleInputTime ).GetField( "m_txt_frequency_max", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic ).GetValue( input );
+				max.Focus();
+				max.Text = "400k";
+				other.Focus();
+				TimeRange range = new TimeRange();
+				range.Configuration = (ConfigurationStorage)input.Configuration.Values["time_range"];
+				Assert.Equal( 22UL, range.TimestampMin );
+			}
+		} );
+	}
+
 	[Fact]
 	public void TimeViewMapsTimestampsToPositionsAndBack()
 	{
