@@ -64,15 +64,15 @@ namespace brabevex.I2cStudio
 
         protected override void OnClosed(EventArgs e)
         {
-            // The dialog's own settings are written back only on OK.
+            // The dialog's settings, the termination with them, are written back only on OK.
             if (this.DialogResult == DialogResult.OK)
             {
                 // Get values from GUI
                 HardwareValuesFromGui(m_hw_values);
-            }
 
-            this.terminationControl_Resistor.HardwareValuesFromGui(m_hw_values);
-            this.terminationControl_current.HardwareValuesFromGui(m_hw_values);
+                this.terminationControl_Resistor.HardwareValuesFromGui(m_hw_values);
+                this.terminationControl_current.HardwareValuesFromGui(m_hw_values);
+            }
 
             base.OnClosed(e);
         }

@@ -151,6 +151,29 @@ public class MasterWindowTests
 		} );
 	}
 
+	/// The hardware dialog writes the termination back only on OK: closed with Cancel, the
+	/// values it was given (the worker's own) keep the termination they had
+	[Fact]
+	public void HardwareDialogClosedWithCancelKeepsTheTermination()
+	{
+		Gui.Run( () => {
+			HardwareInfo hwinfo = StandInBoard();
+			HardwareValues values = new HardwareValues();
+			values.TerminationScl = values.TerminationSda = hwinfo.Termination[0];
+			using (HardwareConfigDialog dialog = new HardwareConfigDialog()) {
+				dialog.HardwareInfo = hwinfo;
+				dialog.HardwareValues = values;
+				dialog.Show();
+				// the first of the resistor termination's SCL and SDA lists
+				Find<ComboBox>( Find<brabevex.I2cStudio.Dialogs.HardwareConfigDialog.TerminationControl>( dialog ) ).SelectedIndex = 1;
+				dialog.DialogResult = DialogResult.Cancel;
+				dialog.Close();
+			}
+			Assert.Equal( hwinfo.Termination[0], values.TerminationScl );
+			Assert.Equal( hwinfo.Termination[0], values.TerminationSda );
+		} );
+	}
+
 	[Fact]
 	public void SavedFileOpensWithTheSameCommands()
 	{
