@@ -19,7 +19,7 @@ namespace brabevex.I2cStudio
         /// True while FetchDataFromApiCommand rebuilds the timer lists. The list and state getters
         /// spin until it is false again.
         /// </summary>
-        private bool m_access_lock;
+        private volatile bool m_access_lock;
         private string m_error_message;
 
         /// <summary>
