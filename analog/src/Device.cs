@@ -359,7 +359,7 @@ internal sealed class Adm1022
 		}
 		else
 		{
-			m_formatter.OutputValueAsBits(msg, 3, 0, "Reserved");
+			m_formatter.OutputValueAsBits(msg, 0, 3, "Reserved");
 		}
 	}
 

@@ -52,6 +52,14 @@ public class PlugInTests
 		Assert.Contains( "-25°C", text );
 	}
 
+	/// A read of the interrupt mask shows its low nibble as one reserved field, with its bits
+	[Fact]
+	public void Adm1022InterruptMaskReadShowsTheLowBits()
+	{
+		string text = Decode( "ADM 1022", 0x2C, new TraceBuilder().Write( 0x2C, 0x43 ).Read( 0x2C, 0x85 ).Stop() );
+		Assert.Contains( "Bit 3-0 Reserved: 0101", text );
+	}
+
 	[Fact]
 	public void Max6633TemperatureRead()
 	{
