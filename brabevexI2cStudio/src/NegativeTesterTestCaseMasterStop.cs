@@ -962,10 +962,10 @@ namespace brabevex.I2cStudio
                 {
                     // byte_index - 1 is the number of complete data bytes before the cut. -1 means
                     // the address byte itself was cut, and -2 (10-bit only) means the first
-                    // address byte was cut.
+                    // address byte was cut. The 7-bit message sends the pointer bytes first.
                     result = CheckTraceData(execute.ParsedTraceMessages,
                         Configuration.Address, Configuration.HighSpeedEnabled,
-                        Configuration.MasterTransmitterData.ByteArray, byte_index - 1);
+                        Configuration.MasterTransmitterAddressPointerData.Concat(Configuration.MasterTransmitterData).ToArray(), byte_index - 1);
                 }
             }
             else

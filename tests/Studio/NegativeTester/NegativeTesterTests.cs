@@ -145,6 +145,32 @@ public class NegativeTesterTests
 		Assert.Equal( NegativeTesterTestCase.Result.Success, speed.TestResult );
 	}
 
+	/// A write cut after its first byte is checked against the pointer byte it sent first
+	[Fact]
+	public void StopCaseChecksThePointerBytesItSends()
+	{
+		NegativeTesterTestCase stop = Testcase( "NegativeTesterTestCaseMasterStop", "stop" );
+		Set( stop, "start", 2 );
+		Set( stop, "stop", 2 );
+		Set( stop, "step", 1 );
+		stop.Configuration.MasterTransmitterAddressPointerData.ByteArray = new byte[] { 0x05 };
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+
+		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
+		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
+		try {
+			using (BoardRemote remote = new BoardRemote()) {
+				NegativeTesterControl.Run( remote, new[] { stop }, config, remote.ListOfBoards[0], () => false );
+			}
+		} finally {
+			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
+			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
+		}
+		Assert.DoesNotContain( "Data is not equal", File.ReadAllText( Path.Combine( config.ReportDirectory, "01_master_stop.html" ) ) );
+		Assert.Equal( NegativeTesterTestCase.Result.Success, stop.TestResult );
+	}
+
 	[Fact]
 	public void HighSpeedCaseFindsTheMasterCodeAndPasses()
 	{
