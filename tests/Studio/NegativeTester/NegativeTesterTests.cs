@@ -198,6 +198,16 @@ public class NegativeTesterTests
 		Assert.Equal( NegativeTesterTestCase.Result.Success, data.TestResult );
 	}
 
+	/// Checking a case's data keeps the stop setup time the user gave
+	[Fact]
+	public void CheckKeepsTheStopSetupTime()
+	{
+		NegativeTesterTestCase stop = Testcase( "NegativeTesterTestCaseMasterStop", "stop" );
+		stop.Configuration.TimeSuSto = 40;
+		stop.CheckTestcaseData();
+		Assert.Equal( 40u, stop.Configuration.TimeSuSto );
+	}
+
 	/// The down button of a timing box stops at zero rather than wrapping to the largest tick count
 	[Fact]
 	public void TimingDownButtonStopsAtZero()
