@@ -184,7 +184,7 @@ namespace brabevex.I2cStudio
                 {
                     cvs_header.AppendFormat(app_format[(int)APP_FORMAT.VALUE], Separator);
 
-                    m_sep_count += 3;
+                    m_sep_count += 4;
                 }
             }
 

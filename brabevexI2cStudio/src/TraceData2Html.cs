@@ -667,6 +667,11 @@ namespace brabevex.I2cStudio
             WriteCell(sub_msg.status, "status", 0, 0);
             WriteCell(string.Empty);
             WriteCell(string.Empty);
+            // Value mode has one flag column more than register mode, the Range column.
+            if (TracerMode == DataMode.VALUE)
+            {
+                WriteCell(string.Empty);
+            }
         }
 
         /*********************************************************************/

@@ -173,12 +173,12 @@ public class TracerWindowTests
 		} );
 	}
 
-	static string Export( TraceDataExportBase export, DorlenexTraceValueList values, string ext )
+	static string Export( TraceDataExportBase export, DorlenexTraceValueList values, string ext, TraceDataExportBase.DataMode mode = TraceDataExportBase.DataMode.RAW )
 	{
 		string file = TempFile( ext );
 		try {
 			export.DorlenexTraceValueList = values;
-			export.TracerMode = TraceDataExportBase.DataMode.RAW;
+			export.TracerMode = mode;
 			export.StartIndex = 0;
 			export.StopIndex = values.Count - 1;
 			export.OutputMessageNumber = true;
@@ -233,6 +233,39 @@ public class TracerWindowTests
 		string[] lines = Export( csv, Values( trace, StandInInfo() ), ".csv" ).Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
 		Assert.Equal( 6, lines.Length );
 		Assert.Equal( lines[0].Count( c => c == ';' ), lines[5].Count( c => c == ';' ) );
+	}
+
+	/// Value mode with the flags (four in the head line): a row decoded by the DORLENEX map and one
+	/// decoded by a plug-in have the columns of the head line, in the CSV and the HTML export
+	[Fact]
+	public void ValueExportRowsHaveTheColumnsOfTheHeadLine()
+	{
+		DirectoryInfo dir = new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory );
+		while (!Directory.Exists( Path.Combine( dir.FullName, "dorlenex" ) )) dir = dir.Parent;
+		DorlenexMap map = new DorlenexMap();
+		map.DorlenexDirectories.Add( Path.Combine( dir.FullName, "dorlenex" ) );
+		map.SetDorlenexFile( new I2cAddress( 0x48, false ), "ds75.dorlenex" );
+		map.PlugInDirectories.Add( Path.Combine( dir.FullName, "brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
+		map.SetPlugInFile( new I2cAddress( 0x49, false ), map.GetPlugInFiles( null ).Cast<DorlenexMap.Device>().Single( d => d.name == "TMP 100" ).dorlenex_file );
+		HardwareInfo hwinfo = new HardwareInfo();
+		hwinfo.software_licenses.dorlenex = true;
+		TraceBuilder trace = new TraceBuilder().Write( 0x48, 0x02, 0x46, 0x80 ).Stop().Write( 0x49, 0x00 ).Read( 0x49, 0x19, 0x00 ).Stop();
+		DorlenexTraceValueList values = new DorlenexTraceValueList( trace.Parsed, map, hwinfo, 100 );
+
+		TraceData2Csv csv = new TraceData2Csv();
+		csv.Separator = ";";
+		string[] lines = Export( csv, values, ".csv", TraceDataExportBase.DataMode.VALUE ).Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+		Assert.Equal( 4, lines.Length );
+		Assert.EndsWith( ";\"70.5 degC\";\"0x02[1.0-1.7], 0x02[0.0-0.7]\"", lines[1] );
+		foreach (string line in lines) Assert.Equal( lines[0].Count( c => c == ';' ), line.Count( c => c == ';' ) );
+
+		// the first row of a message has a cell for each head cell (a plug-in's text spans two)
+		string html = Export( new TraceData2Html(), values, ".html", TraceDataExportBase.DataMode.VALUE );
+		string[] rows = html.Split( new[] { "<tr" }, StringSplitOptions.None );
+		int heads = rows[1].Split( new[] { "<th" }, StringSplitOptions.None ).Length - 1;
+		Assert.Equal( 2, rows.Count( r => r.Contains( "\"msg_num\"" ) ) );
+		foreach (string row in rows.Where( r => r.Contains( "\"msg_num\"" ) ))
+			Assert.Equal( heads, row.Split( new[] { "<td" }, StringSplitOptions.None ).Length - 1 + row.Split( new[] { "colspan=\"2\"" }, StringSplitOptions.None ).Length - 1 );
 	}
 
 	[Fact]
