@@ -921,7 +921,7 @@ namespace brabevex.I2cStudio
 
                         // Consecutive RegisterMessage rows share one address cell, and its rowspan
                         // is the length of that run.
-                        if (j > sub_i2c_index)
+                        if (j >= sub_i2c_index)
                         {
                             i2c_addr = offsetI2cAddrAlias.ToString();
                             sub_i2c_index = j;
@@ -1052,7 +1052,7 @@ namespace brabevex.I2cStudio
 
                         // Consecutive ValueMessage rows share one address cell, and its rowspan is
                         // the length of that run.
-                        if (j > sub_i2c_index)
+                        if (j >= sub_i2c_index)
                         {
                             i2c_addr = offsetI2cAddrAlias.ToString();
                             sub_i2c_index = j;
@@ -1205,7 +1205,7 @@ namespace brabevex.I2cStudio
 
                         // Consecutive PlugInMessage rows share one address cell, and its rowspan
                         // is the length of that run.
-                        if (j > sub_i2c_index)
+                        if (j >= sub_i2c_index)
                         {
                             i2c_addr = offsetI2cAddrAlias.ToString();
                             sub_i2c_index = j;

@@ -236,7 +236,8 @@ public class TracerWindowTests
 	}
 
 	/// Value mode with the flags (four in the head line): a row decoded by the DORLENEX map and one
-	/// decoded by a plug-in have the columns of the head line, in the CSV and the HTML export
+	/// decoded by a plug-in have the columns of the head line, in the CSV and the HTML export; in the
+	/// HTML the error row after a decoded one (the NACKed read) has its address cell
 	[Fact]
 	public void ValueExportRowsHaveTheColumnsOfTheHeadLine()
 	{
@@ -249,13 +250,13 @@ public class TracerWindowTests
 		map.SetPlugInFile( new I2cAddress( 0x49, false ), map.GetPlugInFiles( null ).Cast<DorlenexMap.Device>().Single( d => d.name == "TMP 100" ).dorlenex_file );
 		HardwareInfo hwinfo = new HardwareInfo();
 		hwinfo.software_licenses.dorlenex = true;
-		TraceBuilder trace = new TraceBuilder().Write( 0x48, 0x02, 0x46, 0x80 ).Stop().Write( 0x49, 0x00 ).Read( 0x49, 0x19, 0x00 ).Stop();
+		TraceBuilder trace = new TraceBuilder().Write( 0x48, 0x02, 0x46, 0x80 ).Start().Data( 0x48 << 1 | 1, false ).Stop().Write( 0x49, 0x00 ).Read( 0x49, 0x19, 0x00 ).Stop();
 		DorlenexTraceValueList values = new DorlenexTraceValueList( trace.Parsed, map, hwinfo, 100 );
 
 		TraceData2Csv csv = new TraceData2Csv();
 		csv.Separator = ";";
 		string[] lines = Export( csv, values, ".csv", TraceDataExportBase.DataMode.VALUE ).Split( new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
-		Assert.Equal( 4, lines.Length );
+		Assert.Equal( 5, lines.Length );
 		Assert.EndsWith( ";\"70.5 degC\";\"0x02[1.0-1.7], 0x02[0.0-0.7]\"", lines[1] );
 		foreach (string line in lines) Assert.Equal( lines[0].Count( c => c == ';' ), line.Count( c => c == ';' ) );
 
@@ -266,6 +267,8 @@ public class TracerWindowTests
 		Assert.Equal( 2, rows.Count( r => r.Contains( "\"msg_num\"" ) ) );
 		foreach (string row in rows.Where( r => r.Contains( "\"msg_num\"" ) ))
 			Assert.Equal( heads, row.Split( new[] { "<td" }, StringSplitOptions.None ).Length - 1 + row.Split( new[] { "colspan=\"2\"" }, StringSplitOptions.None ).Length - 1 );
+		// each row has an address cell or lies under one's rowspan
+		Assert.Equal( rows.Length - 2, System.Text.RegularExpressions.Regex.Matches( html, "class=\"adr\"( rowspan=\"(\\d)\")?" ).Cast<System.Text.RegularExpressions.Match>().Sum( m => m.Groups[2].Success ? int.Parse( m.Groups[2].Value ) : 1 ) );
 	}
 
 	[Fact]
