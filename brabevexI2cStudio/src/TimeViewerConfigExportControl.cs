@@ -221,8 +221,8 @@ namespace brabevex.I2cStudio
                 Inhalt *= 2f;
             }
             // Selecting entry i first runs the change handler with that entry's zoom. Switching
-            // back to 0 then stores that zoom under "zoomfactor" while "zoom_enabled" ends up
-            // false.
+            // back to 0 then stores the zoom set from outside under "zoomfactor" again, with
+            // "zoom_enabled" false.
             m_cmb_solution.SelectedIndex = i;
             m_cmb_solution.SelectedIndex = 0;
         }
@@ -442,7 +442,7 @@ namespace brabevex.I2cStudio
             if (m_cmb_solution.SelectedIndex == 0)
             {
                 m_current_config.Values["zoom_enabled"] = false;
-                m_current_config.Values["zoomfactor"] = m_zoomfactor;
+                m_current_config.Values["zoomfactor"] = m_old_zoomfactor;
                 m_zoomfactor = m_old_zoomfactor;
             }
             else

@@ -548,6 +548,11 @@ public class TracerWindowTests
 
 			TracerExportConfigControl control = view.TracerExportControl;
 			control.Path = file;
+			// an optimization picked, then "No Optimization" again: the export keeps the view's zoom
+			ComboBox solution = (ComboBox)control.Controls.Find( "m_cmb_solution", true )[0];
+			solution.SelectedIndex = 1;
+			solution.SelectedIndex = 0;
+			control.Finish( TracerExportConfigControl.AcceptDiscard.ACCEPT_CONFIG_CHANGES );
 			List<string> files = new List<string>();
 			try {
 				view.Export();
