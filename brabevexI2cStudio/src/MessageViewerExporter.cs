@@ -394,11 +394,11 @@ namespace brabevex.I2cStudio
 
                 stream = new MemoryStream();
                 this.Export(stream);
-                buffer = stream.GetBuffer();
+                buffer = stream.ToArray();
                 stream = null;
-                // GetBuffer returns the whole internal array, including unused capacity past
-                // Length, so trailing zero bytes may be decoded too. The first 3 bytes are skipped
-                // because they hold the UTF-8 BOM that the StreamWriter writes.
+                // ToArray returns only the written bytes, not the unused capacity past Length. The
+                // first 3 bytes are skipped because they hold the UTF-8 BOM that the StreamWriter
+                // writes.
                 text = Encoding.UTF8.GetString(buffer, 3, buffer.Length - 3);
                 buffer = null;
                 // Clipboard.SetText needs an STA thread, so this must run on the UI thread.
