@@ -667,6 +667,11 @@ namespace brabevex.I2cStudio
             WriteCell(sub_msg.status, "status", 0, 0);
             WriteCell(string.Empty);
             WriteCell(string.Empty);
+            // Value mode has one flag column more than register mode, the Range column.
+            if (TracerMode == DataMode.VALUE)
+            {
+                WriteCell(string.Empty);
+            }
         }
 
         /*********************************************************************/
@@ -916,7 +921,7 @@ namespace brabevex.I2cStudio
 
                         // Consecutive RegisterMessage rows share one address cell, and its rowspan
                         // is the length of that run.
-                        if (j > sub_i2c_index)
+                        if (j >= sub_i2c_index)
                         {
                             i2c_addr = offsetI2cAddrAlias.ToString();
                             sub_i2c_index = j;
@@ -1047,7 +1052,7 @@ namespace brabevex.I2cStudio
 
                         // Consecutive ValueMessage rows share one address cell, and its rowspan is
                         // the length of that run.
-                        if (j > sub_i2c_index)
+                        if (j >= sub_i2c_index)
                         {
                             i2c_addr = offsetI2cAddrAlias.ToString();
                             sub_i2c_index = j;
@@ -1200,7 +1205,7 @@ namespace brabevex.I2cStudio
 
                         // Consecutive PlugInMessage rows share one address cell, and its rowspan
                         // is the length of that run.
-                        if (j > sub_i2c_index)
+                        if (j >= sub_i2c_index)
                         {
                             i2c_addr = offsetI2cAddrAlias.ToString();
                             sub_i2c_index = j;
