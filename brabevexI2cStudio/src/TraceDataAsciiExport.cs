@@ -566,9 +566,8 @@ namespace brabevex.I2cStudio
             m_stop_index_internal = m_stop_index;
             MemoryStream memory_stream = new MemoryStream();
             Export(memory_stream);
-            // GetBuffer returns the whole internal buffer, which can be longer than the written
-            // data.
-            byte[] memory_buffer = memory_stream.GetBuffer();
+            // ToArray returns only the written data, not the unused rest of the internal buffer.
+            byte[] memory_buffer = memory_stream.ToArray();
             memory_stream = null;
             // Decoded as ASCII; characters outside ASCII would not survive.
             string output = System.Text.Encoding.ASCII.GetString(memory_buffer);
