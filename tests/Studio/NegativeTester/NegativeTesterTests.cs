@@ -30,6 +30,21 @@ public class NegativeTesterTests
 		return testcase;
 	}
 
+	/// runs the cases on the stand-in board with the negative tester and tracer licences set for the run
+	static void Run( NegativeTesterValues config, params NegativeTesterTestCase[] cases )
+	{
+		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
+		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
+		try {
+			using (BoardRemote remote = new BoardRemote()) {
+				NegativeTesterControl.Run( remote, cases, config, remote.ListOfBoards[0], () => false );
+			}
+		} finally {
+			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
+			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
+		}
+	}
+
 	/// Sets a setting of the test case's own (its test cases are internal to the studio)
 	static void Set( NegativeTesterTestCase testcase, string key, int value )
 	{
@@ -91,16 +106,7 @@ public class NegativeTesterTests
 		NegativeTesterValues config = new NegativeTesterValues();
 		config.ReportDirectory = TempPath( "" );
 
-		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
-		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
-		try {
-			using (BoardRemote remote = new BoardRemote()) {
-				NegativeTesterControl.Run( remote, new[] { speed, nack }, config, remote.ListOfBoards[0], () => false );
-			}
-		} finally {
-			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
-			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
-		}
+		Run( config, speed, nack );
 
 		Assert.Equal( NegativeTesterTestCase.Result.Success, speed.TestResult );
 		Assert.Equal( NegativeTesterTestCase.Result.Failed, nack.TestResult );
@@ -131,16 +137,7 @@ public class NegativeTesterTests
 		NegativeTesterValues config = new NegativeTesterValues();
 		config.ReportDirectory = TempPath( "" );
 
-		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
-		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
-		try {
-			using (BoardRemote remote = new BoardRemote()) {
-				NegativeTesterControl.Run( remote, new[] { clock, speed }, config, remote.ListOfBoards[0], () => false );
-			}
-		} finally {
-			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
-			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
-		}
+		Run( config, clock, speed );
 		Assert.Equal( NegativeTesterTestCase.Result.Success, clock.TestResult );
 		Assert.Equal( NegativeTesterTestCase.Result.Success, speed.TestResult );
 	}
@@ -157,16 +154,7 @@ public class NegativeTesterTests
 		NegativeTesterValues config = new NegativeTesterValues();
 		config.ReportDirectory = TempPath( "" );
 
-		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
-		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
-		try {
-			using (BoardRemote remote = new BoardRemote()) {
-				NegativeTesterControl.Run( remote, new[] { stop }, config, remote.ListOfBoards[0], () => false );
-			}
-		} finally {
-			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
-			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
-		}
+		Run( config, stop );
 		Assert.DoesNotContain( "Data is not equal", File.ReadAllText( Path.Combine( config.ReportDirectory, "01_master_stop.html" ) ) );
 		Assert.Equal( NegativeTesterTestCase.Result.Success, stop.TestResult );
 	}
@@ -181,16 +169,7 @@ public class NegativeTesterTests
 		config.ReportDirectory = TempPath( "" );
 		config.HighSpeedMasterCode = 0x0A;
 
-		SimulatedAdapter.Boards[0].SetLicense( "negative_tester", true );
-		SimulatedAdapter.Boards[0].SetLicense( "tracer", true );
-		try {
-			using (BoardRemote remote = new BoardRemote()) {
-				NegativeTesterControl.Run( remote, new[] { data }, config, remote.ListOfBoards[0], () => false );
-			}
-		} finally {
-			SimulatedAdapter.Boards[0].SetLicense( "negative_tester", false );
-			SimulatedAdapter.Boards[0].SetLicense( "tracer", false );
-		}
+		Run( config, data );
 
 		string report = File.ReadAllText( Path.Combine( config.ReportDirectory, "01_master_data.html" ) );
 		Assert.Contains( "0x0A", report );

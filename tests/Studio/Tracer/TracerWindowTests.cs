@@ -129,6 +129,18 @@ public class TracerWindowTests
 		}
 	}
 
+	/// the shipped maps with the DS75 at 0x48, and the built plug-ins
+	static DorlenexMap Ds75Map()
+	{
+		DirectoryInfo dir = new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory );
+		while (!Directory.Exists( Path.Combine( dir.FullName, "dorlenex" ) )) dir = dir.Parent;
+		DorlenexMap map = new DorlenexMap();
+		map.DorlenexDirectories.Add( Path.Combine( dir.FullName, "dorlenex" ) );
+		map.SetDorlenexFile( new I2cAddress( 0x48, false ), "ds75.dorlenex" );
+		map.PlugInDirectories.Add( Path.Combine( dir.FullName, "brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
+		return map;
+	}
+
 	static DorlenexTraceValueList Values( TraceBuilder trace, HardwareInfo hwinfo )
 	{
 		return new DorlenexTraceValueList( trace.Parsed, new DorlenexMap(), hwinfo, 100 );
@@ -241,12 +253,7 @@ public class TracerWindowTests
 	[Fact]
 	public void ValueExportRowsHaveTheColumnsOfTheHeadLine()
 	{
-		DirectoryInfo dir = new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory );
-		while (!Directory.Exists( Path.Combine( dir.FullName, "dorlenex" ) )) dir = dir.Parent;
-		DorlenexMap map = new DorlenexMap();
-		map.DorlenexDirectories.Add( Path.Combine( dir.FullName, "dorlenex" ) );
-		map.SetDorlenexFile( new I2cAddress( 0x48, false ), "ds75.dorlenex" );
-		map.PlugInDirectories.Add( Path.Combine( dir.FullName, "brabevexI2cStudio", "bin", new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory.TrimEnd( '/', '\\' ) ).Parent.Name, "plugins" ) );
+		DorlenexMap map = Ds75Map();
 		map.SetPlugInFile( new I2cAddress( 0x49, false ), map.GetPlugInFiles( null ).Cast<DorlenexMap.Device>().Single( d => d.name == "TMP 100" ).dorlenex_file );
 		HardwareInfo hwinfo = new HardwareInfo();
 		hwinfo.software_licenses.dorlenex = true;
@@ -300,11 +307,7 @@ public class TracerWindowTests
 	[Fact]
 	public void AsciiValueExportWithoutUsedRegistersWritesTheValues()
 	{
-		DirectoryInfo dir = new DirectoryInfo( AppDomain.CurrentDomain.BaseDirectory );
-		while (!Directory.Exists( Path.Combine( dir.FullName, "dorlenex" ) )) dir = dir.Parent;
-		DorlenexMap map = new DorlenexMap();
-		map.DorlenexDirectories.Add( Path.Combine( dir.FullName, "dorlenex" ) );
-		map.SetDorlenexFile( new I2cAddress( 0x48, false ), "ds75.dorlenex" );
+		DorlenexMap map = Ds75Map();
 		HardwareInfo hwinfo = new HardwareInfo();
 		hwinfo.software_licenses.dorlenex = true;
 		ParsedTracerMessageList parsed = new TraceBuilder().Write( 0x48, 0x02, 0x46, 0x80 ).Stop()
