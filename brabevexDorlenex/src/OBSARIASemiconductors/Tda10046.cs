@@ -2255,11 +2255,11 @@ namespace brabevex.Dorlenex.OBSARIASemiconductors
 			}
 		}
 
-		public TYPIDINPUTCONFIGURATION2INCONF201 FrequencyOffsetOfTheRFSignalAUTOOFFSET1OFFSETF20
+		public TYPIDINPUTCONFIGURATION2INCONF20 FrequencyOffsetOfTheRFSignalAUTOOFFSET1OFFSETF20
 		{
 			get
 			{
-				return (TYPIDINPUTCONFIGURATION2INCONF201)__GetValueUInt(4, "value__frequency_offset_of_the_rf_signal_autooffset1_offset_f");
+				return (TYPIDINPUTCONFIGURATION2INCONF20)__GetValueUInt(4, "value__frequency_offset_of_the_rf_signal_autooffset1_offset_f");
 			}
 		}
 
