@@ -525,4 +525,17 @@ public class MasterWindowTests
 			}
 		} );
 	}
+
+	/// A board with a current source and no resistor list offers its currents
+	[Fact]
+	public void CurrentTerminationOfABoardWithoutResistorsCanBeChosen()
+	{
+		Gui.Run( () => {
+			using (brabevex.I2cStudio.Dialogs.HardwareConfigDialog.TerminationControl control = new brabevex.I2cStudio.Dialogs.HardwareConfigDialog.TerminationControl()) {
+				control.TerminationType = brabevex.I2cStudio.Dialogs.HardwareConfigDialog.TerminationControl.TERMINATION_TYPE.CURRENT;
+				control.HardwareInfo = new HardwareInfo { pull_up_current_max = 50 };
+				Assert.True( Find<ComboBox>( control ).Enabled );
+			}
+		} );
+	}
 }

@@ -165,9 +165,9 @@ namespace brabevex.I2cStudio.Dialogs.HardwareConfigDialog {
                 m_cmb_termination_scl.EndUpdate();
                 m_cmb_termination_sda.EndUpdate();
 
-                // The resistor list length decides this in both modes. With one entry or none, all
-                // three controls are locked.
-                if (m_hwinfo.Termination.Length > 1) {
+                // The list of the mode decides this. With one entry or none, all three controls
+                // are locked.
+                if (availableTerminations.Length > 1) {
                     m_cmb_termination_scl.SelectedIndex = 0;
                     m_cmb_termination_scl.Enabled = true;
                     m_chk_termination_sync.Enabled = true;
