@@ -609,7 +609,7 @@ namespace brabevex.I2cStudio.CommonControls.DataInputControl
 				}
 				this.Format = (DataFormat)m_binary_input_dialog.Format;
 				UpdateTextBox();
-				if(DataInputChanged != null) DataInputChanged(this, null);
+				OnDataInputValueChangedEvent();
 			}
 		}
 
@@ -661,10 +661,7 @@ namespace brabevex.I2cStudio.CommonControls.DataInputControl
 			}
 			m_lock_text_change = false;
 			UpdateTextBox();
-			// Moving focus to the button after committing means a second Leave does not fire while
-			// the user is still in the text box.
-			m_btn_input_dialog.Focus();
-			if(DataInputChanged != null) DataInputChanged(this, null);
+			OnDataInputValueChangedEvent();
 		}
 
 		private void ParseFormatPrefix(string text)
