@@ -661,6 +661,9 @@ namespace brabevex.I2cStudio.CommonControls.DataInputControl
 			}
 			m_lock_text_change = false;
 			UpdateTextBox();
+			// Moving focus to the button after committing means a second Leave does not fire while
+			// the user is still in the text box.
+			m_btn_input_dialog.Focus();
 			OnDataInputValueChangedEvent();
 		}
 
