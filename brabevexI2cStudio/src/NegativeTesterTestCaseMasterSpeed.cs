@@ -690,14 +690,6 @@ namespace brabevex.I2cStudio
             ParsedTraceDataError error_message;
             ParsedTraceData trace_data;
 
-            // When the data check is off, this returns before any framing checks as well, so a
-            // combined read always passes this step.
-            if (!EnableDataCheckReceivedData)
-            {
-                // data check not requested
-                return null;
-            }
-
             // Exactly two messages are required: the pointer write, then the read that ends with
             // STOP.
             if (parsed_msgs.Count != 2)

@@ -212,4 +212,24 @@ public class NegativeTesterTests
 		Assert.Equal( NegativeTesterTestCase.Result.Failed, speed.TestResult );
 		Assert.Contains( "not a negative tester", File.ReadAllText( Path.Combine( config.ReportDirectory, "index.html" ) ) );
 	}
+
+	/// A pointer read from an address no slave answers fails, also with the received data check off
+	[Fact]
+	public void SpeedPointerReadWithoutDataCheckFailsOnNack()
+	{
+		NegativeTesterTestCase speed = Testcase( "NegativeTesterTestCaseMasterSpeed", "speed" );
+		Set( speed, "start", 100000 );
+		Set( speed, "stop", 100000 );
+		speed.Configuration.Address = new I2cAddress( (ushort)(SimulatedAdapter.SlaveAddress + 1), false );
+		speed.Configuration.MasterTransmitterEnabled = false;
+		speed.Configuration.MasterReceiverEnabled = true;
+		speed.Configuration.MasterReceiverAddressPointerData.ByteArray = new byte[] { 0x00 };
+		speed.Configuration.NackBehaviour = 0;
+		speed.EnableDataCheckReceivedData = false;
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+
+		Run( config, speed );
+		Assert.Equal( NegativeTesterTestCase.Result.Failed, speed.TestResult );
+	}
 }
