@@ -688,15 +688,16 @@ namespace brabevex.I2cStudio
                     {
                         return_value = "Data is not equal";
                     }
-                    else if (msg.data.Count() > data.Count())
+                    else if (msg.data.Count() > Math.Max(data.Count(), length))
                     {
                         return_value = "Data is not equal";
                     }
                     else
                     {
+                        // The data is sent cyclically when the stop lies beyond the configured bytes.
                         for (Int32 i = 0; i < length; i++)
                         {
-                            if (data[i] != msg.data[i])
+                            if (data[i % data.Length] != msg.data[i])
                             {
                                 return_value = "Data is not equal";
                                 break;

@@ -232,4 +232,18 @@ public class NegativeTesterTests
 		Run( config, speed );
 		Assert.Equal( NegativeTesterTestCase.Result.Failed, speed.TestResult );
 	}
+
+	/// A write cut after more bytes than configured sends the data again and is checked against it
+	[Fact]
+	public void StopCaseBeyondTheDataChecksItCyclically()
+	{
+		NegativeTesterTestCase stop = Testcase( "NegativeTesterTestCaseMasterStop", "stop" );
+		Set( stop, "start", 5 );
+		Set( stop, "stop", 5 );
+		NegativeTesterValues config = new NegativeTesterValues();
+		config.ReportDirectory = TempPath( "" );
+
+		Run( config, stop );
+		Assert.Equal( NegativeTesterTestCase.Result.Success, stop.TestResult );
+	}
 }
