@@ -176,6 +176,7 @@ namespace brabevex.I2cStudio
                 if (error_msg != null)
                 {
                     DrawSubMessageError(row, error_msg.error_description, error_msg.status, pos);
+                    pos.Y = row.Height;
                 }
             }
         }

@@ -714,4 +714,26 @@ public class TracerWindowTests
 			}
 		} );
 	}
+
+	/// A register row of the message view: the register write after an error sub-message (the
+	/// NACKed address) goes on a line below the error's, not over it
+	[Fact]
+	public void RegisterRowDrawsTheSubMessageAfterAnErrorBelowIt()
+	{
+		HardwareInfo hwinfo = new HardwareInfo();
+		hwinfo.software_licenses.dorlenex = true;
+		TraceBuilder trace = new TraceBuilder().Start().Data( 0x48 << 1, false ).Write( 0x48, 0x02, 0x46, 0x80 ).Stop();
+		DorlenexMap map = Ds75Map();
+		DorlenexTraceValueList values = new DorlenexTraceValueList( trace.Parsed, map, hwinfo, 100 );
+		using (Bitmap bitmap = new Bitmap( 1, 1 ))
+		using (Graphics graph = Graphics.FromImage( bitmap )) {
+			Type type = typeof( TraceData2Csv ).Assembly.GetType( "brabevex.I2cStudio.RegisterParser" );
+			object parser = Activator.CreateInstance( type, hwinfo, values, map, new DorlenexTraceFormatter( values, 100 ), graph );
+			type.GetProperty( "Font" ).SetValue( parser, SystemFonts.DefaultFont );
+			AdvListerRow row = new AdvListerRow( 900, 0, new[] { 30, 40, 100, 80, 80, 80, 20, 200, 200 }, graph );
+			type.GetMethod( "RowNeeded" ).Invoke( parser, new object[] { null, row } );
+			// one line of a row is MinimumHeight tall
+			Assert.True( row.Height > row.MinimumHeight, row.Height + " <= " + row.MinimumHeight );
+		}
+	}
 }
