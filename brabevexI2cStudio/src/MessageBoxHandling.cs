@@ -222,8 +222,8 @@ namespace brabevex.I2cStudio
 		/// <summary>
 		/// This method is called by all MessageBoxShow methods.
 		/// It synchronously inserts the MessageBoxShow which is handled on the main thread.
-		/// If the main thread is not accessible anymore or there is no answer within 250 ms, 
-		/// the MessageBox insertion is aborted.
+		/// If the main form is disposed before the answer comes, the MessageBox insertion
+		/// is aborted.
 		/// </summary>
 		/// <param name="owner"></param>
 		/// <param name="text"></param>
@@ -239,7 +239,7 @@ namespace brabevex.I2cStudio
 			try
 			{
 				// The whole show path runs under the static lock, so a second box from any thread
-				// waits until the first returns or times out.
+				// waits until the first returns or lets go of the lock to wait for its answer.
 				lock(lock_instance)
 				{
 					if(m_main_form == null)
@@ -262,9 +262,13 @@ namespace brabevex.I2cStudio
 							ShowMessageBoxDelegate method = new ShowMessageBoxDelegate(ShowMessageBox);
 							IAsyncResult result = ((Form)m_main_form).BeginInvoke(method, 
 													new object[]{parent_form, text, caption, buttons, icon, default_button});
-							// Waits at most 250 ms. A dialog the user leaves open longer gives
-							// None, although the box stays on screen and its answer is dropped.
-							if(result.AsyncWaitHandle.WaitOne(250, true))
+							// Waits in steps of 250 ms, letting go of the lock meanwhile, until
+							// the user answers; a main form disposed meanwhile gives None.
+							while(!result.IsCompleted && !((Form)m_main_form).IsDisposed)
+							{
+								Monitor.Wait(lock_instance, 250);
+							}
+							if(result.IsCompleted)
 							{  
 								// EndInvoke rethrows anything the main-thread call threw, which
 								// the outer catch maps to None.

@@ -10,7 +10,7 @@ using brabevex.I2cApi.DotNet;
 using brabevex.I2cStudio;
 using Xunit;
 
-/// The main window's jobs: workspace, File > New, files opened from outside, save all
+/// The main window's jobs: workspace, File > New, files opened from outside, save all, a worker's question
 /// (needs a display: xvfb-run).
 public class SpineTests
 {
@@ -170,5 +170,35 @@ public class SpineTests
 			Call(framework, "CloseAllFunctionWindows");
 		});
 		Directory.Delete(dir, true);
+	}
+
+	[Fact]
+	public void QuestionAskedFromAWorkerReturnsTheAnswerGivenAfterAQuarterSecond()
+	{
+		OnSta(() =>
+		{
+			using (Form main = new Form())
+			using (MessageBoxHandling boxes = MessageBoxHandling.Constructor(main))
+			using (System.Windows.Forms.Timer answer_late = new System.Windows.Forms.Timer { Interval = 600 })
+			{
+				main.Show();
+				DialogResult answer = DialogResult.Abort;
+				Thread worker = new Thread(() => answer = boxes.MessageBoxShow("Go on?", "Question", MessageBoxButtons.YesNo));
+				// The user answers Yes on the open box after 0.6 s.
+				answer_late.Tick += (sender, e) =>
+				{
+					answer_late.Stop();
+					Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.Yes;
+				};
+				answer_late.Start();
+				worker.Start();
+				while (worker.IsAlive)
+				{
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+				Assert.Equal(DialogResult.Yes, answer);
+			}
+		});
 	}
 }
