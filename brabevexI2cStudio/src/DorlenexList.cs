@@ -447,18 +447,18 @@ namespace brabevex.I2cStudio
 		
 		/// <summary>
 		/// Returns true to drop the map entry when the device and alias are both null, when
-		/// manufacturer or name differ from the local entry, or when the alias differs. Any
-		/// exception, including a null device, also yields true.
+		/// manufacturer or name differ from the local entry, or when the alias differs. A null
+		/// device is compared by its alias; an exception keeps the entry (false).
 		/// </summary>
 		private bool DeregistrationRequired(I2cAddress i2c_address, DORLENEXDeviceEntry device, string device_alias)
 		{
 			try 
 			{
-				if(device.Device == null && device_alias == null)
+				if((device == null || device.Device == null) && device_alias == null)
 				{
 					return true;
 				}
-				if (device.Device != null)
+				if (device != null && device.Device != null)
 				{
 					for(int j=0; j < m_i2c_addresses.Count; j++)
 					{
@@ -497,6 +497,7 @@ namespace brabevex.I2cStudio
 			}
 			catch (System.Exception)
 			{
+				return false;
 			}
 			return true;
 		}
@@ -687,7 +688,7 @@ namespace brabevex.I2cStudio
 				if (m_i2c_addresses[i] == i2c_address)
 				{
 					DORLENEXDeviceEntry l_device = m_device_list[i];
-					if (l_device != null)
+					if (l_device != null && l_device.Device.file != null)
 					{
 						lock(m_lock_dorlenex_map)
 						{
