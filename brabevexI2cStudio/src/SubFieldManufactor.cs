@@ -184,7 +184,8 @@ namespace brabevex.I2cStudio
 			m_Manuf[0, 253] = "Media Vision";
 			m_Manuf[0, 254] = "Level One Communication";
 
-			// Row 1 entries, selected when byte 65 holds the code and byte 64 is zero.
+			// Row 1 entries, selected when byte 65 holds the code and byte 64 is zero or the
+			// continuation code 0x7F.
 			m_Manuf[1, 1] = "Cirrus Logic";
 			m_Manuf[1, 2] = "National Instruments";
 			m_Manuf[1, 4] = "Alcatel Mietec";
@@ -527,9 +528,9 @@ namespace brabevex.I2cStudio
 			int OuterIndex, InnerIndex, n;
 			bool bFound=false;
 
-			// Bytes 64 to 67 are cleared first, so only the row of the chosen entry ends up
-			// non-zero. If nIndex is past the last entry, all four bytes stay zero and false is
-			// returned.
+			// Bytes 64 to 67 are cleared first, so only the row of the chosen entry and the
+			// continuation codes before it end up non-zero. If nIndex is past the last entry, all
+			// four bytes stay zero and false is returned.
 			n=0;
 			for (OuterIndex = 0; OuterIndex <= 3; OuterIndex++)
 			{
@@ -546,8 +547,13 @@ namespace brabevex.I2cStudio
 						// entry.
 						if (n>=nIndex)
 						{
-							// Writes only the column code into the byte of its row; the other
-							// three bytes keep the zero set above.
+							// Writes the column code into the byte of its row, after the
+							// continuation code 0x7F in each byte before it; the bytes after
+							// it keep the zero set above.
+							for (int nBank = 0; nBank < OuterIndex; nBank++)
+							{
+								m_nRegValues[cManuByte+nBank] = 0x7F;
+							}
 							m_nRegValues[cManuByte+OuterIndex] = InnerIndex;
 							bFound = true;;
 						}
@@ -573,8 +579,8 @@ namespace brabevex.I2cStudio
 		}
 
 		/// <summary>
-		/// The first non-zero byte among 64 to 67 decides the row. All zero gives "", and a code
-		/// with no table entry gives null.
+		/// The first byte among 64 to 67 that is neither zero nor the continuation code 0x7F
+		/// decides the row. All zero gives "", and a code with no table entry gives null.
 		/// </summary>
 		public override string GetCurrentValue()
 		{
@@ -586,7 +592,7 @@ namespace brabevex.I2cStudio
 			bFound = false;
 			for (index = 0; index <= 3 && !bFound; index++)
 			{
-				if (m_nRegValues[cManuByte+index] != 0)
+				if (m_nRegValues[cManuByte+index] != 0 && m_nRegValues[cManuByte+index] != 0x7F)
 				{
 					FirstString = m_Manuf[index, m_nRegValues[cManuByte+index]];
 					bFound = true;
