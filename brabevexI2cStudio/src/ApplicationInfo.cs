@@ -369,7 +369,7 @@ namespace brabevex.I2cStudio
 							// At most one connection per scheduler. It is reused for later matches
 							// in the inner loop and disposed at the end of each outer pass.
 							if ( board == null )
-								board = RemoteBoard.CreateBoard(sch_adr, sch_port);
+								board = new Board(sch_adr, sch_port, SchedulerList[i].password);
                             
 							if (SchedulerList[i].status != "OK" ) 
                             {
