@@ -257,8 +257,9 @@ namespace brabevex.I2cStudio
             catch (IOException)
             {
                 // If an IOException comes from the FileStream constructor, stream is still null
-                // here. A second IOException is not caught and reaches the caller.
-                stream.Close();
+                // here and there is nothing to close. A second IOException is not caught and
+                // reaches the caller.
+                if (stream != null) stream.Close();
                 stream = new FileStream(filename, FileMode.Create);
                 this.Export(stream);
                 stream.Close();
@@ -325,7 +326,7 @@ namespace brabevex.I2cStudio
             }
             catch (IOException)
             {
-                stream.Close();
+                if (stream != null) stream.Close();
                 stream = new ZipOutputStream(new FileStream(filename, FileMode.Create));
                 file_counter = 0;
 
@@ -372,7 +373,7 @@ namespace brabevex.I2cStudio
             }
             catch (IOException)
             {
-                stream.Close();
+                if (stream != null) stream.Close();
                 stream = new GZipOutputStream(new FileStream(filename, FileMode.Create));
                 this.Export(stream);
                 stream.Close();
