@@ -60,8 +60,7 @@ namespace brabevex.I2cStudio
 		}
 		
 		/// <summary>
-		/// Returns 0 for every input: b is never assigned, and the loop only ends early at the
-		/// first Data entry.
+		/// Returns the first Data entry's byte from start on, or 0 if there is none.
 		/// </summary>
 		private static byte read_AddressByte(TracerMessageList tmList, int start)
 		{
@@ -70,6 +69,7 @@ namespace brabevex.I2cStudio
 			{
 				if(tmList[i].type==TracerMessageType.Data)
 				{
+					b=tmList[i].data.data;
 					bit=8;
 				}
 			}
@@ -96,6 +96,7 @@ namespace brabevex.I2cStudio
 				if(tmList[i].type==TracerMessageType.Data)
 				{
 					l=0;
+					b=tmList[i].data.data;
 					// The first Data entry is skipped, so the address byte is not printed among
 					// the data bytes.
 					if(firstbyte)
