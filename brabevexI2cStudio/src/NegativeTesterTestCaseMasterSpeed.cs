@@ -690,6 +690,14 @@ namespace brabevex.I2cStudio
             ParsedTraceDataError error_message;
             ParsedTraceData trace_data;
 
+            // When the data check is off, only the received data comparison at the end is
+            // skipped; the framing checks still run.
+            if (!EnableDataCheckReceivedData)
+            {
+                // data check not requested
+                rx_data = new byte[0];
+            }
+
             // Exactly two messages are required: the pointer write, then the read that ends with
             // STOP.
             if (parsed_msgs.Count != 2)
