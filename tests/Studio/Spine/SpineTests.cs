@@ -187,6 +187,7 @@ public class SpineTests
 				// The user answers Yes on the open box after 0.6 s.
 				answer_late.Tick += (sender, e) =>
 				{
+					if (Application.OpenForms.Count < 2) return;
 					answer_late.Stop();
 					Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.Yes;
 				};
