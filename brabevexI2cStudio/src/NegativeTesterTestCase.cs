@@ -786,17 +786,10 @@ namespace brabevex.I2cStudio
             try
             {
                 // Check if the format is hex with 0x
-                if (value_string.Length >= 3)
+                if (value_string.Length >= 3 && value_string.Substring(0, 2) == "0x")
                 {
-                    if (value_string.Substring(0, 2) == "0x")
-                    {
-                        value_string = value_string.Substring(2, value_string.Length - 2);
-                        ret = int.Parse(value_string, System.Globalization.NumberStyles.HexNumber);
-                    }
-                    else
-                    {
-                        ret = int.Parse(value_string);
-                    }
+                    value_string = value_string.Substring(2, value_string.Length - 2);
+                    ret = int.Parse(value_string, System.Globalization.NumberStyles.HexNumber);
                 }
                 else
                 {
